@@ -1,0 +1,21 @@
+using System.Text.Json.Serialization;
+
+namespace Obratia.Llm;
+
+/// <summary>
+/// Serialized by member name, so renaming a member changes the wire format.
+/// </summary>
+[JsonConverter(typeof(JsonStringEnumConverter))]
+public enum BackendKind
+{
+    /// <summary>Large language model backend.</summary>
+    Llm,
+
+    /// <summary>Whisper speech-to-text backend.</summary>
+    Whisper,
+
+    /// <summary>
+    /// ONNX Runtime sessions, such as speaker embedding.
+    /// </summary>
+    Onnx
+}

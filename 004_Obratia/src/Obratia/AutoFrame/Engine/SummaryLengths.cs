@@ -1,0 +1,14 @@
+using System.Text.Json.Serialization;
+
+namespace Obratia.AutoFrame.Engine;
+
+/// <summary>
+/// Serialised by name, so renaming a member changes the JSON contract.
+/// </summary>
+[JsonConverter(typeof(JsonStringEnumConverter))]
+public enum SummaryLengths
+{
+    Short,
+    Medium,
+    Long
+}

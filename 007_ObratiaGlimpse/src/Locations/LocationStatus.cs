@@ -1,0 +1,3 @@
+namespace Obratia.Glimpse.Locations;
+
+public record LocationStatus(string PhysicalPath, bool IsOnline);

@@ -1,0 +1,16 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using Newtonsoft.Json.Serialization;
+
+namespace Obratia.Stanza.Profanity;
+
+/// <summary>
+/// Values serialize as camel-case strings, so renaming a member changes the JSON it reads and
+/// writes.
+/// </summary>
+[JsonConverter(typeof(StringEnumConverter), typeof(CamelCaseNamingStrategy))]
+public enum ProfanityAction
+{
+    Detect,
+    Substitute
+}

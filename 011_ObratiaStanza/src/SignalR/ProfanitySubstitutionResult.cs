@@ -1,0 +1,3 @@
+namespace Obratia.Stanza.SignalR;
+
+public record ProfanitySubstitutionResult(int Substitutions, int Captions);

@@ -1,0 +1,6 @@
+using System;
+namespace Obratia.Dib {
+public partial class CodeBookProperty : global::System.IDisposable {
+}
+
+}

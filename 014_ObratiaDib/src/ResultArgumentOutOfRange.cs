@@ -1,0 +1,72 @@
+namespace Obratia.Dib {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Out-of-range failure under ResultInvalidArgument. It keeps its own handle to the derived native
+/// pointer, while the base class holds the upcast one.
+/// </summary>
+public class ResultArgumentOutOfRange : ResultInvalidArgument {
+  private HandleRef swigCPtr;
+
+  public ResultArgumentOutOfRange(IntPtr cPtr, bool cMemoryOwn) : base(ModulePINVOKE.ResultArgumentOutOfRange_SWIGUpcast(cPtr), cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(ResultArgumentOutOfRange obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  /// <summary>
+  /// Deletes through the derived call and clears ownership first. base.Dispose then only zeroes its
+  /// handle and never deletes a second time.
+  /// </summary>
+  protected override void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          ModulePINVOKE.delete_ResultArgumentOutOfRange(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      base.Dispose(disposing);
+    }
+  }
+
+  public ResultArgumentOutOfRange(string format, string arg1) : this(ModulePINVOKE.new_ResultArgumentOutOfRange__SWIG_0(format, arg1), true) {
+    // If this throws, the owning wrapper already exists, so the finalizer frees the native object.
+    if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public ResultArgumentOutOfRange(string format) : this(ModulePINVOKE.new_ResultArgumentOutOfRange__SWIG_1(format), true) {
+    if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public ResultArgumentOutOfRange() : this(ModulePINVOKE.new_ResultArgumentOutOfRange__SWIG_2(), true) {
+    if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  /// <summary>
+  /// A null internalResult reaches native code as a zero pointer.
+  /// </summary>
+  public ResultArgumentOutOfRange(Result internalResult, string format, string arg2) : this(ModulePINVOKE.new_ResultArgumentOutOfRange__SWIG_3(Result.getCPtr(internalResult), format, arg2), true) {
+    if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public ResultArgumentOutOfRange(Result internalResult, string format) : this(ModulePINVOKE.new_ResultArgumentOutOfRange__SWIG_4(Result.getCPtr(internalResult), format), true) {
+    if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public ResultArgumentOutOfRange(Result internalResult) : this(ModulePINVOKE.new_ResultArgumentOutOfRange__SWIG_5(Result.getCPtr(internalResult)), true) {
+    if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  /// <summary>
+  /// Read once from native code when the class is initialised.
+  /// </summary>
+  new public static readonly int Type = ModulePINVOKE.ResultArgumentOutOfRange_Type_get();
+}
+
+}

@@ -1,0 +1,30 @@
+namespace Obratia.Dib {
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque pointer with no ownership; it never frees what it points to.
+/// </summary>
+public class SWIGTYPE_p_CAssetAudioReader {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_CAssetAudioReader(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  /// <summary>
+  /// For subclasses only; holds a zero handle until one is assigned.
+  /// </summary>
+  protected SWIGTYPE_p_CAssetAudioReader() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_CAssetAudioReader obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+  public static void AutoUpcast(ref SWIGTYPE_p_CAssetAudioReader dibObject) {
+    
+  }
+}
+
+}

@@ -1,0 +1,24 @@
+namespace Obratia.Dib {
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque pointer to a pointer, used as a native out-parameter; the wrapper never frees the target.
+/// </summary>
+public class SWIGTYPE_p_p_Obratia__Dib__CMpeg4VvcProperties {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_p_Obratia__Dib__CMpeg4VvcProperties(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_p_Obratia__Dib__CMpeg4VvcProperties() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_p_Obratia__Dib__CMpeg4VvcProperties obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

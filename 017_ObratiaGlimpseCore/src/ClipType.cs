@@ -1,0 +1,12 @@
+namespace Obratia.Glimpse.Core;
+
+/// <summary>
+/// Members are lowercase as declared, and renaming one changes its ToString text.
+/// </summary>
+public enum ClipType
+{
+	jpeg,
+	png,
+	y4m,
+	thumbnail
+}
