@@ -10,6 +10,10 @@ public enum ActivationResult {
   UnableToAuthorize = -2002,
   AuthorizeCancelled = -2003,
   InvalidLicenseState = -2004,
+  /// <summary>
+  /// The name 011 uses for a key the activation refuses (another version of this enum).
+  /// </summary>
+  InvalidKey = UnableToAuthorize,
 }
 
 /// <summary>
@@ -75,6 +79,12 @@ public enum ValidateEntityResult {
   TooFewCharacters = 2,
   TooManyCharacters = 3,
   FailedChecksum = 4,
+  /// <summary>
+  /// The names 011 uses for the same results (another version of this enum).
+  /// </summary>
+  UnexpectedCharacter = ContainsUnexpectedCharacter,
+  TooShort = TooFewCharacters,
+  TooLong = TooManyCharacters,
 }
 
 public enum XPathQuery {
