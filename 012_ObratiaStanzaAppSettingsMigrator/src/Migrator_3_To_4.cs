@@ -65,7 +65,7 @@ internal class Migrator_3_To_4
         var webserverSettings = new
         {
             Version = VersionTo,
-            Settings = DefaultWebServerSettings,
+            Kestrel = DefaultWebServerSettings,
             Encrypted = false
         };
 
