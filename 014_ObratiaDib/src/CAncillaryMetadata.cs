@@ -55,7 +55,7 @@ public class CAncillaryMetadata : COrderedMetadataElement {
     return retVal;
   }
 
-  public object DebugProperties { get { return Module.DebugProperties.Create<CAncillaryMetadata>(this); } }
+  public object DebugProperties { get { return Module.DebugProperties.Create(this); } }
 
   /// <summary>
   /// Read once from the native library when the class is first used.

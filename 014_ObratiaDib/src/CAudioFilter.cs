@@ -2,7 +2,6 @@ namespace Obratia.Dib {
 
 using System;
 using System.Runtime.InteropServices;
-using Module.Collections;
 
 /// <summary>
 /// Wrapper over a native audio filter. It keeps its own handle, and the base classes hold upcast

@@ -3,7 +3,6 @@ namespace Obratia.Dib {
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using Module.Collections;
 
 /// <summary>
 /// Wrapper over a native component factory. It cannot delete the native object because the native

@@ -2,7 +2,6 @@ namespace Obratia.Dib {
 
 using System;
 using System.Runtime.InteropServices;
-using Module.Collections;
 
 /// <summary>
 /// Audio layer over CMediaFilter. Each operation has two overloads: a general-media one that

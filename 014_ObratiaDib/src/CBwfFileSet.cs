@@ -67,7 +67,7 @@ public class CBwfFileSet : CObject, IDisposable {
     return castObject;
   }
 
-  public object DebugProperties { get { return Obratia.Module.DebugProperties.Create(this); } }
+  public object DebugProperties { get { return Module.DebugProperties.Create(this); } }
     public static CBwfFileSet Create(CXmlElement element) {
       IntPtr cPtr = ModulePINVOKE.CBwfFileSet_Create(CXmlElement.getCPtr(element));
       // The wrapper is built before the pending-exception check. If that check throws, the

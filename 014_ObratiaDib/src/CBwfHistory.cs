@@ -72,7 +72,7 @@ public class CBwfHistory : CObject, IDisposable {
     return castObject;
   }
 
-  public object DebugProperties { get { return Obratia.Module.DebugProperties.Create(this); } }
+  public object DebugProperties { get { return Module.DebugProperties.Create(this); } }
     public static CBwfHistory Create(CXmlElement element) {
       IntPtr cPtr = ModulePINVOKE.CBwfHistory_Create(CXmlElement.getCPtr(element));
       CBwfHistory ret = (cPtr == IntPtr.Zero) ? null : new CBwfHistory(cPtr, true);

@@ -65,7 +65,7 @@ public class CBwfLocation : CObject, IDisposable {
     return castObject;
   }
 
-  public object DebugProperties { get { return Obratia.Module.DebugProperties.Create(this); } }
+  public object DebugProperties { get { return Module.DebugProperties.Create(this); } }
     public static CBwfLocation Create(CXmlElement element) {
       IntPtr cPtr = ModulePINVOKE.CBwfLocation_Create(CXmlElement.getCPtr(element));
       // The result is null when the native side returns a zero pointer for element. Otherwise the

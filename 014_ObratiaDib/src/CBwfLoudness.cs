@@ -71,7 +71,7 @@ public class CBwfLoudness : CObject, IDisposable {
   /// <summary>
   /// Each read builds a new object.
   /// </summary>
-  public object DebugProperties { get { return Obratia.Module.DebugProperties.Create(this); } }
+  public object DebugProperties { get { return Module.DebugProperties.Create(this); } }
     public static CBwfLoudness Create(CXmlElement element) {
       IntPtr cPtr = ModulePINVOKE.CBwfLoudness_Create(CXmlElement.getCPtr(element));
       // The result is null when the native side returns a zero pointer. Otherwise the caller owns

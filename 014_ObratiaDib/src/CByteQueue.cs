@@ -78,7 +78,7 @@ public class CByteQueue : CObject, IDisposable {
 
     public object DebugProperties {
       get {
-        return global::Module.DebugProperties.Create(this);
+        return Module.DebugProperties.Create(this);
       }
     }
 

@@ -54,7 +54,7 @@ public class CC608Error : CClosedCaptionError {
 
     public object DebugProperties {
       get {
-        return global::Module.DebugProperties.Create(this);
+        return Module.DebugProperties.Create(this);
       }
     }
 

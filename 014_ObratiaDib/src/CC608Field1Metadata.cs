@@ -49,7 +49,7 @@ public class CC608Field1Metadata : CC608Metadata {
 
     public object DebugProperties {
       get {
-        return global::Module.DebugProperties.Create(this);
+        return Module.DebugProperties.Create(this);
       }
     }
 

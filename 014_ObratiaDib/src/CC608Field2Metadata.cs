@@ -48,7 +48,7 @@ public class CC608Field2Metadata : CC608Metadata {
 
     public object DebugProperties {
       get {
-        return global::Module.DebugProperties.Create(this);
+        return Module.DebugProperties.Create(this);
       }
     }
 

@@ -54,7 +54,7 @@ public class CC608Metadata : COrderedMetadataElement {
 
     public object DebugProperties {
       get {
-        return global::Module.DebugProperties.Create(this);
+        return Module.DebugProperties.Create(this);
       }
     }
 

@@ -55,7 +55,7 @@ public new static CClosedCaptionAlert Upcast(CObject dibObject) {
 }
 
   public new object DebugProperties { 
-    get => global::Module.DebugProperties.Create(this); 
+    get => Module.DebugProperties.Create(this); 
   } 
   public SWIGTYPE_p_Obratia__Dib__CListT_Obratia__Dib__CClosedCaptionError_t errors {
     set {

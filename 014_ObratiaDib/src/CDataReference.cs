@@ -29,7 +29,7 @@ public class CDataReference : CPoolObject, CObject, IDisposable {
     Dispose(false);
   }
 
-  public void Dispose() {
+  public virtual void Dispose() {
     Dispose(true);
     GC.SuppressFinalize(this);
   }

@@ -86,7 +86,7 @@ public class CDcpPackingListAsset : CObject, IDisposable {
   }
 
   public object DebugProperties {
-    get { return global::Module.DebugProperties.Create(this); }
+    get { return Module.DebugProperties.Create(this); }
   }
 
   public CDcpPackingListAsset() : this(ModulePINVOKE.new_CDcpPackingListAsset(), true) {

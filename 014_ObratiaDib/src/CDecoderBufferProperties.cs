@@ -53,7 +53,7 @@ public class CDecoderBufferProperties : CDecoderSpecificProperties {
   }
 
   public object DebugProperties {
-    get { return global::Module.DebugProperties.Create(this); }
+    get { return Module.DebugProperties.Create(this); }
   }
 
   /// <param name="buffer">Input parameter.</param>

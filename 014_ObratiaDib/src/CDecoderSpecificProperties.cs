@@ -51,7 +51,7 @@ public class CDecoderSpecificProperties : CMediaPropertiesExtension {
   }
 
   public object DebugProperties {
-    get { return global::Module.DebugProperties.Create(this); }
+    get { return Module.DebugProperties.Create(this); }
   }
 
   /// <param name="type">Input parameter.</param>

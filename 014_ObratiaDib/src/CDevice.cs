@@ -60,7 +60,7 @@ public class CDevice : IProperties, CObject {
   }
 
   public object DebugProperties {
-    get { return global::Module.DebugProperties.Create(this); }
+    get { return Module.DebugProperties.Create(this); }
   }
 
   /// <returns>The requested value.</returns>

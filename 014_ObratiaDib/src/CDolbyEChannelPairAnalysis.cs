@@ -71,7 +71,7 @@ public class CDolbyEChannelPairAnalysis : CObject, IDisposable {
 
     public object DebugProperties
     {
-      get { return global::Module.DebugProperties.Create(this); }
+      get { return Module.DebugProperties.Create(this); }
     }
 
   public CDolbyEChannelPairAnalysis() : this(ModulePINVOKE.new_CDolbyEChannelPairAnalysis(), true) {

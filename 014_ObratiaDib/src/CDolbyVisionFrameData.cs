@@ -50,7 +50,7 @@ public class CDolbyVisionFrameData : CXmlSerialization {
 
     public object DebugProperties
     {
-      get { return global::Module.DebugProperties.Create(this); }
+      get { return Module.DebugProperties.Create(this); }
     }
 
   /// <summary>

@@ -45,7 +45,7 @@ class CGraphicsBuffer : CPoolObject, CObject, System.IDisposable {
     Dispose(false);
   }
 
-  public void Dispose() {
+  public virtual void Dispose() {
     Dispose(true);
     global::System.GC.SuppressFinalize(this);
   }

@@ -56,7 +56,7 @@ public class CGraphicsContext_Cairo : CGraphicsContext {
   /// The new buffer comes back through the double-pointer argument; the returned Result carries the
   /// status and is owned by the caller.
   /// </summary>
-  public override Result CreateBuffer(int length, SWIGTYPE_p_p_Obratia__Dib__CGraphicsBuffer buffer) {
+  public Result CreateBuffer(int length, SWIGTYPE_p_p_Obratia__Dib__CGraphicsBuffer buffer) {
     Result ret = new Result(ModulePINVOKE.CGraphicsContext_Cairo_CreateBuffer(swigCPtr, length, SWIGTYPE_p_p_Obratia__Dib__CGraphicsBuffer.getCPtr(buffer)), true);
     if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
@@ -65,7 +65,7 @@ public class CGraphicsContext_Cairo : CGraphicsContext {
   /// <summary>
   /// The surface is written through the out pointer; check the Result before using it.
   /// </summary>
-  public override Result CreateSurface(CVideoProperties properties, SWIGTYPE_p_p_Obratia__Dib__CGraphicsSurface surface) {
+  public Result CreateSurface(CVideoProperties properties, SWIGTYPE_p_p_Obratia__Dib__CGraphicsSurface surface) {
     Result ret = new Result(ModulePINVOKE.CGraphicsContext_Cairo_CreateSurface(swigCPtr, CVideoProperties.getCPtr(properties), SWIGTYPE_p_p_Obratia__Dib__CGraphicsSurface.getCPtr(surface)), true);
     if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;

@@ -30,7 +30,7 @@ public class CGraphicsSurface : CPoolObject, CObject, IDisposable {
     Dispose(false);
   }
 
-  public void Dispose() {
+  public virtual void Dispose() {
     Dispose(true);
     // After an explicit Dispose, the finalizer has nothing left to release.
     GC.SuppressFinalize(this);

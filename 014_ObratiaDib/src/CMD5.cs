@@ -48,7 +48,7 @@ public class CMD5 : CHashAlgorithm {
 
   public object DebugProperties
   {
-    get { return global::Module.DebugProperties.Create(this); }
+    get { return Module.DebugProperties.Create(this); }
   }
 
   public CMD5(CCryptoService service) : this(ModulePINVOKE.new_CMD5(CCryptoService.getCPtr(service)), true) {

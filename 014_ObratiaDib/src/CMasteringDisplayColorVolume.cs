@@ -79,7 +79,7 @@ public class CMasteringDisplayColorVolume : CObject, IDisposable {
 
   public object DebugProperties
   {
-    get { return global::Module.DebugProperties.Create(this); }
+    get { return Module.DebugProperties.Create(this); }
   }
 
   public static CMasteringDisplayColorVolume FromString(CString value) {

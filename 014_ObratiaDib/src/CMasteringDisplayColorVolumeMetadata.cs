@@ -52,7 +52,7 @@ public class CMasteringDisplayColorVolumeMetadata : CSeiMetadata {
 
   public object DebugProperties
   {
-    get { return global::Module.DebugProperties.Create(this); }
+    get { return Module.DebugProperties.Create(this); }
   }
 
   /// <summary>

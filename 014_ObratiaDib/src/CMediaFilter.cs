@@ -1,7 +1,6 @@
 namespace Obratia.Dib {
 using System;
 using System.Runtime.InteropServices;
-using Module;
 
 /// <summary>
 /// Wraps a native media filter. After every native call, an exception raised on the native side is

@@ -28,7 +28,7 @@ public class CMemoryContext : CObject, IDisposable {
     Dispose(false);
   }
 
-  public void Dispose() {
+  public virtual void Dispose() {
     Dispose(true);
     GC.SuppressFinalize(this);
   }

@@ -2,7 +2,6 @@ namespace Obratia.Dib {
 
 using System;
 using System.Runtime.InteropServices;
-using Module;
 
 public class CMpeg2DvdPcmSample : CMpeg2MediaSample {
   private HandleRef swigCPtr;

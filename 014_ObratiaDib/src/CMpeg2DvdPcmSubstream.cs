@@ -2,7 +2,6 @@ namespace Obratia.Dib {
 
 using System;
 using System.Runtime.InteropServices;
-using Module;
 
 public class CMpeg2DvdPcmSubstream : CMpeg2DvdAudioSubstream {
   private HandleRef swigCPtr;

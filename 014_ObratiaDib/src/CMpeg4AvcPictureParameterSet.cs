@@ -170,6 +170,12 @@ public class CMpeg4AvcPictureParameterSet : CObject, IDisposable {
      if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
   }
 
+  public int GetReferences() {
+    int ret = ModulePINVOKE.CMpeg4AvcPictureParameterSet_GetReferences(swigCPtr);
+    if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
 }
 
 }

@@ -158,6 +158,12 @@ public class CMpeg4AvcPictureParameterSetEnumerator : CObject, System.Collection
      if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
   }
 
+  public int GetReferences() {
+    int ret = ModulePINVOKE.CMpeg4AvcPictureParameterSetEnumerator_GetReferences(swigCPtr);
+    if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
 }
 
 }

@@ -326,6 +326,12 @@ public class CMpeg4AvcPictureParameterSetList : CObject, IDisposable {
     if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
   }
 
+  public int GetReferences() {
+    int ret = ModulePINVOKE.CMpeg4AvcPictureParameterSetList_GetReferences(swigCPtr);
+    if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
   /// <summary>
   /// Read from the native library once, when the class is first initialized. Compare it with
   /// GetCObjectType or pass it to IsType.

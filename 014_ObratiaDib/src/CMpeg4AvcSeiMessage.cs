@@ -147,6 +147,12 @@ public class CMpeg4AvcSeiMessage : CObject, IDisposable {
     if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
   }
 
+  public int GetReferences() {
+    int ret = ModulePINVOKE.CMpeg4AvcSeiMessage_GetReferences(swigCPtr);
+    if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
 }
 
 }

@@ -2,7 +2,6 @@ namespace Obratia.Dib {
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using Module;
 /// <summary>
 /// Managed wrapper over one native access unit. Native memory is freed only by the instance whose
 /// swigCMemOwn is true, and only once.

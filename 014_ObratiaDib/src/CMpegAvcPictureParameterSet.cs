@@ -70,7 +70,7 @@ public class CMpegAvcPictureParameterSet : CObject, IDisposable {
   /// <summary>
   /// Builds a new object on every read.
   /// </summary>
-  public object DebugProperties { get { return Obratia.Module.DebugProperties.Create(this); } }
+  public object DebugProperties { get { return Module.DebugProperties.Create(this); } }
 
   /// <summary>
   /// Returns null when the native side creates nothing for format.

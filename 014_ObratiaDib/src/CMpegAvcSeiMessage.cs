@@ -58,7 +58,7 @@ public class CMpegAvcSeiMessage : Obratia.Dib.CMpegVideoSeiMessage {
   /// <exclude/>
   public object DebugProperties {
     get {
-      return global::Module.DebugProperties.Create(this);
+      return Module.DebugProperties.Create(this);
     }
   }
   

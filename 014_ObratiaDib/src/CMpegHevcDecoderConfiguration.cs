@@ -715,6 +715,12 @@ public class CMpegHevcDecoderConfiguration : CObject, IDisposable {
     if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
   }
 
+  public int GetReferences() {
+    int ret = ModulePINVOKE.CMpegHevcDecoderConfiguration_GetReferences(swigCPtr);
+    if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
   /// <summary>
   /// Read once, when the type is initialized. A native failure here surfaces as a
   /// TypeInitializationException on first use of the class.

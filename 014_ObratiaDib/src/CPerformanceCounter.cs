@@ -28,7 +28,7 @@ public class CPerformanceCounter : CObject, System.IDisposable {
     Dispose(false);
   }
 
-  public void Dispose() {
+  public virtual void Dispose() {
     Dispose(true);
     System.GC.SuppressFinalize(this);
   }

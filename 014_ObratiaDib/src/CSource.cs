@@ -695,6 +695,12 @@ public class CSource : IProperties, CObject {
     if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
   }
 
+  public int GetReferences() {
+    int ret = ModulePINVOKE.CSource_GetReferences(swigCPtr);
+    if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
   /// <summary>
   /// These values are read from the native library when the type is initialized, so they are not
   /// compile-time constants. They cannot be used as case labels, attribute arguments or default

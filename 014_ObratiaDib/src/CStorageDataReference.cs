@@ -76,7 +76,7 @@ public class CStorageDataReference : CDataReference {
     return ret;
   }
 
-  public long GetPosition() {
+  public virtual long GetPosition() {
     long ret = ModulePINVOKE.CStorageDataReference_GetPosition(swigCPtr);
     if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;

@@ -2,7 +2,6 @@ namespace Obratia.Dib
 {
   using System;
   using System.Runtime.InteropServices;
-  using Module;
 
   /// <summary>
   /// Managed wrapper over one native teletext metadata element. The base class and this class each

@@ -2,7 +2,6 @@ namespace Obratia.Dib
 {
   using System;
   using System.Runtime.InteropServices;
-  using Module;
 
   /// <summary>
   /// Managed wrapper over a native metadata element that holds an atom, exchangeable as a byte

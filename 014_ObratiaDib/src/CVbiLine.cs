@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Obratia.Dib.Module;
 
 namespace Obratia.Dib {
 public class CVbiLine : CMetadataElement {

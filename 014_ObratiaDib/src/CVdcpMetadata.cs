@@ -53,7 +53,7 @@ public class CVdcpMetadata : CMetadataElement {
     return result;
   }
 
-  public object DebugProperties { get { return global::Module.DebugProperties.Create(this); } }
+  public object DebugProperties { get { return Module.DebugProperties.Create(this); } }
 
 
 

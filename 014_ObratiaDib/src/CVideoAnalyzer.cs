@@ -42,7 +42,7 @@ public class CVideoAnalyzer : CVideoTransformFilter {
     return result;
   }
 
-  public object DebugProperties { get { return global::Module.DebugProperties.Create(this); } }
+  public object DebugProperties { get { return Module.DebugProperties.Create(this); } }
 
   public override bool IsType(uint type) {
     bool ret = ModulePINVOKE.CVideoAnalyzer_IsType(swigCPtr, type);

@@ -38,7 +38,7 @@ public class CVideoCompressor : CVideoTransformFilter {
     return result;
   }
 
-  public object DebugProperties { get { return global::Module.DebugProperties.Create(this); } }
+  public object DebugProperties { get { return Module.DebugProperties.Create(this); } }
 
   [System.Obsolete("ForceKeyFrame is deprecated.")]
   static public int ForceKeyFrame = 2;

@@ -6,6 +6,29 @@ using System.Runtime.InteropServices;
 public partial class CodeBookProperty : IDisposable {
 
   public partial class TeletextAnalyzer : CodeBookProperty.MetadataAnalyzer {
+    private new HandleRef swigCPtr;
+
+    public TeletextAnalyzer(IntPtr cPtr, bool cMemoryOwn) : base(ModulePINVOKE.CodeBookProperty_TeletextAnalyzer_SWIGUpcast(cPtr), cMemoryOwn) {
+      swigCPtr = new HandleRef(this, cPtr);
+    }
+
+    public static HandleRef getCPtr(TeletextAnalyzer obj) {
+      return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+    }
+
+    protected override void Dispose(bool disposing) {
+      lock(this) {
+        if (swigCPtr.Handle != IntPtr.Zero) {
+          if (swigCMemOwn) {
+            swigCMemOwn = false;
+            ModulePINVOKE.delete_CodeBookProperty_TeletextAnalyzer(swigCPtr);
+          }
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
+        }
+        base.Dispose(disposing);
+      }
+    }
+
     /// <summary>
     /// Passing true makes this wrapper the owner of the new native analyzer, so disposing this
     /// wrapper is what releases the native object.

@@ -305,6 +305,12 @@ public partial class CodeBookProperty : IDisposable {
   }
 
   public partial class DvcSDDecompressor : CodeBookProperty.VideoDecompressor {
+    private new HandleRef swigCPtr;
+
+    public DvcSDDecompressor(IntPtr cPtr, bool cMemoryOwn) : base(ModulePINVOKE.CodeBookProperty_DvcSDDecompressor_SWIGUpcast(cPtr), cMemoryOwn) {
+      swigCPtr = new HandleRef(this, cPtr);
+    }
+
     /// <summary>
     /// A null wrapper maps to a zero handle, so native code receives a null pointer.
     /// </summary>

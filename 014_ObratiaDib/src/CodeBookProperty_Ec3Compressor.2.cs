@@ -32,13 +32,13 @@ public partial class Ec3Compressor : global::Obratia.Dib.CodeBookProperty.AudioC
   /// format, so new code should not choose the profile through this name.
   /// </summary>
   [global::System.Obsolete("Deprecated on 8/26/16. The profile is determined by the output format. The FourCC 'ec-3' indicates DDP, while 'ac-3' indicates DD.")]
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName Profile {
+  public static global::Obratia.Dib.PropertyName Profile {
     get {
       // Each static getter fetches a setting name from the native library and wraps it without
       // taking ownership (cMemoryOwn false). Disposing the returned PropertyName therefore never
       // frees the native name. A zero pointer yields null instead of a wrapper.
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_Profile_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       // A native failure is only recorded as pending during the call and is raised here. Without
       // this check a failed lookup would look like a valid result or a plain null.
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
@@ -51,264 +51,264 @@ public partial class Ec3Compressor : global::Obratia.Dib.CodeBookProperty.AudioC
   /// separately what ChannelConfigs packs into one number.
   /// </summary>
   [global::System.Obsolete("Deprecated on 8/26/16. Please use the AudioCodingMode and EnableLfe properties instead of ChannelConfiguration.")]
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName ChannelConfiguration {
+  public static global::Obratia.Dib.PropertyName ChannelConfiguration {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_ChannelConfiguration_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName AudioCodingMode {
+  public static global::Obratia.Dib.PropertyName AudioCodingMode {
     get {
       // Same pattern as every getter in this type: a new non-owning wrapper per call, null for a
       // zero pointer, and pending native errors rethrown before returning.
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_AudioCodingMode_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName EnableLowFrequencyEffects {
+  public static global::Obratia.Dib.PropertyName EnableLowFrequencyEffects {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_EnableLowFrequencyEffects_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName BitRate {
+  public static global::Obratia.Dib.PropertyName BitRate {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_BitRate_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName EvolutionEnable {
+  public static global::Obratia.Dib.PropertyName EvolutionEnable {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_EvolutionEnable_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName EncoderInformation {
+  public static global::Obratia.Dib.PropertyName EncoderInformation {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_EncoderInformation_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName BitstreamMode {
+  public static global::Obratia.Dib.PropertyName BitstreamMode {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_BitstreamMode_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName CenterMixLevel {
+  public static global::Obratia.Dib.PropertyName CenterMixLevel {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_CenterMixLevel_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName SurroundMixLevel {
+  public static global::Obratia.Dib.PropertyName SurroundMixLevel {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_SurroundMixLevel_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName DialogNormalization {
+  public static global::Obratia.Dib.PropertyName DialogNormalization {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_DialogNormalization_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName DolbySurroundMode {
+  public static global::Obratia.Dib.PropertyName DolbySurroundMode {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_DolbySurroundMode_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName NinetyDegreePhaseShift {
+  public static global::Obratia.Dib.PropertyName NinetyDegreePhaseShift {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_NinetyDegreePhaseShift_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName ThreeDecibelAttenuation {
+  public static global::Obratia.Dib.PropertyName ThreeDecibelAttenuation {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_ThreeDecibelAttenuation_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName EnableLfeLowPassFilter {
+  public static global::Obratia.Dib.PropertyName EnableLfeLowPassFilter {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_EnableLfeLowPassFilter_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName DrcLineModeProfile {
+  public static global::Obratia.Dib.PropertyName DrcLineModeProfile {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_DrcLineModeProfile_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName DrcRfModeProfile {
+  public static global::Obratia.Dib.PropertyName DrcRfModeProfile {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_DrcRfModeProfile_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName CopyrightProtected {
+  public static global::Obratia.Dib.PropertyName CopyrightProtected {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_CopyrightProtected_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName OriginalBitstream {
+  public static global::Obratia.Dib.PropertyName OriginalBitstream {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_OriginalBitstream_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName AnalogToDigitalConverterType {
+  public static global::Obratia.Dib.PropertyName AnalogToDigitalConverterType {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_AnalogToDigitalConverterType_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName SurroundExMode {
+  public static global::Obratia.Dib.PropertyName SurroundExMode {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_SurroundExMode_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName StereoDownmixPreference {
+  public static global::Obratia.Dib.PropertyName StereoDownmixPreference {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_StereoDownmixPreference_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName LtRtCenterMixLevel {
+  public static global::Obratia.Dib.PropertyName LtRtCenterMixLevel {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_LtRtCenterMixLevel_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName LtRtSurroundMixLevel {
+  public static global::Obratia.Dib.PropertyName LtRtSurroundMixLevel {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_LtRtSurroundMixLevel_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName LoRoCenterMixLevel {
+  public static global::Obratia.Dib.PropertyName LoRoCenterMixLevel {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_LoRoCenterMixLevel_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName LoRoSurroundMixLevel {
+  public static global::Obratia.Dib.PropertyName LoRoSurroundMixLevel {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_LoRoSurroundMixLevel_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName RoomType {
+  public static global::Obratia.Dib.PropertyName RoomType {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_RoomType_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName MixingLevel {
+  public static global::Obratia.Dib.PropertyName MixingLevel {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_MixingLevel_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName DecodeDelay {
+  public static global::Obratia.Dib.PropertyName DecodeDelay {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_DecodeDelay_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName ByteOrder {
+  public static global::Obratia.Dib.PropertyName ByteOrder {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3Compressor_ByteOrder_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 

@@ -42,120 +42,120 @@ public partial class Ec3JocCompressor : global::Obratia.Dib.CodeBookProperty.Aud
     }
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName BitRate {
+  public static global::Obratia.Dib.PropertyName BitRate {
     get {
       // Like every getter here, this returns a fresh non-owning wrapper, or null when the native
       // side returns zero.
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_BitRate_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName CopyrightProtected {
+  public static global::Obratia.Dib.PropertyName CopyrightProtected {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_CopyrightProtected_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName OriginalBitstream {
+  public static global::Obratia.Dib.PropertyName OriginalBitstream {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_OriginalBitstream_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName DynamicRangeLineModeProfile {
+  public static global::Obratia.Dib.PropertyName DynamicRangeLineModeProfile {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_DynamicRangeLineModeProfile_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName DynamicRangeRFModeProfile {
+  public static global::Obratia.Dib.PropertyName DynamicRangeRFModeProfile {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_DynamicRangeRFModeProfile_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName DownMixMode {
+  public static global::Obratia.Dib.PropertyName DownMixMode {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_DownMixMode_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName LoRoCenterMixLevel {
+  public static global::Obratia.Dib.PropertyName LoRoCenterMixLevel {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_LoRoCenterMixLevel_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName LtRtCenterMixLevel {
+  public static global::Obratia.Dib.PropertyName LtRtCenterMixLevel {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_LtRtCenterMixLevel_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName LoRoSurroundMixLevel {
+  public static global::Obratia.Dib.PropertyName LoRoSurroundMixLevel {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_LoRoSurroundMixLevel_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName LtRtSurroundMixLevel {
+  public static global::Obratia.Dib.PropertyName LtRtSurroundMixLevel {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_LtRtSurroundMixLevel_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName ChannelConfiguration {
+  public static global::Obratia.Dib.PropertyName ChannelConfiguration {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_ChannelConfiguration_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName IntegratedSpeechGatedLoudness {
+  public static global::Obratia.Dib.PropertyName IntegratedSpeechGatedLoudness {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_IntegratedSpeechGatedLoudness_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName IntegratedLevelGatedLoudness {
+  public static global::Obratia.Dib.PropertyName IntegratedLevelGatedLoudness {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_IntegratedLevelGatedLoudness_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
@@ -166,73 +166,73 @@ public partial class Ec3JocCompressor : global::Obratia.Dib.CodeBookProperty.Aud
   /// should not rely on setting it.
   /// </summary>
   [global::System.Obsolete("Deprecated 7/24/2020. This property is not necessary and will be removed.")]
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName IntegratedLoudnessGating {
+  public static global::Obratia.Dib.PropertyName IntegratedLoudnessGating {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_IntegratedLoudnessGating_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName IntegratedSpeechPercentage {
+  public static global::Obratia.Dib.PropertyName IntegratedSpeechPercentage {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_IntegratedSpeechPercentage_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName IntegratedLoudness {
+  public static global::Obratia.Dib.PropertyName IntegratedLoudness {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_IntegratedLoudness_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName IntegratedLoudnessRange {
+  public static global::Obratia.Dib.PropertyName IntegratedLoudnessRange {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_IntegratedLoudnessRange_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName SamplePeak {
+  public static global::Obratia.Dib.PropertyName SamplePeak {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_SamplePeak_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName TruePeak {
+  public static global::Obratia.Dib.PropertyName TruePeak {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_TruePeak_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName SurroundTrim {
+  public static global::Obratia.Dib.PropertyName SurroundTrim {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_SurroundTrim_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName HeightTrim {
+  public static global::Obratia.Dib.PropertyName HeightTrim {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_Ec3JocCompressor_HeightTrim_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 

@@ -35,10 +35,10 @@ public partial class FlacCompressor : global::Obratia.Dib.CodeBookProperty.Audio
     }
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName CompressionLevel {
+  public static global::Obratia.Dib.PropertyName CompressionLevel {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_FlacCompressor_CompressionLevel_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 

@@ -36,10 +36,10 @@ public partial class FraunhoferMpegHCompressor : global::Obratia.Dib.CodeBookPro
     }
   }
 
-  public static global::Obratia.Dib.CodeBookProperty.PropertyName FrameRate {
+  public static global::Obratia.Dib.PropertyName FrameRate {
     get {
       global::System.IntPtr cPtr = ModulePINVOKE.CodeBookProperty_FraunhoferMpegHCompressor_FrameRate_get();
-      global::Obratia.Dib.CodeBookProperty.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.CodeBookProperty.PropertyName(cPtr, false);
+      global::Obratia.Dib.PropertyName ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Obratia.Dib.PropertyName(cPtr, false);
       if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 

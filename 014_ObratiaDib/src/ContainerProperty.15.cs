@@ -7,6 +7,12 @@ public partial class ContainerProperty : global::System.IDisposable
 {
   //! Base class for container writers with additional options specific to video containers
   public partial class VideoContainerWriter : ContainerWriter {
+    private new HandleRef swigCPtr;
+
+    public VideoContainerWriter(IntPtr cPtr, bool cMemoryOwn) : base(ModulePINVOKE.ContainerProperty_VideoContainerWriter_SWIGUpcast(cPtr), cMemoryOwn) {
+      swigCPtr = new HandleRef(this, cPtr);
+    }
+
     /// <exclude/>
     protected override void Dispose(bool disposing) {
       // The lock keeps two threads, or a Dispose call racing the finalizer, from both passing the

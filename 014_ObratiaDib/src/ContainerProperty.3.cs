@@ -5,6 +5,8 @@ using System.Runtime.InteropServices;
 
 public partial class ContainerProperty : IDisposable {
   public partial class CompositionContainerReader : ContainerProperty.ContainerReader {
+    private new HandleRef swigCPtr;
+
     /// <summary>
     /// The base receives the pointer converted to the base type, and that address can differ from
     /// cPtr. This class keeps the unconverted cPtr for native calls that expect the derived type.

@@ -37,7 +37,7 @@ public class IProperties : IDisposable {
     Dispose(false);
   }
 
-  public void Dispose() {
+  public virtual void Dispose() {
     Dispose(true);
     // After an explicit Dispose the finalizer has nothing left to release, so it is skipped.
     System.GC.SuppressFinalize(this);

@@ -8,7 +8,7 @@ namespace Obratia.Dib {
 /// native errors into .NET exceptions. Wrapper classes reach native code only through the extern
 /// methods declared here.
 /// </summary>
-class ModulePINVOKE {
+partial class ModulePINVOKE {
 
   /// <summary>
   /// Native code cannot throw across the P/Invoke boundary, so it calls one of these callbacks

@@ -28,7 +28,7 @@ public class Result : IDisposable {
     Dispose(false);
   }
 
-  public void Dispose() {
+  public virtual void Dispose() {
     Dispose(true);
     GC.SuppressFinalize(this);
   }

@@ -284,6 +284,12 @@ public class CGraphNodeList : CObject, IDisposable {
     ModulePINVOKE.CGraphNodeList_Release(swigCPtr);
     if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
   }
+
+  public int GetReferences() {
+    int ret = ModulePINVOKE.CGraphNodeList_GetReferences(swigCPtr);
+    if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
 }
 
 public class CIndexBox : CObject, IDisposable {
@@ -458,6 +464,12 @@ public class CIndexBox : CObject, IDisposable {
   public void Release() {
     ModulePINVOKE.CIndexBox_Release(swigCPtr);
     if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public int GetReferences() {
+    int ret = ModulePINVOKE.CIndexBox_GetReferences(swigCPtr);
+    if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
   }
 
 }
