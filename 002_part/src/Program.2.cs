@@ -5,7 +5,6 @@ using System.Text;
 using System.Text.Json.Serialization;
 using System.Timers;
 using Microsoft.AspNetCore.Mvc;
-using Microsoft.OpenApi.Models;
 using Serilog;
 using Whisper.net;
 
@@ -111,7 +110,7 @@ internal class SttProcessServer
             ? parsedModel : null;
 
         var configuration = new WhisperNet.WhisperConfiguration { useGPU = useGpu, useDtwTiming = useDtwTiming, model = startupModel };
-        var host = new SharedWhisperHost(modelPath, configuration, maxLoadedModels: 0, maxConcurrency);
+        var host = new SharedWhisperHost(modelPath, configuration, gpuDevice: 0, maxConcurrency);
         app.Lifetime.ApplicationStopping.Register(() => host.Dispose());
 
         // Same wire shape as the dedicated /configure; here it pivots the shared host
@@ -239,7 +238,8 @@ internal class SttProcessServer
         EndSeconds     = s.End.TotalSeconds,
         Probability    = s.Probability,
         DtwTimestamps  = s.Tokens.Select(t => t.DtwTimestamp).ToArray(),
-        DtwEndTimestamps = s.Tokens.Select(t => t.DtwEndTimestamp).ToArray(),
+        // Whisper.net gives each token its DTW time only; a token ends where the next one starts, the last at the segment end.
+        DtwEndTimestamps = s.Tokens.Select((t, i) => i + 1 < s.Tokens.Length ? s.Tokens[i + 1].DtwTimestamp : (long)(s.End.TotalMilliseconds / 10)).ToArray(),
         TokenTexts     = s.Tokens.Select(t => t.Text ?? string.Empty).ToArray()
     };
 

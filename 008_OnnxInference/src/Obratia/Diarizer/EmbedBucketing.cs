@@ -66,7 +66,7 @@ public sealed record EmbedBucketing(IReadOnlyList<double> Rungs, BucketFill Fill
     /// zero-padded. It is always validated, but takes effect only when a ladder does:
     /// off is unbucketed, whatever fill rode along.
     /// </summary>
-    public static EmbedBucketing Resolve(string? provider, string? seconds, string? fill)
+    public static EmbedBucketing Resolve(string? provider, string? seconds = null, string? fill = null)
     {
         // Fill is parsed before the ladder so that a misspelled fill throws even when bucketing
         // ends up off.

@@ -23,7 +23,7 @@ internal static class OnnxServerHost
 
     public static void Run(string[] args, OnnxServerOptions options)
     {
-        if (options.Kind != OnnxModelKind.Embedder)
+        if (options.Kind != OnnxModelKind.SpeakerEmbedder)
             throw new NotSupportedException($"ONNX model kind {options.Kind} is not served yet");
         var embedderHost = new SharedEmbedderHost(options);
 

@@ -27,7 +27,7 @@ internal sealed class SharedEmbedderHost : IDisposable
         var p = o.Embedder;
         var bucketing = EmbedBucketing.Resolve(provider, p.BucketSeconds, p.BucketFill);
         var frontend = string.Equals(p.WeSpeakerFrontend, "sherpa", StringComparison.OrdinalIgnoreCase)
-            ? WeSpeakerFrontend.Sherpa : WeSpeakerFrontend.Standard;
+            ? WeSpeakerFrontend.SherpaCompat : WeSpeakerFrontend.Reference;
 
         if (!File.Exists(o.ModelPath))
             throw new FileNotFoundException("ONNX model not found: " + o.ModelPath);
