@@ -84,6 +84,8 @@ public sealed class WhisperNet : IDisposable
                 SpeechModels.LargeV3Turbo => WhisperAlignmentHeadsPreset.LargeV3Turbo,
                 _ => WhisperAlignmentHeadsPreset.NTopMost,
             },
+            // Without a named model the heads of the top text layers are used; every Whisper size has at least four.
+            DtwNTop = 4,
         };
     }
 

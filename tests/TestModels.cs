@@ -1,0 +1,211 @@
+using System.Text;
+
+namespace Obratia.Tests;
+
+/// <summary>
+/// Tiny models made at test time, since no real weights can be had here: a ggml Whisper model that
+/// whisper.cpp loads and runs (random weights, so its text is noise), and ONNX speaker embedders
+/// (waveform [B,N]→[B,E] and WeSpeaker-style fbank [B,T,80]→[B,E]).
+/// </summary>
+public static class TestModels
+{
+    /// <summary>
+    /// Writes a Whisper model in ggml form (magic, hparams, mel filters, vocabulary, then named F32 tensors)
+    /// with the layer and head counts of "tiny" (4 and 6, so the Tiny alignment heads fit) and a width of 24.
+    /// As in converted models, matrices and conv kernels are F16, vectors and positional embeddings F32.
+    /// </summary>
+    public static string WriteWhisperGgml(string path, int seed = 1)
+    {
+        const int vocab = 51864, audioCtx = 1500, textCtx = 448, state = 24, heads = 6, layers = 4, mels = 80, fft = 201;
+        var rng = new Random(seed);
+        using var w = new BinaryWriter(File.Create(path));
+        w.Write(0x67676d6c); // "ggml"
+        foreach (var v in new[] { vocab, audioCtx, state, heads, layers, textCtx, state, heads, layers, mels, 1 /* F16 */ })
+            w.Write(v);
+        w.Write(mels);
+        w.Write(fft);
+        for (int i = 0; i < mels * fft; i++)
+            w.Write((float)(rng.NextDouble() * 0.01));
+        // A short vocabulary (with " ", which whisper.cpp looks up); it names the tokens not listed itself.
+        w.Write(256);
+        for (int i = 0; i < 256; i++)
+        {
+            var word = Encoding.UTF8.GetBytes(i < 26 ? ((char)('a' + i)).ToString() : i == 26 ? " " : $" w{i}");
+            w.Write(word.Length);
+            w.Write(word);
+        }
+
+        void Tensor(string name, float fill, params int[] ne)
+        {
+            var bytes = Encoding.UTF8.GetBytes(name);
+            bool f16 = ne.Length > 1 && !name.EndsWith("bias") && !name.EndsWith("positional_embedding");
+            w.Write(ne.Length);
+            w.Write(bytes.Length);
+            w.Write(f16 ? 1 : 0);
+            foreach (var n in ne)
+                w.Write(n);
+            w.Write(bytes);
+            long count = ne.Aggregate(1L, (a, b) => a * b);
+            for (long i = 0; i < count; i++)
+            {
+                var v = fill != 0 ? fill : (float)((rng.NextDouble() - 0.5) * 0.2);
+                if (f16) w.Write((Half)v); else w.Write(v);
+            }
+        }
+        void Norm(string name, int n)
+        {
+            Tensor(name + ".weight", 1, n);
+            Tensor(name + ".bias", 0, n);
+        }
+        void Attention(string name)
+        {
+            Tensor(name + ".query.weight", 0, state, state);
+            Tensor(name + ".query.bias", 0, state);
+            Tensor(name + ".key.weight", 0, state, state);
+            Tensor(name + ".value.weight", 0, state, state);
+            Tensor(name + ".value.bias", 0, state);
+            Tensor(name + ".out.weight", 0, state, state);
+            Tensor(name + ".out.bias", 0, state);
+        }
+        void Block(string name, bool cross)
+        {
+            Norm(name + ".mlp_ln", state);
+            Tensor(name + ".mlp.0.weight", 0, state, 4 * state);
+            Tensor(name + ".mlp.0.bias", 0, 4 * state);
+            Tensor(name + ".mlp.2.weight", 0, 4 * state, state);
+            Tensor(name + ".mlp.2.bias", 0, state);
+            Norm(name + ".attn_ln", state);
+            Attention(name + ".attn");
+            if (cross)
+            {
+                Norm(name + ".cross_attn_ln", state);
+                Attention(name + ".cross_attn");
+            }
+        }
+
+        Tensor("encoder.positional_embedding", 0, state, audioCtx);
+        Tensor("encoder.conv1.weight", 0, 3, mels, state);
+        Tensor("encoder.conv1.bias", 0, 1, state);
+        Tensor("encoder.conv2.weight", 0, 3, state, state);
+        Tensor("encoder.conv2.bias", 0, 1, state);
+        Norm("encoder.ln_post", state);
+        for (int i = 0; i < layers; i++)
+            Block($"encoder.blocks.{i}", cross: false);
+        Tensor("decoder.positional_embedding", 0, state, textCtx);
+        Tensor("decoder.token_embedding.weight", 0, state, vocab);
+        Norm("decoder.ln", state);
+        for (int i = 0; i < layers; i++)
+            Block($"decoder.blocks.{i}", cross: true);
+        return path;
+    }
+
+    /// <summary>
+    /// A waveform speaker embedder (as dia_emb_rdn2.onnx): x [batch, samples] → emb [batch, dim] =
+    /// mean(x) · weights. Returns the weights so a test can compute the expected embedding.
+    /// </summary>
+    public static float[] WriteWaveformEmbedderOnnx(string path, int dim = 16)
+    {
+        var weights = Enumerable.Range(0, dim).Select(i => (i + 1) / (float)dim).ToArray();
+        var graph = new Proto()
+            .Msg(1, Node(["x"], ["m"], "ReduceMean", new Proto().Str(1, "axes").Int(20, 7).Int(8, 1)))
+            .Msg(1, Node(["m", "w"], ["emb"], "Mul"))
+            .Str(2, "waveform_embedder")
+            .Msg(5, FloatTensor("w", [dim], weights))
+            .Msg(11, ValueInfo("x", "batch", "samples"))
+            .Msg(12, ValueInfo("emb", "batch", dim));
+        WriteModel(path, graph, []);
+        return weights;
+    }
+
+    /// <summary>
+    /// A WeSpeaker-style embedder (as dia_emb.onnx) with its metadata: feats [batch, frames, 80] →
+    /// embs [batch, dim] = time-mean of the features times a fixed [80, dim] matrix.
+    /// </summary>
+    public static void WriteWeSpeakerOnnx(string path, int dim = 16)
+    {
+        const int feat = 80;
+        var matrix = Enumerable.Range(0, feat * dim).Select(i => ((i * 7919) % 13 - 6) / 60f).ToArray();
+        var graph = new Proto()
+            .Msg(1, Node(["feats"], ["m"], "ReduceMean", new Proto().Str(1, "axes").Int(20, 7).Int(8, 1), new Proto().Str(1, "keepdims").Int(20, 2).Int(3, 0)))
+            .Msg(1, Node(["m", "w"], ["embs"], "MatMul"))
+            .Str(2, "wespeaker_embedder")
+            .Msg(5, FloatTensor("w", [feat, dim], matrix))
+            .Msg(11, ValueInfo("feats", "batch", "frames", feat))
+            .Msg(12, ValueInfo("embs", "batch", dim));
+        WriteModel(path, graph, new()
+        {
+            ["framework"] = "wespeaker", ["sample_rate"] = "16000", ["feature_dim"] = $"{feat}", ["output_dim"] = $"{dim}",
+        });
+    }
+
+    private static void WriteModel(string path, Proto graph, Dictionary<string, string> metadata)
+    {
+        var model = new Proto().Int(1, 8).Str(2, "Obratia.Tests").Msg(7, graph).Msg(8, new Proto().Int(2, 13));
+        foreach (var (key, value) in metadata)
+            model.Msg(14, new Proto().Str(1, key).Str(2, value));
+        File.WriteAllBytes(path, model.ToArray());
+    }
+
+    private static Proto Node(string[] inputs, string[] outputs, string op, params Proto[] attributes)
+    {
+        var node = new Proto();
+        foreach (var i in inputs) node.Str(1, i);
+        foreach (var o in outputs) node.Str(2, o);
+        node.Str(4, op);
+        foreach (var a in attributes) node.Msg(5, a);
+        return node;
+    }
+
+    private static Proto FloatTensor(string name, long[] dims, float[] values)
+    {
+        var tensor = new Proto();
+        foreach (var d in dims) tensor.Int(1, d);
+        var raw = new byte[values.Length * 4];
+        Buffer.BlockCopy(values, 0, raw, 0, raw.Length);
+        return tensor.Int(2, 1).Str(8, name).Bytes(9, raw);
+    }
+
+    /// <summary>A float tensor input or output; each dimension a name (symbolic) or a size.</summary>
+    private static Proto ValueInfo(string name, params object[] dims)
+    {
+        var shape = new Proto();
+        foreach (var d in dims)
+            shape.Msg(1, d is string s ? new Proto().Str(2, s) : new Proto().Int(1, Convert.ToInt64(d)));
+        var tensorType = new Proto().Int(1, 1).Msg(2, shape);
+        return new Proto().Str(1, name).Msg(2, new Proto().Msg(1, tensorType));
+    }
+
+    /// <summary>The few protobuf wire forms an ONNX file needs: varints and length-delimited fields.</summary>
+    private sealed class Proto
+    {
+        private readonly MemoryStream _buffer = new();
+
+        public Proto Int(int field, long value)
+        {
+            Varint((ulong)(field << 3));
+            Varint((ulong)value);
+            return this;
+        }
+
+        public Proto Bytes(int field, byte[] value)
+        {
+            Varint((ulong)(field << 3 | 2));
+            Varint((ulong)value.Length);
+            _buffer.Write(value);
+            return this;
+        }
+
+        public Proto Str(int field, string value) => Bytes(field, Encoding.UTF8.GetBytes(value));
+
+        public Proto Msg(int field, Proto value) => Bytes(field, value.ToArray());
+
+        public byte[] ToArray() => _buffer.ToArray();
+
+        private void Varint(ulong v)
+        {
+            for (; v >= 0x80; v >>= 7)
+                _buffer.WriteByte((byte)(v | 0x80));
+            _buffer.WriteByte((byte)v);
+        }
+    }
+}
