@@ -184,13 +184,13 @@ public sealed class DataPlane
         // pinned instance was resolved above (by the job's pin); every child gets
         // `Bearer {launch key}`, the job header is kept on the child leg only for these backend
         // kinds, and the request is otherwise forwarded exactly as sent — the child holds the model.
-        var keepJobHeader = inst.Kind is BackendKind.LlamaCppEmbedding or BackendKind.OnnxWhisper;
+        var keepJobHeader = inst.Kind is BackendKind.Whisper or BackendKind.Onnx;
         // One transformer per request, because the key and the job-header rule both depend on the
         // pinned instance.
         var childAuth = new ChildAuthTransformer(inst.Launched.ApiKey, keepJobHeader: keepJobHeader);
-        // Whisper ONNX children use the separate pool so that their traffic never competes with
-        // the llama children's smaller connection cap.
-        var invoker = inst.Kind == BackendKind.OnnxWhisper ? _onnxInvoker : _invoker;
+        // ONNX children use the separate pool so that their traffic never competes with the llama
+        // children's smaller connection cap.
+        var invoker = inst.Kind == BackendKind.Onnx ? _onnxInvoker : _invoker;
 
         // Per-request slot pinning: on the slot-pinned endpoints, inject `id_slot` into the JSON
         // body when the job's pin carries a slot.

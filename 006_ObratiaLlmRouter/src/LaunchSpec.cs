@@ -1,5 +1,3 @@
-using ts_llm_router;
-
 namespace Obratia.Llm.Router;
 
 /// <summary>

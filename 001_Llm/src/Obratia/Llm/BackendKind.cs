@@ -17,5 +17,10 @@ public enum BackendKind
     /// <summary>
     /// ONNX Runtime sessions, such as speaker embedding.
     /// </summary>
-    Onnx
+    Onnx,
+
+    /// <summary>Earlier names of the same three backends; they read and write as the names above.</summary>
+    LlamaCpp = Llm,
+    Dtw = Whisper,
+    Embedder = Onnx
 }
