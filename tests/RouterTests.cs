@@ -1,8 +1,7 @@
-using System.Diagnostics;
 using System.Net;
 using System.Net.Http.Headers;
 using System.Net.Http.Json;
-using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Text.Json;
 using Xunit;
 
@@ -27,6 +26,46 @@ public class RouterTests(RouterTests.Router router) : IClassFixture<RouterTests.
         Assert.True((await direct.GetAsync(a.GetProperty("instanceUrl").GetString() + "health")).IsSuccessStatusCode);
         await router.Release("r1-a");
         await router.Release("r1-b");
+    }
+
+    // R2: an STT lease starts ts-stt-server in shared mode on the model file; /configure and /process
+    // reach it under the job's header.
+    [Fact]
+    public async Task LeasesAnSttInstanceAndTranscribesThroughIt()
+    {
+        TestModels.WriteWhisperGgml(Path.Combine(router.ModelDir, "ggml-tiny.bin"));
+        await router.Acquire("r2", new { model = "Tiny", kind = "Whisper", useDtwTiming = true });
+
+        var configure = new { Configuration = new { model = "Tiny", language = "en", useDtwTiming = true }, GpuDevice = 0, FullModelPath = "" };
+        Assert.Equal(HttpStatusCode.OK, (await router.Post("r2", "configure", configure)).StatusCode);
+        var samples = Enumerable.Range(0, 32000).Select(i => (float)(0.3 * Math.Sin(i * 2 * Math.PI * 220 / 16000))).ToArray();
+        using var process = await router.Post("r2", "process", new { floats = Convert.ToBase64String(MemoryMarshal.AsBytes(samples.AsSpan())) });
+        var lines = (await process.Content.ReadAsStringAsync()).Split('\n', StringSplitOptions.RemoveEmptyEntries);
+        Assert.NotEmpty(lines);
+        foreach (var line in lines)
+        {
+            var result = JsonDocument.Parse(line).RootElement;
+            Assert.Equal(JsonValueKind.Null, result.GetProperty("Error").ValueKind);
+            var data = result.GetProperty("Data");
+            Assert.Equal(data.GetProperty("TokenTexts").GetArrayLength(), data.GetProperty("DtwTimestamps").GetArrayLength());
+        }
+        await router.Release("r2");
+    }
+
+    // R3: an embedder lease starts ts-onnx-server on the catalog's file; /onnx/info and /onnx/embed reach it.
+    [Fact]
+    public async Task LeasesAnEmbedderAndEmbedsThroughIt()
+    {
+        var weights = TestModels.WriteWaveformEmbedderOnnx(Path.Combine(router.ModelDir, "dia_emb_rdn2.onnx"));
+        await router.Acquire("r3", new { model = "redimnet2", kind = "Onnx", onnx = new { threads = 1 } });
+
+        using var info = await router.Http.SendAsync(new HttpRequestMessage(HttpMethod.Get, "onnx/info") { Headers = { { "X-Zoidberg-Job", "r3" } } });
+        Assert.Equal(weights.Length, JsonDocument.Parse(await info.Content.ReadAsStringAsync()).RootElement.GetProperty("dim").GetInt32());
+        var clip = Enumerable.Range(0, 16000).Select(i => (float)(0.1 + 0.4 * Math.Sin(i * 0.1))).ToArray();
+        using var embed = await router.Post("r3", "onnx/embed", new ByteArrayContent(MemoryMarshal.AsBytes(clip.AsSpan()).ToArray()));
+        var embedding = MemoryMarshal.Cast<byte, float>(await embed.Content.ReadAsByteArrayAsync()).ToArray();
+        Assert.Equal(weights.Select(w => clip.Average() * w), embedding, (a, b) => Math.Abs(a - b) < 1e-5f);
+        await router.Release("r3");
     }
 
     // R4: each route goes to the job's own instance with the child's key; /completion gets the job's slot.
@@ -105,8 +144,8 @@ public class RouterTests(RouterTests.Router router) : IClassFixture<RouterTests.
         var lease = await idle.Acquire("r6", new { model = "trg3_fast", kind = "Llm" });
 
         using var wait = new CancellationTokenSource(TimeSpan.FromSeconds(40));
-        await idle.Process.WaitForExitAsync(wait.Token);
-        Assert.Equal(0, idle.Process.ExitCode);
+        await idle.Host.Process.WaitForExitAsync(wait.Token);
+        Assert.Equal(0, idle.Host.Process.ExitCode);
         using var direct = new HttpClient();
         await Assert.ThrowsAsync<HttpRequestException>(() => direct.GetAsync(lease.GetProperty("instanceUrl").GetString() + "health"));
     }
@@ -115,11 +154,9 @@ public class RouterTests(RouterTests.Router router) : IClassFixture<RouterTests.
     public sealed class Router : IDisposable
     {
         private const string Key = "router-test-key";
-        public static readonly string OutDir = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "..", "..", "out"));
-        public string ModelDir { get; } = Directory.CreateTempSubdirectory("router-models-").FullName;
-        public Process Process { get; }
+        public string ModelDir { get; } = ProgramHost.ScratchDir();
+        public ProgramHost Host { get; }
         public HttpClient Http { get; }
-        private readonly List<string> _output = [];
 
         public Router() : this([]) { }
 
@@ -127,49 +164,13 @@ public class RouterTests(RouterTests.Router router) : IClassFixture<RouterTests.
         {
             foreach (var name in new[] { "trg3_fast", "embnl3_1b_q4" })
                 File.WriteAllText(Path.Combine(ModelDir, $"ggml-{name}.bin"), $"stand-in weights of {name}");
-            int port;
-            using (var probe = new TcpListener(IPAddress.Loopback, 0))
-            {
-                probe.Start();
-                port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            }
-            var start = new ProcessStartInfo(Path.Combine(OutDir, "ts-llm-router"))
-            {
-                WorkingDirectory = OutDir,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            };
-            foreach (var arg in new[] { "--port", $"{port}", "--api-key", Key, "--base-path", ModelDir, "--onnx-model-dir", ModelDir }.Concat(timers))
-                start.ArgumentList.Add(arg);
-            Process = Process.Start(start)!;
-            Process.OutputDataReceived += (_, e) => { lock (_output) _output.Add(e.Data ?? ""); };
-            Process.ErrorDataReceived += (_, e) => { lock (_output) _output.Add(e.Data ?? ""); };
-            Process.BeginOutputReadLine();
-            Process.BeginErrorReadLine();
-
+            var port = ProgramHost.FreePort();
+            Host = ProgramHost.Start("ts-llm-router", ["--port", $"{port}", "--api-key", Key, "--base-path", ModelDir,
+                "--onnx-model-dir", ModelDir, .. timers]);
             Http = new HttpClient { BaseAddress = new Uri($"http://127.0.0.1:{port}/") };
             Http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", Key);
-            for (var tries = 0; !Healthy(); tries++)
-            {
-                if (tries == 100 || Process.HasExited)
-                    throw new Exception($"ts-llm-router did not start:\n{Output}");
-                Thread.Sleep(200);
-            }
+            Host.WaitHealthyAsync(Http.BaseAddress + "health").GetAwaiter().GetResult();
         }
-
-        private bool Healthy()
-        {
-            try
-            {
-                return Http.GetAsync("health").Result.IsSuccessStatusCode;
-            }
-            catch (AggregateException)
-            {
-                return false;
-            }
-        }
-
-        public string Output { get { lock (_output) return string.Join('\n', _output); } }
 
         public async Task<JsonElement> Acquire(string jobId, object request)
         {
@@ -177,8 +178,8 @@ public class RouterTests(RouterTests.Router router) : IClassFixture<RouterTests.
             body["jobId"] = jobId;
             using var response = await Control("acquire", body);
             var text = await response.Content.ReadAsStringAsync();
-            Assert.True(response.IsSuccessStatusCode, $"acquire {jobId}: {(int)response.StatusCode} {text}\n{Output}");
-            return JsonDocument.Parse(text).RootElement;
+            Assert.True(response.IsSuccessStatusCode, $"acquire {jobId}: {(int)response.StatusCode} {text}\n{Host.Output}");
+            return JsonDocument.Parse(text).RootElement.Clone();
         }
 
         public Task Release(string jobId) => Control("release", new { jobId });
@@ -186,26 +187,26 @@ public class RouterTests(RouterTests.Router router) : IClassFixture<RouterTests.
         public Task<HttpResponseMessage> Control(string route, object body) => Http.PostAsJsonAsync(route, body);
 
         /// <summary>A data-plane request for the job (its X-Zoidberg-Job header).</summary>
-        public Task<HttpResponseMessage> Post(string jobId, string route, object body)
+        public Task<HttpResponseMessage> Post(string jobId, string route, HttpContent content)
         {
-            var request = new HttpRequestMessage(HttpMethod.Post, route) { Content = JsonContent.Create(body) };
+            var request = new HttpRequestMessage(HttpMethod.Post, route) { Content = content };
             request.Headers.Add("X-Zoidberg-Job", jobId);
             return Http.SendAsync(request);
         }
+
+        public Task<HttpResponseMessage> Post(string jobId, string route, object body) => Post(jobId, route, JsonContent.Create(body));
 
         public async Task<JsonElement> Json(string jobId, string route, object body)
         {
             using var response = await Post(jobId, route, body);
             var text = await response.Content.ReadAsStringAsync();
             Assert.True(response.IsSuccessStatusCode, $"{route}: {(int)response.StatusCode} {text}");
-            return JsonDocument.Parse(text).RootElement;
+            return JsonDocument.Parse(text).RootElement.Clone();
         }
 
         public void Dispose()
         {
-            if (!Process.HasExited)
-                Process.Kill(entireProcessTree: true);
-            Process.WaitForExit();
+            Host.Dispose();
             Http.Dispose();
             Directory.Delete(ModelDir, recursive: true);
         }
