@@ -1,0 +1,245 @@
+// Stand-in for the native media engine "DibSwig_CSharp", the SWIG module that the wrappers of 014_ObratiaDib
+// (Obratia.Dib, ModulePINVOKE) call. The engine itself can't be had; this is a plain one, built by the build with
+// the machine's g++ into libDibSwig_CSharp.so (DibStandIn.targets). It keeps its objects in a handle table with
+// reference counts, answers every constant getter with a stable distinct value, registers the SWIG exception
+// callbacks, reads and writes WAV (PCM) audio, Y4M raw video and the text subtitle files (SRT, WebVTT, TTML,
+// SCC), and gives the failure result (a null object or a failed Result) for anything it does not do, such as
+// codecs, filters and the other containers.
+#pragma once
+#include <atomic>
+#include <cstdint>
+#include <cstring>
+#include <string>
+#include <utility>
+#include <vector>
+
+#define API extern "C" __attribute__((visibility("default")))
+
+// Constant getters are generated (exports.cpp); the engine reads the ones it answers with through K(Name).
+#define K(n) CSharp_##n##_get()
+#define DIB_K(T, n) API T CSharp_##n##_get(void);
+#include "konst.h"
+
+// The entry points the generated exports forward to (generic object, property and field entry points).
+extern "C" {
+void dib_release(void* h);
+void dib_acquire(void* h);
+int32_t dib_refs(void* h);
+uint32_t dib_type(void* h);
+int32_t dib_istype(void* h, uint32_t type);
+int32_t dib_hash(void* h);
+void* dib_tostring(void* h);
+void* dib_describe(void* h);
+char* dib_strdup(const char* s);
+void* dib_const_object(const char* getter);
+void* dib_new_object(const char* kind, uint32_t type);
+void* dib_pset_i64(void* h, void* name, int32_t vt, int64_t v);
+void* dib_pset_f64(void* h, void* name, int32_t vt, double v);
+void* dib_pset_str(void* h, void* name, const char* v);
+void* dib_pset_ptr(void* h, void* name, void* v);
+void* dib_pset_obj(void* h, void* name, void* v);
+void* dib_pset_raw(void* h, void* name, int32_t length, void* data);
+void* dib_pget_variant(void* h, void* name);
+void* dib_pget_num(void* h, void* name, int32_t vt, void* out);
+void* dib_pget_obj(void* h, void* name, void* slot);
+void* dib_pget_raw(void* h, void* name, int32_t length, void* data);
+int32_t dib_pcontains(void* h, void* name);
+void* dib_premove(void* h, void* name);
+void* dib_psetall(void* h, void* from);
+int32_t dib_pcount(void* h);
+void* dib_pname(void* h, int32_t index);
+void dib_pclear(void* h);
+int64_t dib_fget_i64(void* h, const char* field);
+double dib_fget_f64(void* h, const char* field);
+char* dib_fget_str(void* h, const char* field);
+void* dib_fget_obj(void* h, const char* field);
+void dib_fset_i64(void* h, const char* field, int32_t vt, int64_t v);
+void dib_fset_f64(void* h, const char* field, int32_t vt, double v);
+void dib_fset_str(void* h, const char* field, const char* v);
+void dib_fset_obj(void* h, const char* field, void* v);
+}
+
+namespace dib {
+
+// Obratia.Dib.CVariant.VariantType
+enum VT { Four, Boolean, Char, Int8, UInt8, Int16, UInt16, Int32, UInt32, Int64, UInt64, Long, ULong, Float, Double,
+  Pointer, Object, String, ByteArray, Properties, VariantArray, Empty = -1 };
+
+struct Obj;
+void retain(Obj* o);
+void unref(Obj* o);
+
+template <class T> struct Ref {
+  T* p = nullptr;
+  Ref() {}
+  Ref(T* o) : p(o) { if (p) retain(p); }
+  Ref(const Ref& r) : Ref(r.p) {}
+  template <class U> Ref(const Ref<U>& r) : Ref(r.p) {}
+  Ref& operator=(const Ref& r) { Ref t(r); std::swap(p, t.p); return *this; }
+  ~Ref() { if (p) unref(p); }
+  T* operator->() const { return p; }
+  T* get() const { return p; }
+  explicit operator bool() const { return p != nullptr; }
+};
+
+struct Var {
+  int vt = Empty;
+  int64_t i = 0;   // integers, Four, Boolean, Pointer
+  double d = 0;    // Float, Double
+  std::string s;   // String
+  Ref<Obj> o;      // Object, ByteArray, Properties, VariantArray
+  static Var Int(int vt, int64_t v) { Var r; r.vt = vt; r.i = v; return r; }
+  static Var Real(int vt, double v) { Var r; r.vt = vt; r.d = v; return r; }
+  static Var Text(const std::string& v) { Var r; r.vt = String; r.s = v; return r; }
+  static Var Of(Obj* v);
+  int64_t asInt() const;
+  double asReal() const;
+  std::string asText() const;
+};
+
+// Every engine object: a reference count, its kind and type (the Type constant of its wrapper class) and a bag
+// of named properties, which is what SetProperty and GetProperty of every wrapper reach.
+struct Obj {
+  std::atomic<int> refs{0};
+  uintptr_t id = 0;
+  std::string kind;
+  uint32_t type = 0;
+  std::vector<uint32_t> bases;
+  std::vector<std::pair<std::string, Var>> props;
+  Obj(const std::string& k, uint32_t t) : kind(k), type(t) {}
+  virtual ~Obj() {}
+  virtual std::string text() { return kind; }
+  virtual void describe(Obj& into) {}
+  bool isType(uint32_t t) const;
+  const Var* get(const std::string& name) const;
+  void set(const std::string& name, const Var& v);
+  int64_t getInt(const std::string& name, int64_t dflt) const { const Var* v = get(name); return v ? v->asInt() : dflt; }
+};
+
+// Handle table: a handle is a number that stands for one object for as long as it lives.
+void* handle(Obj* o);               // the object's handle, without a reference for the caller
+void* give(Obj* o);                 // the handle with a reference the caller owns (null for null)
+Obj* lookup(void* h);
+template <class T> T* as(void* h) { return dynamic_cast<T*>(lookup(h)); }
+void put(void* slot, Obj* o);       // writes an owned handle into a C# out slot (8 bytes)
+
+struct Str : Obj {                   // CString
+  std::string v;
+  Str(const std::string& s);
+  std::string text() override { return v; }
+};
+std::string nameOf(void* h);        // the text of a PropertyName or CString handle
+void* newString(const std::string& s);
+
+struct Bytes : Obj {                 // CByteArray
+  std::vector<uint8_t> b;
+  Bytes();
+};
+struct Props : Obj {                 // CProperties
+  Props();
+};
+struct VarArray : Obj {              // CVariantArray
+  std::vector<Var> items;
+  VarArray();
+};
+
+// Results: a null Result handle is a failure, as is every Result whose type is not OK or False.
+void* ok();
+void* fail(int32_t resultType, int32_t code, const std::string& message);
+void* notSupported(const std::string& what);
+void* invalid(const std::string& what);
+void* notFound(const std::string& what);
+
+void log(int level, const std::string& message);
+enum { LogOff, LogError, LogWarning, LogInfo, LogVerbose, LogDebug };
+
+// Media
+enum MediaKind { Video, Audio, Subtitle };
+struct Media : Obj {                 // CVideoProperties, CAudioProperties, CSubtitleProperties
+  int mk;
+  uint32_t format = 0;
+  int64_t timeScale = 0, duration = 0, sampleDuration = 0, bitRate = 0;
+  uint16_t language = 0;
+  int width = 0, height = 0, bitDepth = 8, fieldOrder = 0;    // video
+  int64_t frameDuration = 0;                                  // video, subtitle
+  int64_t parNum = 1, parDen = 1;
+  int sampleRate = 0, channels = 0, bitsPerSample = 0;        // audio
+  Media(int kind);
+  Media(const Media& m);
+  void describe(Obj& into) override;
+  int frameSize() const;            // bytes of one raw video frame / one audio frame
+};
+
+struct Sample : Obj {                // CVideoSample, CAudioSample, CSubtitleSample
+  int mk;
+  int64_t time = 0, duration = 0;
+  int frameNumber = 0;
+  std::vector<uint8_t> data;
+  Sample(int kind);
+  void describe(Obj& into) override;
+};
+
+struct DataRef : Obj {               // CDataReference / CLockedDataReference over a sample's or array's bytes
+  Ref<Obj> owner;
+  std::vector<uint8_t>* bytes;
+  DataRef(Obj* owner, std::vector<uint8_t>* bytes, bool locked);
+};
+
+// Byte sources and sinks of the containers: a file, or a CMemoryStream reached through a CContainerStreamContext.
+struct Source {
+  virtual ~Source() {}
+  virtual int64_t size() = 0;
+  virtual bool read(int64_t offset, void* into, size_t n) = 0;
+  std::string readAll();
+};
+struct Sink {
+  virtual ~Sink() {}
+  virtual bool write(int64_t offset, const void* from, size_t n) = 0;
+};
+struct MemStream : Obj {             // CMemoryStream
+  std::vector<uint8_t> b;
+  int64_t pos = 0;
+  MemStream();
+};
+Source* openSource(void* fileOrContext, std::string& name);
+Sink* openSink(void* fileOrContext, std::string& name);
+
+struct Track {
+  Ref<Media> props;
+  int64_t next = 0;                  // cursor: the next sample to read
+};
+
+struct Container : Obj {             // CContainerReader / CContainerWriter
+  uint32_t format = 0;
+  std::string name;
+  std::vector<Track> tracks[3];
+  Container(bool reader, uint32_t format);
+  void describe(Obj& into) override;
+  int64_t durationMs() const;
+};
+
+struct Reader : Container {
+  Source* src = nullptr;
+  Reader(uint32_t format, Source* s) : Container(true, format), src(s) {}
+  ~Reader() override { delete src; }
+  virtual bool open() = 0;
+  virtual Ref<Sample> next(int mk, int index) = 0;   // null at the end of the track
+  virtual bool ready(int mk, int index) = 0;
+};
+
+struct Writer : Container {
+  Sink* sink = nullptr;
+  bool begun = false, ended = false;
+  Writer(uint32_t format, Sink* s) : Container(false, format), sink(s) {}
+  ~Writer() override { delete sink; }
+  virtual void* add(int mk, Media* props);
+  virtual void* begin() { return ok(); }
+  virtual void* write(int mk, int index, Sample* s) = 0;   // s null: the track ends
+  virtual void* end() = 0;
+};
+
+// formats.cpp
+Reader* newReader(uint32_t format, Source* src, const std::string& name);
+Writer* newWriter(uint32_t format, const std::string& name);   // without its sink yet
+
+} // namespace dib
