@@ -258,7 +258,7 @@ public class DirectoryIndexerService : IDirectoryIndexerService, IDisposable
                 // we can exclude those anyway since we don't navigate to objects
                 // inside those folders
                 if (!string.IsNullOrWhiteSpace(name) || s3Object.Size != 0)
-                    dtos.Add(new FileInfoDto(s3Object.Size, fullName, name, s3Object.LastModified));
+                    dtos.Add(new FileInfoDto(s3Object.Size, fullName, name, s3Object.LastModified is { } lastModified ? lastModified : DateTimeOffset.MinValue));
             }
 
             foreach (var commonPrefix in batch.CommonPrefixes)
@@ -352,7 +352,7 @@ public class DirectoryIndexerService : IDirectoryIndexerService, IDisposable
             // If response is truncated, set the marker to get the next set of keys.
             request.ContinuationToken = response.NextContinuationToken;
         }
-        while (response.IsTruncated && !limitResults);
+        while (response.IsTruncated == true && !limitResults);
     }
 
     public static async IAsyncEnumerable<ListObjectsV2Response> GetGenericS3(GenericS3Alias aliasDefinition, string? prefix, bool limitResults)
@@ -375,6 +375,6 @@ public class DirectoryIndexerService : IDirectoryIndexerService, IDisposable
             // If response is truncated, set the marker to get the next set of keys.
             request.ContinuationToken = response.NextContinuationToken;
         }
-        while (response.IsTruncated && !limitResults);
+        while (response.IsTruncated == true && !limitResults);
     }
 }

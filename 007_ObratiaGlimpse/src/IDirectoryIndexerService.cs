@@ -8,5 +8,5 @@ using Obratia.Glimpse.SignalR;
 /// </summary>
 public interface IDirectoryIndexerService
 {
-    Task<IEnumerable<FileInfoDto>> GetDirectoryIndex(string alias, string path, bool forceRefresh);
+    Task<IEnumerable<FileInfoDto>> GetDirectoryIndex(string alias, string path, bool forceRefresh = false);
 }

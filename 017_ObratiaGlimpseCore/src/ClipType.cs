@@ -8,5 +8,10 @@ public enum ClipType
 	jpeg,
 	png,
 	y4m,
-	thumbnail
+	thumbnail,
+	/// <summary>
+	/// Other names of jpeg and y4m (the raw frame clip).
+	/// </summary>
+	jpg = jpeg,
+	bmx0 = y4m
 }

@@ -122,7 +122,12 @@ namespace Obratia.Glimpse.Core
             return videoConverter;
         }
 
-        public static void ConfigureResizer(CVideoConverter resizer, CVideoProperties properties, int width, ResizeConverter.Interpolation interpolation)
+        /// <summary>
+        /// Width of thumbnails, the default of the resizer configuration.
+        /// </summary>
+        public const int ThumbnailWidth = 320;
+
+        public static void ConfigureResizer(CVideoConverter resizer, CVideoProperties properties, int width = ThumbnailWidth, ResizeConverter.Interpolation interpolation = ResizeConverter.Interpolation.Linear)
         {
             if (resizer == null || properties == null)
                 return;

@@ -8,7 +8,7 @@ public static class LanguageExt
     /// Each letter is 5 bits offset by 0x60, so 1 is 'a'; bit 15 is ignored. For example, 5575 is
     /// (5&lt;&lt;10)|(14&lt;&lt;5)|7, which gives "eng".
     /// </summary>
-    public static string UnpackIsoLanguageCode(ushort code)
+    public static string UnpackIsoLanguageCode(this ushort code)
     {
         // Create chars for each of the three letters
         Span<char> chars = stackalloc char[3];

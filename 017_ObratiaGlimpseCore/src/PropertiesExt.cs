@@ -20,10 +20,10 @@ namespace Obratia.Glimpse.Core
         {
             switch (value.GetVariantType())
             {
-                case CVariant.VariantType.Float32:
+                case CVariant.VariantType.Float:
                     return value.ToFloat();
 
-                case CVariant.VariantType.Float64:
+                case CVariant.VariantType.Double:
                     return value.ToDouble();
 
                 case CVariant.VariantType.Boolean:
@@ -37,18 +37,16 @@ namespace Obratia.Glimpse.Core
                 case CVariant.VariantType.Int64:
                     return value.ToInt32();
 
-                case CVariant.VariantType.Uint8:
-                case CVariant.VariantType.Uint16:
-                case CVariant.VariantType.Uint32:
+                case CVariant.VariantType.UInt8:
+                case CVariant.VariantType.UInt16:
+                case CVariant.VariantType.UInt32:
                     return value.ToUInt32();
 
-                // MatroskaFloat is read as an integer here, not as a floating point value.
-                case CVariant.VariantType.MinInt64:
-                case CVariant.VariantType.MatroskaFloat:
+                case CVariant.VariantType.Long:
                     return value.ToInt64();
 
-                case CVariant.VariantType.MinUint64:
-                case CVariant.VariantType.MaxUint64:
+                case CVariant.VariantType.ULong:
+                case CVariant.VariantType.UInt64:
                     return value.ToUInt64();
 
                 case CVariant.VariantType.String:
@@ -57,7 +55,7 @@ namespace Obratia.Glimpse.Core
                        return s == null ? "N/A" : s.GetChars();
                     }
 
-                case CVariant.VariantType.StringBrackets:
+                case CVariant.VariantType.Four:
                     using (var s = value.ToString())
                     {
                       // Bracketed strings are percent-decoded and put in single quotes, so "a%20b"
@@ -65,7 +63,7 @@ namespace Obratia.Glimpse.Core
                       return s == null ? "N/A" : @"'" + Uri.UnescapeDataString(s.GetChars()) + @"'";
                     }
 
-                case CVariant.VariantType.BinaryData:
+                case CVariant.VariantType.ByteArray:
                     return "Binary data";
 
                 case CVariant.VariantType.Properties:
@@ -79,7 +77,7 @@ namespace Obratia.Glimpse.Core
                         return properties;
                     }
 
-                case CVariant.VariantType.Array:
+                case CVariant.VariantType.VariantArray:
                     using (var array = value.ToVariantArray())
                     {
                         // Null elements are skipped and leave a null slot, so callers must expect

@@ -49,6 +49,11 @@ public static class ResultEx
     }
 
     /// <summary>
+    /// Same as Check; the video models call it under this name.
+    /// </summary>
+    public static void Validate(this Result result) => Check(result);
+
+    /// <summary>
     /// The failure is logged before the throw, so it is recorded even if a caller catches and
     /// swallows the exception.
     /// </summary>

@@ -18,6 +18,17 @@ public class SidecarSubtitleModel : IDisposable
     private readonly CSubtitleConverter _ciemConverter;
     private readonly ContainerStreamContextModel _containerStreamContextModel;
 
+    /// <summary>
+    /// Settings of the SCC reader, which this Dib wrapper names no class for.
+    /// </summary>
+    private static class SccContainerReader
+    {
+        public static readonly PropertyName TimeScale = PropertyName.Create("timeScale");
+        public static readonly PropertyName FrameDuration = PropertyName.Create("frameDuration");
+        public static readonly PropertyName DropFrame = PropertyName.Create("dropFrame");
+        public static readonly PropertyName IgnoreDropFrameSeparators = PropertyName.Create("ignoreDropFrameSeparators");
+    }
+
     public SidecarSubtitleModel(IMediaWriter mediaWriter, GlimPath path, CancellationToken cancellationToken,
         IDataAccessFacade dataAccessFacade, CVideoProperties videoProperties)
     {
@@ -47,10 +58,10 @@ public class SidecarSubtitleModel : IDisposable
         var dropFrame = (int)Math.Floor(frameRateAsDouble) != (int)Math.Ceiling(frameRateAsDouble);
 
         // Reader properties are set before BeginIndex so that indexing uses the video's timing.
-        _reader.SetProperty(ContainerProperty.SccContainerReader.TimeScale, timeScale).Check();
-        _reader.SetProperty(ContainerProperty.SccContainerReader.FrameDuration, frameDuration).Check();
-        _reader.SetProperty(ContainerProperty.SccContainerReader.DropFrame, dropFrame).Check();
-        _reader.SetProperty(ContainerProperty.SccContainerReader.IgnoreDropFrameSeparators, true).Check();
+        _reader.SetProperty(SccContainerReader.TimeScale, timeScale).Check();
+        _reader.SetProperty(SccContainerReader.FrameDuration, frameDuration).Check();
+        _reader.SetProperty(SccContainerReader.DropFrame, dropFrame).Check();
+        _reader.SetProperty(SccContainerReader.IgnoreDropFrameSeparators, true).Check();
         _reader.SetProperty(ContainerProperty.TtmlContainerReader.SubtitleSegmentation, false).Check();
 
         _reader.BeginIndex().Check();

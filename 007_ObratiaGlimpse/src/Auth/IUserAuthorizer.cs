@@ -11,7 +11,7 @@ namespace Obratia.Glimpse.Auth
         /// <summary>
         /// UNC paths and plain local paths may be allowed separately.
         /// </summary>
-        bool HasAccessToLocalFilePath(ClaimsPrincipal principal, bool isUncPath);
+        bool HasAccessToLocalFilePath(ClaimsPrincipal principal, bool isUncPath = false);
         bool IsAdministrator(ClaimsPrincipal principal);
     }
 }

@@ -220,7 +220,7 @@ public sealed class MemoryCachedDataAccessFacade : IDataAccessFacade
     {
         // GetOrCreate lets concurrent requests for the same chunk share one entry; each entry is
         // sized at one chunk so SizeLimit caps the number of chunks held.
-        return _cache.GetOrCreate(
+        return _cache.GetOrCreate<CachedChunk>(
             key,
             cacheEntry =>
             {

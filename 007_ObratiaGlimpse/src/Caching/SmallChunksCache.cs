@@ -129,19 +129,19 @@ public class SmallChunksCache
             switch (path)
             {
                case HttpPath httpPath:
-                  await _httpLoader.LoadToCache(rented, httpPath, position, length, retryDelay: 1);
+                  await _httpLoader.LoadToCache(rented, httpPath, position, length, maxDegreeOfParallelism: 1);
                   break;
                case S3Path s3Path:
-                  await _s3Loader.LoadToCache(rented, s3Path, position, length, retryDelay: 1);
+                  await _s3Loader.LoadToCache(rented, s3Path, position, length, maxDegreeOfParallelism: 1);
                   break;
                case GenericS3Path genericS3Path:
-                  await _genericS3Loader.LoadToCache(rented, genericS3Path, position, length, retryDelay: 1);
+                  await _genericS3Loader.LoadToCache(rented, genericS3Path, position, length, maxDegreeOfParallelism: 1);
                   break;
                case AzurePath azurePath:
-                  await _azureLoader.LoadToCache(rented, azurePath, position, length, retryDelay: 1);
+                  await _azureLoader.LoadToCache(rented, azurePath, position, length, maxDegreeOfParallelism: 1);
                   break;
                case GoogleCloudPath googleCloudPath:
-                  await _googleCloudLoader.LoadToCache(rented, googleCloudPath, position, length, retryDelay: 1);
+                  await _googleCloudLoader.LoadToCache(rented, googleCloudPath, position, length, maxDegreeOfParallelism: 1);
                   break;
                default:
                   throw new ArgumentOutOfRangeException(nameof(path));

@@ -15,12 +15,12 @@ namespace Obratia.Glimpse.Common
 
         private static Dictionary<Obratia.Dib.Console.LogLevel, LogLevel> toLogLevel = new()
         {
-            { Obratia.Dib.Console.LogLevel.LOG_LEVEL_NONE, LogLevel.None },
-            { Obratia.Dib.Console.LogLevel.LOG_LEVEL_ERROR, LogLevel.Error },
-            { Obratia.Dib.Console.LogLevel.LOG_LEVEL_WARNING, LogLevel.Warning },
-            { Obratia.Dib.Console.LogLevel.LOG_LEVEL_INFORMATION, LogLevel.Information },
-            { Obratia.Dib.Console.LogLevel.LOG_LEVEL_DEBUG, LogLevel.Debug },
-            { Obratia.Dib.Console.LogLevel.LOG_LEVEL_TRACE, LogLevel.Trace },
+            { Obratia.Dib.Console.LogLevel.Off, LogLevel.None },
+            { Obratia.Dib.Console.LogLevel.Error, LogLevel.Error },
+            { Obratia.Dib.Console.LogLevel.Warning, LogLevel.Warning },
+            { Obratia.Dib.Console.LogLevel.Info, LogLevel.Information },
+            { Obratia.Dib.Console.LogLevel.Verbose, LogLevel.Debug },
+            { Obratia.Dib.Console.LogLevel.Debug, LogLevel.Trace },
         };
 
         private static void DibDelegate(Obratia.Dib.Console.LogLevel level, IntPtr messagePtr)
@@ -44,7 +44,7 @@ namespace Obratia.Glimpse.Common
             {
                 // Dib is asked for errors only. Setup failures are printed to the console and do
                 // not stop startup.
-                Obratia.Dib.Console.SetLogLevel(Obratia.Dib.Console.LogLevel.LOG_LEVEL_ERROR);
+                Obratia.Dib.Console.SetLogLevel(Obratia.Dib.Console.LogLevel.Error);
                 logCallback = DibDelegate;
                 Obratia.Dib.Console.SetLogCallback(logCallback);
             }

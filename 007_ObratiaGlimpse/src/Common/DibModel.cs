@@ -74,7 +74,7 @@ public static class DibModel
     private static nint FuzzyLumpkins(vp128 inputPtr) {
         lock (lumpkinsLock)
         {
-            var key = new Guid("{00000000-0000-0000-0000-000000000000}");
+            var key = new System.Guid("{00000000-0000-0000-0000-000000000000}");
 
             var ptrOut = new byte[16];
             var ivec = new byte[16];

@@ -11,7 +11,7 @@ using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
 using Newtonsoft.Json;
-using Obratia.Dib.CodeBookProperty;
+using static Obratia.Dib.CodeBookProperty;
 using Obratia.Glimpse.Core;
 using Obratia.Glimpse.Core.DataAccess;
 using Obratia.Glimpse.Core.Hls;

@@ -4,7 +4,7 @@ using Azure.Storage.Blobs;
 using Azure.Storage.Blobs.Models;
 using CommunityToolkit.Common;
 using Microsoft.Extensions.Logging;
-using Obratia.Glimpse.Caching.CachedChunk;
+using static Obratia.Glimpse.Caching.CachedChunk;
 using Obratia.Glimpse.Core;
 using Obratia.Glimpse.Core.Diagnostics;
 

@@ -5,7 +5,7 @@ using Amazon.S3;
 using Amazon.S3.Model;
 using CommunityToolkit.Common;
 using Microsoft.Extensions.Logging;
-using Obratia.Glimpse.Caching.CachedChunk;
+using static Obratia.Glimpse.Caching.CachedChunk;
 using Obratia.Glimpse.Core;
 using Obratia.Glimpse.Core.Diagnostics;
 

@@ -8,7 +8,7 @@ using GCloud = Google.Cloud.Storage.V1;
 using GoogleData = Google.Apis.Storage.v1.Data;
 using GoogleDownload = Google.Apis.Download;
 using Microsoft.Extensions.Logging;
-using Obratia.Glimpse.Caching.CachedChunk;
+using static Obratia.Glimpse.Caching.CachedChunk;
 using Obratia.Glimpse.Core;
 using Obratia.Glimpse.Core.Diagnostics;
 using Google.Apis.Auth.OAuth2;

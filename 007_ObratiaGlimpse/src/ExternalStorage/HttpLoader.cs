@@ -4,7 +4,7 @@ using System.Buffers;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
-using Obratia.Glimpse.Caching.CachedChunk;
+using static Obratia.Glimpse.Caching.CachedChunk;
 using Obratia.Glimpse.Core;
 using Obratia.Glimpse.Core.Diagnostics;
 using CommunityToolkit.Common;

@@ -1,5 +1,4 @@
 using Amazon;
-using Amazon.Internal;
 using Amazon.Runtime;
 using Amazon.S3;
 using Amazon.S3.Model;
@@ -10,7 +9,7 @@ using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using Obratia.Glimpse.Caching.CachedChunk;
+using static Obratia.Glimpse.Caching.CachedChunk;
 using Obratia.Glimpse.Core;
 using Obratia.Glimpse.Core.Diagnostics;
 

@@ -17,7 +17,7 @@ public class IndexerProgressState : IIndexerProgressState
         new ReadOnlyDictionary<uint, IndexerState>(new Dictionary<uint, IndexerState>
         {
             { CIndexer.Active,       IndexerState.Active },
-            { CIndexer.Complete,     IndexerState.Complete },
+            { CIndexer.Complete,     IndexerState.Completed },
             { CIndexer.Idle,         IndexerState.Idle },
             { CIndexer.Failed,       IndexerState.Failed },
             { CIndexer.Discontinuity,IndexerState.Discontinuity },

@@ -85,7 +85,7 @@ namespace Obratia.Glimpse.Locations {
                     var (result, status) = resultStatus;
                     UpdateLocationStatus(result is
                         {
-                            ResultKind: ResultKind.Error
+                            ResultKind: ResultKind.Failure
                         }
                         ? status
                         : new LocationStatus(status.PhysicalPath, true));

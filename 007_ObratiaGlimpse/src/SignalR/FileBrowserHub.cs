@@ -14,9 +14,7 @@ using Obratia.Glimpse.Auth;
 using Obratia.Glimpse.Core;
 using Obratia.Glimpse.Locations;
 using Obratia.Glimpse.Locations.Aliases;
-using Obratia.Glimpse.TusFileServer.SignalR;
 
-using Amazon.Internal;
 using Amazon.S3;
 using Amazon.S3.Model;
 
@@ -275,7 +273,7 @@ public class FileBrowserHub : Hub<IFileBrowserClient>
         var blobServiceClient = new BlobServiceClient(azureContainer.ConnectionString);
         var blobContainer = blobServiceClient.GetBlobContainerClient(azureContainer.Container);
 
-        var blobs = blobContainer.GetBlobsByHierarchyAsync(delimiter: azureContainer.Delimiter.Equals("/") ? null : azureContainer.Delimiter, prefix: prefix);
+        var blobs = blobContainer.GetBlobsByHierarchyAsync(traits: BlobTraits.None, states: BlobStates.None, delimiter: azureContainer.Delimiter.Equals("/") ? null : azureContainer.Delimiter, prefix: prefix, cancellationToken: default);
 
         if (limitResults)
         {

@@ -121,9 +121,9 @@ namespace Obratia.Glimpse.Core.DataAccess
         {
             long position = origin switch
             {
-                CStream.SeekOrigin.kSeekOriginBeginning => offset,
-                CStream.SeekOrigin.kSeekOriginCurrent => _position + offset,
-                CStream.SeekOrigin.kSeekOriginEnd => _length + offset,
+                CStream.SeekOrigin.Begin => offset,
+                CStream.SeekOrigin.Current => _position + offset,
+                CStream.SeekOrigin.End => _length + offset,
                 _ => throw new ArgumentOutOfRangeException(nameof(origin), origin, null),
             };
 

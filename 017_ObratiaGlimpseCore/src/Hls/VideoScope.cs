@@ -7,5 +7,10 @@ public enum VideoScope {
 	None = -1,
 	LumaScope,
 	VectorScope,
-	ComponentParade
+	ComponentParade,
+	/// <summary>
+	/// The picture fitted or filled to the frame, i.e. no scope: both equal None, so FIT | FILL is None.
+	/// </summary>
+	FIT = None,
+	FILL = None
 };

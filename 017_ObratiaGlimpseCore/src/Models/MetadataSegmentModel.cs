@@ -251,7 +251,7 @@ public class MetadataSegmentModel
          return true;
       }
 
-      using CVideoProperties videoProperties = reader.GetVideoProperties(0u);
+      using CVideoProperties videoProperties = reader.GetVideoProperties(0);
       uint canonicalFormat = VideoFormat.GetCanonicalFormat(videoProperties.GetFormat());
       return FormatsRequiringVideoData.Contains(canonicalFormat);
    }

@@ -96,7 +96,7 @@ public class ProxyVideoMediaModel : VideoMediaModel
             // Interlace deinterlace mode.
             if (deinterlaceMode is null && device >= Device.SmallHeight)
             {
-                deinterlaceMode = CodeBookItem.Interlace;
+                deinterlaceMode = CodeBookItem.Field1_HalfHeight;
             }
             // Deinterlacing takes the resizer slot only when no resize is needed, since the width
             // already matches the variant.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Obratia.Dib;
 using Obratia.Glimpse.Core.DataAccess;
-using Obratia.Glimpse.Core.DataAccess.Reflection;
 
 namespace Obratia.Glimpse.Core.Models
 {

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 
-using Obratia.Glimpse.Core.Enums;
 using Obratia.Dib;
 
 using ScopeMode = Obratia.Glimpse.Core.Hls.VideoScope;
@@ -52,7 +51,7 @@ public abstract class VideoMediaModel : IVideoMediaModel
     /// <param name="containerFormat">A format id of the container.</param>
     /// <param name="properties">Track properties.</param>
     /// <param name="configuration">Container writer configuration.</param>
-    protected void StartWriter(uint containerFormat, CVideoProperties properties, IProperties? configuration)
+    protected void StartWriter(uint containerFormat, CVideoProperties properties, IProperties? configuration = null)
     {
         _writer = CContainerWriter.Create(_containerStreamContext, containerFormat);
         // The flag stays set until BeginIndex succeeds, so if setup throws, Dispose does not call
@@ -244,7 +243,7 @@ public abstract class VideoMediaModel : IVideoMediaModel
                     inputProperties,
                     destinationWidth,
                     destinationHeight,
-                    CodeBookProperty.ResizeConverter.Interpolation.Nearest);
+                    CodeBookProperty.ResizeConverter.Interpolation.NearestNeighbor);
 
                 using var interimProperties = _videoScopeResizer.GetOutputProperties()!;
 
@@ -277,7 +276,7 @@ public abstract class VideoMediaModel : IVideoMediaModel
                     interimProperties,
                     destinationWidth,
                     destinationHeight,
-                    CodeBookProperty.ResizeConverter.Interpolation.Nearest);
+                    CodeBookProperty.ResizeConverter.Interpolation.NearestNeighbor);
             }
         }
         else

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 
 using Obratia.Dib;
 using Obratia.Glimpse.Core.Dto;
+using Obratia.Glimpse.Core.Models.Audio;
 
 namespace Obratia.Glimpse.Core.Models
 {

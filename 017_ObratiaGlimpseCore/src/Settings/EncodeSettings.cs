@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
-using Obratia.Dib.CodeBookProperty;
+using Obratia.Dib;
+using static Obratia.Dib.CodeBookProperty;
 
 namespace Obratia.Glimpse.Core.Settings;
 

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Obratia.Glimpse.Core.Hls;
-using Obratia.Glimpse.Core.Media.Types;
 using Obratia.Glimpse.Core.Settings;
 
 namespace Obratia.Glimpse.Core.Models.Video
