@@ -35,7 +35,7 @@ namespace Obratia.Glimpse
             services.AddSingleton<GoogleCloudLoader>();
         }
 
-        public static void ConfigureLocations(IServiceCollection services, IConfiguration configuration)
+        public static void ConfigureLocations(this IServiceCollection services, IConfiguration configuration)
         {
             services.Configure<FileBrowserSettings>(configuration.GetSection("FileBrowser"));
 
