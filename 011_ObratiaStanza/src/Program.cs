@@ -16,7 +16,7 @@ using Obratia.Stanza.Persistence.Migrations;
 
 namespace Obratia.Stanza;
 
-public class Program
+public class StanzaProgram
 {
     public static async Task<int> Main(string[] args)
     {

@@ -1,4 +1,3 @@
-using Obratia.Glimpse.CommonBuildingBlocks;
 
 namespace Obratia.Stanza.Authentication
 {

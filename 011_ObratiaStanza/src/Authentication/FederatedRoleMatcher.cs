@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Obratia.Glimpse.CommonBuildingBlocks;
 
 namespace Obratia.Stanza.Authentication
 {

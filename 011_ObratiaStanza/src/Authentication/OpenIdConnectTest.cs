@@ -11,26 +11,6 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
 using Serilog;
 
-/// <summary>A readiness check's outcome.</summary>
-public enum OpenIdConnectCheckStatus
-{
-    /// <summary>
-    /// Everything checked worked.
-    /// </summary>
-    Healthy,
-
-    /// <summary>Worked, but with limitations.</summary>
-    Limited,
-
-    /// <summary>
-    /// Something checked failed and needs changing.
-    /// </summary>
-    Unhealthy,
-
-    /// <summary>The check could not be made at all, and says nothing either way about the configuration.</summary>
-    Indeterminate,
-}
-
 /// <summary>One step in checking a connection to the OpenID Connect provider.</summary>
 public sealed class OpenIdConnectCheck
 {

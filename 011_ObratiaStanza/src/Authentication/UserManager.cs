@@ -1,9 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging;
-using Obratia.Stanza.Api.Authentication;
-using Obratia.Stanza.MediatrMessages;
 using Obratia.Stanza.Persistence;
-using Obratia.Stanza.Setttings;
 using Obratia.Stanza.Settings;
 using Obratia.Stanza.SignalR.Dto;
 using Task = System.Threading.Tasks.Task;

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
-using Obratia.Soa.Media;
 using Obratia.Stanza.AutoTimeStamp;
 using Obratia.Stanza.Converters.Workflow;
 using Obratia.Stanza.JobRunners;

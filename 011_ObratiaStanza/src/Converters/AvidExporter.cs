@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Obratia.Stanza.Converters.Workflow;
-using Obratia.Stanza.GlimpseConnector.Dto;
 using Obratia.Stanza.LongRunningOperations;
 using Obratia.Stanza.SignalR.Dto;
 using Obratia.Stanza.Settings;

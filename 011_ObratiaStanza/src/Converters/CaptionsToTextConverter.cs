@@ -7,7 +7,7 @@ namespace Obratia.Stanza.Converters;
 using System;
 using System.IO;
 using System.Threading.Tasks;
-using Workflow;
+using Obratia.Stanza.Converters.Workflow;
 
 /// <summary>
 /// Extracts one caption channel from a video into TTML by running a workflow script, reporting

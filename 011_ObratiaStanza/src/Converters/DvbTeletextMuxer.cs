@@ -9,7 +9,7 @@ namespace Obratia.Stanza.Converters;
 
 using System.IO;
 using System.Threading.Tasks;
-using Workflow;
+using Obratia.Stanza.Converters.Workflow;
 
 /// <summary>
 /// Builds a transport stream in two passes: each TTML becomes an STL file (0-40% progress), then

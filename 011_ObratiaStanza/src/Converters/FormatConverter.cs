@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Text;
 using Obratia.Dib;
+using Console = System.Console;
 using Obratia.Stanza.Converters.Workflow;
 using Obratia.Stanza.LongRunningOperations;
 using Obratia.Stanza.Ttml;

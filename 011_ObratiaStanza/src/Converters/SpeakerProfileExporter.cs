@@ -3,7 +3,6 @@ using Obratia.Stanza.Converters.Workflow;
 using Obratia.Stanza.JobRunners;
 using Obratia.Stanza.SignalR.Dto;
 using Obratia.Stanza.Ttml;
-using Obratia.Soa.Media;
 
 namespace Obratia.Stanza.Converters;
 

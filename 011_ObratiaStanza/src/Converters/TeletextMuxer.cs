@@ -7,6 +7,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Obratia.Dib;
+using Guid = System.Guid;
 using Obratia.Glimpse.Core;
 using Obratia.Stanza.Converters.Models;
 using Obratia.Stanza.Converters.Workflow;

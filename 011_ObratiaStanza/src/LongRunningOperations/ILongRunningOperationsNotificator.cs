@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.Mvc;
 using Obratia.Stanza.LongRunningOperations.Operations;
 using Obratia.Stanza.SignalR.Dto;
-using static Obratia.Stanza.SignalR.Constants.HubHandlersNames;
 
 namespace Obratia.Stanza.LongRunningOperations;
 

@@ -14,7 +14,6 @@ using Microsoft.Extensions.Options;
 using Obratia.Glimpse.Core;
 using Obratia.Stanza.Avid;
 using Obratia.Stanza.Converters;
-using Obratia.Stanza.Lifecycle;
 using Obratia.Stanza.LongRunningOperations.Operations;
 using Obratia.Stanza.Persistence;
 using Obratia.Stanza.Settings;

@@ -57,6 +57,14 @@ namespace Obratia.Stanza.ManagerModel
             return true;
         }
 
+        /// <summary>
+        /// A worker is ready as soon as it runs: it starts no nodes of its own.
+        /// </summary>
+        public Task WaitForReady(int timeout = 30 * 1000)
+        {
+            return Task.CompletedTask;
+        }
+
         private async Task WatchdogTask()
         {
             try

@@ -6,16 +6,10 @@ using System.Threading.Tasks;
 using WeCantSpell.Hunspell;
 using Microsoft.AspNetCore.SignalR;
 using Microsoft.Data.Sqlite;
-using Obratia.Stanza.Transcode;
 using Obratia.Stanza.Ttml;
-using Obratia.Stanza.Vals;
-using Obratia.Stanza.Development;
 using Obratia.Stanza.UndoRedo;
-using Obratia.Stanza.UserApiModels;
 using Obratia.Stanza.Persistence;
 using Obratia.Stanza.Validation;
-using Obratia.Stanza.Networking;
-using Obratia.Stanza.Topics;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.DependencyInjection.Extensions;
@@ -24,9 +18,7 @@ using System.Net.Http;
 using Obratia.Stanza.SignalR.Dto;
 using System.Diagnostics.CodeAnalysis;
 using Obratia.Stanza;
-using Projection;
 using Obratia.Stanza.Authentication;
-using Obratia.Stanza.Services;
 
 namespace Obratia.Stanza.SignalR
 {

@@ -1,4 +1,3 @@
-using Glimpse.Core;
 using Microsoft.AspNetCore.SignalR;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging;
@@ -13,7 +12,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System;
-using Obratia.Glimpse.Core.Exceptions;
 using Obratia.Stanza;
 using System.IO;
 using Obratia.Stanza.LongRunningOperations;

@@ -11,7 +11,7 @@ namespace Obratia.Stanza.SignalR;
 
 public partial class ProjectHub : Hub<IUpdatesClient>
 {
-    public async Task<Result> UpdateProgram(ProgramDto updatedProgram)
+    private async Task<Result> UpdateProgramWithoutAuthorization(ProgramDto updatedProgram)
     {
         var programToUpdate = await _dbContext.Programs
             .AsSplitQuery()

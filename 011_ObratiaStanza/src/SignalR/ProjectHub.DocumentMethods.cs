@@ -2,26 +2,10 @@ using Obratia.Stanza.Persistence;
 using Obratia.Stanza.UndoRedo;
 using System.Collections.Immutable;
 using Obratia.Stanza.Authentication;
-using Obratia.Stanza.Compose;
-using Obratia.Stanza.Diff;
-using Obratia.Stanza.DownLevel;
-using Obratia.Stanza.Export;
-using Obratia.Stanza.Export.Spruce;
-using Obratia.Stanza.Export.SubRip;
-using Obratia.Stanza.Export.Text;
 using Obratia.Stanza.Extensions;
-using Obratia.Stanza.ForcedAlignment;
-using Obratia.Stanza.Tools;
-using Obratia.Stanza.Spelling;
 using Obratia.Stanza.Ttml;
 using Obratia.Stanza.Validation;
-using static Obratia.Stanza.Constants.Empties;
-using StanzaService.Extensions;
 using Obratia.Stanza.SignalR.Dto;
-using Obratia.Stanza.EntityIds;
-using Obratia.Stanza.Meeting;
-using Obratia.Stanza.TextProviders;
-using Obratia.Stanza.Constants;
 
 namespace Obratia.Stanza.SignalR;
 

@@ -1,10 +1,8 @@
 using Microsoft.EntityFrameworkCore;
-using Obratia.Stanza.EntityIds;
 using Obratia.Stanza.Persistence;
 using Obratia.Stanza.SignalR.Dto;
 using Obratia.Stanza.Ttml;
 using Obratia.Stanza.Authentication;
-using Obratia.Stanza.Constants;
 
 namespace Obratia.Stanza.SignalR;
 

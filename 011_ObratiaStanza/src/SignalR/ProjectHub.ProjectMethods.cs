@@ -1,7 +1,6 @@
 using Obratia.Stanza.Persistence;
 using Microsoft.EntityFrameworkCore;
 using System.Linq.Expressions;
-using Obratia.Stanza.EntityIds;
 using Obratia.Stanza.SignalR.Dto;
 
 namespace Obratia.Stanza.SignalR;
