@@ -55,7 +55,7 @@ namespace Obratia.Stanza
         /// </summary>
         /// <param name="xml">strinig containing TTML xml</param>
         /// <returns>array containing the plain text lines</returns>
-        public static string[] GetPlainTextLines(XElement xml)
+        public static string[] GetPlainTextLines(this XElement xml)
         {
             string plainText = GetPlainText(xml);
             return plainText.Split(LINE_SEPARATOR, StringSplitOptions.None);
@@ -165,7 +165,7 @@ namespace Obratia.Stanza
         /// Enforces that no <p> or <span> elements contain <br></br> elements (which are not allowed)
         /// </summary>
         /// <param name="node">TTML subtree to normalize</param>
-        public static void Normalize(XNode node, bool importing = false)
+        public static void Normalize(this XNode node, bool importing = false, bool retainEmptyElements = false)
         {
             if (node is XElement element)
             {
@@ -194,7 +194,7 @@ namespace Obratia.Stanza
                 {
                     // An empty span that still has a parent is removed and processing stops, so
                     // its siblings are never merged through it.
-                    if (element.Parent != null && !element.Nodes().Any())
+                    if (!retainEmptyElements && element.Parent != null && !element.Nodes().Any())
                     {
                         element.Remove();
                         return;
@@ -337,7 +337,7 @@ namespace Obratia.Stanza
                 // changes the live collection.
                 foreach (XNode node1 in element.Nodes().ToList())
                 {
-                    Normalize(node1);
+                    Normalize(node1, retainEmptyElements: retainEmptyElements);
                 }
             }
             else if (node is XText text)
@@ -864,7 +864,7 @@ namespace Obratia.Stanza
         /// Removes any leading spaces at the start of newlines and the start of the paragraph
         /// </summary>
         /// <param name="paragraphToUpdate">Paragraph to update</param>
-        public static void RemoveSpacesAtStartOfLines(XElement paragraphToUpdate)
+        public static void RemoveSpacesAtStartOfLines(this XElement paragraphToUpdate)
         {
             TrimStart(paragraphToUpdate);
             var lines = paragraphToUpdate.Descendants(TtmlNamespaces.Ttml + "br");
@@ -1047,7 +1047,7 @@ namespace Obratia.Stanza
         /// Walks down the rightmost branch of the tree and trims the end of the text node found there.
         /// </summary>
         /// <param name="node">node to trim.</param>
-        public static void TrimEnd(XNode node)
+        public static void TrimEnd(this XNode node)
         {
             if (node == null) return;
             if (node.NodeType == System.Xml.XmlNodeType.Element)

@@ -41,7 +41,9 @@ public enum UndoRedoOperationKind
     SetSpeakerMarkerFormat,
     EditSpeakers,
     SetSpeakerColors,
-    ProfanitySubstitutes
+    ProfanitySubstitutes,
+    MoveLineBreakUp,
+    MoveLineBreakDown
 }
 
 public interface IUndoRedoProvider
