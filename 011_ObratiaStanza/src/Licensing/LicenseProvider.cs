@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.SignalR;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
-using Obratia.Glimpse.Core;
+using Obratia.Glimpse.Core.Settings;
 using Obratia.Licensing;
 using Obratia.Stanza.SignalR;
 
