@@ -145,7 +145,7 @@ public class ApiTokensController : Controller
 	/// the configuration cause.
 	/// </summary>
 	private Result NoIdentity() =>
-		_userAuthenticator.Authentication == UserAuthenticationType.None
+		_userAuthenticator.Authentication == AuthenticationType.None
 			? new Failure("API tokens need an authentication mode; this installation is set to None.")
 			: new NotAuthorized();
 }

@@ -58,7 +58,7 @@ public class WorkerController : Controller
     [AllowAnonymous]
     public ActionResult<string> GetToken([FromQuery] string name, [FromQuery] string key)
     {
-        if (_authenticationSettings.Type == AuthenticationType.Anonymous)
+        if (_authenticationSettings.Type == AuthenticationType.None)
         {
             return Ok("");
         }

@@ -31,7 +31,7 @@ public static class ApiTokenDefaults
         return value[BearerPrefix.Length..].Trim();
     }
 
-    public static bool IsApiTokenPrincipal(ClaimsPrincipal? principal)
+    public static bool IsApiTokenPrincipal(this ClaimsPrincipal? principal)
     {
         // Matches on the identity's authentication type, which the handler below sets to the
         // scheme name, so cookie or other identities do not count.
