@@ -107,6 +107,7 @@ public class StanzaProgram
         Host.CreateDefaultBuilder(args)
             .ConfigureAppConfiguration(configurationBuilder =>
             {
+                AddAppSettingsFile(Path.Combine(AppContext.BaseDirectory, "Obratia.Stanza.defaults.json"), configurationBuilder);
                 AddAppSettingsFile(SettingsFiles.GeneralSettings, configurationBuilder);
                 AddAppSettingsFile(SettingsFiles.GlimSettings, configurationBuilder);
                 AddAppSettingsFile(SettingsFiles.LocationsSettings, configurationBuilder);

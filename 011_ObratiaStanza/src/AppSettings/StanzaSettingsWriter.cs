@@ -1,4 +1,4 @@
-using Obratia.Glimpse.Locations;
+using Obratia.Glimpse.Core.Extensions;
 using Obratia.Glimpse.Locations.Aliases;
 using Obratia.Stanza.AppSettingsMigrator;
 using Obratia.Stanza.Appsettings.Dto;

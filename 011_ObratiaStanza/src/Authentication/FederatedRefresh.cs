@@ -4,7 +4,7 @@ namespace Obratia.Stanza.Authentication
     /// The answer to "may this request's identity keep working, and with what
     /// tokens".
     ///
-    /// <see cref="FederatedRefreshStatus.Refused"/> means the identity was
+    /// <see cref="FederatedRefreshStatus.Denied"/> means the identity was
     /// denied; <see cref="FederatedRefreshStatus.Unavailable"/> means the
     /// authority could not be reached.
     /// </summary>
@@ -21,7 +21,7 @@ namespace Obratia.Stanza.Authentication
         /// must check Status before reading tokens.
         /// </summary>
         public static FederatedRefresh Denied(string reason) =>
-            new(FederatedRefreshStatus.Refused, Reason: reason);
+            new(FederatedRefreshStatus.Denied, Reason: reason);
 
         /// <summary>
         /// Distinct from Denied: the authority gave no answer, which says nothing about whether the

@@ -23,7 +23,7 @@ namespace Obratia.Stanza.Authentication
         /// <summary>
         /// Hashes a password with a new random salt.
         /// </summary>
-        public static (string Salt64, string Hash64, int Iterations) HashPassword(string password)
+        public static (string Salt, string PasswordHash, int IterationCount) HashPassword(string password)
         {
             byte[] salt = RandomNumberGenerator.GetBytes(PasswordSaltSize);
 
@@ -36,7 +36,7 @@ namespace Obratia.Stanza.Authentication
                 iterationCount: IterationCount,
                 numBytesRequested: PasswordHashSize);
 
-            return (Salt64: Convert.ToBase64String(salt), Hash64: Convert.ToBase64String(hash), IterationCount);
+            return (Salt: Convert.ToBase64String(salt), PasswordHash: Convert.ToBase64String(hash), IterationCount);
         }
 
         /// <summary>

@@ -118,7 +118,7 @@ public class UsersController : Controller
             return refusal;
         }
 
-        AuthenticationResult auth;
+        Authentication.AuthenticationResult auth;
         try
         {
             // Any exception from the authenticator is reported as 401, so lookup or storage

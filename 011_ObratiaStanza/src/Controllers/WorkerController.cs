@@ -14,6 +14,7 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
 using Microsoft.IdentityModel.Tokens;
 
+using Obratia.Stanza.Authentication;
 using Obratia.Stanza.ManagerModel;
 using Obratia.Stanza.Settings;
 

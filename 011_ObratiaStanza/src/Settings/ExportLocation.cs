@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Obratia.Glimpse.Core.Extensions;
 using Obratia.Glimpse.Locations.Aliases;
 using Obratia.Stanza.Persistence;
 
@@ -83,8 +84,8 @@ namespace Obratia.Stanza.Settings
             }
             var alias = new NetworkAlias
             {
-                Password = Encryption.Decrypt(exportLocation.Password),
-                Username = Encryption.Decrypt(exportLocation.Username),
+                Password = exportLocation.Password.Decrypt(),
+                Username = exportLocation.Username.Decrypt(),
                 Path = exportLocation.Path,
                 Name = exportLocation.Name
             };

@@ -1,3 +1,4 @@
+using Microsoft.EntityFrameworkCore;
 using Obratia.Stanza.Persistence;
 
 namespace Obratia.Stanza.Authentication.ApiTokens
