@@ -44,7 +44,7 @@ public static class Defaults
 </tt>
 ";
 
-    public static string ProgramName(int programCount) => $"Program {((char)('A' + programCount)).ToString(CultureInfo.InvariantCulture)}";
+    public static string ProgramName(int programCount = 0) => $"Program {((char)('A' + programCount)).ToString(CultureInfo.InvariantCulture)}";
 
     public const string FileName = "New subtitle file";
     public const string ProjectName = "New Caption Project";

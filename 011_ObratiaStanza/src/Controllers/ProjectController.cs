@@ -742,8 +742,8 @@ namespace Obratia.Stanza.Controllers
                 selectedCaptionIds,
                 sourceProgramId, sourceLanguage, targetLanguage,
                 model: (Obratia.Llm.LlmModels?)model,
-                replaceInitialParagraphs: true,
-                adaptTiming: false,
+                validate: true,
+                think: false,
                 prompt,
                 profanityFilter,
                 HttpContext.Connection.Id);

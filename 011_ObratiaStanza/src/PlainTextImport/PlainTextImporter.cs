@@ -18,6 +18,10 @@ namespace Obratia.Stanza.PlainTextImport
     /// </summary>
     public static class PlainTextImporter
     {
+        // The encodings offered for import include code pages (GB2312, BIG5, EUC-CN) that only the
+        // code pages provider knows.
+        static PlainTextImporter() => Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+
         private class TimedSubtitle
         {
             public readonly float begin;

@@ -109,7 +109,7 @@ public partial class ProjectHub : Hub<IUpdatesClient>
         }
 
         return await _longRunningOperationsGateway.CreateExtractEmbeddedCaptionsOperation(projectId, programId,
-            channel, skipVideoData, demoMode, connectionId: Context.ConnectionId);
+            channel, skipVideoData, demoMode, Context.ConnectionId);
     }
 
     public async Task<Result> ExportCaption(Guid projectId, Guid[] programIds, string format, double framerate,
@@ -121,7 +121,7 @@ public partial class ProjectHub : Hub<IUpdatesClient>
         }
 
         return await _longRunningOperationsGateway.CreateExportCaptionFileOperation(projectId, programIds, format,
-            framerate, dropFrame, fileName, exportLocationId, options, workflowSettings, demoMode: demoMode, connectionId: Context.ConnectionId);
+            framerate, dropFrame, fileName, exportLocationId, options, workflowSettings, demoMode, Context.ConnectionId);
     }
 
     public async Task<Result> ExportSubtitle(Guid projectId, Guid[] programIds, string format, string fileName,
@@ -133,7 +133,7 @@ public partial class ProjectHub : Hub<IUpdatesClient>
         }
 
         return await _longRunningOperationsGateway.CreateExportSubtitleFileOperation(projectId, programIds, format,
-            fileName, exportLocationId, workflowSettings, demoMode: demoMode, connectionId: Context.ConnectionId);
+            fileName, exportLocationId, workflowSettings, demoMode, Context.ConnectionId);
     }
 
     public async Task<Result> ExportAvid(Guid projectId, Guid[] programIds, double framerate, bool dropFrame,
@@ -146,7 +146,7 @@ public partial class ProjectHub : Hub<IUpdatesClient>
         }
 
         return await _longRunningOperationsGateway.CreateExportAvidOperation(projectId, programIds, framerate,
-            dropFrame, offset, fileName, exportLocationId, xdsSettings, channelSettings, workflowSettings, demoMode, connectionId: Context.ConnectionId);
+            dropFrame, offset, fileName, exportLocationId, xdsSettings, channelSettings, workflowSettings, demoMode, Context.ConnectionId);
     }
 
     public async Task<Result> ExportMcc(Guid projectId, Guid[] programIds, double framerate, bool dropFrame,
@@ -159,7 +159,7 @@ public partial class ProjectHub : Hub<IUpdatesClient>
 
         return await _longRunningOperationsGateway.CreateExportMccOperation(
             projectId, programIds, framerate, dropFrame, offset, fileName, exportLocationId, xdsSettings,
-            channelSettings, workflowSettings, demoMode: demoMode, connectionId: Context.ConnectionId);
+            channelSettings, workflowSettings, demoMode, Context.ConnectionId);
     }
 
     public async Task<Result> ExportTtml(Guid projectId, Guid[] programIds, int profile, int timeFormate,
@@ -172,7 +172,7 @@ public partial class ProjectHub : Hub<IUpdatesClient>
         }
 
         return await _longRunningOperationsGateway.CreateExportTtmlOperation(projectId, programIds, profile, timeFormate,
-            setFramerat, framerate, setAspectRatio, arNumerator, arDenominator, language, fileName, extension, exportLocationId, workflowSettings, allowOverlaps, demoMode, connectionId: Context.ConnectionId);
+            setFramerat, framerate, setAspectRatio, arNumerator, arDenominator, language, fileName, extension, exportLocationId, workflowSettings, allowOverlaps, demoMode, Context.ConnectionId);
     }
 
     public async Task<Result> ExportVideo(Guid projectId, Guid[] programIds, double framerate, int width, int height,
@@ -184,7 +184,7 @@ public partial class ProjectHub : Hub<IUpdatesClient>
         }
 
         return await _longRunningOperationsGateway.CreateExportSubtitleOverlayOperation(projectId, programIds, framerate,
-            width, height, offset, fileName, exportLocationId, workflowSettings, demoMode, connectionId: Context.ConnectionId);
+            width, height, offset, fileName, exportLocationId, workflowSettings, demoMode, Context.ConnectionId);
     }
 
     public async Task<Result> Embed(
@@ -220,7 +220,7 @@ public partial class ProjectHub : Hub<IUpdatesClient>
             exportLocationId,
             workflowSettings,
             demoMode,
-            connectionId: Context.ConnectionId);
+            Context.ConnectionId);
     }
 
     public async Task<Result> Teletext(
@@ -292,7 +292,7 @@ public partial class ProjectHub : Hub<IUpdatesClient>
         }
 
         return await _longRunningOperationsGateway.CreateExportSubtitleBurnInOperation(projectId, programIds,
-            _physicalPathResolver.ResolvePath(sourceVideo), width, height, format, bitrate, offset, fileName, exportLocationId, workflowSettings, demoMode, connectionId: Context.ConnectionId);
+            _physicalPathResolver.ResolvePath(sourceVideo), width, height, format, bitrate, offset, fileName, exportLocationId, workflowSettings, demoMode, Context.ConnectionId);
     }
 
     public async Task<Result> SpeechToText(Guid projectId, Guid programId, int[] selectedChannels, int trackNumber, bool isOffsetted)

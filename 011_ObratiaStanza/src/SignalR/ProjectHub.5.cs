@@ -296,7 +296,7 @@ public partial class ProjectHub : Hub<IUpdatesClient>
                         }
                     }
 
-                    var doc = await FormatConverter.Convert(_dibProperties, file, configJson, language, forTranscribe: false);
+                    var doc = await FormatConverter.Convert(_dibProperties, file, configJson, language, demoMode);
                     var program = await _ttmlImporter.Import(projectId, programId, doc);
 
                     if (program == null)
@@ -374,7 +374,7 @@ public partial class ProjectHub : Hub<IUpdatesClient>
 
     public async Task<IEnumerable<ProjectEventDto>> GetProjectEvents(Guid projectId)
     {
-        var project = await _dbContext.Projects.FindAsync(projectId);
+        var project = await _dbContext.Projects.Include(p => p.Events).FirstOrDefaultAsync(p => p.Id == projectId);
         if(project == null)
         {
             throw new Exception("Project not found");
@@ -410,7 +410,7 @@ public partial class ProjectHub : Hub<IUpdatesClient>
         }
 
         var (project, program, wrapper, originalTtml) = await BeginEdit(projectId, programId);
-        var editor = new SpeakerEditor(wrapper, createIfMissing: true);
+        var editor = new SpeakerEditor(wrapper, true);
         var id = editor.AddSpeaker(name, color);
         if (id == null)
         {

@@ -1233,12 +1233,12 @@ public class TtmlWrapper
 	/// With replace set, the whole layout is swapped for the imported regions; otherwise they are
 	/// merged and clashing ids are renamed or dropped.
 	/// </summary>
-	public void AddOrReplaceRegionsRange(IEnumerable<XElement> docRegions, bool replace)
+	public void AddOrReplaceRegionsRange(IEnumerable<XElement> docRegions, bool replaceExisting = false)
 	{
 		IEnumerable<string?> existingIds = this.Regions.Select(p => p.Attribute(TtmlNamespaces.Xml + "id")?.Value);
 		XElement[] clonedRegions = docRegions.Select(p => new XElement(p)).ToArray();
 		IEnumerable<XElement> clonedItems = clonedRegions.ToList();
-		if (replace)
+		if (replaceExisting)
 		{
 			this._layout.ReplaceAll(clonedItems);
 			this.UpdateDbLayout();

@@ -1,17 +1,20 @@
 namespace Obratia.Stanza.SignalR
 {
-    /// <summary>
-    /// Text encodings offered for importing plain text, by code page: the number a client sends back
-    /// as the import's Encoding. Default (0) reads with the platform's default encoding.
-    /// </summary>
-    public enum Encoding
+    public partial class ProjectHub
     {
-        Default = 0,
-        UTF8 = 65001,
-        Latin1 = 28591,
-        GB2312 = 936,
-        BIG5 = 950,
-        EUCCN = 51936,
+        /// <summary>
+        /// Text encodings offered for importing plain text, by code page: the number a client sends
+        /// back as the import's Encoding. Default (0) reads with the platform's default encoding.
+        /// </summary>
+        public enum Encoding
+        {
+            Default = 0,
+            UTF8 = 65001,
+            Latin1 = 28591,
+            GB2312 = 936,
+            BIG5 = 950,
+            EUCCN = 51936,
+        }
     }
 }
 
@@ -19,7 +22,7 @@ namespace Obratia.Stanza.SignalR.Dto
 {
     public class EncodingDto
     {
-        public Encoding Encoding { get; set; }
+        public ProjectHub.Encoding Encoding { get; set; }
 
         public string Name { get; set; }
     }
