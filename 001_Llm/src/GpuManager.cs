@@ -479,7 +479,7 @@ public class GpuManager
         }
     }
 
-    public static void ReleaseGpus(int[] ids)
+    public static void ReleaseGpus(params int[] ids)
     {
         foreach (var id in ids)
         {

@@ -43,5 +43,5 @@ public class FrameSimilarityResultsResponse
     /// Left out of JSON entirely when no verifier debug was collected.
     /// </summary>
     [JsonIgnore(Condition = JsonIgnoreCondition.WhenWritingNull)]
-    public IReadOnlyList<VerifierFrameDebug>? VerifierDebug { get; init; }
+    public IReadOnlyList<VerifierFrameDebug>? VerifierDebug { get; set; }
 }

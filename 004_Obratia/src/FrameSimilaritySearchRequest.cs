@@ -2,11 +2,9 @@ using System.Collections.Concurrent;
 using SkiaSharp;
 using Microsoft.ML.OnnxRuntime.Tensors;
 using Obratia.Soa.Media;
-using ts.llm.router.client;
 using Microsoft.ML.OnnxRuntime;
 using System.Runtime.CompilerServices;
 using System.Numerics;
-using Obratia.Glimpse.CommonBuildingBlocks;
 using Whisper.net;
 
 public class FrameSimilaritySearchRequest

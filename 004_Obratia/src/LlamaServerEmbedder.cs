@@ -115,7 +115,7 @@ public class LlamaServerEmbedder : IMultimodalEmbedder, IDisposable
         {
             try
             {
-                (gpuDevices, actualGpuLayers) = GpuManager.ClaimBestGpus(model, contextSize, allowShare: false, probeTransientLeases: true).GetAwaiter().GetResult();
+                (gpuDevices, actualGpuLayers) = GpuManager.ClaimBestGpus(model, contextSize, allowSplit: false).GetAwaiter().GetResult();
                 Log.Information("Embedding using GPU: {@gpuDevices}, GPU layers: {gpuLayers}", gpuDevices, gpuLayers);
             }
             catch (Exception e)
@@ -130,12 +130,12 @@ public class LlamaServerEmbedder : IMultimodalEmbedder, IDisposable
 
         _gpuDevices = gpuDevices;
         _processManager = new LlamaServerProcessManager(
-            gpu: useGpu && gpuDevices.Length != 0 && gpuLayers > 0,
-            modelPath: modelPath,
-            multimodalProjectorPath: mmprojPath,
+            useGpu: useGpu && gpuDevices.Length != 0 && gpuLayers > 0,
+            fullModelPath: modelPath,
+            mmprojPath: mmprojPath,
             gpuDevices: gpuDevices,
             gpuLayers: actualGpuLayers,
-            contextSize: contextSize,
+            maxContext: contextSize,
             ggmlModel: model,
             parallelSlots: EmbeddingParallelSlots);
     }

@@ -2,6 +2,7 @@ using System.Collections.Concurrent;
 using System.Numerics;
 using System.Runtime.InteropServices;
 using Common;
+using Obratia.Glimpse.Core;
 using Serilog;
 using SkiaSharp;
 using static Common.DibModules;
@@ -788,8 +789,8 @@ public class LogoDetector : IDisposable
 
         // Resolve crop scheme from configuration, defaulting to (2, 0.3).
         var scheme = new CropScheme(
-            numLayers: visionConfiguration.numEmbeddingLayers ?? 2,
-            overlap: visionConfiguration.embeddingOverlap ?? 0.3f);
+            NumLayers: visionConfiguration.numEmbeddingLayers ?? 2,
+            Overlap: visionConfiguration.embeddingOverlap ?? 0.3f);
 
         try
         {
@@ -923,7 +924,7 @@ public class LogoDetector : IDisposable
                     frameEmbeddingGroups[frameNumber] = [(0, emb)];
                 }
                 // numEmbeddingLayers=1 → crop scheme loop is a no-op; cropIndex stays 0.
-                SearchCropScheme = new CropScheme(numLayers: 1, overlap: 0f);
+                SearchCropScheme = new CropScheme(NumLayers: 1, Overlap: 0f);
             }
             else
             {
@@ -1180,7 +1181,7 @@ public class LogoDetector : IDisposable
         // Optional subtitle/text-embedding blend. Runs over the full visual candidate set
         // BEFORE truncation so text matches can lift frames that would otherwise have been
         // outranked below topN.
-        var subtitleChunks = Common.SubtitleEmbedder.Load(Path.ChangeExtension(embeddingsBinaryFilePath, ".txt-bin"));
+        var subtitleChunks = AIRender.SubtitleEmbedder.Load(Path.ChangeExtension(embeddingsBinaryFilePath, ".txt-bin"));
         if (subtitleChunks.Count > 0)
         {
             float subtitleWeight = visionConfiguration.frameSimilaritySearchRequest?.SubtitleEmbeddingWeight ?? 0.2f;
@@ -1190,7 +1191,7 @@ public class LogoDetector : IDisposable
                 // better of the two chunks.
                 var frameSecs = r.FrameNumber / frameRate;
                 var bestSim = subtitleChunks
-                    .Where(c => frameSecs >= c.StartSeconds && frameSecs <= c.EndSeconds)
+                    .Where(c => frameSecs >= c.Start && frameSecs <= c.End)
                     .Select(c => CosineSimilarity(queryEmbedding, c.Embedding))
                     .DefaultIfEmpty(0f)
                     .Max();
@@ -1732,14 +1733,14 @@ public class LogoDetector : IDisposable
         // GetFrameSimilaritiesAsync — applied pre-truncation so a strong text match can lift
         // a frame that visual scoring alone outranks below topN.
         // .txt-bin sits alongside the .bin when the embeddings ran with embedSubtitles=true.
-        var subtitleChunks = Common.SubtitleEmbedder.Load(Path.ChangeExtension(embeddingsBinaryFilePath, ".txt-bin"));
+        var subtitleChunks = AIRender.SubtitleEmbedder.Load(Path.ChangeExtension(embeddingsBinaryFilePath, ".txt-bin"));
         if (subtitleChunks.Count > 0)
         {
             foreach (var r in candidateScores)
             {
                 var frameSecs = r.FrameNumber / frameRate;
                 var bestSim = subtitleChunks
-                    .Where(c => frameSecs >= c.StartSeconds && frameSecs <= c.EndSeconds)
+                    .Where(c => frameSecs >= c.Start && frameSecs <= c.End)
                     .Select(c => CosineSimilarity(qNew, c.Embedding))
                     .DefaultIfEmpty(0f)
                     .Max();

@@ -1,7 +1,5 @@
 using System.Text;
 using System.Text.Json;
-using AIRender.MediaUtilities;
-using DibSwig;
 using Serilog;
 using SkiaSharp;
 using Obratia.Llm;
@@ -188,7 +186,7 @@ public LogoVerifier()
         var candidateCount = similaritySearchResultList.Count;
         // Ask for a modest fanout; the backend reports how many slots it grants.
         var requested = Math.Min(VerifierParallelSlotsRequested, candidateCount);
-        var model = await client.LoadModel(modelPath.ModelPath, configuration.summarizationModel ?? LlmModels.vllmClawG4NVFP426B_GemmaForConditionalGeneration, (int)contextSize, configuration.useGPU, null, token, forVLM: true, approxParallel: requested);
+        var model = await client.LoadModel(modelPath.ModelPath, configuration.summarizationModel ?? LlmModels.vllmClawG4NVFP426B_GemmaForConditionalGeneration, (int)contextSize, configuration.useGPU, null, token, multiModal: true, parallelSlots: requested);
         // The backend may grant more or fewer slots than were requested. The clamp keeps the
         // fanout at least 1 and never larger than the number of candidates.
         var fanout = Math.Clamp(model.ParallelSlots, 1, candidateCount);

@@ -2,12 +2,8 @@ using System.Net.Http.Json;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Text.Json.Serialization;
-using System.ClientModel;
-using Microsoft.ML.OnnxRuntimeGenAI;
-using OpenAI;
 using SkiaSharp;
 using Obratia.Llm;
-using OpenAI.Chat;
 using Serilog;
 
 /// <summary>

@@ -127,7 +127,7 @@ internal class ZoidbergServer
                 }
                 try
                 {
-                    var result = await SpeakerEnroller.EnrolAsync(request, appLogger: null, cancellationToken: token);
+                    var result = await SpeakerEnroller.EnrolAsync(request, null, token);
                     return Results.Ok(result);
                 }
                 catch (Exception e)
@@ -457,7 +457,6 @@ internal class ZoidbergServer
                         request.MmrLambda,
                         request.ApplyNegativeFilter,
                         request.NegativeFilterThreshold,
-                        appLogger: null,
                         sceneBoundaryThreshold: request.SceneBoundaryThreshold,
                         subtitleEmbeddingWeight: request.SubtitleEmbeddingWeight,
                         deduplicateByScene: request.DeduplicateByScene,

@@ -91,7 +91,7 @@ internal class Program
                 // Falls back to building the configuration from the raw arguments when the job
                 // file names none of the above jobs.
                 var config = ZoidbergRunner.Configure(args);
-                await runner.RunZoidbergProcess(config);
+                await runner.RunZoidbergProcess(config, CancellationToken.None);
             }
         }
         catch (Exception e)

@@ -1,4 +1,3 @@
-using Common.LLMs;
 
 public class ReframeConfiguration
 {

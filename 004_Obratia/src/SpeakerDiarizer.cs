@@ -1,5 +1,7 @@
 using System;
 
+namespace ValreLin.Diarization;
+
 public sealed partial class SpeakerDiarizer : IDisposable
 {
     /// <summary>

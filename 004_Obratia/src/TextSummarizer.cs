@@ -240,7 +240,7 @@ public class TextSummarizer : ISttResultSink
         // first need the model. The same context size is used for loading and for the prompt
         // budget.
         _loadModelTask = _llmClient.LoadModel(modelBasePath, summarizationModel.Value, modelContextTokenSize,
-            configuration.useGPU);
+            configuration.useGPU, null, CancellationToken.None);
 
         summarizeTasksAwaitableQueue = new AwaitableQueue<Tuple<double, double, List<SttResult>>>();
         // The worker starts in the constructor so that Submit can report its failure on the very

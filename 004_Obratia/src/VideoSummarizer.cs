@@ -384,7 +384,7 @@ public partial class VideoSummarizer
         GpuManager.StartMonitorTask(token);
 
         // Pre-load model (indexing and ProcessTask will await)
-        _loadModelTask = llmClient.LoadModel(_modelPath, visionConfiguration.videoSummaryModel ?? LlmModels.Phi_4_multimodal_instruct_Q4_K_S, ContextSize, visionConfiguration.useGPU, token: token, updateGpuMonitor: true, expectedSafetensorsLfsObjectCount: 1);
+        _loadModelTask = llmClient.LoadModel(_modelPath, visionConfiguration.videoSummaryModel ?? LlmModels.Phi_4_multimodal_instruct_Q4_K_S, ContextSize, visionConfiguration.useGPU, null, token, multiModal: true);
 
         // Start process task to handle processing
         _processTask = ProcessTask(token);
@@ -836,6 +836,16 @@ public partial class VideoSummarizer
             _lengthMetrics[label] = list;
         }
         list.Add(new LengthMetric(budgetTokens, generatedTokens, generatedWords, maxWords));
+    }
+
+    private void RecordRetryReason(string label, bool truncated)
+    {
+        if (!_retryReasons.TryGetValue(label, out var counts))
+        {
+            counts = new int[2];
+            _retryReasons[label] = counts;
+        }
+        counts[truncated ? 0 : 1]++;
     }
 
     private static void LogLengthAdherence(string label, IReadOnlyList<LengthMetric> ms)
@@ -1789,9 +1799,9 @@ public partial class VideoSummarizer
 
                 var mergedIntervals = IntervalMerger.MergeIntervalsAsync(
                     csvIntervals,
-                    maxSegmentSeconds: maxLeafS,
-                    minSegmentSeconds: minLeafS,
-                    maxTailFillerGapSeconds: tailDurationS,
+                    maxOutputInterval: maxLeafS,
+                    minOutputInterval: minLeafS,
+                    videoDuration: tailDurationS,
                     token);
 
                 // Feed merged intervals to the indexer as they arrive

@@ -11,8 +11,6 @@ using System.Runtime.InteropServices;
 using Obratia.Stanza.AtsRunner;
 using System.Diagnostics;
 using Obratia.Stanza.AutoTimeStamp;
-using Obratia.Stanza.AutoTimeStamp.AIRender;
-using Obratia.Stanza.WhisperInterop;
 using Obratia.Llm;
 using System.Reflection;
 
@@ -398,9 +396,10 @@ public class WhisperModel
                                 long? DtwStart = segment.Tokens.FirstOrDefault(token => token.DtwTimestamp > -1)?.DtwTimestamp; // 10ms scale
                                 WhisperToken? lastToken = segment.Tokens.LastOrDefault(token => token.DtwTimestamp > -1);
 
+                                long? lastTokenEnd = lastToken == null ? null : DtwEndTimestamp(segment, lastToken);
                                 long? DtwEnd =
-                                    (lastToken?.DtwEndTimestamp > 0)
-                                    ? lastToken?.DtwEndTimestamp // sometimes only 1 valid timestamp is passed (ie sample/jfk.wav)
+                                    (lastTokenEnd > 0)
+                                    ? lastTokenEnd // sometimes only 1 valid timestamp is passed (ie sample/jfk.wav)
                                     : lastToken?.DtwTimestamp;
 
                                 if (DtwStart != null && DtwEnd != null
@@ -914,7 +913,7 @@ public class WhisperModel
                 // The default embedder does not fit, but wespeaker (smaller) may. Only when
                 // the embedder was not chosen explicitly.
                 _diarizerConfiguration.diarizerEmbedder = DiarizationModels.WeSpeaker.Name;
-                int smallerMiB = SpeakerDiarizer.EstimateCudaMiB(_diarizerConfiguration, routedEmbedding: false);
+                int smallerMiB = SpeakerDiarizer.EstimateCudaMiB(_diarizerConfiguration, embedderRouted: false);
                 Log.Warning("diarizer: no GPU with {mib} MiB for redimnet2, trying wespeaker ({smaller} MiB)",
                     needMiB, smallerMiB);
                 needMiB = smallerMiB;
@@ -990,7 +989,7 @@ public class WhisperModel
                 _routedEmbedder = RouterV2OnnxEmbedder.Acquire(
                     _configuration.sharedRouterPort.Value, modelBasePath, candidate.Name,
                     routerParams, _configuration.allowDuplicateModelInstances == true,
-                    wireTenant: true, token, requireLoaded: true);
+                    requireGpu: true, token, useGpu: true);
 
                 // When the fallback was used, the configuration is updated so the diarizer loads
                 // the embedder the router actually serves.
@@ -1102,6 +1101,18 @@ public class WhisperModel
     /// Returns null when fewer than two words remain or the words do not reconstruct the
     /// segment text.
     /// </summary>
+    /// <summary>
+    /// Whisper.net gives each token its DTW start only: a token ends where the next one starts,
+    /// the last at the segment's end (centiseconds of the window, as the starts).
+    /// </summary>
+    static long DtwEndTimestamp(SegmentData segment, WhisperToken token)
+    {
+        int i = Array.IndexOf(segment.Tokens, token);
+        return i >= 0 && i + 1 < segment.Tokens.Length
+            ? segment.Tokens[i + 1].DtwTimestamp
+            : (long)(segment.End.TotalMilliseconds / 10);
+    }
+
     internal static List<WhisperWord>? BuildWords(SegmentData segment, double chunkOffsetTime, string segmentText)
     {
         var tokens = segment.Tokens;
@@ -1126,7 +1137,7 @@ public class WhisperModel
                 start = token.DtwTimestamp / 100.0 + chunkOffsetTime;
                 // A token with only a start stamp gets a zero-length span; e.g. 1234 with a 30 s
                 // offset starts at 42.34 s.
-                end = (token.DtwEndTimestamp > 0 ? token.DtwEndTimestamp : token.DtwTimestamp) / 100.0 + chunkOffsetTime;
+                end = (DtwEndTimestamp(segment, token) is long dtwEnd && dtwEnd > 0 ? dtwEnd : token.DtwTimestamp) / 100.0 + chunkOffsetTime;
             }
             else
             {

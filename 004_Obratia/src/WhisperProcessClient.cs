@@ -8,7 +8,6 @@ using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using Serilog;
-using SttServerThing;
 using Whisper.net;
 
 public record WhisperResult(SegmentData? Data, string? Error);
@@ -208,7 +207,7 @@ public class WhisperProcessClient(Configuration configuration, string fullModelP
     {
         await EnsureLoaded(token);
 
-        var input = new { samples = Convert.ToBase64String(floats) };
+        var input = new { floats = Convert.ToBase64String(floats) };
 
         // Buffered, not streamed, so a retry cannot emit segments twice.
         List<SegmentData>? results = null;

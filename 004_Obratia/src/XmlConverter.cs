@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using SttServerThing;
 
 /// <summary>
 /// Collects transcription results and writes them as XML to the

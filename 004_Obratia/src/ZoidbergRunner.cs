@@ -326,7 +326,7 @@ public class ZoidbergRunner : IDisposable
     {
         if (_jobs.TryGetValue(id, out var job) && job is TranscriptionJob transcriptionJob)
         {
-            return await transcriptionJob.GetFinalResultsAsync();
+            return (IEnumerable<SttResult>)await transcriptionJob.GetFinalResultsAsync();
         }
         throw new InvalidOperationException($"Job {id} is not a transcription job");
     }
@@ -355,7 +355,7 @@ public class ZoidbergRunner : IDisposable
         // the exception.
         if (_jobs.TryGetValue(id, out var job) && job is VideoSummarizationJob videoJob)
         {
-            return await videoJob.GetFinalResultsAsync();
+            return (VisionResult)await videoJob.GetFinalResultsAsync();
         }
         throw new InvalidOperationException($"Job {id} is not a vision job");
     }

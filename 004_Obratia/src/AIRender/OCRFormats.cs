@@ -1,4 +1,3 @@
-using Obratia.Stanza.Dib.Core;
 
 
 namespace AIRender;

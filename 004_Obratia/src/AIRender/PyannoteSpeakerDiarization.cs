@@ -47,16 +47,16 @@ public sealed class PyannoteSpeakerDiarization : IDisposable
             numThreads: config.NumThreads,
             provider: config.SegmentationProvider ?? config.Provider,
             windowShiftRatio: config.WindowShiftRatio,
-            gpuDevice: config.GpuDevice);
+            deviceId: config.GpuDevice);
         // An embedder injected through the config is adopted and disposed together with this
         // object.
         _embedder = config.Embedder ?? SpeakerEmbedder.Open(config.EmbeddingModel,
             numThreads: config.NumThreads,
             provider: config.EmbeddingProvider ?? config.Provider,
             weSpeakerFrontend: config.WeSpeakerFrontend,
-            sizeBucketing: config.EmbeddingBucketing,
+            bucketing: config.EmbeddingBucketing,
             graphSeconds: config.EmbeddingGraphSeconds,
-            gpuDevice: config.GpuDevice);
+            deviceId: config.GpuDevice);
         // A separate clustering model is opened only when one is named; otherwise the same
         // instance serves both roles, and Dispose relies on that reference equality to avoid
         // disposing it twice.
@@ -65,9 +65,9 @@ public sealed class PyannoteSpeakerDiarization : IDisposable
                 numThreads: config.NumThreads,
                 provider: config.EmbeddingProvider ?? config.Provider,
                 weSpeakerFrontend: config.WeSpeakerFrontend,
-                sizeBucketing: config.EmbeddingBucketing,
+                bucketing: config.EmbeddingBucketing,
                 graphSeconds: config.EmbeddingGraphSeconds,
-                gpuDevice: config.GpuDevice)
+                deviceId: config.GpuDevice)
             : _embedder;
         _powersetMapping = InitPowersetMapping(_segmentation.Metadata);
     }

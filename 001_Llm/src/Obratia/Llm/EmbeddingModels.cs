@@ -7,5 +7,6 @@ public enum EmbeddingModels
     /// <summary>
     /// Serialized by member name; renaming changes stored and sent values.
     /// </summary>
-    embnl3_1b_q4
+    embnl3_1b_q4,
+    MmEmbeddingQ4
 }

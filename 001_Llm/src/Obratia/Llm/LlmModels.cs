@@ -18,5 +18,8 @@ public enum LlmModels
     visg4_e4b_q8,
     visg4_12b_q4,
     visg4_26b_q4,
-    visg4_31b_q4
+    visg4_31b_q4,
+    Phi_4_multimodal_instruct_Q4_K_S,
+    qwen_v3_32b_UD_Q4_K_XL,
+    vllmClawG4NVFP426B_GemmaForConditionalGeneration
 }

@@ -14,6 +14,10 @@ public enum VisionModels
     visg4_26b_q4,
     visg4_31b_q4,
     /// <summary>
+    /// Same value as LlmModels.qwen_v3_32b_UD_Q4_K_XL: requests cast one to the other.
+    /// </summary>
+    qwen_v3_32b_UD_Q4_K_XL = 13,
+    /// <summary>
     /// The aliases share values with existing members, so serialization emits one name for both.
     /// </summary>
     vision_small_v1 = visg4_e4b_q4,

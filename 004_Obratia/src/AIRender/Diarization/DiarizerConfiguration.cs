@@ -1,4 +1,3 @@
-using Common.UtteranceRefinement;
 
 namespace AIRender.Diarization;
 

@@ -48,7 +48,7 @@ public sealed class PyannoteSegmentationModel : IDisposable
     /// </param>
     public PyannoteSegmentationModel(string modelPath, int numThreads = 4, string provider = "cpu", float windowShiftRatio = 0.1f, int deviceId = 0)
     {
-        using var options = DiarizationProviders.CreateSessionOptions(numThreads, provider, bfloat16: false, deviceId: deviceId);
+        using var options = DiarizationProviders.CreateSessionOptions(numThreads, provider, deviceId: deviceId);
         // Session creation, inference and disposal all run inside CudaGraphGate.Run scopes.
         using (CudaGraphGate.Run())
         {

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using Common.Models;
 
 namespace AIRender.Persistence;
 

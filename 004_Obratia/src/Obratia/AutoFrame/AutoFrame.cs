@@ -11,7 +11,6 @@ using Obratia.Llm;
 using BoundaryType = Obratia.AutoFrame.Engine.BoundaryType;
 using Detection = Obratia.AutoFrame.Engine.Detection;
 using DetectionInfo = Obratia.AutoFrame.Engine.DetectionInfo;
-using TrimmableStream = global::TrimmableStream;
 
 namespace Obratia.AutoFrame
 {
@@ -195,12 +194,7 @@ namespace Obratia.AutoFrame
             GpuDevices = device == "cpu" ? Array.Empty<int>() : new[] { 0 };
             engine.Initialize(ortOptions, device, llmConnected ? llm : null, vad, faceLandmarks, textDetection);
 
-            var boundaryDetector = new BoundaryDetector(false, null, 5f, 2f,
-                minSeparationFrames: (int)(dib.FrameRate / 3),  // no more than 3 per second
-                sustainFrames: 3,
-                blackoutRearmFrames: (int)(dib.FrameRate * 2),
-                hardCutMultiplier: 8.0f,
-                windowFrames: 4);
+            var boundaryDetector = new BoundaryDetector(false, null, 5f, 2f);
 
             var viewport = new ViewportManager(dib.Width, dib.Height, zoomNumerator, zoomDenominator, 0.12f, 0.08f, dib.FrameRate, _configuration.maxPanSpeed);
 

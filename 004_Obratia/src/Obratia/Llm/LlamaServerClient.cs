@@ -34,7 +34,7 @@ public class LlamaServerClient : ILlmClient
         {
             try
             {
-                (gpu, layers) = await GpuManager.ClaimBestGpus(ggmlModel, maxContext * Math.Max(parallelSlots, 1), required: true, voice: multiModal, utilization: 1.0);
+                (gpu, layers) = await GpuManager.ClaimBestGpus(ggmlModel, maxContext * Math.Max(parallelSlots, 1), allowSplit: true, multiModal: multiModal, minLayerScale: 1.0);
                 Serilog.Log.Information($"LLM using GPUs: {{@gpuDevices}}, GPU layers: {{gpuLayers}}", gpu, layers);
             }
             catch (Exception e)

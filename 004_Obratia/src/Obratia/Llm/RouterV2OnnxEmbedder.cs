@@ -87,7 +87,7 @@ public sealed partial class RouterV2OnnxEmbedder : ISpeakerEmbedder, IDisposable
     var request = new AcquireRequest
     {
       Model = _model,
-      Kind = Obratia.Llm.Router.BackendKind.Onnx,
+      Kind = BackendKind.Onnx,
       JobId = _jobId,
       UseGpu = _useGpu,
       RequireGpu = _requireGpu,

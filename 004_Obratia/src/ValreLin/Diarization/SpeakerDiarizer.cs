@@ -188,7 +188,7 @@ public sealed partial class SpeakerDiarizer : IDisposable
                                   : Path.Combine(modelPath, _embPreset.FileName));
         _embFrontend = string.Equals(configuration.diarizerEmbFrontend, "sherpa",
                                   StringComparison.OrdinalIgnoreCase)
-            ? WeSpeakerFrontend.Sherpa : WeSpeakerFrontend.Plain;
+            ? WeSpeakerFrontend.SherpaCompat : WeSpeakerFrontend.Reference;
         _threads = configuration.diarizerThreads ?? 4;
         _segProvider = configuration.diarizerSegProvider ?? configuration.diarizerProvider ?? "cpu";
         _embProvider = configuration.diarizerEmbProvider ?? configuration.diarizerProvider ?? "cpu";
@@ -454,7 +454,7 @@ public sealed partial class SpeakerDiarizer : IDisposable
         // AHC initialisation, then VB clustering.
         int[] init = Vbx.AhcInit(rows, VbxAhcThreshold);
         double[,] y = plda.Transform(rows, norms);
-        double[] phi = plda.Phi;
+        double[] phi = plda.Phi.ToArray();
         // The scale factor grows with row count; at 100 rows it is 1, and at 800 rows it is 8^0.3,
         // about 1.87.
         double fb = Math.Pow(_reclusterRows.Count / 100.0, VbxFbExp);
@@ -517,7 +517,7 @@ public sealed partial class SpeakerDiarizer : IDisposable
             // Spans with no matching row keep their folded label and are never counted as moved.
             int s = spanRow.TryGetValue(i, out int row) ? label2speaker[rowLabel[row]] : folded[i].Final;
             if (s != folded[i].Final) moved++;
-            var fs = folded[i]; fs.Final = s;
+            var fs = folded[i] with { Final = s };
             output.Add(fs);
         }
         labels = output.Select(s => s.Final).Distinct().Count();

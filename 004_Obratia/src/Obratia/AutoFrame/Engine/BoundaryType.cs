@@ -10,6 +10,8 @@ public enum BoundaryType
 {
     None,
     HardCut,
+    /// <summary>The name the boundary detector gives a hard cut.</summary>
+    SceneCut = HardCut,
     TransitionStart,
     TransitionEnd
 }

@@ -4,7 +4,6 @@ namespace Obratia.AutoFrame.Engine
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using Common.DebugHelper;
     using Microsoft.ML.OnnxRuntime;
     using Microsoft.ML.OnnxRuntime.Tensors;
 
@@ -14,6 +13,8 @@ namespace Obratia.AutoFrame.Engine
     /// </summary>
     public class FaceDetectionService : IDisposable
     {
+        /// <summary>Class ID for face detections (beside COCO 0-79 and text 200).</summary>
+        public const int FaceClassId = 100;
         private InferenceSession? _session;
         private int _inputW = DefaultInputSize;
         private int _inputH = DefaultInputSize;
@@ -150,7 +151,7 @@ namespace Obratia.AutoFrame.Engine
                     // Drops boxes that collapse to zero area after clamping, for example boxes
                     // lying wholly inside the padding.
                     if (x2 <= x1 || y2 <= y1) continue;
-                    detections.Add(new Detection(x1, y1, x2, y2, confidence));
+                    detections.Add(new Detection(x1, y1, x2, y2, confidence, FaceClassId));
                 }
             }
             return detections;

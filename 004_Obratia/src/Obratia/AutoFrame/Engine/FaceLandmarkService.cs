@@ -4,7 +4,6 @@ namespace Obratia.AutoFrame.Engine
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using Common.DebugHelper;
     using Microsoft.ML.OnnxRuntime;
     using Microsoft.ML.OnnxRuntime.Tensors;
 

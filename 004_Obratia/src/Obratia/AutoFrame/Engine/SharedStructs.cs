@@ -1,5 +1,3 @@
-using static Llm.LlmService;
-
 namespace Obratia.AutoFrame.Engine;
 
 public interface IJob

@@ -72,7 +72,7 @@ public class ViewportManager
         foreach (var f in futureFrames)
         {
             // Stop at next cut — we only care about the current shot
-            if (f.SceneResult.BoundaryType != Pipeline.SceneBoundaryType.None)
+            if (f.SceneResult.BoundaryType != BoundaryType.None)
                 break;
 
             if (f.ScaledFocus is null)

@@ -15,5 +15,5 @@ namespace Obratia.AutoFrame.Pipeline
         int EndFrameIndex,
         FocusRegion Target,
         FocusTransition Transition,
-        IReadOnlyList<(int Frame, FocusRegion Region)>? TrackingPoints = null);
+        IReadOnlyList<(int FrameIndex, FocusRegion Focus)>? TrackingPoints = null);
 }
