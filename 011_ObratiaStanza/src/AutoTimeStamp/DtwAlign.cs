@@ -4,7 +4,7 @@ namespace Obratia.Stanza.AutoTimeStamp
     /// Alignment costs and thresholds; insertion is cheapest and substitution dearest, so an
     /// unmatched word is preferred over a wrong pairing when the totals are close.
     /// </summary>
-    internal class Settings
+    public class Settings
     {
         // Cost for inserting a spoken word that has no corresponding caption word.
         public const float InsertionPenalty = 0.9f;
@@ -27,7 +27,7 @@ namespace Obratia.Stanza.AutoTimeStamp
     /// <summary>
     /// Times and confidence are nullable so a word can carry no timing or confidence at all.
     /// </summary>
-    internal class ResultWord               // Speech recognition word + approximated timing info.
+    public class ResultWord               // Speech recognition word + approximated timing info.
     {
         public float? conf;                 // Confidence reported by the NN model.
         public float? begin;                // Time in seconds (float)
@@ -52,7 +52,7 @@ namespace Obratia.Stanza.AutoTimeStamp
     /// <summary>
     ///  Token for DTW alignment; always has a string value.
     /// </summary>
-    internal class Token
+    public class Token
     {
         public string word;
         public int line;        // 0‑based index of the caption line this word belongs to. -1 if unspecified.

@@ -37,11 +37,12 @@ public class LongRunningOperationsController(
     IConfiguration config,
     ILongRunningOperationsGateway managerModelProvider,
     ILongRunningOperationsReCreator operationsReCreator,
-    ILongRunningOperationLocalQueue localQueue)
+    ILongRunningOperationLocalQueue localQueue,
+    IPhysicalPathResolver physicalPathResolver)
     : Controller
 {
     /// <summary>
-    /// With includeStatus false, StatusType is cleared on each returned DTO. ToArray is there so
+    /// With includeStatus false, Status is cleared on each returned DTO. ToArray is there so
     /// the changes are made to the array that is returned.
     /// </summary>
     [HttpGet]
@@ -55,7 +56,7 @@ public class LongRunningOperationsController(
         {
             foreach (var operation in lroDtos)
             {
-                operation.StatusType = null;
+                operation.Status = null;
             }
         }
         return lroDtos;
@@ -79,8 +80,8 @@ public class LongRunningOperationsController(
         // Only reads the queues of this node that are still waiting; running operations are not
         // included.
         var waitingOperations = await localQueue.GetQueuesAsync(CancellationToken.None).ConfigureAwait(false);
-        // The projectId route value is matched against the operation's Session field.
-        var filteredOperations = waitingOperations.SelectMany(ops => ops).Where(p => p.Session == projectId);
+        // The projectId route value is matched against the operation's project.
+        var filteredOperations = waitingOperations.SelectMany(ops => ops).Where(p => p.ProjectId == projectId);
 
         return filteredOperations;
     }
@@ -130,7 +131,7 @@ public class LongRunningOperationsController(
     }
 
     /// <summary>
-    /// The STT route sends Avid host and user from the settings file along with the request.
+    /// The STT route sends the first Avid server of the settings along with the request.
     /// </summary>
     [HttpPost]
     [ProducesResponseType(typeof(void), StatusCodes.Status202Accepted)]
@@ -138,16 +139,8 @@ public class LongRunningOperationsController(
     [Route("speech-to-text/{programId:guid}/{projectId:guid}")]
     public async Task<Result> RunAutoTextSync([FromRoute] Guid programId, [FromRoute] Guid projectId, [FromBody] AutoTextSyncDto autoSyncDto)
     {
-        // This local variable hides the injected IConfiguration; from here on, config is the
-        // StanzaSettings file.
-        var config = appSettingsLoader.GetFile<StanzaSettings>(Constants.SettingsJson);
-        // Null-conditional access leaves both credential fields null when there are no Avid
-        // settings.
-        var avidCredentials = new AvidCredentials
-        {
-            AvidHostName = config.AvidSettings?.HostName,
-            AvidUserId = config.AvidSettings?.UserId,
-        };
+        // Null when there are no Avid settings.
+        var avidCredentials = config.GetSection("Avid").Get<AvidSettings>()?.Servers?.FirstOrDefault();
 
         // The route projectId and the body ProjectId are two separate arguments: the body value is
         // passed as the selected STT project.
@@ -401,9 +394,9 @@ public class LongRunningOperationsController(
         int width, int height, string format, int bitrate, double? offset, string fileName, string exportLocationId, string workflowSettings, bool demo = false,
         string callerId = "")
     {
-        // The sourceVideo string goes into a GlimPath parameter on the gateway.
+        // The sourceVideo string is resolved into a GlimPath for the gateway.
         return await managerModelProvider
-            .CreateExportSubtitleBurnInOperation(projectId, programIds, sourceVideo, width, height, format, bitrate,
+            .CreateExportSubtitleBurnInOperation(projectId, programIds, physicalPathResolver.ResolvePath(sourceVideo), width, height, format, bitrate,
                 offset ?? 0, fileName, exportLocationId, workflowSettings, demo, callerId)
             .ConfigureAwait(false);
     }
@@ -435,7 +428,7 @@ public class LongRunningOperationsController(
     {
         // A missing offset becomes 0, as in the other media exports.
         return await managerModelProvider
-            .CreateExportEmbedCCOperation(projectId, programIds, file, formatType, type, offset ?? 0, dropFrame,
+            .CreateExportEmbedCCOperation(projectId, programIds, physicalPathResolver.ResolvePath(file), formatType, type, offset ?? 0, dropFrame,
                 settings, xdsSettings, fileName, exportLocationId, workflowSettings, demo, callerId)
             .ConfigureAwait(false);
     }
@@ -463,7 +456,7 @@ public class LongRunningOperationsController(
         string callerId = "")
     {
         return await managerModelProvider
-            .CreateExportTeletextOperation(projectId, programIds, file, offset ?? 0, dropFrame, settings, fileName,
+            .CreateExportTeletextOperation(projectId, programIds, physicalPathResolver.ResolvePath(file), offset ?? 0, dropFrame, settings, fileName,
                 exportLocationId, workflowSettings, demo, callerId).ConfigureAwait(false);
     }
 
@@ -491,7 +484,7 @@ public class LongRunningOperationsController(
         string callerId = "")
     {
         return await managerModelProvider
-            .CreateExportDvbTeletextOperation(projectId, programIds, file, offset ?? 0, dropFrame, settings, fileName,
+            .CreateExportDvbTeletextOperation(projectId, programIds, physicalPathResolver.ResolvePath(file), offset ?? 0, dropFrame, settings, fileName,
                 exportLocationId, workflowSettings, demo, callerId).ConfigureAwait(false);
     }
     

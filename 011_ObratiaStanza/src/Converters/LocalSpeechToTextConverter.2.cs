@@ -114,7 +114,7 @@ public partial class LocalSpeechToTextConverter : IDisposable
             // Each batch of ten paragraphs is sent and then removed from the document, so every
             // notification carries only the paragraphs added since the last one; with
             // replacePrevious unset, the receiver appends them.
-            _ = _ttml.BatchRemoveParagraph(_ttml.ParagraphWrappers.Select(pw => pw.Id), userTicket: null, trackingStamp: null);
+            _ = _ttml.BatchRemoveParagraph(_ttml.ParagraphWrappers.Select(pw => pw.Id).ToList());
         }
     }
 

@@ -54,9 +54,18 @@ public class SpeakerProfileExporter
         var runner = new SpeechRunner("Stt", _logger);
         // Progress from enrolment is ignored; the label and program id go along with the new
         // profiles.
-        var path = await runner.EnrolSpeakers(videoPath, request.Track ?? -1, request.SelectedChannels is { Length: > 0 } ? request.SelectedChannels : new[] { 0 },
-            useGpu, segments, speakers, request.BaseProfiles, $"{project.Name} / {programName}", programId.ToString(),
-            _ => { }, token);
+        var path = await runner.EnrolSpeakers(new
+            {
+                videoFile = videoPath,
+                track = request.Track ?? -1,
+                selectedChannels = request.SelectedChannels is { Length: > 0 } ? request.SelectedChannels : new[] { 0 },
+                useGpu,
+                segments,
+                speakers,
+                baseProfiles = request.BaseProfiles,
+                source = $"{project.Name} / {programName}",
+                sourceId = programId.ToString(),
+            }, _ => { }, token);
         // A null result from enrolment is raised as an error rather than returned as no path.
         return path ?? throw new InvalidOperationException("The speaker enrolment returned no profiles.");
     }

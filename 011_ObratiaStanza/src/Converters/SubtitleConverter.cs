@@ -4,6 +4,7 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using Obratia.Dib;
+using Obratia.Glimpse.Core;
 using static Obratia.Glimpse.Core.ResultEx;
 #endregion
 
@@ -55,12 +56,12 @@ public class SubtitleConverter
 
 					// A null sample marks the end of input; it is still handed to the converter
 					// before the loop stops.
-					Check(_reader.ReadSubtitleSample(0, out CSubtitleSample sample));
-					Check(_converter.WriteSample(sample));
+					ResultEx.Check(_reader.ReadSubtitleSample(0, out CSubtitleSample sample));
+					ResultEx.Check(_converter.WriteSample(sample));
 
 					if (sample == null)
 					{
-						Check(_reader.EndIndex());
+						ResultEx.Check(_reader.EndIndex());
 						break;
 					}
 
@@ -76,16 +77,16 @@ public class SubtitleConverter
 
 					// Converted samples are drained only after all input is written; a null result
 					// ends the output.
-					Check(_converter.ReadSample(out CSubtitleSample convertedSample));
+					ResultEx.Check(_converter.ReadSample(out CSubtitleSample convertedSample));
 
 					if (convertedSample != null)
 					{
-						Check(_writer.WriteSubtitleSample(0, convertedSample));
+						ResultEx.Check(_writer.WriteSubtitleSample(0, convertedSample));
 					}
 
 					if (convertedSample == null)
 					{
-						Check(_writer.EndIndex());
+						ResultEx.Check(_writer.EndIndex());
 						break;
 					}
 					convertedSample.Dispose();
@@ -107,8 +108,8 @@ public class SubtitleConverter
 		_writer = CContainerWriter.Create(new CString(_filePath), ContainerFormat.SubtitleDocument);
 
 		using var outputProperties = _converter.GetOutputProperties();
-		Check(_writer.AddSubtitleMedia(outputProperties));
-		Check(_writer.BeginIndex());
+		ResultEx.Check(_writer.AddSubtitleMedia(outputProperties));
+		ResultEx.Check(_writer.BeginIndex());
 	}
 
 	private void InitializeConverter(string format, bool demoMode = false)
@@ -116,24 +117,24 @@ public class SubtitleConverter
 		_converter = CSubtitleConverterInventory.CreateInstance(FilterType.CiemConverter);
 
 		using var inputProperties = _reader.GetSubtitleProperties(0);
-		Check(_converter.SetInputProperties(inputProperties));
+		ResultEx.Check(_converter.SetInputProperties(inputProperties));
 		// Packs the four characters into one big-endian code, first character in the high byte;
 		// "srt " gives 0x73727420.
 		var numOfChars = ((uint)format[0] << 24) + ((uint)format[1] << 16) + ((uint)format[2] << 8) + format[3];
-		Check(_converter.SetOutputFormat(numOfChars));
+		ResultEx.Check(_converter.SetOutputFormat(numOfChars));
 
 		if (numOfChars == SubtitleFormat.TTML)
 		{
-			Check(_converter.SetProperty(CodeBookProperty.CiemConverter.SubtitleTtmlProfile, 5));
-			Check(_converter.SetProperty(CodeBookProperty.CiemConverter.TtmlIncludeAspectRatio, false));
+			ResultEx.Check(_converter.SetProperty(CodeBookProperty.CiemConverter.SubtitleTtmlProfile, 5));
+			ResultEx.Check(_converter.SetProperty(CodeBookProperty.CiemConverter.TtmlIncludeAspectRatio, false));
 		}
 
 		if (demoMode)
         {
-			Check(_converter.SetProperty(CodeBookProperty.CiemConverter.SubtitleApplyWatermark, true));
+			ResultEx.Check(_converter.SetProperty(CodeBookProperty.CiemConverter.SubtitleApplyWatermark, true));
         }
 
-		Check(_converter.Begin());
+		ResultEx.Check(_converter.Begin());
 	}
 
 	private void InitializeReader(string ttml)
@@ -153,7 +154,7 @@ public class SubtitleConverter
 			using (var ctx = new CContainerStreamContext(stream))
 			{
 				_reader = CContainerReader.Create(ctx, ContainerFormat.TTML) ?? throw new Glimpse.Core.CreationException();
-				Check(_reader.BeginIndex());
+				ResultEx.Check(_reader.BeginIndex());
 			}
 		}
 	}
@@ -163,7 +164,7 @@ public class SubtitleConverter
 		_reader.Dispose();
 
 		_buffer?.Dispose();
-		Check(_converter.End());
+		ResultEx.Check(_converter.End());
 		_converter.Dispose();
 		_writer.Dispose();
 	}

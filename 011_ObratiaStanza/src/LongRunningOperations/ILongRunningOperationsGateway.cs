@@ -60,72 +60,72 @@ public interface ILongRunningOperationsGateway
     /// </summary>
     Task<Result> CreateExportCaptionFileOperation(Guid projectId, Guid[] programId, string format, double framerate,
         bool dropFrame,
-        string fileName, string exportLocationId, string options, string workflowSettings, bool demo, string callerId = "");
+        string fileName, string exportLocationId, string options, string workflowSettings, bool demoMode, string connectionId = "");
 
     /// <summary>
     ///     Creates subtitle export operation.
     /// </summary>
     Task<Result> CreateExportSubtitleFileOperation(Guid projectId, Guid[] programId, string format, string fileName,
-        string exportLocationId, string workflowSettings, bool demo, string callerId = "");
+        string exportLocationId, string workflowSettings, bool demoMode, string connectionId = "");
 
     /// <summary>
     ///     Creates Avid caption export operation.
     /// </summary>
     Task<Result> CreateExportAvidOperation(Guid projectId, Guid[] programId, double framerate, bool dropFrame,
         double offset,
-        string fileName, string exportLocationId, string xdsSettings, string channelSettings, string workflowSettings, bool demo, string callerId = "");
+        string fileName, string exportLocationId, string xdsSettings, string channelSettings, string workflowSettings, bool demoMode, string connectionId = "");
 
     /// <summary>
     ///     Creates MCC caption export operation.
     /// </summary>
     Task<Result> CreateExportMccOperation(Guid projectId, Guid[] programId, double framerate, bool dropFrame,
         double offset,
-        string fileName, string exportLocationId, string xdsSettings, string channelSettings, string workflowSettings, bool demo, string callerId = "");
+        string fileName, string exportLocationId, string xdsSettings, string channelSettings, string workflowSettings, bool demoMode, string connectionId = "");
 
     /// <summary>
     ///     Creates ttml export operation.
     /// </summary>
     Task<Result> CreateExportTtmlOperation(Guid projectId, Guid[] programId, int profile, int timeFormat, bool setFramerate,
         double framerate, bool setAspectRatio, int arNumerator, int arDenominator, string[] language, string fileName,
-        string extension, string exportLocationId, string workflowSettings, bool allowOverlaps, bool demo, string callerId = "");
+        string extension, string exportLocationId, string workflowSettings, bool allowOverlaps, bool demoMode, string connectionId = "");
 
     /// <summary>
     ///     Creates subtitle overlay export operation.
     /// </summary>
     Task<Result> CreateExportSubtitleOverlayOperation(Guid projectId, Guid[] programId, double framerate, int width,
         int height,
-        double offset, string fileName, string exportLocationId, string workflowSettings, bool demo, string callerId = "");
+        double offset, string fileName, string exportLocationId, string workflowSettings, bool demoMode, string connectionId = "");
 
     /// <summary>
     ///     Creates subtitle burn-in media export operation.
     /// </summary>
     Task<Result> CreateExportSubtitleBurnInOperation(Guid projectId, Guid[] programIds, GlimPath sourceVideo, int width, int height,
         string format,
-        int bitrate, double offset, string fileName, string exportLocationId, string workflowSettings, bool demo, string callerId = "");
+        int bitrate, double offset, string fileName, string exportLocationId, string workflowSettings, bool demoMode, string connectionId = "");
 
     /// <summary>
     ///     Creates embed c.c media format export operation.
     /// </summary>
     Task<Result> CreateExportEmbedCCOperation(Guid projectId, Guid[] programIds, GlimPath video, string format, string type,
-        double offset, bool dropFrame, string settings, string xdsSettings, string fileName, string exportLocationId, string workflowSettings, bool demo, string callerId = "");
+        double offset, bool dropFrame, string settings, string xdsSettings, string fileName, string exportLocationId, string workflowSettings, bool demoMode, string connectionId = "");
 
     /// <summary>
     ///     Creates teletext media format export operation.
     /// </summary>
     Task<Result> CreateExportTeletextOperation(Guid projectId, Guid[] programIds, GlimPath video, double offset,
         bool dropFrame, string settings,
-        string fileName, string exportLocationId, string workflowSettings, bool demo, string callerId = "");
+        string fileName, string exportLocationId, string workflowSettings, bool demoMode, string connectionId = "");
 
     /// <summary>
     ///     Creates teletext media format export operation.
     /// </summary>
     Task<Result> CreateExportDvbTeletextOperation(Guid projectId, Guid[] programIds, GlimPath video, double offset,
-        bool dropFrame, string settings, string fileName, string exportLocationId, string workflowSettings, bool demo, string callerId = "");
+        bool dropFrame, string settings, string fileName, string exportLocationId, string workflowSettings, bool demoMode, string connectionId = "");
 
     /// <summary>
     ///     Extracts the embedded captions for specific channel and returns the ttml content.
     /// </summary>
-    Task<Result> CreateExtractEmbeddedCaptionsOperation(Guid projectId, Guid programId, int channel, bool skipVideoData, bool demo = true, string callerId = "");
+    Task<Result> CreateExtractEmbeddedCaptionsOperation(Guid projectId, Guid programId, int channel, bool skipVideoData, bool demoMode = true, string connectionId = "");
 
     /// <summary>
     /// Returns the host that processes the given operation, which can be a worker node.

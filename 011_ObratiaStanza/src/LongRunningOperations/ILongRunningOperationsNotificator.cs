@@ -17,7 +17,7 @@ public interface ILongRunningOperationsNotificator
 
     Task NotifyProgramPatched(ProgramPatchDto programPatchDto, System.Guid projectId);
 
-    Task NotifyProgramAppended(System.Guid programId, string ttml, bool first, bool last, bool replacePrevious = false);
+    Task NotifyProgramAppended(System.Guid programId, string ttml, bool firstResult, bool lastResult = false, bool replacePrevious = false);
     
     /// <summary>
     /// An empty clientsGroup is the default.

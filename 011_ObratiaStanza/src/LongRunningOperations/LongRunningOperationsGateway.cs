@@ -898,7 +898,7 @@ public class LongRunningOperationsGateway : ILongRunningOperationsGateway
             var (project, programs ) = await GetProjectAndPrograms(projectId, new[]{programId});
             var program = programs.First(p => p.Id == programId);           
 
-            AutoTimeStamp operation = new
+            Operations.AutoTimeStamp operation = new
             (
                 null,
                 projectId,

@@ -90,7 +90,7 @@ public class LongRunningOperationsNotificator : ILongRunningOperationsNotificato
     /// Adds the paragraphs of a TTML chunk to a program: the first chunk of an operation replaces
     /// the program's captions (with the chunk's agents and styling), later ones are appended.
     /// </summary>
-    public async Task NotifyProgramAppended(Guid programId, string ttml, bool firstResult, bool lastResult, bool replacePrevious = false)
+    public async Task NotifyProgramAppended(Guid programId, string ttml, bool firstResult, bool lastResult = false, bool replacePrevious = false)
     {
         if (_isWorkerNode)
         {

@@ -384,7 +384,7 @@ public class LoadBalancingConnector: ILoadBalancingConnector
 		    _longRunningOperationsScheduler.ReportOperationProgress);
 	    exportHubConnection.On<ProgramDto>("UpdateProgram", async (ProgramDto program) =>
 	    {
-		    if (_loadBalanceSettings.Role == LoadBalanceSettings.LoadBalanceRole.WorkerNode)
+		    if (_loadBalanceSettings.Role == LoadBalanceSettings.RoleType.Worker)
 		    {
 			    await _longRunningOperationsScheduler.NotifyProgramUpdated(program);
 		    }

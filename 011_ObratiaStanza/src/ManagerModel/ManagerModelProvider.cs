@@ -17,6 +17,7 @@ using Obratia.Glimpse.Core.Models;
 using Obratia.Glimpse.Core.Settings;
 using Obratia.Glimpse.Locations.Aliases;
 using Obratia.Stanza.AppSettings;
+using Obratia.Stanza.Authentication;
 using Obratia.Stanza.Settings;
 using Obratia.Stanza.SignalR;
 
@@ -492,13 +493,13 @@ public class ManagerModelProvider : IManagerModelProviderWithLoadBalancing
         }
 
         // Try to direct the user to the media that's already open
-        foreach (var activeNode in workers)
+        foreach (var loadedNode in workers)
         {
             // Reuses a node that already holds a non-open model of this path, so it is not opened
             // twice.
-            if (activeNode.Value.LoadedMedia.Any(l => l.Path == filePath && !l.Open))
+            if (loadedNode.Value.LoadedMedia.Any(l => l.Path == filePath && !l.Open))
             {
-                return activeNode;
+                return loadedNode;
             }
         }
 
@@ -634,7 +635,7 @@ public class ManagerModelProvider : IManagerModelProviderWithLoadBalancing
                 return true;
             }
 
-            if (_authenticationSettings.Type == AuthenticationType.Open)
+            if (_authenticationSettings.Type == AuthenticationType.None)
             {
                 // Open mode weighs the path against physical aliases plus local export locations,
                 // not the alias roots alone.

@@ -60,7 +60,7 @@ namespace Obratia.Stanza.SignalR
             if (!userAuthenticator.CanPerformAction(ActionType.ManageSystem))
                 return new NotAuthorized();
 
-            _managerModelProvider.TryUnloadFile(new FileIdentifier(filePath));
+            _managerModelProvider.TryUnloadFile(new FileIdentifier(filePath, false));
 
             return new Success();
         }
@@ -74,7 +74,7 @@ namespace Obratia.Stanza.SignalR
                 user);
 
         public async Task<uint> GetSubtitleFormat(string path) =>
-            await _managerModelProvider.GetSubtitleFormat(new FileIdentifier(path));
+            await _managerModelProvider.GetSubtitleFormat(new FileIdentifier(path, false));
 
         public async Task<MediaProperties> GetMediaProperties(string path, string[]? sidecarAudioPaths, bool open = false) 
         {
@@ -89,7 +89,7 @@ namespace Obratia.Stanza.SignalR
             }
             catch (Exception e)
             {
-                return new MediaProperties(new List<AudioInformation>(), new List<Item[]>(), new List<Item[]>(), new List<Item[]>(), new[] { new Item("Error", e.Message, e.StackTrace) });
+                return new MediaProperties(new List<AudioInformation>(), new List<Item[]>(), new List<Item[]>(), new List<Item[]>(), new[] { new Item("Error", e.Message, e.StackTrace, null) });
             }
         }
 

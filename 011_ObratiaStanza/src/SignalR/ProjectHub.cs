@@ -41,10 +41,10 @@ public partial class ProjectHub : Hub<IUpdatesClient>
     private readonly DibProperties _dibProperties;
     private readonly Microsoft.Extensions.Logging.ILogger<ProjectHub> _logger;
     /// <summary>
-    /// Compared by string with each operation's Status, so the lock check depends on DecodeStatus
-    /// yielding the same text the gateway stores for a running operation.
+    /// Compared by string with each operation's Status, which OperationDto carries as the status's
+    /// name.
     /// </summary>
-    private static readonly string RunningOperationStatus = Operations.DecodeStatus(OperationData.OperationStatus.Running);
+    private static readonly string RunningOperationStatus = LongRunningOperations.Operations.OperationStatus.Running.ToString();
     private static readonly IEnumerable<EncodingDto> Encodings = [
         new() { Encoding = Encoding.Default, Name = "Default"},
         new() { Encoding = Encoding.UTF8, Name = "Unicode" },

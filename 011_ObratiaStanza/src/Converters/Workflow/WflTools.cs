@@ -29,7 +29,7 @@ public static class WflTools
     /// </summary>
     public static string GetTempName()
     {
-        return Path.Combine(Path.GetTempPath(), "stanza-" + Guid.NewGuid().ToString("N") + ".tmp");
+        return Path.Combine(Path.GetTempPath(), "stanza-" + System.Guid.NewGuid().ToString("N") + ".tmp");
     }
 
     /// <summary>

@@ -86,7 +86,7 @@ public class LocalTranslator : Operation
         using var converter = new
             LocalTranslationConverter(loggerFactory, this.ProjectDto, this.Id, this.ProgramDto, this.DemoMode,
                 this._longRunningOperationsNotificator, this.SelectedCaptionIds, this.SourceProgram,
-                this.SrcLanguage, this.TargetLanguage, model: this.Model, useGpu: stt.UseGpu, translateValidation: this.Validate, think: this.Think, prompt: this.Prompt, dib,
+                this.SrcLanguage, this.TargetLanguage, model: this.Model, useGpu: stt.UseGpu, validate: this.Validate, think: this.Think, prompt: this.Prompt, dib,
                 this.CancellationToken)
                 {
                     ProfanityFilter = Obratia.Stanza.Profanity.ProfanityFilter.Compile(this.ProfanityFilter),

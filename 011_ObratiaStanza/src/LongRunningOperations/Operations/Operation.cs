@@ -100,9 +100,9 @@ public abstract class Operation
     /// </summary>
     public void UpdateOperationStatus(OperationStatus status)
     {
-        // DateStarted is set only on the first move into Processing, so repeated Processing
+        // DateStarted is set only on the first move into Running, so repeated Running
         // updates keep the original start time.
-        if (status == OperationStatus.Processing && this.Status != OperationStatus.Processing)
+        if (status == OperationStatus.Running && this.Status != OperationStatus.Running)
         {
             this.DateStarted = DateTime.Now;
         }
