@@ -10,7 +10,6 @@ using System.Xml.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Obratia.Dib;
-using Obratia.Glimpse.Core;
 using Obratia.Stanza.Converters.Models;
 
 namespace Obratia.Stanza.Converters.Workflow;
@@ -95,7 +94,12 @@ public static class WflTools
                     }
 
                     cancellationToken.ThrowIfCancellationRequested();
-                    workflow.GetResult().Check();
+                    using var result = workflow.GetResult();
+                    if (result.Failed())
+                    {
+                        throw new InvalidOperationException(result.GetErrorMessage());
+                    }
+
                     progress?.Invoke(1f);
                 }
                 finally
