@@ -31,6 +31,13 @@ public class StanzaSettingsWriter : IStanzaSettingsWriter
     public StanzaSettingsWriter(IAppsettingsWriter writer)
     {
         _writer = writer;
+        // Export locations written without an id (as the settings migration writes the default one) get a new one on
+        // every read; they are given a lasting one here.
+        if (!GetEncryptedExportLocations().Select(location => location.Id).SequenceEqual(GetEncryptedExportLocations().Select(location => location.Id)))
+        {
+            _writer.UpdateKey<List<ExportLocation>, int>(ExportKey, locations => locations.Count, new List<ExportLocation>());
+        }
+
         _aliasesTimestamp = File.GetLastWriteTimeUtc(SettingsFiles.LocationsSettings);
         _exportLocationsTimestamp = File.GetLastWriteTimeUtc(SettingsFiles.GeneralSettings);
     }

@@ -331,7 +331,7 @@ public class LongRunningOperationsController(
     [Route("export-to-ttml/{projectId:guid}/multiple")]
     public async Task<Result> ExportTtmlToTtmlFile(Guid projectId, [FromBody] Guid[] programIds, int profile,
         int timeFormat, bool setFramerate, double framerate, bool setAspectRatio, int arNumerator, int arDenominator,
-        string[] languages, string fileName,
+        [FromQuery] string[] languages, string fileName,
         string extension, string exportLocationId, string workflowSettings, bool allowOverlaps, bool demo = false, string callerId = "")
     {
         return await managerModelProvider
