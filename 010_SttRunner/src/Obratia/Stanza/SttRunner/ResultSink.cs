@@ -47,7 +47,7 @@ public class ResultSink(StreamWriter writer, System.Timers.Timer timer, bool buf
     /// <summary>Publishes speaker identifications to Stanza, so the
     /// UI can label speakers even when no transcription is produced.</summary>
     public void Identify(IReadOnlyList<SpeakerIdentity> identities) =>
-        StanzaRpc.WriteJson(_writer, new { identities });
+        StanzaRpc.WriteJson(_writer, new { speakerIdentities = identities });
 
     /// <summary>
     /// Writes a result to this sink's <see cref="StreamWriter"/>.

@@ -61,7 +61,7 @@ public class StanzaRpc
         }
         if (config == null)
         {
-            await WriteJsonAsync(writer, new { error = "no config" });
+            await WriteJsonAsync(writer, new { status = "failed", exception = new Exception("no config") });
             // Exit code 2 signals that no config was received.
             Environment.Exit(2);
         }
@@ -72,7 +72,7 @@ public class StanzaRpc
             Console.Error.WriteLine("timeout");
             try
             {
-                await WriteJsonAsync(writer, new { error = "timeout" });
+                await WriteJsonAsync(writer, new { status = "timeout" });
             }
             catch (Exception ex)
             {
