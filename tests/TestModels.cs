@@ -14,7 +14,7 @@ public static class TestModels
     /// with the layer and head counts of "tiny" (4 and 6, so the Tiny alignment heads fit) and a width of 24.
     /// As in converted models, matrices and conv kernels are F16, vectors and positional embeddings F32.
     /// </summary>
-    public static string WriteWhisperGgml(string path, int seed = 1)
+    public static string WriteWhisperGgml(string path, int seed = 1, int words = 256)
     {
         const int vocab = 51864, audioCtx = 1500, textCtx = 448, state = 24, heads = 6, layers = 4, mels = 80, fft = 201;
         var rng = new Random(seed);
@@ -26,9 +26,10 @@ public static class TestModels
         w.Write(fft);
         for (int i = 0; i < mels * fft; i++)
             w.Write((float)(rng.NextDouble() * 0.01));
-        // A short vocabulary (with " ", which whisper.cpp looks up); it names the tokens not listed itself.
-        w.Write(256);
-        for (int i = 0; i < 256; i++)
+        // A short vocabulary (with " ", which whisper.cpp looks up); it names the tokens not listed itself. With words up to
+        // the end-of-text id (50256), every text token is a word, so the noise the model decodes reads as words.
+        w.Write(words);
+        for (int i = 0; i < words; i++)
         {
             var word = Encoding.UTF8.GetBytes(i < 26 ? ((char)('a' + i)).ToString() : i == 26 ? " " : $" w{i}");
             w.Write(word.Length);
@@ -135,6 +136,59 @@ public static class TestModels
         WriteModel(path, graph, new()
         {
             ["framework"] = "wespeaker", ["sample_rate"] = "16000", ["feature_dim"] = $"{feat}", ["output_dim"] = $"{dim}",
+        });
+    }
+
+    /// <summary>
+    /// A Silero-style VAD (as silero_vad.onnx): input [batch, samples], state [2, batch, 128], sr → output [batch, 1] =
+    /// sigmoid(400·mean(x²) − 4), so a window of RMS above about 0.1 is speech, and stateN = state.
+    /// </summary>
+    public static void WriteSileroVadOnnx(string path)
+    {
+        var graph = new Proto()
+            .Msg(1, Node(["input", "input"], ["sq"], "Mul"))
+            .Msg(1, Node(["sq"], ["ms"], "ReduceMean", new Proto().Str(1, "axes").Int(20, 7).Int(8, 1)))
+            .Msg(1, Node(["ms", "gain"], ["g"], "Mul"))
+            .Msg(1, Node(["g", "bias"], ["z"], "Add"))
+            .Msg(1, Node(["z"], ["output"], "Sigmoid"))
+            .Msg(1, Node(["state"], ["stateN"], "Identity"))
+            .Str(2, "silero_vad")
+            .Msg(5, FloatTensor("gain", [1], [400f]))
+            .Msg(5, FloatTensor("bias", [1], [-4f]))
+            .Msg(11, ValueInfo("input", "batch", "samples"))
+            .Msg(11, ValueInfo("state", 2, "batch", 128))
+            .Msg(11, new Proto().Str(1, "sr").Msg(2, new Proto().Msg(1, new Proto().Int(1, 7).Msg(2, new Proto().Msg(1, new Proto().Int(1, 1))))))
+            .Msg(12, ValueInfo("output", "batch", 1))
+            .Msg(12, ValueInfo("stateN", 2, "batch", 128));
+        WriteModel(path, graph, []);
+    }
+
+    /// <summary>
+    /// A pyannote-style powerset segmentation model (as dia_seg.onnx) with its metadata: x [batch, 1, 32000] (2 s at
+    /// 16 kHz) → logits [batch, 100, 7] over 20 ms frames; a frame's energy e = mean(x²) gives silence 4 − 400e, the
+    /// first local speaker 400e − 4, and the other classes −10. So a loud frame is one speaker and a quiet one silence.
+    /// </summary>
+    public static void WriteSegmentationOnnx(string path)
+    {
+        var weights = new float[7];
+        var bias = Enumerable.Repeat(-10f, 7).ToArray();
+        (weights[0], bias[0], weights[1], bias[1]) = (-400f, 4f, 400f, -4f);
+        var graph = new Proto()
+            .Msg(1, Node(["x", "frames"], ["r"], "Reshape"))
+            .Msg(1, Node(["r", "r"], ["sq"], "Mul"))
+            .Msg(1, Node(["sq"], ["e"], "ReduceMean", new Proto().Str(1, "axes").Int(20, 7).Int(8, 2)))
+            .Msg(1, Node(["e", "w"], ["m"], "MatMul"))
+            .Msg(1, Node(["m", "b"], ["logits"], "Add"))
+            .Str(2, "pyannote_segmentation")
+            .Msg(5, new Proto().Int(1, 3).Int(2, 7).Str(8, "frames").Bytes(9, new long[] { 0, 100, 320 }.SelectMany(BitConverter.GetBytes).ToArray()))
+            .Msg(5, FloatTensor("w", [1, 7], weights))
+            .Msg(5, FloatTensor("b", [7], bias))
+            .Msg(11, ValueInfo("x", "batch", 1, 32000))
+            .Msg(12, ValueInfo("logits", "batch", 100, 7));
+        WriteModel(path, graph, new()
+        {
+            ["sample_rate"] = "16000", ["window_size"] = "32000", ["receptive_field_size"] = "320",
+            ["receptive_field_shift"] = "320", ["num_speakers"] = "3", ["powerset_max_classes"] = "2", ["num_classes"] = "7",
         });
     }
 
