@@ -89,7 +89,7 @@ public class AIRenderTests
     private static async Task<(ProgramHost Host, HttpClient Client)> StartServerAsync()
     {
         var port = ProgramHost.FreePort();
-        var host = ProgramHost.Start("AIRender", "--urls", $"http://127.0.0.1:{port}", "--server");
+        var host = ProgramHost.Start("AIRender", "--server", "--urls", $"http://127.0.0.1:{port}");
         await host.WaitHealthyAsync($"http://127.0.0.1:{port}/version");
         return (host, new HttpClient { BaseAddress = new Uri($"http://127.0.0.1:{port}") });
     }
@@ -330,5 +330,27 @@ public class AIRenderTests
 
         Assert.Contains("An Error Occurred", host.Output);
         Assert.Contains("missing.wav", host.Output);
+    }
+
+    // A1/A7 with model sharing: the job starts ts-llm-router on the shared port and leases its Whisper and LLM
+    // instances there (the router starts ts-stt-server and the ts-llm-server stand-in).
+    [Fact]
+    public async Task TranscribesAndSummarizesThroughTheSharedRouter()
+    {
+        var dir = ProgramHost.ScratchDir();
+        SpeechWav(dir);
+        using var host = await RunJobAsync(dir, Job(dir, new
+        {
+            allowModelSharing = true,
+            sharedRouterPort = ProgramHost.FreePort(),
+            summarizationModel = "trg3_fast",
+            outputs = new { jsonOutputFilePath = Path.Combine(dir, "out.json"), summaryOutputFilePath = Path.Combine(dir, "summary.txt") },
+        }));
+
+        Assert.DoesNotContain("An Error Occurred", host.Output);
+        Assert.Contains("V2 router acquired Whisper", host.Output);
+        Assert.Contains("V2 router acquired Llm", host.Output);
+        var text = Rows(Path.Combine(dir, "out.json"))[0].GetProperty("Text").GetString()!.Trim();
+        Assert.Contains(text, File.ReadAllText(Path.Combine(dir, "summary.txt")));
     }
 }

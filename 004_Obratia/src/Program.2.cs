@@ -20,7 +20,8 @@ internal class ZoidbergServer
         ZoidbergRunner? runner = new ZoidbergRunner();
         try
         {
-            var builder = WebApplication.CreateBuilder(args);
+            // "--server" is this program's switch, not a host setting; left in, it would take the next argument as its value.
+            var builder = WebApplication.CreateBuilder(args.Where(a => a != "--server").ToArray());
             builder.Services.AddEndpointsApiExplorer();
             builder.Services.AddSwaggerGen(options =>
             {
