@@ -241,7 +241,7 @@ public class DirectoryIndexerService : IDirectoryIndexerService, IDisposable
         // service.
         await foreach (var batch in GetS3(location!, s3Prefix, _fileBrowserMonitor.CurrentValue.LimitObjectStorageResults))
         {
-            foreach (var s3Object in batch.S3Objects)
+            foreach (var s3Object in batch.S3Objects ?? [])
             {
                 var name = Path.GetFileName(s3Object.Key);
                 var fullName = "/" + s3Object.Key;
@@ -261,7 +261,7 @@ public class DirectoryIndexerService : IDirectoryIndexerService, IDisposable
                     dtos.Add(new FileInfoDto(s3Object.Size, fullName, name, s3Object.LastModified is { } lastModified ? lastModified : DateTimeOffset.MinValue));
             }
 
-            foreach (var commonPrefix in batch.CommonPrefixes)
+            foreach (var commonPrefix in batch.CommonPrefixes ?? [])
             {
                 // The trailing delimiter is trimmed so Path.GetFileName returns the folder's own
                 // name instead of an empty string.

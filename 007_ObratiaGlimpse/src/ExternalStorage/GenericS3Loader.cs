@@ -140,7 +140,7 @@ public class GenericS3Loader : IExternalResourceLoader<GenericS3Path>
         };
 
         var response = client.ListObjectsV2Async(objectListRequest).Result;
-        return response.S3Objects.Any(o => o.Key == key);
+        return response.S3Objects?.Any(o => o.Key == key) == true;
     }
 
     private AmazonS3Client GetClient(string accessKey, string secretAccessKey, string serviceUrl)

@@ -129,7 +129,12 @@ public class GoogleCloudLoader : IExternalResourceLoader<GoogleCloudPath>
     }
 
     private static GCloud.StorageClient CreateStorageClient(string connectionString) =>
-        GCloud.StorageClient.Create(GoogleCredential.FromFile(connectionString));
+        new GCloud.StorageClientBuilder
+        {
+            Credential = GoogleCredential.FromFile(connectionString),
+            // STORAGE_EMULATOR_HOST, when set, points the client at another storage server.
+            EmulatorDetection = Google.Api.Gax.EmulatorDetection.EmulatorOrProduction
+        }.Build();
 
     /// <summary>
     /// Adapts a delegate to IProgress so the download reports progress on the caller's callback

@@ -180,7 +180,7 @@ public class S3Loader : IExternalResourceLoader<S3Path>
 
         // The listing matches by prefix, so the exact key must be checked to avoid counting
         // "a/b.mp4" as existing when only "a/b.mp4.bak" is present.
-        return listResponse.S3Objects.Any(o => o.Key == key);
+        return listResponse.S3Objects?.Any(o => o.Key == key) == true;
     }
 
     private AmazonS3Client GetClient(string accessKey, string secretAccessKey, string region)

@@ -424,7 +424,8 @@ public class FileBrowserHub : Hub<IFileBrowserClient>
         GoogleCloudBucketAlias aliasDefinition, string prefix, bool limitResults)
     {
         var credential = GoogleCredential.FromFile(aliasDefinition.ConnectionString);
-        using var storage = await StorageClient.CreateAsync(credential);
+        // STORAGE_EMULATOR_HOST, when set, points the client at another storage server.
+        using var storage = await new StorageClientBuilder { Credential = credential, EmulatorDetection = Google.Api.Gax.EmulatorDetection.EmulatorOrProduction }.BuildAsync();
 
         var listOptions = new ListObjectsOptions()
         {
@@ -481,8 +482,7 @@ public class FileBrowserHub : Hub<IFileBrowserClient>
                 FileSortKey.Name => files.OrderBy(e =>
                     e.Element(Dav + "propstat").Element(Dav + "prop").Element(Dav + "displayname").Value),
                 FileSortKey.Size => files.OrderBy(e =>
-                        long.Parse(e.Element(Dav + "propstat").Element(Dav + "prop")
-                            .Element(Dav + "getcontentlength").Value))
+                        ContentLength(e))
                     .ThenBy(e => e.Element(Dav + "propstat").Element(Dav + "prop").Element(Dav + "displayname").Value),
                 FileSortKey.ModificationDate => files.OrderBy(e =>
                     DateTimeOffset.Parse(
@@ -494,8 +494,7 @@ public class FileBrowserHub : Hub<IFileBrowserClient>
                 FileSortKey.Name => files.OrderByDescending(e =>
                     e.Element(Dav + "propstat").Element(Dav + "prop").Element(Dav + "displayname").Value),
                 FileSortKey.Size => files.OrderByDescending(e =>
-                        long.Parse(e.Element(Dav + "propstat").Element(Dav + "prop")
-                            .Element(Dav + "getcontentlength").Value))
+                        ContentLength(e))
                     .ThenBy(e => e.Element(Dav + "propstat").Element(Dav + "prop").Element(Dav + "displayname").Value),
                 FileSortKey.ModificationDate => files.OrderByDescending(e =>
                     DateTimeOffset.Parse(
@@ -513,13 +512,18 @@ public class FileBrowserHub : Hub<IFileBrowserClient>
 
         return new PaginatedContents(files.Count,
             sortedFiles.Skip(skip).Take(take).Where(e => searchRegex == null || searchRegex.IsMatch(e.Element(Dav + "propstat").Element(Dav + "prop").Element(Dav + "displayname").Value))
-                .Select(e => new FileInfoDto(long.Parse(e.Element(Dav + "propstat").Element(Dav + "prop")
-                        .Element(Dav + "getcontentlength").Value),
+                .Select(e => new FileInfoDto(ContentLength(e),
                     MakeAlias(e.Element(Dav + "href").Value, alias, basePath),
                     e.Element(Dav + "propstat").Element(Dav + "prop").Element(Dav + "displayname").Value,
                     DateTimeOffset.Parse(e.Element(Dav + "propstat").Element(Dav + "prop")
                         .Element(Dav + "getlastmodified").Value))));
     }
+
+    /// <summary>
+    /// The size of a WebDAV entry; collections have none.
+    /// </summary>
+    private static long? ContentLength(XElement e) =>
+        e.Element(Dav + "propstat")?.Element(Dav + "prop")?.Element(Dav + "getcontentlength")?.Value is { } length ? long.Parse(length) : null;
 
     private string MakeAlias(string href, string alias, string basePath)
     {

@@ -1,0 +1,386 @@
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using Amazon.S3;
+using Amazon.S3.Model;
+using Azure.Storage.Blobs;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.SignalR.Client;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Options;
+using Newtonsoft.Json.Linq;
+using Obratia.Glimpse;
+using Obratia.Glimpse.Auth;
+using Obratia.Glimpse.Caching;
+using Obratia.Glimpse.Controllers;
+using Obratia.Glimpse.Core;
+using Obratia.Glimpse.Core.DataAccess;
+using Obratia.Glimpse.ExternalStorage;
+using Obratia.Glimpse.Core.IndexerNotifications;
+using Obratia.Glimpse.Core.Models;
+using Obratia.Glimpse.Core.Settings;
+using Obratia.Glimpse.Locations;
+using Obratia.Glimpse.Locations.Aliases;
+using Obratia.Glimpse.SignalR;
+using Xunit;
+
+namespace Obratia.Tests;
+
+/// <summary>
+/// The storage servers of the remote alias kinds (stubs/storage, installed by .ci/run) on 127.0.0.1,
+/// each holding clips/clip.bin, and a local folder; the Glimpse services hosted as Stanza's Startup
+/// registers them, with aliases for all of them.
+/// </summary>
+public sealed class GlimpseFixture : IAsyncLifetime
+{
+    public const string S3Key = "S3RVER";
+    public const string AzureKey = "Eby8vdM02xNOcqFlqUwJPLlmEtlCDXJ1OUzFT50uSRZ6IFsuFq2UVErCz4I6tq/K1SZFPTOtr/KBHBeksoGMGw==";
+    public static readonly byte[] Clip = RandomNumberGenerator.GetBytes(200_000);
+
+    private readonly List<Process> _servers = new();
+    public string Root { get; } = Directory.CreateTempSubdirectory("glimpse").FullName;
+    public string Local => Path.Combine(Root, "local");
+    public string Indexed => Path.Combine(Root, "indexed");
+    public Dictionary<string, Alias> Aliases { get; } = new();
+    public WebApplication Host { get; private set; } = null!;
+    public string Url { get; private set; } = null!;
+
+    private static string Stubs([System.Runtime.CompilerServices.CallerFilePath] string file = "") =>
+        Path.GetFullPath(Path.Combine(Path.GetDirectoryName(file)!, "..", "stubs", "storage"));
+
+    private static int FreePort()
+    {
+        using var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        return ((IPEndPoint)listener.LocalEndpoint).Port;
+    }
+
+    private async Task<int> Start(string script, params string[] args)
+    {
+        var port = FreePort();
+        var start = new ProcessStartInfo("node") { RedirectStandardOutput = true, RedirectStandardError = true };
+        start.ArgumentList.Add(Path.Combine(Stubs(), script));
+        foreach (var arg in args)
+        {
+            start.ArgumentList.Add(arg.Replace("{port}", port.ToString()));
+        }
+
+        var process = Process.Start(start)!;
+        process.BeginOutputReadLine();
+        process.BeginErrorReadLine();
+        _servers.Add(process);
+        for (var i = 0; i < 300; i++)
+        {
+            try
+            {
+                using var client = new TcpClient();
+                await client.ConnectAsync(IPAddress.Loopback, port);
+                return port;
+            }
+            catch (SocketException)
+            {
+                await Task.Delay(100);
+            }
+        }
+
+        throw new TimeoutException(script + " did not start: " + (process.HasExited ? "exited " + process.ExitCode : "no answer"));
+    }
+
+    private void Put(string folder, string key, byte[] data)
+    {
+        var file = Path.Combine(Root, folder, key);
+        Directory.CreateDirectory(Path.GetDirectoryName(file)!);
+        File.WriteAllBytes(file, data);
+    }
+
+    public async Task InitializeAsync()
+    {
+        Put("local", "clips/clip.bin", Clip);
+        Put("local", "a.txt", "a"u8.ToArray());
+        Put("indexed", "first.txt", "1"u8.ToArray());
+        Put("dav", "clips/clip.bin", Clip);
+        Put("gcs/media", "clips/clip.bin", Clip);
+        Directory.CreateDirectory(Path.Combine(Root, "s3"));
+
+        var s3 = await Start("node_modules/s3rver/bin/s3rver.js", "-d", Path.Combine(Root, "s3"), "-a", "127.0.0.1", "-p", "{port}", "--silent", "--configure-bucket", "media");
+        var azure = await Start("node_modules/azurite/dist/src/blob/main.js", "--blobHost", "127.0.0.1", "--blobPort", "{port}", "--inMemoryPersistence",
+            "--disableTelemetry", "--skipApiVersionCheck", "--loose", "--silent");
+        var dav = await Start("webdav.js", Path.Combine(Root, "dav"), "{port}");
+        var gcs = await Start("gcs.js", Path.Combine(Root, "gcs"), "{port}");
+
+        // The settings that point the storage clients at this machine.
+        Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_S3", $"http://127.0.0.1:{s3}");
+        Environment.SetEnvironmentVariable("STORAGE_EMULATOR_HOST", $"127.0.0.1:{gcs}");
+
+        using (var client = GenericS3Loader.CreateS3Client(S3Key, S3Key, $"http://127.0.0.1:{s3}"))
+        {
+            await client.PutObjectAsync(new PutObjectRequest { BucketName = "media", Key = "clips/clip.bin", InputStream = new MemoryStream(Clip), UseChunkEncoding = false });
+        }
+
+        var azureConnection = $"DefaultEndpointsProtocol=http;AccountName=devstoreaccount1;AccountKey={AzureKey};BlobEndpoint=http://127.0.0.1:{azure}/devstoreaccount1;";
+        var container = new BlobServiceClient(azureConnection).GetBlobContainerClient("media");
+        await container.CreateIfNotExistsAsync();
+        await container.GetBlobClient("clips/clip.bin").UploadAsync(new BinaryData(Clip), overwrite: true);
+
+        using var rsa = RSA.Create(2048);
+        var credential = Path.Combine(Root, "gcs-credential.json");
+        File.WriteAllText(credential, new JObject
+        {
+            ["type"] = "service_account", ["project_id"] = "glimpse", ["private_key_id"] = "1", ["private_key"] = rsa.ExportPkcs8PrivateKeyPem(),
+            ["client_email"] = "glimpse@glimpse.iam.gserviceaccount.com", ["client_id"] = "1", ["token_uri"] = $"http://127.0.0.1:{gcs}/token"
+        }.ToString());
+
+        Aliases["local"] = new PhysicalAlias { Name = "local", Path = Local };
+        Aliases["indexed"] = new PhysicalAlias { Name = "indexed", Path = Indexed, BackgroundCaching = true, CacheExpiration = 1 };
+        Aliases["s3"] = new S3BucketAlias { Name = "s3", Path = "", Bucket = "media", Region = "us-east-1", AccessKey = S3Key, SecretAccessKey = S3Key, Delimiter = "/" };
+        Aliases["generics3"] = new GenericS3Alias { Name = "generics3", Path = "", Bucket = "media", AccessKey = S3Key, SecretAccessKey = S3Key, ServiceUrl = $"http://127.0.0.1:{s3}", Delimiter = "/" };
+        Aliases["azure"] = new AzureContainerAlias { Name = "azure", Path = "", Container = "media", ConnectionString = azureConnection, Delimiter = "/" };
+        Aliases["gcs"] = new GoogleCloudBucketAlias { Name = "gcs", Path = "", Bucket = "media", ConnectionString = credential, Delimiter = "/" };
+        Aliases["dav"] = new WebDAVAlias { Name = "dav", Path = $"http://127.0.0.1:{dav}" };
+
+        var settings = new Dictionary<string, string?>
+        {
+            ["Cache:ChunkSize"] = "65536",
+            ["Cache:Disk:Enabled"] = "false",
+            ["Encode:VideoSegmentDuration"] = "1",
+        };
+        var index = 0;
+        foreach (var alias in Aliases.Values)
+        {
+            foreach (var (key, value) in AliasSettings(Alias.Wrap(alias)))
+            {
+                settings[$"LocationAliases:{index}:{key}"] = value;
+            }
+
+            index++;
+        }
+
+        Host = await StartHost(settings);
+        Url = Host.Urls.First();
+    }
+
+    /// <summary>
+    /// The wrapper as settings keys, e.g. "S3BucketAlias:AccessKeyEncrypted".
+    /// </summary>
+    private static IEnumerable<(string, string?)> AliasSettings(AliasWrapper wrapper)
+    {
+        var json = JObject.FromObject(wrapper);
+        foreach (var property in json.Properties().Where(p => p.Value.Type == JTokenType.Object))
+        {
+            foreach (var value in ((JObject)property.Value).Properties().Where(v => v.Value.Type is not JTokenType.Null and not JTokenType.Object))
+            {
+                yield return ($"{property.Name}:{value.Name}", value.Value.ToString());
+            }
+        }
+    }
+
+    /// <summary>
+    /// The Glimpse part of Stanza's worker: services and routes as its Startup registers them.
+    /// </summary>
+    public static async Task<WebApplication> StartHost(Dictionary<string, string?> settings)
+    {
+        var builder = WebApplication.CreateBuilder();
+        builder.WebHost.UseUrls("http://127.0.0.1:0");
+        builder.Logging.ClearProviders();
+        builder.Configuration.AddInMemoryCollection(settings);
+        var services = builder.Services;
+        services.AddSignalR().AddNewtonsoftJsonProtocol(options => options.PayloadSerializerSettings.Converters.Add(new AliasConverter()));
+        services.AddControllers().AddApplicationPart(typeof(PlayController).Assembly);
+        services.AddIndexerProgressNotifications();
+        services.ConfigureLocations(builder.Configuration);
+        services.AddDataAccessFacade();
+        services.AddSingleton<IDirectoryIndexerService, DirectoryIndexerService>();
+        services.Configure<ContainerSettings>(builder.Configuration.GetSection("Container"));
+        services.Configure<EncodeSettings>(builder.Configuration.GetSection("Encode"));
+        services.Configure<OverlaySettings>(builder.Configuration.GetSection("Overlay"));
+        services.Configure<CacheSettings>(builder.Configuration.GetSection("Cache"));
+        services.Configure<Dictionary<string, SurroundChannelMapping>>(builder.Configuration.GetSection("SurroundChannelMappings"));
+        services.AddSingleton<SurroundChannelMapper>();
+        services.AddSingleton<IUserAuthorizer, UserAuthorizer>();
+        services.AddSingleton<IManagerModelProvider, ManagerModels>();
+        var app = builder.Build();
+        app.MapHub<FileBrowserHub>("/hubs/file-browser");
+        app.MapControllers();
+        await app.StartAsync();
+        return app;
+    }
+
+    public async Task<HubConnection> FileBrowser()
+    {
+        var connection = new HubConnectionBuilder().WithUrl(Url + "/hubs/file-browser").AddNewtonsoftJsonProtocol().Build();
+        await connection.StartAsync();
+        return connection;
+    }
+
+    public async Task DisposeAsync()
+    {
+        await Host.DisposeAsync();
+        foreach (var server in _servers)
+        {
+            server.Kill(true);
+            server.Dispose();
+        }
+
+        Directory.Delete(Root, true);
+    }
+}
+
+/// <summary>
+/// Hands out one ManagerModel per file, created as Stanza's worker creates them, and drops it when
+/// it goes idle or is unloaded.
+/// </summary>
+public sealed class ManagerModels(ILogger<ManagerModel> logger, IOptionsMonitor<EncodeSettings> encodeSettings,
+    IOptionsMonitor<OverlaySettings> overlaySettings, IOptionsMonitor<ContainerSettings> containerSettings, IPhysicalPathResolver resolver,
+    SurroundChannelMapper mapper, IIndexerProgressNotificationQueue queue, IDataAccessFacade dataAccess) : IManagerModelProvider
+{
+    private readonly ConcurrentDictionary<FileIdentifier, ManagerModel> _models = new();
+
+    public IManagerModel GetManagerModelForFile(FileIdentifier file) => _models.GetOrAdd(file, f =>
+    {
+        var model = new ManagerModel(logger, resolver, encodeSettings.CurrentValue, overlaySettings, containerSettings.CurrentValue, mapper, queue,
+            Device.CPU, dataAccess, resolver.ResolvePath(f.Path), fileOpen: f.Open);
+        model.OnIdle += idle =>
+        {
+            if (_models.TryRemove(idle, out var removed))
+            {
+                removed.Dispose();
+            }
+        };
+        return model;
+    });
+
+    public bool TryUnloadFile(FileIdentifier file, Action<FileIdentifier>? unloaded = null)
+    {
+        if (_models.TryGetValue(file, out var model))
+        {
+            model.Unload(unloaded ?? (_ => { }));
+            return true;
+        }
+
+        return false;
+    }
+}
+
+public class GlimpseTests(GlimpseFixture fixture) : IClassFixture<GlimpseFixture>
+{
+    private static JObject Entity(JToken result)
+    {
+        Assert.True(result["resultKind"]!.Value<int>() == (int)ResultKind.Success, result.ToString());
+        return (JObject)result["entity"]!;
+    }
+
+    private static Task<JObject> List(HubConnection hub, string path, string searchPattern, int skip, int take,
+        FileBrowserHub.FileSortKey sortKey, FileBrowserHub.SortOrder sortOrder) =>
+        hub.InvokeAsync<JObject>("GetFilteredContents", path, searchPattern, skip, take, sortKey, sortOrder, new CancellationTokenSource(TimeSpan.FromSeconds(20)).Token);
+
+    private static string[] Names(JObject contents) => contents["items"]!.Select(i => i["name"]!.Value<string>()!).ToArray();
+
+    [Fact]
+    public async Task File_browser_lists_drives_and_aliases_and_reports_location_status()
+    {
+        await using var hub = await fixture.FileBrowser();
+        var drives = await hub.InvokeAsync<JArray>("GetDrives");
+        var paths = drives.Select(d => d["physicalPath"]!.Value<string>()).ToArray();
+        // Configured aliases first, then the machine's drives (no one signs in here).
+        Assert.Equal("::local", paths[0]);
+        Assert.Contains("/", paths);
+
+        var status = await hub.InvokeAsync<JObject>("GetLocationStatus", "::local");
+        Assert.Equal((int)ResultKind.Success, status["resultKind"]!.Value<int>());
+    }
+
+    [Fact]
+    public async Task File_browser_lists_a_local_alias_folder()
+    {
+        await using var hub = await fixture.FileBrowser();
+        var contents = Entity(await List(hub, "::local", "", 0, 10, FileBrowserHub.FileSortKey.Name, FileBrowserHub.SortOrder.Asc));
+        Assert.Equal(new[] { "a.txt", "clips" }, Names(contents));
+        Assert.Equal("::local/clips", contents["items"]![1]!["physicalPath"]!.Value<string>());
+
+        var clips = Entity(await List(hub, "::local/clips", "*.bin", 0, 10, FileBrowserHub.FileSortKey.Name, FileBrowserHub.SortOrder.Asc));
+        Assert.Equal(GlimpseFixture.Clip.Length, clips["items"]![0]!["length"]!.Value<long>());
+    }
+
+    [Theory]
+    [InlineData("s3")]
+    [InlineData("generics3")]
+    [InlineData("azure")]
+    [InlineData("gcs")]
+    [InlineData("dav")]
+    public async Task File_browser_lists_a_remote_alias_folder(string alias)
+    {
+        await using var hub = await fixture.FileBrowser();
+        var clips = Entity(await List(hub, $"::{alias}/clips", "", 0, 10, FileBrowserHub.FileSortKey.Name, FileBrowserHub.SortOrder.Asc));
+        var clip = clips["items"]!.Single(i => i["name"]!.Value<string>() == "clip.bin");
+        Assert.Equal(GlimpseFixture.Clip.Length, clip["length"]!.Value<long>());
+    }
+
+    [Fact]
+    public async Task File_browser_refuses_a_path_outside_every_alias()
+    {
+        await using var hub = await fixture.FileBrowser();
+        var result = await List(hub, "etc", "", 0, 10, FileBrowserHub.FileSortKey.Name, FileBrowserHub.SortOrder.Asc);
+        Assert.Equal((int)ResultKind.Failure, result["resultKind"]!.Value<int>());
+        var missingAlias = await List(hub, "::nowhere/x", "", 0, 10, FileBrowserHub.FileSortKey.Name, FileBrowserHub.SortOrder.Asc);
+        Assert.Equal((int)ResultKind.Failure, missingAlias["resultKind"]!.Value<int>());
+    }
+
+    [Fact]
+    public async Task Alias_connection_test_reaches_each_alias_kind_and_fails_for_a_dead_server()
+    {
+        foreach (var alias in fixture.Aliases.Values)
+        {
+            var result = await FileBrowserHub.TestAliasConnection(alias, 10);
+            Assert.True(result is Success, alias.Name + ": " + (result as Failure)?.ReasonConcatenated());
+        }
+
+        var dead = await FileBrowserHub.TestAliasConnection(new GenericS3Alias { Name = "dead", Bucket = "media", ServiceUrl = "http://127.0.0.1:9", AccessKey = "x", SecretAccessKey = "x" }, 10);
+        Assert.IsType<Failure>(dead);
+    }
+
+    [Fact]
+    public async Task Background_indexing_refreshes_an_alias_listing()
+    {
+        await using var hub = await fixture.FileBrowser();
+        var before = Entity(await List(hub, "::indexed", "", 0, 10, FileBrowserHub.FileSortKey.Name, FileBrowserHub.SortOrder.Asc));
+        Assert.Equal(new[] { "first.txt" }, Names(before));
+
+        // The listing of a background-cached alias is kept a day; only its timer (every
+        // CacheExpiration = 1 s) brings the new file in.
+        File.WriteAllText(Path.Combine(fixture.Indexed, "second.txt"), "2");
+        await Task.Delay(2500);
+        var after = Entity(await List(hub, "::indexed", "", 0, 10, FileBrowserHub.FileSortKey.Name, FileBrowserHub.SortOrder.Asc));
+        Assert.Equal(new[] { "first.txt", "second.txt" }, Names(after));
+    }
+
+    [Fact]
+    public void Data_access_cache_reads_a_remote_file_in_chunks()
+    {
+        var services = fixture.Host.Services;
+        var path = (PreloadablePath)services.GetRequiredService<IPhysicalPathResolver>().ResolvePath("::generics3/clips/clip.bin");
+        var dataAccess = services.GetRequiredService<IDataAccessFacade>();
+        Assert.True(dataAccess.Exists(path));
+
+        // 64 KiB chunks: the reads cross chunk borders and each chunk is fetched once.
+        var read = new byte[GlimpseFixture.Clip.Length];
+        var position = 0;
+        while (position < read.Length)
+        {
+            using var slice = dataAccess.RequestData(path, position, Math.Min(50_000, read.Length - position));
+            if (!slice.Success)
+            {
+                continue;
+            }
+
+            slice.CopyTo(read.AsSpan(position));
+            position += slice.Length;
+        }
+
+        Assert.Equal(GlimpseFixture.Clip, read);
+    }
+}
