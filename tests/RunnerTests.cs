@@ -12,7 +12,7 @@ namespace Obratia.Tests;
 /// </summary>
 public class RunnerTests
 {
-    private static readonly Lazy<bool> Models = new(() =>
+    internal static readonly Lazy<bool> Models = new(() =>
     {
         var dir = ProgramHost.OutPath("models");
         Directory.CreateDirectory(dir);

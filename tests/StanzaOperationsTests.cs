@@ -176,4 +176,108 @@ public class StanzaOperationsTests
         Assert.Equal(JsonValueKind.Null, (await hub.InvokeAsync<JsonElement>("GetEntitlement")).ValueKind);
         await hub.DisposeAsync();
     }
+
+    private static string Paragraphs(string ttml) => string.Join("|", System.Xml.Linq.XDocument.Parse(ttml).Descendants()
+        .Where(e => e.Name.LocalName == "p").Select(p => $"{(string?)p.Attribute("begin")}-{(string?)p.Attribute("end")}:{p.Value}"));
+
+    private static async Task<string> ProgramTtmlAsync(StanzaHost host, Project project)
+        => await host.Client.GetStringAsync($"/api/projects/{project.Id}/{project.ProgramId}/ttml");
+
+    // T10 (local): the speech-to-text runner transcribes the project's audio into the program.
+    [Fact]
+    public async Task TranscribesWithTheLocalRunner()
+    {
+        _ = RunnerTests.Models.Value;
+        using var host = await StanzaHost.StartSignedInAsync();
+        var wav = AIRenderTests.WriteWav(Path.Combine(host.DataPath, "clip.wav"), 6, (1.0, 4.0, 220));
+        var project = await AddProjectAsync(host, wav, Ttml.Replace("General Kenobi", "old caption"));
+
+        var id = (await StartAsync(host, $"/api/projects/{project.Id}/{project.ProgramId}/local-speech-to-text?language=en&model=Tiny")).Single();
+
+        var operation = await WaitAsync(host, project.Id, id, 300);
+        Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
+        var captions = Paragraphs(await ProgramTtmlAsync(host, project));
+        Assert.DoesNotContain("old caption", captions);
+        Assert.NotEmpty(captions);
+    }
+
+    // T11: the auto-timestamp runner times the program's captions to the voiced span of the audio (1 s to 4 s).
+    [Fact]
+    public async Task TimesCaptionsToTheAudio()
+    {
+        _ = RunnerTests.Models.Value;
+        using var host = await StanzaHost.StartSignedInAsync();
+        var wav = AIRenderTests.WriteWav(Path.Combine(host.DataPath, "clip.wav"), 6, (1.0, 4.0, 220));
+        var ttml = Ttml.Replace("<p begin=\"1.5s\" end=\"3s\">Hello there<br/>second line</p>", "").Replace("begin=\"4s\" end=\"6.25s\">General Kenobi", "begin=\"0.1s\" end=\"0.5s\">hello there all");
+        var project = await AddProjectAsync(host, wav, ttml);
+
+        var id = (await StartAsync(host, $"/api/projects/{project.Id}/{project.ProgramId}/auto-time-stamp?language=en")).Single();
+
+        var operation = await WaitAsync(host, project.Id, id, 300);
+        Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
+        var p = System.Xml.Linq.XDocument.Parse(await ProgramTtmlAsync(host, project)).Descendants().Single(e => e.Name.LocalName == "p");
+        Assert.Equal(1.0, double.Parse(((string)p.Attribute("begin")!).TrimEnd('s'), System.Globalization.CultureInfo.InvariantCulture), 0.1);
+        Assert.Equal(4.0, double.Parse(((string)p.Attribute("end")!).TrimEnd('s'), System.Globalization.CultureInfo.InvariantCulture), 0.1);
+    }
+
+    // T12: the translation runner translates the source program's captions for the target program, reporting its
+    // progress to the end. (The LLM stand-in answers the words of the request, not the JSON the translator asks for,
+    // so the translations it gives are empty and the target program gets none.)
+    [Fact]
+    public async Task TranslatesAProgram()
+    {
+        _ = RunnerTests.Models.Value;
+        using var host = await StanzaHost.StartSignedInAsync();
+        var project = await AddProjectAsync(host, ttml: Ttml.Replace("Hello there<br/>second line", "Hello there.").Replace("General Kenobi", "How are you?"));
+        var target = (await host.PostJsonAsync($"/api/projects/{project.Id}/add-program", new { Name = "french", Language = "fr" }))
+            .GetProperty("entity").GetProperty("id").GetGuid();
+
+        var response = await host.Client.PostAsJsonAsync($"/api/LongRunningOperations/local-translator/{target}/{project.Id}", new
+        {
+            captionIds = Array.Empty<string>(), sourceProgram = project.ProgramId, srcLanguage = "en", trgLanguage = "fr",
+            model = "trg3_fast", validate = false, think = false, prompt = "", callerId = "", profanityWordList = new { name = "none" },
+        });
+        var id = (await StanzaHost.ReadJsonAsync(response)).GetProperty("entity").GetProperty("id").GetGuid();
+
+        var operation = await WaitAsync(host, project.Id, id, 300);
+        Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
+        Assert.Equal(100, operation.GetProperty("progress").GetInt32());
+    }
+
+    private static async Task<JsonElement> OperationAsync(StanzaHost host, Guid id)
+        => (await host.GetJsonAsync("/api/LongRunningOperations")).EnumerateArray().Single(o => o.GetProperty("id").GetGuid() == id);
+
+    // T15: while a transcription holds the node's one job slot, exports wait their turn; a prioritized one goes
+    // first, cancelling ends a waiting and a running operation as cancelled, and a finished one's result is deleted.
+    [Fact]
+    public async Task ControlsOperations()
+    {
+        _ = RunnerTests.Models.Value;
+        using var host = await StanzaHost.StartSignedInAsync("--Workers:MaxConcurrentJobs", "1");
+        var wav = AIRenderTests.WriteWav(Path.Combine(host.DataPath, "long.wav"), 120, (1, 119, 220));
+        var project = await AddProjectAsync(host, wav);
+        var p = $"/api/projects/{project.Id}";
+        var stt = (await StartAsync(host, $"{p}/{project.ProgramId}/local-speech-to-text?language=en&model=Tiny")).Single();
+        while ((await OperationAsync(host, stt)).GetProperty("status").GetString() != "Running")
+            await Task.Delay(100);
+
+        var first = (await StartAsync(host, $"{p}/export-subtitle-file?programIds={project.ProgramId}&format=srt")).Single();
+        var second = (await StartAsync(host, $"{p}/export-subtitle-file?programIds={project.ProgramId}&format=vtt")).Single();
+        var dropped = (await StartAsync(host, $"{p}/export-subtitle-file?programIds={project.ProgramId}&format=ttml")).Single();
+        Assert.Equal("Waiting", (await OperationAsync(host, first)).GetProperty("status").GetString());
+        Assert.Equal(HttpStatusCode.OK, (await host.Client.PutAsync($"/api/LongRunningOperations/prioritize/{second}", null)).StatusCode);
+        Assert.Equal(HttpStatusCode.OK, (await host.Client.DeleteAsync($"/api/LongRunningOperations/{dropped}")).StatusCode);
+        Assert.Equal("Cancelled", (await OperationAsync(host, dropped)).GetProperty("status").GetString());
+
+        Assert.Equal(HttpStatusCode.OK, (await host.Client.DeleteAsync($"/api/LongRunningOperations/{stt}")).StatusCode);
+        Assert.Equal("Cancelled", (await WaitAsync(host, project.Id, stt)).GetProperty("status").GetString());
+        var firstDone = await WaitAsync(host, project.Id, first);
+        var secondDone = await WaitAsync(host, project.Id, second);
+        Assert.True(secondDone.GetProperty("started").GetDateTime() < firstDone.GetProperty("started").GetDateTime());
+
+        Assert.Equal(HttpStatusCode.OK, (await host.Client.DeleteAsync($"/api/LongRunningOperations/result/{first}/{project.Id}")).StatusCode);
+        var left = (await host.GetJsonAsync("/api/LongRunningOperations")).EnumerateArray().Select(o => o.GetProperty("id").GetGuid()).ToList();
+        Assert.DoesNotContain(first, left);
+        Assert.Contains(second, left);
+    }
 }

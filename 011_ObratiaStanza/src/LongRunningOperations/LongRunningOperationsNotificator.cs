@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.SignalR;
 using Microsoft.EntityFrameworkCore;
@@ -29,6 +30,12 @@ public class LongRunningOperationsNotificator : ILongRunningOperationsNotificato
     private readonly ILogger<LongRunningOperationsNotificator> _logger;
     private readonly bool _isWorkerNode;
 
+    /// <summary>
+    /// Converters send program changes without waiting for them, so the changes are written one
+    /// at a time, in the order they were sent.
+    /// </summary>
+    private readonly SemaphoreSlim _programWrites = new(1, 1);
+
     public LongRunningOperationsNotificator(IHubContext<ProjectHub, IUpdatesClient> projectHubContext,
         IHubContext<ExportHub, IExportClient> exportHubContext, IServiceProvider serviceProvider,
         LoadBalanceSettings loadBalanceSettings, ILogger<LongRunningOperationsNotificator> logger)
@@ -55,19 +62,27 @@ public class LongRunningOperationsNotificator : ILongRunningOperationsNotificato
             return;
         }
 
-        using var scope = _serviceProvider.CreateScope();
-        var dbContext = scope.ServiceProvider.GetRequiredService<StanzaDbContext>();
-        var program = await dbContext.Programs.Include(p => p.Document).ThenInclude(d => d.Paragraphs)
-            .FirstOrDefaultAsync(p => p.Id == programDto.Id);
-        if (program == null)
+        await _programWrites.WaitAsync();
+        try
         {
-            _logger.LogWarning("Program {programId} no longer exists; its update is dropped", programDto.Id);
-            return;
-        }
+            using var scope = _serviceProvider.CreateScope();
+            var dbContext = scope.ServiceProvider.GetRequiredService<StanzaDbContext>();
+            var program = await dbContext.Programs.Include(p => p.Document).ThenInclude(d => d.Paragraphs)
+                .FirstOrDefaultAsync(p => p.Id == programDto.Id);
+            if (program == null)
+            {
+                _logger.LogWarning("Program {programId} no longer exists; its update is dropped", programDto.Id);
+                return;
+            }
 
-        program.Ttml = programDto.Ttml;
-        await dbContext.SaveChangesRetryAsync(_logger);
-        await NotifyProgramUpdated(ProgramDto.FromProgram(program));
+            program.Ttml = programDto.Ttml;
+            await dbContext.SaveChangesRetryAsync(_logger);
+            await NotifyProgramUpdated(ProgramDto.FromProgram(program));
+        }
+        finally
+        {
+            _programWrites.Release();
+        }
     }
 
     public async Task NotifyProgramUpdated(ProgramDto programDto)
@@ -98,31 +113,39 @@ public class LongRunningOperationsNotificator : ILongRunningOperationsNotificato
             return;
         }
 
-        using var scope = _serviceProvider.CreateScope();
-        var dbContext = scope.ServiceProvider.GetRequiredService<StanzaDbContext>();
-        var program = await dbContext.Programs.Include(p => p.Document).ThenInclude(d => d.Paragraphs)
-            .FirstOrDefaultAsync(p => p.Id == programId);
-        if (program == null)
+        await _programWrites.WaitAsync();
+        try
         {
-            _logger.LogWarning("Program {programId} no longer exists; its captions are dropped", programId);
-            return;
-        }
+            using var scope = _serviceProvider.CreateScope();
+            var dbContext = scope.ServiceProvider.GetRequiredService<StanzaDbContext>();
+            var program = await dbContext.Programs.Include(p => p.Document).ThenInclude(d => d.Paragraphs)
+                .FirstOrDefaultAsync(p => p.Id == programId);
+            if (program == null)
+            {
+                _logger.LogWarning("Program {programId} no longer exists; its captions are dropped", programId);
+                return;
+            }
 
-        if (firstResult || replacePrevious && string.IsNullOrEmpty(program.Ttml))
-        {
-            program.Ttml = ttml;
-        }
-        else
-        {
-            var target = new TtmlWrapper(program.Ttml);
-            var chunk = new TtmlWrapper(ttml);
-            target.AddAgentRange(chunk.Agents);
-            target.AddParagraphRange(chunk.ParagraphWrappers.Select(p => new PElementWrapper(new System.Xml.Linq.XElement(p.XElement))).ToList());
-            program.Ttml = target.ToString();
-        }
+            if (firstResult)
+            {
+                program.Ttml = ttml;
+            }
+            else
+            {
+                var target = new TtmlWrapper(program.Ttml);
+                var chunk = new TtmlWrapper(ttml);
+                target.AddAgentRange(chunk.Agents);
+                target.AddParagraphRange(chunk.ParagraphWrappers.Select(p => new PElementWrapper(new System.Xml.Linq.XElement(p.XElement))).ToList());
+                program.Ttml = target.ToString();
+            }
 
-        await dbContext.SaveChangesRetryAsync(_logger);
-        await NotifyProgramUpdated(ProgramDto.FromProgram(program));
+            await dbContext.SaveChangesRetryAsync(_logger);
+            await NotifyProgramUpdated(ProgramDto.FromProgram(program));
+        }
+        finally
+        {
+            _programWrites.Release();
+        }
     }
 
     /// <summary>
