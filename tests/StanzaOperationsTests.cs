@@ -280,4 +280,24 @@ public class StanzaOperationsTests
         Assert.DoesNotContain(first, left);
         Assert.Contains(second, left);
     }
+
+    // T21: the profile of a speaker of the program is made from the audio of their captions by the STT runner.
+    [Fact]
+    public async Task ExportsASpeakerProfile()
+    {
+        _ = RunnerTests.Models.Value;
+        using var host = await StanzaHost.StartSignedInAsync();
+        var wav = AIRenderTests.WriteWav(Path.Combine(host.DataPath, "clip.wav"), 4, (0.5, 3.5, 220));
+        var project = await AddProjectAsync(host, wav, """
+            <tt xmlns="http://www.w3.org/ns/ttml" xmlns:ttm="http://www.w3.org/ns/ttml#metadata" xml:lang="en">
+              <head><metadata><ttm:agent xml:id="alice" type="person"><ttm:name type="full">Alice</ttm:name></ttm:agent></metadata></head>
+              <body><div><p begin="0.5s" end="3.5s"><span ttm:agent="alice">hello there all</span></p></div></body>
+            </tt>
+            """);
+
+        var profiles = await host.PostJsonAsync($"/api/projects/{project.Id}/{project.ProgramId}/speakers/export",
+            new { speakers = new[] { new { speakerId = "alice", name = "Alice" } }, selectedChannels = new[] { 0 } });
+
+        Assert.Equal("Alice", profiles.GetProperty("speakers")[0].GetProperty("name").GetString());
+    }
 }
