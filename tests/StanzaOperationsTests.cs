@@ -300,4 +300,101 @@ public class StanzaOperationsTests
 
         Assert.Equal("Alice", profiles.GetProperty("speakers")[0].GetProperty("name").GetString());
     }
+
+    // T16: the media's properties come from a worker process through the manager hub, and the media plays through
+    // /play.
+    [Fact]
+    public async Task ReadsMediaPropertiesAndPlays()
+    {
+        using var host = await StanzaHost.StartSignedInAsync("--Workers:MinCount", "1");
+        var video = WriteY4m(Path.Combine(host.DataPath, "export", "clip.y4m"), 50);
+        var hub = await host.HubAsync("/hubs/manager");
+
+        var properties = await hub.InvokeAsync<JsonElement>("GetMediaProperties", video, null, false);
+        var playlist = await host.Client.GetAsync($"/play/master.m3u8?path={Uri.EscapeDataString(video)}");
+
+        Assert.True(properties.GetProperty("videoProperties").GetArrayLength() == 1, properties.ToString());
+        Assert.Equal(HttpStatusCode.OK, playlist.StatusCode);
+        Assert.StartsWith("#EXTM3U", await playlist.Content.ReadAsStringAsync());
+        await hub.DisposeAsync();
+    }
+
+    // T14 to a remote location: the export is handed to the Vantage workflow of its export location (the stand-in
+    // delivers the file it was given).
+    [Fact]
+    public async Task ExportsToAVantageWorkflow()
+    {
+        var workflow = Guid.NewGuid();
+        var location = Guid.NewGuid();
+        var delivered = ProgramHost.ScratchDir();
+        var port = ProgramHost.FreePort();
+        using var vantage = ProgramHost.Start("vantage-stub", "--urls", $"http://127.0.0.1:{port}", "--workflow", workflow.ToString(), "--output", delivered);
+        await vantage.WaitHealthyAsync($"http://127.0.0.1:{port}/Rest/Workflows/{workflow}/Jobs");
+        using var host = await StanzaHost.StartSignedInAsync("--Export:1:Id", location.ToString(), "--Export:1:Name", "Vantage",
+            "--Export:1:Path", ProgramHost.ScratchDir(), "--Export:1:IsVantageWorkflow", "true",
+            "--Export:1:Host", $"http://127.0.0.1:{port}", "--Export:1:WorkflowId", workflow.ToString());
+        var project = await AddProjectAsync(host);
+
+        var id = (await StartAsync(host, $"/api/projects/{project.Id}/export-subtitle-file?programIds={project.ProgramId}&format=vtt&fileName=handover&exportLocationId={location}")).Single();
+
+        var operation = await WaitAsync(host, project.Id, id);
+        Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
+        Assert.Contains("DEMO General Kenobi", File.ReadAllText(Path.Combine(delivered, "handover.vtt")));
+    }
+
+    private static async Task<(ProgramHost Stub, string Url)> SpeechCloudAsync(params string[] args)
+    {
+        _ = RunnerTests.Models.Value;
+        var url = $"http://127.0.0.1:{ProgramHost.FreePort()}";
+        var stub = ProgramHost.Start("speech-cloud-stub", new[] { "--urls", url, "--model", ProgramHost.OutPath(Path.Combine("models", "ggml-tiny.bin")) }.Concat(args).ToArray());
+        await stub.WaitHealthyAsync(url + "/health");
+        return (stub, url);
+    }
+
+    // T10 (cloud): signed in to the cloud speech service through the project hub, the program is transcribed by it.
+    [Fact]
+    public async Task TranscribesWithTheCloudService()
+    {
+        var (stub, url) = await SpeechCloudAsync("--user", "alice=secret", "--project", "p1=News");
+        using var _ = stub;
+        using var host = await StanzaHost.StartSignedInAsync("--TtsCredentials:HostName", url);
+        var wav = AIRenderTests.WriteWav(Path.Combine(host.DataPath, "clip.wav"), 6, (1.0, 4.0, 220));
+        var project = await AddProjectAsync(host, wav);
+        var hub = await host.HubAsync("/hubs/projects");
+
+        Assert.False(await hub.InvokeAsync<bool>("TtsLogin", "alice", "wrong"));
+        Assert.True(await hub.InvokeAsync<bool>("TtsLogin", "alice", "secret"));
+        while (!await hub.InvokeAsync<bool>("IsUserLogged"))
+            await Task.Delay(100);
+        var projects = await hub.InvokeAsync<JsonElement>("GetTtsProjects");
+        Assert.Equal("News", projects[0].GetProperty("name").GetString());
+
+        var id = (await StartAsync(host, $"/api/projects/{project.Id}/{project.ProgramId}/speech-to-text?trackNumber=0&selectedSttProjectId=p1")).Single();
+
+        var operation = await WaitAsync(host, project.Id, id, 300);
+        Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
+        var captions = Paragraphs(await ProgramTtmlAsync(host, project));
+        Assert.DoesNotContain("Kenobi", captions);
+        Assert.NotEmpty(captions);
+        await hub.DisposeAsync();
+    }
+
+    // T10 (Speechmatics): with Speechmatics set up, the program is transcribed by its batch API instead.
+    [Fact]
+    public async Task TranscribesWithSpeechmatics()
+    {
+        var (stub, url) = await SpeechCloudAsync("--token", "sm-token");
+        using var _ = stub;
+        using var host = await StanzaHost.StartSignedInAsync("--Speechmatics:Url", url, "--Speechmatics:Token", "sm-token");
+        var wav = AIRenderTests.WriteWav(Path.Combine(host.DataPath, "clip.wav"), 6, (1.0, 4.0, 220));
+        var project = await AddProjectAsync(host, wav);
+
+        var id = (await StartAsync(host, $"/api/projects/{project.Id}/{project.ProgramId}/speech-to-text?trackNumber=0")).Single();
+
+        var operation = await WaitAsync(host, project.Id, id, 300);
+        Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
+        var captions = Paragraphs(await ProgramTtmlAsync(host, project));
+        Assert.DoesNotContain("Kenobi", captions);
+        Assert.NotEmpty(captions);
+    }
 }

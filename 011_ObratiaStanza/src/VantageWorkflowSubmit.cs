@@ -46,7 +46,7 @@ public class VantageWorkflowSubmit : IVantageWorkflowSubmit
                 JobMedia = new { Name = "Original", Files = new[] { result.FilePath } },
                 Name = Path.GetFileNameWithoutExtension(result.FileName),
                 Priority = 0,
-            }),
+            }, options: new System.Text.Json.JsonSerializerOptions()),
         };
         if (!string.IsNullOrEmpty(location.Token))
         {
