@@ -63,7 +63,7 @@ public sealed class StanzaHost : IDisposable
         var host = new StanzaHost(program, dataPath, baseUrl, httpsUrl);
         try
         {
-            await program.WaitHealthyAsync(baseUrl + "/api/users/me", 120);
+            await host.WaitUpAsync();
         }
         catch
         {
@@ -72,6 +72,28 @@ public sealed class StanzaHost : IDisposable
         }
 
         return host;
+    }
+
+    /// <summary>
+    /// Polls /api/users/me until the server answers it, or redirects it to HTTPS as OpenID Connect mode does.
+    /// </summary>
+    private async Task WaitUpAsync()
+    {
+        var until = DateTime.UtcNow.AddSeconds(120);
+        while (DateTime.UtcNow < until && !Program.Process.HasExited)
+        {
+            try
+            {
+                var response = await Client.GetAsync("/api/users/me");
+                if (response.StatusCode is HttpStatusCode.OK or HttpStatusCode.TemporaryRedirect)
+                    return;
+            }
+            catch (HttpRequestException) { }
+            catch (TaskCanceledException) { }
+            await Task.Delay(250);
+        }
+
+        throw new Exception($"Obratia.Stanza did not start; output:\n{Program.Output}");
     }
 
     /// <summary>Starts the server and signs the client in as the administrator.</summary>
