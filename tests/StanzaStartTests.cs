@@ -266,10 +266,8 @@ public class StanzaOpenIdConnectTests
             Assert.Equal(HttpStatusCode.Redirect, challenge.StatusCode);
             var authorize = challenge.Headers.Location!;
             Assert.StartsWith(providerUrl + "/authorize", authorize.ToString());
-            var form = System.Web.HttpUtility.ParseQueryString(authorize.Query);
-            var fields = form.AllKeys.ToDictionary(k => k!, k => form[k]!);
-            fields["username"] = user;
-            fields["password"] = password;
+            var signInForm = await (await browser.GetAsync(authorize)).Content.ReadAsStringAsync();
+            var fields = new Dictionary<string, string> { ["request"] = Field(signInForm, "request"), ["username"] = user, ["password"] = password };
             var answer = await browser.PostAsync(providerUrl + "/authorize", new FormUrlEncodedContent(fields));
             if (answer.StatusCode != HttpStatusCode.OK)
                 return answer;
@@ -292,6 +290,19 @@ public class StanzaOpenIdConnectTests
         Assert.Equal("alice", me.GetProperty("name").GetString());
         var users = await host.GetJsonAsync("/api/users", browser);
         Assert.Contains(users.EnumerateArray(), u => u.GetProperty("name").GetString() == "alice");
+
+        // T18: the OpenID Connect settings are saved (an empty secret keeps the stored one) and tested against the provider.
+        var saved = await StanzaHost.ReadJsonAsync(await browser.PutAsJsonAsync("/api/settings/openid-connect",
+            new { authority = providerUrl, clientId = "stanza", clientSecret = "stanza-secret", requireHttpsMetadata = false }));
+        Assert.True(saved.GetProperty("entity").GetProperty("clientSecretConfigured").GetBoolean());
+        await browser.PutAsJsonAsync("/api/settings/openid-connect", new { authority = providerUrl, clientId = "stanza", clientSecret = "", requireHttpsMetadata = false });
+        var stored = (await host.GetJsonAsync("/api/settings/openid-connect", browser)).GetProperty("entity");
+        Assert.True(stored.GetProperty("clientSecretConfigured").GetBoolean());
+        Assert.False(stored.TryGetProperty("clientSecret", out _));
+        var test = (await host.PostJsonAsync("/api/settings/openid-connect/test", new { }, browser)).GetProperty("entity");
+        Assert.True(test.GetProperty("success").GetBoolean(), test.ToString());
+        var unreachable = (await host.PostJsonAsync("/api/settings/openid-connect/test", new { authority = $"http://127.0.0.1:{ProgramHost.FreePort()}" }, browser)).GetProperty("entity");
+        Assert.False(unreachable.GetProperty("success").GetBoolean());
 
         // A user the provider knows but who holds no Stanza role is refused.
         cookies.GetAllCookies().ToList().ForEach(c => c.Expired = true);

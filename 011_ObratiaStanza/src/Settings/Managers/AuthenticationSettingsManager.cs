@@ -19,20 +19,10 @@ public class AuthenticationSettingsManager(IStanzaSettingsWriter settingsWriter)
     public OpenIdConnectSettings GetOpenIdConnect() => settingsWriter.GetOpenIdConnect();
 
     /// <summary>
-    /// An empty client secret keeps the stored one, so the settings are checked with it in place.
+    /// Saved as given, complete or not: a restart is only asked for once the settings are complete.
     /// </summary>
     public Result UpdateOpenIdConnect(OpenIdConnectSettings settings)
     {
-        var candidate = settings with
-        {
-            ClientSecret = string.IsNullOrEmpty(settings.ClientSecret) ? GetOpenIdConnect()?.ClientSecret : settings.ClientSecret
-        };
-        var problem = OpenIdConnectSettingsValidation.Problem(candidate);
-        if (problem != null)
-        {
-            return new InvalidCommand(problem);
-        }
-
-        return new SuccessWithPayload<OpenIdConnectSettings>(settingsWriter.UpdateOpenIdConnect(settings));
+        return new SuccessWithPayload<OpenIdConnectSettings>(settingsWriter.UpdateOpenIdConnect(settings) with { ClientSecret = null });
     }
 }
