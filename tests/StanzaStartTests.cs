@@ -203,19 +203,33 @@ public class StanzaStartTests(StanzaStartTests.Server server) : IClassFixture<St
         Assert.Contains((await Host.GetJsonAsync("/api/projects")).EnumerateArray(), p => p.GetProperty("id").GetString() == id);
     }
 
-    // T20: session watchers get the sessions summary with the licence's session limit.
+    // T20: editing a project opens a session; without a licence (demo) only one is allowed; an administrator
+    // closes it, and session watchers hear each change.
     [Fact]
-    public async Task SessionWatchersGetTheSessionSummary()
+    public async Task SessionsAreLimitedAndClosedByAnAdministrator()
     {
-        var summary = new TaskCompletionSource<JsonElement>();
-        await using var hub = new HubConnectionBuilder().WithUrl(Host.BaseUrl + "/hubs/sessions", o => o.Cookies = Host.Cookies).Build();
-        hub.On<JsonElement>("ActiveSessionStatsChanged", stat => summary.TrySetResult(stat));
-        await hub.StartAsync();
-        var stat = await summary.Task.WaitAsync(TimeSpan.FromSeconds(10));
-        Assert.True(stat.GetProperty("activeSessions").GetInt32() >= 0);
-        Assert.True(stat.TryGetProperty("sessionLimit", out _));
-        var closed = await hub.InvokeAsync<JsonElement>("CloseSession", "no-such-connection", Guid.NewGuid());
-        Assert.Equal("Failure", ResultType(closed));
+        var projectId = Guid.Parse((await Host.PostJsonAsync("/api/projects/add-project", new { projectName = "edited", language = "en" })).GetProperty("id").GetString()!);
+        var summaries = new List<JsonElement>();
+        await using var watcher = await Host.HubAsync("/hubs/sessions");
+        watcher.On<JsonElement>("ActiveSessionStatsChanged", stat => { lock (summaries) summaries.Add(stat); });
+        await using var first = await Host.HubAsync("/hubs/projects");
+        await using var second = await Host.HubAsync("/hubs/projects");
+        var disconnected = new TaskCompletionSource<Guid>();
+        first.On<Guid>("DisconnectedByAdmin", id => disconnected.TrySetResult(id));
+
+        Assert.True(await first.InvokeAsync<bool>("SubscribeToProjectUpdates", projectId));
+        Assert.False(await second.InvokeAsync<bool>("SubscribeToProjectUpdates", projectId));
+        Assert.Equal("Success", ResultType(await watcher.InvokeAsync<JsonElement>("CloseSession", first.ConnectionId, projectId)));
+        Assert.Equal(projectId, await disconnected.Task.WaitAsync(TimeSpan.FromSeconds(10)));
+        Assert.Equal("Failure", ResultType(await watcher.InvokeAsync<JsonElement>("CloseSession", first.ConnectionId, projectId)));
+        Assert.True(await second.InvokeAsync<bool>("SubscribeToProjectUpdates", projectId));
+
+        await Task.Delay(500);
+        lock (summaries)
+        {
+            Assert.Contains(summaries, stat => stat.GetProperty("activeSessions").GetInt32() == 1 && stat.GetProperty("sessionLimit").GetInt32() == 1);
+            Assert.Contains(summaries, stat => stat.GetProperty("activeSessions").GetInt32() == 0);
+        }
     }
 
     // T22: the support zip holds the settings files; the network test sends a megabyte; the caption segmenter switches.
