@@ -32,6 +32,8 @@ public class TtmlImporter
     {
         var project = await _dbContext.Projects
             .Include(p => p.Programs).ThenInclude(p => p.Document.Paragraphs)
+            .Include(p => p.Status)
+            .Include(p => p.Assignee).ThenInclude(u => u!.UserRole)
             .AsSplitQuery()
             .FirstOrDefaultAsync(p => p.Id == projectId);
         var program = project?.Programs.FirstOrDefault(p => p.Id == programId);

@@ -335,7 +335,7 @@ namespace Obratia.Stanza.SignalR
             IEnumerable<ParagraphId> updatedIds;
             try
             {
-                var clipboard = new TtmlWrapper(pasteTtml);
+                var clipboard = new TtmlWrapper(pasteTtml[STANZA_CLIPBOARD_ID.Length..]);
                 updatedIds = ttml.UpdateElements(clipboard);
                 await ttml.SortSelectedParagraphs(updatedIds);
             }

@@ -24,7 +24,7 @@ public readonly struct ParagraphId : IEquatable<ParagraphId>
 
     public static ParagraphId New() => new(Random.Shared.NextUint32());
 
-    /// <summary>Reads the 6-character form; anything else throws FormatException.</summary>
+    /// <summary>Reads the 6-character form (as ToString writes it); anything else throws FormatException.</summary>
     public static ParagraphId Parse(string text)
     {
         if (!TryParse(text, out var id))
@@ -49,7 +49,14 @@ public readonly struct ParagraphId : IEquatable<ParagraphId>
             return false;
         }
 
-        id = new ParagraphId(BitConverter.ToUInt32(bytes));
+        // Only the canonical form (its spare low bits zero), so the id writes back as it was read.
+        var parsed = new ParagraphId(BitConverter.ToUInt32(bytes));
+        if (parsed.ToString() != text)
+        {
+            return false;
+        }
+
+        id = parsed;
         return true;
     }
 
