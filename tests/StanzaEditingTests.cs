@@ -60,10 +60,17 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
         var project = Assert.Single(listed.EnumerateArray());
         Assert.Equal(2, project.GetProperty("programs").GetArrayLength());
 
+        var updated = await _host.PostJsonAsync($"/api/projects/{projectId}/update-project", new { name = name + " renamed", configuration = new { maxLineLength = 40 } });
+        Assert.Equal(40, updated.GetProperty("entity").GetProperty("configuration").GetProperty("maxLineLength").GetInt32());
+        name += " renamed";
+
         await using var hub = await _host.HubAsync("/hubs/projects");
+        var programB = added.GetProperty("entity");
+        await Ok(hub.InvokeAsync<JsonElement>("UpdateProgram", new { id = programB.GetProperty("id").GetGuid(), projectId, name = "Program C", ttml = programB.GetProperty("ttml").GetString() }));
         Assert.Equal(1, await hub.InvokeAsync<int>("GetProjectsCount", new { name }));
         var page = await hub.InvokeAsync<JsonElement>("GetProjectsPaginated", "name", false, 0, "20", new { name });
         Assert.Equal(projectId, page[0].GetProperty("id").GetGuid());
+        Assert.Equal(new[] { "Program A", "Program C" }, page[0].GetProperty("programs").EnumerateArray().Select(p => p.GetProperty("name").GetString()).Order());
 
         var admin = (await _host.GetJsonAsync("/api/users")).EnumerateArray().First(u => u.GetProperty("name").GetString() == StanzaHost.AdminName);
         var assign = await _host.Client.PostAsJsonAsync($"/api/projects/{projectId}/set-assignee", new { newAssigneeId = admin.GetProperty("id").GetGuid() });
@@ -157,6 +164,9 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
         await Ok(hub.InvokeAsync<JsonElement>("AddParagraph", projectId, programId, "lineAA", P("lineAA", 1, 3, "the cat sat on the mat\u2026 and it was a good cat")));
         await Ok(hub.InvokeAsync<JsonElement>("AddParagraph", projectId, programId, "lineBA", P("lineBA", 4, 6, "A cat in the hat")));
 
+        var found = await hub.InvokeAsync<JsonElement>("FindInProgram", projectId, programId, "cat", false);
+        Assert.Equal(new[] { ("lineAA", 4), ("lineAA", 42), ("lineBA", 2) },
+            found.EnumerateArray().Select(r => (r.GetProperty("paragraphId").GetString(), r.GetProperty("offset").GetInt32())));
         await Ok(hub.InvokeAsync<JsonElement>("ReplaceAll", projectId, programId, "cat", "dog", false, true));
         await Ok(hub.InvokeAsync<JsonElement>("ChangeCase", projectId, programId, new[] { "lineBA" }, "upper"));
         await Ok(hub.InvokeAsync<JsonElement>("Legalize", projectId, programId, new[] { "lineAA" }));
