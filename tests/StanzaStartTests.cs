@@ -203,19 +203,33 @@ public class StanzaStartTests(StanzaStartTests.Server server) : IClassFixture<St
         Assert.Contains((await Host.GetJsonAsync("/api/projects")).EnumerateArray(), p => p.GetProperty("id").GetString() == id);
     }
 
-    // T20: session watchers get the sessions summary with the licence's session limit.
+    // T20: editing a project opens a session; without a licence (demo) only one is allowed; an administrator
+    // closes it, and session watchers hear each change.
     [Fact]
-    public async Task SessionWatchersGetTheSessionSummary()
+    public async Task SessionsAreLimitedAndClosedByAnAdministrator()
     {
-        var summary = new TaskCompletionSource<JsonElement>();
-        await using var hub = new HubConnectionBuilder().WithUrl(Host.BaseUrl + "/hubs/sessions", o => o.Cookies = Host.Cookies).Build();
-        hub.On<JsonElement>("ActiveSessionStatsChanged", stat => summary.TrySetResult(stat));
-        await hub.StartAsync();
-        var stat = await summary.Task.WaitAsync(TimeSpan.FromSeconds(10));
-        Assert.True(stat.GetProperty("activeSessions").GetInt32() >= 0);
-        Assert.True(stat.TryGetProperty("sessionLimit", out _));
-        var closed = await hub.InvokeAsync<JsonElement>("CloseSession", "no-such-connection", Guid.NewGuid());
-        Assert.Equal("Failure", ResultType(closed));
+        var projectId = Guid.Parse((await Host.PostJsonAsync("/api/projects/add-project", new { projectName = "edited", language = "en" })).GetProperty("id").GetString()!);
+        var summaries = new List<JsonElement>();
+        await using var watcher = await Host.HubAsync("/hubs/sessions");
+        watcher.On<JsonElement>("ActiveSessionStatsChanged", stat => { lock (summaries) summaries.Add(stat); });
+        await using var first = await Host.HubAsync("/hubs/projects");
+        await using var second = await Host.HubAsync("/hubs/projects");
+        var disconnected = new TaskCompletionSource<Guid>();
+        first.On<Guid>("DisconnectedByAdmin", id => disconnected.TrySetResult(id));
+
+        Assert.True(await first.InvokeAsync<bool>("SubscribeToProjectUpdates", projectId));
+        Assert.False(await second.InvokeAsync<bool>("SubscribeToProjectUpdates", projectId));
+        Assert.Equal("Success", ResultType(await watcher.InvokeAsync<JsonElement>("CloseSession", first.ConnectionId, projectId)));
+        Assert.Equal(projectId, await disconnected.Task.WaitAsync(TimeSpan.FromSeconds(10)));
+        Assert.Equal("Failure", ResultType(await watcher.InvokeAsync<JsonElement>("CloseSession", first.ConnectionId, projectId)));
+        Assert.True(await second.InvokeAsync<bool>("SubscribeToProjectUpdates", projectId));
+
+        await Task.Delay(500);
+        lock (summaries)
+        {
+            Assert.Contains(summaries, stat => stat.GetProperty("activeSessions").GetInt32() == 1 && stat.GetProperty("sessionLimit").GetInt32() == 1);
+            Assert.Contains(summaries, stat => stat.GetProperty("activeSessions").GetInt32() == 0);
+        }
     }
 
     // T22: the support zip holds the settings files; the network test sends a megabyte; the caption segmenter switches.
@@ -266,10 +280,8 @@ public class StanzaOpenIdConnectTests
             Assert.Equal(HttpStatusCode.Redirect, challenge.StatusCode);
             var authorize = challenge.Headers.Location!;
             Assert.StartsWith(providerUrl + "/authorize", authorize.ToString());
-            var form = System.Web.HttpUtility.ParseQueryString(authorize.Query);
-            var fields = form.AllKeys.ToDictionary(k => k!, k => form[k]!);
-            fields["username"] = user;
-            fields["password"] = password;
+            var signInForm = await (await browser.GetAsync(authorize)).Content.ReadAsStringAsync();
+            var fields = new Dictionary<string, string> { ["request"] = Field(signInForm, "request"), ["username"] = user, ["password"] = password };
             var answer = await browser.PostAsync(providerUrl + "/authorize", new FormUrlEncodedContent(fields));
             if (answer.StatusCode != HttpStatusCode.OK)
                 return answer;
@@ -292,6 +304,19 @@ public class StanzaOpenIdConnectTests
         Assert.Equal("alice", me.GetProperty("name").GetString());
         var users = await host.GetJsonAsync("/api/users", browser);
         Assert.Contains(users.EnumerateArray(), u => u.GetProperty("name").GetString() == "alice");
+
+        // T18: the OpenID Connect settings are saved (an empty secret keeps the stored one) and tested against the provider.
+        var saved = await StanzaHost.ReadJsonAsync(await browser.PutAsJsonAsync("/api/settings/openid-connect",
+            new { authority = providerUrl, clientId = "stanza", clientSecret = "stanza-secret", requireHttpsMetadata = false }));
+        Assert.True(saved.GetProperty("entity").GetProperty("clientSecretConfigured").GetBoolean());
+        await browser.PutAsJsonAsync("/api/settings/openid-connect", new { authority = providerUrl, clientId = "stanza", clientSecret = "", requireHttpsMetadata = false });
+        var stored = (await host.GetJsonAsync("/api/settings/openid-connect", browser)).GetProperty("entity");
+        Assert.True(stored.GetProperty("clientSecretConfigured").GetBoolean());
+        Assert.False(stored.TryGetProperty("clientSecret", out _));
+        var test = (await host.PostJsonAsync("/api/settings/openid-connect/test", new { }, browser)).GetProperty("entity");
+        Assert.True(test.GetProperty("success").GetBoolean(), test.ToString());
+        var unreachable = (await host.PostJsonAsync("/api/settings/openid-connect/test", new { authority = $"http://127.0.0.1:{ProgramHost.FreePort()}" }, browser)).GetProperty("entity");
+        Assert.False(unreachable.GetProperty("success").GetBoolean());
 
         // A user the provider knows but who holds no Stanza role is refused.
         cookies.GetAllCookies().ToList().ForEach(c => c.Expired = true);
