@@ -89,6 +89,35 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
     }
 
     [Fact]
+    public async Task AddProjectExtractAndExportTtml_AnswersWithTheExportedFile()
+    {
+        // A 2-second Y4M clip: a video form that carries no embedded captions.
+        var video = Path.Combine(_host.DataPath, "clip-" + Guid.NewGuid().ToString("N")[..6] + ".y4m");
+        using (var w = new BinaryWriter(File.Create(video)))
+        {
+            w.Write("YUV4MPEG2 W16 H16 F25:1 Ip A1:1 C420jpeg\n"u8);
+            for (int i = 0; i < 50; i++)
+            {
+                w.Write("FRAME\n"u8);
+                w.Write(new byte[16 * 16 * 3 / 2]);
+            }
+        }
+
+        var response = await _host.Client.PostAsJsonAsync("/api/projects/add-project-extract-and-export-ttml", new
+        {
+            addProject = new { projectName = "T7 extract and export", videoFile = video, language = "en" },
+            extractAndExportTtml = new { channel = 0, profile = 0, extension = "ttml" }
+        });
+        var body = await response.Content.ReadAsStringAsync();
+        Assert.True(response.StatusCode == HttpStatusCode.OK, body);
+        var exported = System.Xml.Linq.XDocument.Parse(body);
+        Assert.Equal(Tt + "tt", exported.Root!.Name);
+        Assert.Empty(exported.Descendants(Tt + "p"));
+        var listed = await _host.GetJsonAsync("/api/projects/projects-filtered?name=" + Uri.EscapeDataString("T7 extract and export"));
+        Assert.Equal(video, Assert.Single(listed.EnumerateArray()).GetProperty("videoFile").GetString());
+    }
+
+    [Fact]
     public async Task CaptionFileAndPlainText_AreImportedIntoTheProgram()
     {
         var (projectId, programId) = await NewProjectAsync("T8");
