@@ -39,6 +39,28 @@ namespace Obratia.Tests;
 public sealed class GlimpseFixture : IAsyncLifetime
 {
     public const string S3Key = "S3RVER";
+    public const int Width = 64, Height = 36, Frames = 50, Rate = 8000;
+
+    /// <summary>
+    /// Two seconds of 64x36 4:2:0 video at 25 fps; every byte of frame n is n.
+    /// </summary>
+    public static readonly byte[] Y4m = [.. "YUV4MPEG2 W64 H36 F25:1 Ip A1:1 C420jpeg\n"u8,
+        .. Enumerable.Range(0, Frames).SelectMany(n => "FRAME\n"u8.ToArray().Concat(Enumerable.Repeat((byte)n, Width * Height * 3 / 2)))];
+
+    /// <summary>
+    /// Two seconds of 16-bit stereo PCM at 8 kHz.
+    /// </summary>
+    public static readonly byte[] Wav = WavFile(Enumerable.Range(0, 2 * Rate * 2).Select(i => (short)(i % 2 == 0 ? i / 2 : -i / 2)).ToArray());
+
+    private static byte[] WavFile(short[] samples)
+    {
+        using var stream = new MemoryStream();
+        using var w = new BinaryWriter(stream);
+        w.Write("RIFF"u8); w.Write(36 + samples.Length * 2); w.Write("WAVEfmt "u8); w.Write(16); w.Write((short)1); w.Write((short)2);
+        w.Write(Rate); w.Write(Rate * 4); w.Write((short)4); w.Write((short)16); w.Write("data"u8); w.Write(samples.Length * 2);
+        foreach (var sample in samples) w.Write(sample);
+        return stream.ToArray();
+    }
     public const string AzureKey = "Eby8vdM02xNOcqFlqUwJPLlmEtlCDXJ1OUzFT50uSRZ6IFsuFq2UVErCz4I6tq/K1SZFPTOtr/KBHBeksoGMGw==";
     public static readonly byte[] Clip = RandomNumberGenerator.GetBytes(200_000);
 
@@ -102,6 +124,8 @@ public sealed class GlimpseFixture : IAsyncLifetime
     {
         Put("local", "clips/clip.bin", Clip);
         Put("local", "a.txt", "a"u8.ToArray());
+        Put("media", "clip.y4m", Y4m);
+        Put("media", "tone.wav", Wav);
         Put("indexed", "first.txt", "1"u8.ToArray());
         Put("dav", "clips/clip.bin", Clip);
         Put("gcs/media", "clips/clip.bin", Clip);
@@ -136,6 +160,7 @@ public sealed class GlimpseFixture : IAsyncLifetime
         }.ToString());
 
         Aliases["local"] = new PhysicalAlias { Name = "local", Path = Local };
+        Aliases["media"] = new PhysicalAlias { Name = "media", Path = Path.Combine(Root, "media") };
         Aliases["indexed"] = new PhysicalAlias { Name = "indexed", Path = Indexed, BackgroundCaching = true, CacheExpiration = 1 };
         Aliases["s3"] = new S3BucketAlias { Name = "s3", Path = "", Bucket = "media", Region = "us-east-1", AccessKey = S3Key, SecretAccessKey = S3Key, Delimiter = "/" };
         Aliases["generics3"] = new GenericS3Alias { Name = "generics3", Path = "", Bucket = "media", AccessKey = S3Key, SecretAccessKey = S3Key, ServiceUrl = $"http://127.0.0.1:{s3}", Delimiter = "/" };
@@ -382,5 +407,80 @@ public class GlimpseTests(GlimpseFixture fixture) : IClassFixture<GlimpseFixture
         }
 
         Assert.Equal(GlimpseFixture.Clip, read);
+    }
+
+    private async Task<HttpResponseMessage> Play(string route)
+    {
+        using var client = new HttpClient { BaseAddress = new Uri(fixture.Url), Timeout = TimeSpan.FromSeconds(60) };
+        return await client.GetAsync("/play/" + route);
+    }
+
+    private async Task<string> PlayText(string route)
+    {
+        var response = await Play(route);
+        var text = await response.Content.ReadAsStringAsync();
+        Assert.True(response.IsSuccessStatusCode, route + ": " + response.StatusCode + " " + text);
+        return text;
+    }
+
+    [Fact]
+    public async Task Playback_media_properties_describe_the_tracks()
+    {
+        var video = JObject.Parse(await PlayText("media-properties?path=::media/clip.y4m"));
+        var items = video["videoProperties"]![0]!.ToString();
+        Assert.Contains("\"video_width\"", items);
+        Assert.Contains("\"64\"", items);
+        Assert.Empty(video["audioProperties"]!);
+
+        var audio = JObject.Parse(await PlayText("media-properties?path=::media/tone.wav"));
+        Assert.Equal(new[] { "L", "R" }, audio["audioInformation"]![0]!["channelLabels"]!.Values<string>());
+    }
+
+    [Fact]
+    public async Task Playback_playlists_of_video_and_audio()
+    {
+        var master = await PlayText("master.m3u8?path=::media/clip.y4m&startFrame=0&frameCount=0");
+        Assert.Contains("#EXT-X-STREAM-INF:PROGRAM-ID=1", master);
+        Assert.Contains("RESOLUTION=64x36", master);
+        var variant = master.Split('\n').First(l => l.StartsWith("index.m3u8")).Trim();
+
+        // 50 frames in 1 s segments of 25 frames
+        var index = await PlayText(variant);
+        Assert.Equal(2, index.Split('\n').Count(l => l.StartsWith("segment")));
+        Assert.Contains("#EXT-X-ENDLIST", index);
+
+        var subtitles = await PlayText("subtitle.m3u8?path=::media/clip.y4m&format=CEA608&channel=1&startFrame=0&frameCount=0");
+        Assert.Equal(2, subtitles.Split('\n').Count(l => l.StartsWith("subtitle")));
+
+        var audioMaster = await PlayText("master.m3u8?path=::media/tone.wav&startFrame=0&frameCount=0");
+        Assert.Contains("#EXT-X-MEDIA:TYPE=AUDIO", audioMaster);
+        var audio = await PlayText("audio.m3u8?path=::media/tone.wav&track=0&soundfield=Stereo&left=0&right=1&startFrame=0&frameCount=0");
+        // segments start on 1024-sample boundaries: samples 0, 7168 and 15360 of 16000
+        Assert.Equal(3, audio.Split('\n').Count(l => l.StartsWith("audio")));
+    }
+
+    [Fact]
+    public async Task Playback_clip_gives_the_requested_frames()
+    {
+        var response = await Play("clip.y4m?path=::media/clip.y4m&startFrame=10&frameCount=2");
+        var clip = await response.Content.ReadAsByteArrayAsync();
+        Assert.True(response.IsSuccessStatusCode, response.StatusCode.ToString());
+        var header = System.Text.Encoding.ASCII.GetString(clip, 0, clip.AsSpan().IndexOf((byte)'\n'));
+        Assert.StartsWith("YUV4MPEG2 W64 H36", header);
+        var frameSize = GlimpseFixture.Width * GlimpseFixture.Height * 3 / 2;
+        Assert.Equal(header.Length + 1 + 2 * (6 + frameSize), clip.Length);
+        Assert.Equal(10, clip[header.Length + 1 + 6]);
+        Assert.Equal(11, clip[^1]);
+    }
+
+    [Fact]
+    public async Task Playback_refuses_missing_files_and_paths_outside_the_aliases()
+    {
+        var segment = await Play("segment00000.ts?path=::media/missing.y4m&width=64&bitrate=100000");
+        Assert.Equal(HttpStatusCode.Forbidden, segment.StatusCode);
+        Assert.NotNull(JObject.Parse(await segment.Content.ReadAsStringAsync())["forbiddanceReason"]);
+
+        Assert.Equal(HttpStatusCode.NotFound, (await Play("master.m3u8?path=elsewhere/clip.y4m")).StatusCode);
+        Assert.Equal(HttpStatusCode.NotFound, (await Play("master.m3u8?path=::media/missing.y4m")).StatusCode);
     }
 }

@@ -72,11 +72,12 @@ public static class ResultEx
     /// </summary>
     private static string GetStackTrace(Result result)
     {
+        // An engine may keep no stack trace for a result.
         using (var trace = result.GetStackTrace())
         {
-            using (var frames = trace.Symbolicate())
+            using (var frames = trace?.Symbolicate())
             {
-                return frames.GetChars();
+                return frames?.GetChars();
             }
         }
     }

@@ -119,6 +119,8 @@ struct Variant : Obj {               // CVariant
   std::string text() override { return v.asText(); }
 };
 
+Var variantValue(void* h) { auto v = as<Variant>(h); return v ? v->v : Var(); }
+
 std::string nameOf(void* h) {
   Obj* o = lookup(h);
   if (auto n = dynamic_cast<Name*>(o)) return n->v;
@@ -303,7 +305,8 @@ void* dib_premove(void* h, void* name) {
   if (!o) return invalid("RemoveProperty: no object or name");
   for (size_t i = 0; i < o->props.size(); i++)
     if (o->props[i].first == n) { o->props.erase(o->props.begin() + i); return ok(); }
-  return notFound("property " + n + " is not set");
+  // nothing to remove: the False result, which is no failure
+  return give(new ResultObj(K(ResultFalse_Type), K(RESULT_FALSE), "property " + n + " is not set"));
 }
 
 void* dib_psetall(void* h, void* from) {

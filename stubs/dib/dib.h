@@ -202,6 +202,11 @@ struct MemStream : Obj {             // CMemoryStream
   MemStream();
 };
 Source* openSource(void* fileOrContext, std::string& name);
+// player.cpp: a CSwigStream of managed read/seek or write callbacks as a source or a sink (null for other streams)
+Source* callbackSource(Obj* stream);
+Sink* callbackSink(Obj* stream);
+// core.cpp: the value a CVariant holds
+Var variantValue(void* h);
 Sink* openSink(void* fileOrContext, std::string& name);
 
 struct Track {

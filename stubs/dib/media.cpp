@@ -131,6 +131,8 @@ Source* openSource(void* h, std::string& name) {
     if (!f) log(LogError, "cannot open " + name);
     return f ? new FileSource(f) : nullptr;
   }
+  if (auto c = as<StreamContext>(h))
+    if (Source* s = callbackSource(c->stream.get())) return s;
   MemStream* m = streamOf(h);
   return m ? new MemSource(m) : nullptr;
 }
@@ -142,6 +144,8 @@ Sink* openSink(void* h, std::string& name) {
     if (!f) log(LogError, "cannot create " + name);
     return f ? new FileSink(f) : nullptr;
   }
+  if (auto c = as<StreamContext>(h))
+    if (Sink* s = callbackSink(c->stream.get())) return s;
   MemStream* m = streamOf(h);
   return m ? new MemSink(m) : nullptr;
 }

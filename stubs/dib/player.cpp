@@ -1,0 +1,503 @@
+// Stand-in engine for "DibSwig_CSharp" (see dib.h): the entry points the media player (017 Glimpse Core) reaches.
+// The indexer and its traversers over a container reader (the readers here know every sample once opened, so
+// indexing completes when it begins), streams whose reads, seeks and writes are managed callbacks (CSwigStream)
+// as container sources and sinks, format categories, channel labels and aspect ratio of media properties, variant
+// arrays, and the plain filters: the video and audio format converters (copy between equal formats; PCM between
+// integer and float forms), the audio channel map, and "compressors" that pass samples on as they are, since
+// codecs can't be had here: their output keeps the input's raw format, so no data is mislabelled.
+#include "dib.h"
+#include <cmath>
+#include <deque>
+#include <mutex>
+
+#define DIB_K2(T, n) API T CSharp_##n##_get(void);
+DIB_K2(uint32_t, CIndexer_Idle) DIB_K2(uint32_t, CIndexer_Active) DIB_K2(uint32_t, CIndexer_Complete) DIB_K2(uint32_t, CIndexer_Failed)
+DIB_K2(int32_t, CAudioProperties_Left) DIB_K2(int32_t, CAudioProperties_Right) DIB_K2(int32_t, CAudioProperties_Center)
+DIB_K2(int32_t, CAudioProperties_LFE) DIB_K2(int32_t, CAudioProperties_LowFrequencyEffects) DIB_K2(int32_t, CAudioProperties_LeftBack)
+DIB_K2(int32_t, CAudioProperties_RightBack) DIB_K2(int32_t, CAudioProperties_LeftSurround) DIB_K2(int32_t, CAudioProperties_RightSurround)
+DIB_K2(int32_t, CAudioProperties_Mono) DIB_K2(int32_t, CAudioProperties_Unknown)
+DIB_K2(uint32_t, VideoFormat_YUV) DIB_K2(uint32_t, VideoFormat_RGB) DIB_K2(uint32_t, AudioFormat_LPCM)
+DIB_K2(uint32_t, FilterType_VideoFormatConverter) DIB_K2(uint32_t, FilterType_AudioFormatConverter)
+DIB_K2(uint32_t, FilterType_AudioChannelMapConverter) DIB_K2(uint32_t, FilterType_H264Compressor)
+DIB_K2(uint32_t, FilterType_MainConceptAacCompressor)
+DIB_K2(int32_t, CVideoProperties_YUV420) DIB_K2(int32_t, CVideoProperties_YUV422) DIB_K2(int32_t, CVideoProperties_YUV444)
+
+namespace dib {
+
+// ---- streams of managed callbacks
+
+typedef int32_t (*WriteFn)(void* data, int32_t length, void* done);
+typedef int32_t (*ReadFn)(void* data, int32_t length, void* done);
+typedef int32_t (*SeekFn)(int64_t offset, int32_t origin, void* position);
+typedef int64_t (*GetFn)();
+
+struct SwigStream : Obj {            // CSwigStream
+  WriteFn write = nullptr;
+  ReadFn read = nullptr;
+  SeekFn seek = nullptr;
+  GetFn position = nullptr, length = nullptr;
+  SwigStream() : Obj("CSwigStream", 0) {}
+};
+
+extern "C" int32_t CSharp_Result_Failed__SWIG_0(int32_t res);
+// the callbacks answer 0 or a Result type (ResultOK.Type) for success
+static bool succeeded(int32_t answer) { return answer == 0 || !CSharp_Result_Failed__SWIG_0(answer); }
+
+struct CallbackSource : Source {
+  Ref<SwigStream> s;
+  std::mutex m;
+  CallbackSource(SwigStream* stream) : s(stream) {}
+  int64_t size() override { return s->length ? s->length() : 0; }
+  bool read(int64_t offset, void* into, size_t n) override {
+    std::lock_guard<std::mutex> g(m);
+    int64_t at = 0;
+    int32_t done = 0;
+    if (!succeeded(s->seek(offset, 0, &at)) || at != offset) return false;
+    return succeeded(s->read(into, (int32_t)n, &done)) && done == (int32_t)n;
+  }
+};
+
+struct CallbackSink : Sink {         // a sequential sink: the bytes go out in the order they are written
+  Ref<SwigStream> s;
+  int64_t at = 0;
+  CallbackSink(SwigStream* stream) : s(stream) {}
+  bool write(int64_t offset, const void* from, size_t n) override {
+    if (offset != at) { log(LogError, "a stream sink is written in order only"); return false; }
+    int32_t done = 0;
+    if (!succeeded(s->write((void*)from, (int32_t)n, &done))) return false;
+    at += (int64_t)n;
+    return true;
+  }
+};
+
+Source* callbackSource(Obj* stream) {
+  auto s = dynamic_cast<SwigStream*>(stream);
+  return s && s->read && s->seek ? new CallbackSource(s) : nullptr;
+}
+
+Sink* callbackSink(Obj* stream) {
+  auto s = dynamic_cast<SwigStream*>(stream);
+  return s && s->write ? new CallbackSink(s) : nullptr;
+}
+
+// ---- the indexer
+
+struct Indexer : Obj {               // CIndexer: positions kept per traverser, samples read under one lock
+  Ref<Reader> reader;
+  std::mutex m;
+  uint32_t state = 0;
+  Indexer(Reader* r) : Obj("CIndexer", 0), reader(r) { state = K(CIndexer_Idle); }
+  double duration() { return reader->durationMs() / 1000.0; }
+};
+
+struct Traverser : Obj {             // CIndexerTraverser
+  Ref<Indexer> indexer;
+  std::vector<int64_t> next[3];
+  Traverser(Indexer* i) : Obj("CIndexerTraverser", 0), indexer(i) {
+    for (int mk = 0; mk < 3; mk++) next[mk].assign(i->reader->tracks[mk].size(), 0);
+  }
+  // positions every track at the time: video and subtitles in samples, audio in sample frames
+  void seek(double seconds) {
+    for (int mk = 0; mk < 3; mk++)
+      for (size_t t = 0; t < next[mk].size(); t++) {
+        Media* p = indexer->reader->tracks[mk][t].props.get();
+        int64_t unit = std::max<int64_t>(1, mk == Audio ? p->sampleDuration : p->frameDuration ? p->frameDuration : p->sampleDuration);
+        next[mk][t] = std::max<int64_t>(0, (int64_t)std::floor(seconds * p->timeScale / unit + 1e-9));
+      }
+  }
+  Ref<Sample> read(int mk, int i) {
+    std::lock_guard<std::mutex> g(indexer->m);
+    Track& t = indexer->reader->tracks[mk][i];
+    int64_t keep = t.next;
+    t.next = next[mk][i];
+    Ref<Sample> s = indexer->reader->next(mk, i);
+    next[mk][i] = t.next;
+    t.next = keep;
+    return s;
+  }
+};
+
+// ---- filters
+
+struct Filter : Obj {                // a media filter: inputs, one output, samples out in a queue
+  uint32_t filterType;
+  int mk;
+  std::vector<Ref<Media>> inputs;
+  Ref<Media> output;
+  std::deque<Ref<Sample>> out;
+  bool begun = false;
+  Filter(int kind, uint32_t ft) : Obj(kind == Video ? "CVideoFilter" : "CAudioFilter", 0), filterType(ft), mk(kind) {}
+  uint32_t outputFormat(uint32_t dflt) const { return (uint32_t)getInt("OutputFormat", dflt); }
+  virtual void* configure() = 0;     // sets output from the inputs and settings
+  virtual void* process(int index, Sample* s) = 0;
+  virtual void* drain() { return ok(); }
+};
+
+static bool isPcm(uint32_t f) {
+  return f == K(AudioFormat_Int16L) || f == K(AudioFormat_Int24L) || f == K(AudioFormat_Int32L) || f == K(AudioFormat_Float32L)
+      || f == K(AudioFormat_Float64L) || f == K(AudioFormat_UInt8);
+}
+
+static double pcmAt(const uint8_t* p, uint32_t f) {
+  if (f == K(AudioFormat_Int16L)) return (int16_t)(p[0] | p[1] << 8) / 32768.0;
+  if (f == K(AudioFormat_Int24L)) return ((int32_t)((uint32_t)p[0] << 8 | (uint32_t)p[1] << 16 | (uint32_t)p[2] << 24) >> 8) / 8388608.0;
+  if (f == K(AudioFormat_Int32L)) return (int32_t)((uint32_t)p[0] | (uint32_t)p[1] << 8 | (uint32_t)p[2] << 16 | (uint32_t)p[3] << 24) / 2147483648.0;
+  if (f == K(AudioFormat_Float32L)) { float v; memcpy(&v, p, 4); return v; }
+  if (f == K(AudioFormat_Float64L)) { double v; memcpy(&v, p, 8); return v; }
+  return (p[0] - 128) / 128.0;
+}
+
+static void pcmPut(uint8_t* p, uint32_t f, double v) {
+  v = std::max(-1.0, std::min(v, 1.0));
+  if (f == K(AudioFormat_Int16L)) { int16_t x = (int16_t)std::lround(std::min(v * 32768.0, 32767.0)); p[0] = (uint8_t)x; p[1] = (uint8_t)(x >> 8); }
+  else if (f == K(AudioFormat_Int24L)) { int32_t x = (int32_t)std::lround(std::min(v * 8388608.0, 8388607.0)); p[0] = (uint8_t)x; p[1] = (uint8_t)(x >> 8); p[2] = (uint8_t)(x >> 16); }
+  else if (f == K(AudioFormat_Int32L)) { int32_t x = (int32_t)std::llround(std::min(v * 2147483648.0, 2147483647.0)); memcpy(p, &x, 4); }
+  else if (f == K(AudioFormat_Float32L)) { float x = (float)v; memcpy(p, &x, 4); }
+  else if (f == K(AudioFormat_Float64L)) memcpy(p, &v, 8);
+  else p[0] = (uint8_t)std::lround(v * 127.0 + 128.0);
+}
+
+static int pcmBits(uint32_t f) {
+  return f == K(AudioFormat_Int16L) ? 16 : f == K(AudioFormat_Int24L) ? 24 : f == K(AudioFormat_Float64L) ? 64 : f == K(AudioFormat_UInt8) ? 8 : 32;
+}
+
+static Ref<Sample> copyOf(Sample* s, int mk) {
+  Ref<Sample> c(new Sample(mk));
+  c->time = s->time; c->duration = s->duration; c->frameNumber = s->frameNumber; c->props = s->props;
+  return c;
+}
+
+struct VideoFormatConverter : Filter {   // equal formats only: the frame passes unchanged
+  using Filter::Filter;
+  void* configure() override {
+    Media* in = inputs[0].get();
+    uint32_t to = outputFormat(in->format);
+    if (to != in->format) return notSupported("VideoFormatConverter: converts only between equal formats");
+    output = Ref<Media>(new Media(*in));
+    return ok();
+  }
+  void* process(int, Sample* s) override { out.push_back(Ref<Sample>(s)); return ok(); }
+};
+
+struct AudioFormatConverter : Filter {   // PCM between its integer and float forms
+  using Filter::Filter;
+  void* configure() override {
+    Media* in = inputs[0].get();
+    uint32_t to = outputFormat(in->format);
+    if (!isPcm(in->format) || !isPcm(to)) return notSupported("AudioFormatConverter: PCM only");
+    output = Ref<Media>(new Media(*in));
+    output->format = to;
+    output->bitsPerSample = pcmBits(to);
+    return ok();
+  }
+  void* process(int, Sample* s) override {
+    Media* in = inputs[0].get();
+    int inBytes = in->bitsPerSample / 8, outBytes = output->bitsPerSample / 8;
+    size_t n = s->data.size() / inBytes;
+    Ref<Sample> c = copyOf(s, Audio);
+    c->data.resize(n * outBytes);
+    for (size_t i = 0; i < n; i++) pcmPut(&c->data[i * outBytes], output->format, pcmAt(&s->data[i * inBytes], in->format));
+    out.push_back(c);
+    return ok();
+  }
+};
+
+struct ChannelPick { int track, channel; };
+struct AudioChannelMap : Filter {        // picks channels of input 0 into the output, in the order of "Channels"
+  std::vector<ChannelPick> picks;
+  using Filter::Filter;
+  void* configure() override {
+    const Var* v = get("Channels");
+    auto list = v ? dynamic_cast<VarArray*>(v->o.get()) : nullptr;
+    if (!list || list->items.empty()) return invalid("AudioChannelMapConverter: no Channels");
+    for (auto& item : list->items) {
+      Obj* p = item.o.get();
+      if (!p) return invalid("AudioChannelMapConverter: a channel without settings");
+      picks.push_back({ (int)p->getInt("Track", 0), (int)p->getInt("ChannelIndex", 0) });
+    }
+    Media* in = inputs[0].get();
+    for (auto& pick : picks)
+      if (pick.track != 0 || pick.channel < 0 || pick.channel >= in->channels) return notSupported("AudioChannelMapConverter: channels of the first input only");
+    output = Ref<Media>(new Media(*in));
+    output->channels = (int)picks.size();
+    return ok();
+  }
+  void* process(int index, Sample* s) override {
+    if (index != 0) return notSupported("AudioChannelMapConverter: one input");
+    Media* in = inputs[0].get();
+    int bytes = in->bitsPerSample / 8, frame = in->frameSize();
+    size_t frames = frame ? s->data.size() / frame : 0;
+    Ref<Sample> c = copyOf(s, Audio);
+    c->data.resize(frames * picks.size() * bytes);
+    for (size_t f = 0; f < frames; f++)
+      for (size_t k = 0; k < picks.size(); k++)
+        memcpy(&c->data[(f * picks.size() + k) * bytes], &s->data[f * frame + picks[k].channel * bytes], bytes);
+    out.push_back(c);
+    return ok();
+  }
+};
+
+struct PassOn : Filter {                 // a "compressor" of a codec that can't be had: samples pass unchanged
+  using Filter::Filter;
+  void* configure() override {
+    output = Ref<Media>(new Media(*inputs[0].get()));
+    log(LogWarning, "no codec here: the compressor passes the raw samples on");
+    return ok();
+  }
+  void* process(int, Sample* s) override { out.push_back(Ref<Sample>(s)); return ok(); }
+};
+
+static Filter* newFilter(int mk, uint32_t type) {
+  if (mk == Video && type == K(FilterType_VideoFormatConverter)) return new VideoFormatConverter(Video, type);
+  if (mk == Video && type == K(FilterType_H264Compressor)) return new PassOn(Video, type);
+  if (mk == Audio && type == K(FilterType_AudioFormatConverter)) return new AudioFormatConverter(Audio, type);
+  if (mk == Audio && type == K(FilterType_AudioChannelMapConverter)) return new AudioChannelMap(Audio, type);
+  if (mk == Audio && type == K(FilterType_MainConceptAacCompressor)) return new PassOn(Audio, type);
+  return nullptr;
+}
+
+} // namespace dib
+
+using namespace dib;
+
+extern "C" {
+
+int32_t CSharp_Result_Succeeded__SWIG_1(void* h);
+
+// ---- CSwigStream
+
+API void* CSharp_new_CSwigStream__SWIG_0(WriteFn write) { SwigStream* s = new SwigStream(); s->write = write; return give(s); }
+API void* CSharp_new_CSwigStream__SWIG_1(WriteFn write, ReadFn read, SeekFn seek, GetFn position, GetFn length, GetFn available) {
+  SwigStream* s = new SwigStream();
+  s->write = write; s->read = read; s->seek = seek; s->position = position; s->length = length;
+  return give(s);
+}
+// a buffered stream over an unbuffered one reads through the same callbacks here
+API void CSharp_CSwigStream_SetStream(void* h, void* inner) {}
+API void CSharp_CSwigStream_SetWriteCallback(void* h, WriteFn f) { if (auto s = as<SwigStream>(h)) s->write = f; }
+API void CSharp_CSwigStream_SetReadCallback(void* h, ReadFn f) { if (auto s = as<SwigStream>(h)) s->read = f; }
+API void CSharp_CSwigStream_SetSeekCallback(void* h, SeekFn f) { if (auto s = as<SwigStream>(h)) s->seek = f; }
+API void CSharp_CSwigStream_SetGetLengthCallback(void* h, GetFn f) { if (auto s = as<SwigStream>(h)) s->length = f; }
+API void CSharp_CSwigStream_SetGetPositionCallback(void* h, GetFn f) { if (auto s = as<SwigStream>(h)) s->position = f; }
+
+// ---- CIndexer
+
+typedef int32_t (*ProgressFn)(void* context, uint32_t state, double duration);
+
+API void* CSharp_CIndexer_Create(void* reader) { auto r = as<Reader>(reader); return r ? give(new Indexer(r)) : nullptr; }
+API void* CSharp_new_CIndexer(void* reader) { return CSharp_CIndexer_Create(reader); }
+API void* CSharp_CIndexer_SetProgressCallback(void* h, ProgressFn f, void* context) {
+  auto i = as<Indexer>(h);
+  if (!i) return invalid("not an indexer");
+  i->set("progress", Var::Int(Pointer, (int64_t)(intptr_t)f));
+  i->set("context", Var::Int(Pointer, (int64_t)(intptr_t)context));
+  return ok();
+}
+// The readers know every sample once open: indexing is complete as soon as it begins.
+API void* CSharp_CIndexer_Begin__SWIG_0(void* h, int32_t start) {
+  auto i = as<Indexer>(h);
+  if (!i) return invalid("not an indexer");
+  i->state = K(CIndexer_Complete);
+  if (auto f = (ProgressFn)(intptr_t)i->getInt("progress", 0)) f((void*)(intptr_t)i->getInt("context", 0), i->state, i->duration());
+  return ok();
+}
+API void* CSharp_CIndexer_Begin__SWIG_1(void* h) { return CSharp_CIndexer_Begin__SWIG_0(h, 1); }
+API void* CSharp_CIndexer_Advance(void* h, double position) { return as<Indexer>(h) ? ok() : invalid("not an indexer"); }
+API void* CSharp_CIndexer_End(void* h) { auto i = as<Indexer>(h); if (!i) return invalid("not an indexer"); i->state = K(CIndexer_Idle); return ok(); }
+API int32_t CSharp_CIndexer_WaitForIndex__SWIG_0(void* h) { auto i = as<Indexer>(h); return i && i->state == K(CIndexer_Complete); }
+API int32_t CSharp_CIndexer_WaitForIndex__SWIG_1(void* h, int32_t ms) { return CSharp_CIndexer_WaitForIndex__SWIG_0(h); }
+API uint32_t CSharp_CIndexer_GetState(void* h) { auto i = as<Indexer>(h); return i ? i->state : K(CIndexer_Failed); }
+API double CSharp_CIndexer_GetDuration(void* h) { auto i = as<Indexer>(h); return i ? i->duration() : 0; }
+API int64_t CSharp_CIndexer_GetDurationInMilliseconds(void* h) { auto i = as<Indexer>(h); return i ? i->reader->durationMs() : 0; }
+API void* CSharp_CIndexer_GetContainerReader(void* h) { auto i = as<Indexer>(h); return i ? give(i->reader.get()) : nullptr; }
+extern void* CSharp_CContainer_GetVideoProperties(void* h, int32_t i);
+extern void* CSharp_CContainer_GetAudioProperties(void* h, int32_t i);
+extern void* CSharp_CContainer_GetSubtitleProperties(void* h, int32_t i);
+static void* readerOf(void* h) { auto i = as<Indexer>(h); return i ? handle(i->reader.get()) : nullptr; }
+API int32_t CSharp_CIndexer_GetVideoMediaCount(void* h) { auto i = as<Indexer>(h); return i ? (int32_t)i->reader->tracks[Video].size() : 0; }
+API int32_t CSharp_CIndexer_GetAudioMediaCount(void* h) { auto i = as<Indexer>(h); return i ? (int32_t)i->reader->tracks[Audio].size() : 0; }
+API int32_t CSharp_CIndexer_GetSubtitleMediaCount(void* h) { auto i = as<Indexer>(h); return i ? (int32_t)i->reader->tracks[Subtitle].size() : 0; }
+API void* CSharp_CIndexer_GetVideoProperties(void* h, int32_t n) { return CSharp_CContainer_GetVideoProperties(readerOf(h), n); }
+API void* CSharp_CIndexer_GetAudioProperties(void* h, int32_t n) { return CSharp_CContainer_GetAudioProperties(readerOf(h), n); }
+API void* CSharp_CIndexer_GetSubtitleProperties(void* h, int32_t n) { return CSharp_CContainer_GetSubtitleProperties(readerOf(h), n); }
+
+// ---- CIndexerTraverser
+
+API void* CSharp_new_CIndexerTraverser(void* indexer) { auto i = as<Indexer>(indexer); return i ? give(new Traverser(i)) : nullptr; }
+static void* seekTo(void* h, double seconds) { auto t = as<Traverser>(h); if (!t) return invalid("not a traverser"); t->seek(seconds); return ok(); }
+static double frameTime(void* h, int32_t frame) {   // a frame of the first video track, in seconds
+  auto t = as<Traverser>(h);
+  if (!t || t->indexer->reader->tracks[Video].empty()) return 0;
+  Media* v = t->indexer->reader->tracks[Video][0].props.get();
+  return v->timeScale ? (double)frame * v->frameDuration / v->timeScale : 0;
+}
+API void* CSharp_CIndexerTraverser_Seek__SWIG_0(void* h, int32_t frame, int32_t mode) { return seekTo(h, frameTime(h, frame)); }
+API void* CSharp_CIndexerTraverser_Seek__SWIG_1(void* h, int32_t frame) { return seekTo(h, frameTime(h, frame)); }
+API void* CSharp_CIndexerTraverser_Seek__SWIG_2(void* h, double time, int32_t mode) { return seekTo(h, time); }
+API void* CSharp_CIndexerTraverser_Seek__SWIG_3(void* h, double time) { return seekTo(h, time); }
+static void* traverse(void* h, int mk, int32_t i, void* slot) {
+  auto t = as<Traverser>(h);
+  if (slot) *(void**)slot = nullptr;
+  if (!t) return invalid("not a traverser");
+  if (i < 0 || i >= (int32_t)t->next[mk].size()) return fail(K(ResultInvalidArgument_Type), K(RESULT_INVALID_ARGUMENT), "no such track");
+  Ref<Sample> s = t->read(mk, i);
+  if (s) put(slot, s.get());
+  return ok();
+}
+API void* CSharp_CIndexerTraverser_ReadVideoSample(void* h, int32_t i, void* slot) { return traverse(h, Video, i, slot); }
+API void* CSharp_CIndexerTraverser_ReadAudioSample(void* h, int32_t i, void* slot) { return traverse(h, Audio, i, slot); }
+API void* CSharp_CIndexerTraverser_ReadSubtitleSample(void* h, int32_t i, void* slot) { return traverse(h, Subtitle, i, slot); }
+API void* CSharp_CIndexerTraverser_ResolveVideoSample(void* h, int32_t i, void* slot) { return traverse(h, Video, i, slot); }
+API void* CSharp_CIndexerTraverser_ResolveAudioSample(void* h, int32_t i, void* slot) { return traverse(h, Audio, i, slot); }
+API void* CSharp_CIndexerTraverser_ResolveSubtitleSample(void* h, int32_t i, void* slot) { return traverse(h, Subtitle, i, slot); }
+
+// ---- formats and media properties
+
+API uint32_t CSharp_VideoFormat_GetCategoricalFormat(uint32_t f) {
+  if (f == K(VideoFormat_Planar420YUV) || f == K(VideoFormat_Planar422YUV) || f == K(VideoFormat_Planar444YUV) || f == K(VideoFormat_Grayscale)
+      || f == K(VideoFormat_Planar420YUV_10L) || f == K(VideoFormat_Planar422YUV_10L) || f == K(VideoFormat_Planar444YUV_10L)) return K(VideoFormat_YUV);
+  return f;
+}
+API uint32_t CSharp_AudioFormat_GetCategoricalFormat(uint32_t f) { return isPcm(f) ? K(AudioFormat_LPCM) : f; }
+
+// the usual order of a file's channels: L R, L R C LFE Ls Rs, ...
+static int32_t channelLabel(Media* m, int32_t i) {
+  if (!m || i < 0 || i >= m->channels) return K(CAudioProperties_Unknown);
+  if (m->channels == 1) return K(CAudioProperties_Mono);
+  static const int n = 6;
+  int32_t order[n] = { K(CAudioProperties_Left), K(CAudioProperties_Right), K(CAudioProperties_Center), K(CAudioProperties_LFE),
+                       K(CAudioProperties_LeftBack), K(CAudioProperties_RightBack) };
+  return (m->channels == 2 || m->channels >= 6) && i < n ? order[i] : K(CAudioProperties_Unknown);
+}
+API int32_t CSharp_CAudioProperties_GetChannelLabel__SWIG_1(void* h, int32_t i) { return channelLabel(as<Media>(h), i); }
+API void* CSharp_CAudioProperties_GetChannelLabel__SWIG_0(void* h, int32_t i, int32_t* label) {
+  auto m = as<Media>(h);
+  if (!m || i < 0 || i >= m->channels) return invalid("GetChannelLabel: no such channel");
+  *label = channelLabel(m, i);
+  return ok();
+}
+API char* CSharp_CAudioProperties_GetSpeakerIdentifier(int32_t label) {
+  const char* id = label == K(CAudioProperties_Left) ? "L" : label == K(CAudioProperties_Right) ? "R" : label == K(CAudioProperties_Center) ? "C"
+    : label == K(CAudioProperties_LFE) || label == K(CAudioProperties_LowFrequencyEffects) ? "LFE"
+    : label == K(CAudioProperties_LeftBack) || label == K(CAudioProperties_LeftSurround) ? "Ls"
+    : label == K(CAudioProperties_RightBack) || label == K(CAudioProperties_RightSurround) ? "Rs" : label == K(CAudioProperties_Mono) ? "M" : "?";
+  return strdup(id);
+}
+extern void* CSharp_new_Rational32__SWIG_1(int32_t n, int32_t d);
+API void* CSharp_CVideoProperties_GetDisplayAspectRatio(void* h) {
+  auto m = as<Media>(h);
+  if (!m || m->width <= 0 || m->height <= 0) return nullptr;
+  int64_t n = (int64_t)m->width * m->parNum, d = (int64_t)m->height * m->parDen, a = n, b = d;
+  while (b) { int64_t r = a % b; a = b; b = r; }
+  return CSharp_new_Rational32__SWIG_1((int32_t)(n / a), (int32_t)(d / a));
+}
+API int32_t CSharp_CVideoProperties_GetSubsampling(void* h) {
+  auto m = as<Media>(h);
+  if (!m) return 0;
+  return m->format == K(VideoFormat_Planar422YUV) || m->format == K(VideoFormat_Planar422YUV_10L) ? K(CVideoProperties_YUV422)
+       : m->format == K(VideoFormat_Planar444YUV) || m->format == K(VideoFormat_Planar444YUV_10L) ? K(CVideoProperties_YUV444) : K(CVideoProperties_YUV420);
+}
+
+// ---- CVariantArray
+
+API void* CSharp_new_CVariantArray(int32_t n) { VarArray* a = new VarArray(); a->items.resize(n > 0 ? n : 0); return give(a); }
+API int32_t CSharp_CVariantArrayInherit_GetCount(void* h) { auto a = as<VarArray>(h); return a ? (int32_t)a->items.size() : 0; }
+API void* CSharp_CVariantArrayInherit_Set(void* h, int32_t i, void* variant) {
+  auto a = as<VarArray>(h);
+  if (!a || i < 0 || i >= (int32_t)a->items.size()) return invalid("CVariantArray.Set: no such item");
+  a->items[i] = variantValue(variant);
+  return ok();
+}
+
+// ---- filters
+
+static void* createFilter(int mk, uint32_t type) { Filter* f = newFilter(mk, type); return f ? give(f) : nullptr; }
+API void* CSharp_CVideoConverterInventory_CreateInstance(uint32_t type) { return createFilter(Video, type); }
+API void* CSharp_CVideoCompressorInventory_CreateInstance(uint32_t type) { return createFilter(Video, type); }
+API void* CSharp_CAudioConverterInventory_CreateInstance(uint32_t type) { return createFilter(Audio, type); }
+API void* CSharp_CAudioCompressorInventory_CreateInstance(uint32_t type) { return createFilter(Audio, type); }
+API void* CSharp_CAudioFanInConverterInventory_CreateInstance(uint32_t type) { return createFilter(Audio, type); }
+
+static void* setInput(void* h, void* props) {
+  auto f = as<Filter>(h);
+  auto m = as<Media>(props);
+  if (!f || !m) return invalid("SetInputProperties: no filter or properties");
+  f->inputs.assign(1, Ref<Media>(new Media(*m)));
+  return ok();
+}
+static void* addInput(void* h, void* props) {
+  auto f = as<Filter>(h);
+  auto m = as<Media>(props);
+  if (!f || !m) return invalid("AddInputMedia: no filter or properties");
+  f->inputs.push_back(Ref<Media>(new Media(*m)));
+  return ok();
+}
+static void* begin(void* h) {
+  auto f = as<Filter>(h);
+  if (!f || f->inputs.empty()) return invalid("Begin: no filter or input");
+  void* r = f->configure();
+  f->begun = CSharp_Result_Succeeded__SWIG_1(r);
+  return r;
+}
+static void* endFilter(void* h) { auto f = as<Filter>(h); if (!f) return invalid("End: no filter"); f->begun = false; f->out.clear(); return ok(); }
+static void* outputProps(void* h) { auto f = as<Filter>(h); return f && f->output ? give(new Media(*f->output.get())) : nullptr; }
+static void* inputProps(void* h) { auto f = as<Filter>(h); return f && !f->inputs.empty() ? give(new Media(*f->inputs[0].get())) : nullptr; }
+static void* writeTo(void* h, int32_t i, void* sample) {
+  auto f = as<Filter>(h);
+  if (!f || !f->begun) return invalid("WriteSample: the filter has not begun");
+  if (!sample) return f->drain();
+  auto s = as<Sample>(sample);
+  return s ? f->process(i, s) : invalid("WriteSample: not a sample");
+}
+static void* readFrom(void* h, void* slot) {
+  auto f = as<Filter>(h);
+  if (slot) *(void**)slot = nullptr;
+  if (!f) return invalid("ReadSample: no filter");
+  if (!f->out.empty()) { put(slot, f->out.front().get()); f->out.pop_front(); }
+  return ok();
+}
+
+#define FILTER_ENTRIES(C) \
+  API void* CSharp_##C##_SetInputProperties(void* h, void* p) { return setInput(h, p); } \
+  API void* CSharp_##C##_AddInputMedia(void* h, void* p) { return addInput(h, p); } \
+  API void* CSharp_##C##_Begin(void* h) { return begin(h); } \
+  API void* CSharp_##C##_GetOutputProperties(void* h) { return outputProps(h); } \
+  API void* CSharp_##C##_GetInputProperties(void* h) { return inputProps(h); } \
+  API void* CSharp_##C##_ReadSample(void* h, void* slot) { return readFrom(h, slot); } \
+  API void* CSharp_##C##_WriteSample(void* h, void* s) { return writeTo(h, 0, s); }
+FILTER_ENTRIES(CVideoTransformFilterInherit)
+FILTER_ENTRIES(CAudioTransformFilterInherit)
+API void* CSharp_CVideoTransformFilterInherit_GetOutputMedia__SWIG_0(void* h, int32_t i) { return outputProps(h); }
+API void* CSharp_CVideoTransformFilterInherit_GetOutputMedia__SWIG_1(void* h) { return outputProps(h); }
+API void* CSharp_CAudioTransformFilterInherit_GetOutputMedia__SWIG_0(void* h, int32_t i) { return outputProps(h); }
+API void* CSharp_CAudioTransformFilterInherit_GetOutputMedia__SWIG_1(void* h) { return outputProps(h); }
+API void* CSharp_CVideoTransformFilter_Begin(void* h) { return begin(h); }
+API void* CSharp_CAudioTransformFilter_Begin(void* h) { return begin(h); }
+API void* CSharp_CVideoCompressor_Begin(void* h) { return begin(h); }
+API void* CSharp_CAudioCompressor_Begin(void* h) { return begin(h); }
+API void* CSharp_CVideoTransformFilter_End(void* h) { return endFilter(h); }
+API void* CSharp_CAudioTransformFilter_End(void* h) { return endFilter(h); }
+API void* CSharp_CMediaFilter_Begin(void* h) { return begin(h); }
+API void* CSharp_CMediaFilter_End(void* h) { return endFilter(h); }
+API void* CSharp_CMediaFilter_Drain(void* h) { auto f = as<Filter>(h); return f ? f->drain() : invalid("Drain: no filter"); }
+API void* CSharp_CMediaFilter_AddInputMedia(void* h, void* p) { return addInput(h, p); }
+API void* CSharp_CMediaFilter_GetOutputMedia(void* h, int32_t i) { return outputProps(h); }
+API void* CSharp_CMediaFilter_GetInputMedia(void* h, int32_t i) { return inputProps(h); }
+API void* CSharp_CMediaFilter_ReadSample(void* h, int32_t i, void* slot) { return readFrom(h, slot); }
+API void* CSharp_CMediaFilter_WriteSample(void* h, int32_t i, void* s) { return writeTo(h, i, s); }
+API int32_t CSharp_CMediaFilter_WaitForOutputMedia__SWIG_0(void* h) { auto f = as<Filter>(h); return f && !f->out.empty(); }
+API int32_t CSharp_CMediaFilter_WaitForOutputMedia__SWIG_1(void* h, int32_t ms) { return CSharp_CMediaFilter_WaitForOutputMedia__SWIG_0(h); }
+API void* CSharp_CVideoFilterInherit_AddInputMedia__SWIG_0(void* h, void* p) { return addInput(h, p); }
+API void* CSharp_CVideoFilterInherit_AddInputMedia__SWIG_1(void* h, void* p) { return addInput(h, p); }
+API void* CSharp_CVideoFilterInherit_GetOutputMedia(void* h, int32_t i) { return outputProps(h); }
+API void* CSharp_CVideoFilterInherit_ReadSample__SWIG_0(void* h, int32_t i, void* slot) { return readFrom(h, slot); }
+API void* CSharp_CVideoFilterInherit_ReadSample__SWIG_1(void* h, int32_t i, void* slot) { return readFrom(h, slot); }
+API void* CSharp_CVideoFilterInherit_WriteSample__SWIG_0(void* h, int32_t i, void* s) { return writeTo(h, i, s); }
+API void* CSharp_CVideoFilterInherit_WriteSample__SWIG_1(void* h, int32_t i, void* s) { return writeTo(h, i, s); }
+API void* CSharp_CAudioFanInFilterInherit_Begin(void* h) { return begin(h); }
+API void* CSharp_CAudioFanInFilterInherit_GetOutputMedia(void* h) { return outputProps(h); }
+API void* CSharp_CAudioFanInFilterInherit_GetOutputProperties(void* h) { return outputProps(h); }
+API void* CSharp_CAudioFanInFilterInherit_ReadSample__SWIG_0(void* h, void* slot) { return readFrom(h, slot); }
+API void* CSharp_CAudioFanInFilterInherit_ReadSample__SWIG_1(void* h, int32_t i, void* slot) { return readFrom(h, slot); }
+
+} // extern "C"
