@@ -483,4 +483,65 @@ public class GlimpseTests(GlimpseFixture fixture) : IClassFixture<GlimpseFixture
         Assert.Equal(HttpStatusCode.NotFound, (await Play("master.m3u8?path=elsewhere/clip.y4m")).StatusCode);
         Assert.Equal(HttpStatusCode.NotFound, (await Play("master.m3u8?path=::media/missing.y4m")).StatusCode);
     }
+
+    /// <summary>
+    /// The payloads of a transport stream's PES packets, per PID.
+    /// </summary>
+    private static Dictionary<int, List<byte[]>> Pes(byte[] ts)
+    {
+        Assert.Equal(0, ts.Length % 188);
+        var streams = new Dictionary<int, List<List<byte>>>();
+        for (var at = 0; at < ts.Length; at += 188)
+        {
+            Assert.Equal(0x47, ts[at]);
+            var pid = (ts[at + 1] & 0x1F) << 8 | ts[at + 2];
+            var start = (ts[at + 1] & 0x40) != 0;
+            var payload = at + 4 + ((ts[at + 3] & 0x20) != 0 ? 1 + ts[at + 4] : 0);
+            var list = streams.TryGetValue(pid, out var l) ? l : streams[pid] = new();
+            if (start)
+            {
+                list.Add(new());
+            }
+
+            list[^1].AddRange(ts[payload..(at + 188)]);
+        }
+
+        // PES packets (start code 00 00 01) lose their header; PAT and PMT sections are left out.
+        return streams.Where(s => s.Value[0].Count > 3 && s.Value[0][0] == 0 && s.Value[0][2] == 1)
+            .ToDictionary(s => s.Key, s => s.Value.Select(p => p.Skip(9 + p[8]).ToArray()).ToList());
+    }
+
+    [Fact]
+    public async Task Playback_video_segments_carry_their_frames_and_time_codes()
+    {
+        var frameSize = GlimpseFixture.Width * GlimpseFixture.Height * 3 / 2;
+        for (var segment = 0; segment < 2; segment++)
+        {
+            var response = await Play($"segment{segment:00000}.ts?path=::media/clip.y4m&width=64&bitrate=100000&startFrame=0&frameCount=0");
+            Assert.Equal("video/MP2T", response.Content.Headers.ContentType!.MediaType);
+            var pes = Pes(await response.Content.ReadAsByteArrayAsync());
+            // no codec here: the 25 frames of the 1 s segment travel raw
+            var frames = pes.Values.Single(p => p[0].Length == frameSize);
+            Assert.Equal(25, frames.Count);
+            Assert.Equal(Enumerable.Range(25 * segment, 25).Select(n => (byte)n), frames.Select(f => f[0]));
+            // each frame's time code goes beside it as an ID3 tag
+            var tags = pes.Values.Single(p => p[0].Length != frameSize);
+            Assert.Equal(25, tags.Count);
+            Assert.Contains(segment == 0 ? "00:00:00;00" : "00:00:01;00", System.Text.Encoding.UTF8.GetString(tags[0]));
+        }
+    }
+
+    [Fact]
+    public async Task Playback_audio_segment_carries_its_samples_and_meters()
+    {
+        var response = await Play("audio00000.ts?path=::media/tone.wav&track=0&soundfield=Stereo&left=0&right=1&startFrame=0&frameCount=0");
+        Assert.Equal("audio/MP2T", response.Content.Headers.ContentType!.MediaType);
+        var pes = Pes(await response.Content.ReadAsByteArrayAsync());
+        // the first segment runs to sample 7168: 16-bit stereo PCM, left counting up from 0
+        var audio = pes.Values.Single(p => p.All(b => !b.AsSpan().StartsWith("ID3"u8))).SelectMany(b => b).ToArray();
+        Assert.Equal(7168 * 4, audio.Length);
+        Assert.Equal(GlimpseFixture.Wav[44..(44 + 7168 * 4)], audio);
+        var meters = pes.Values.Single(p => p[0].AsSpan().StartsWith("ID3"u8));
+        Assert.Contains("AudioMeter", System.Text.Encoding.UTF8.GetString(meters[0]));
+    }
 }

@@ -246,5 +246,7 @@ struct Writer : Container {
 // formats.cpp
 Reader* newReader(uint32_t format, Source* src, const std::string& name);
 Writer* newWriter(uint32_t format, const std::string& name);   // without its sink yet
+// player.cpp
+Writer* newTsWriter();
 
 } // namespace dib

@@ -654,6 +654,7 @@ Writer* newWriter(uint32_t format, const std::string& name) {
   Writer* w = nullptr;
   if (format == K(ContainerFormat_WAV) || (format == 0 && ext == "wav")) w = new WavWriter(nullptr);
   else if (format == K(ContainerFormat_Y4M) || (format == 0 && ext == "y4m")) w = new Y4mWriter(nullptr);
+  else if (format == K(ContainerFormat_MPEG2_TS) || (format == 0 && ext == "ts")) w = newTsWriter();
   else if (format == 0 || format == K(ContainerFormat_SubtitleDocument) || subForm(format, "")) w = new SubWriter(format, nullptr);
   if (!w) { log(LogError, "no writer for that container format"); return nullptr; }
   w->name = name;

@@ -13,7 +13,7 @@ DIB_K(uint32_t, CMemoryDataReference_Type) DIB_K(uint32_t, CMemoryStream_Type) D
 DIB_K(uint32_t, CContainerStreamContext_Type)
 DIB_K(uint32_t, ContainerFormat_WAV) DIB_K(uint32_t, ContainerFormat_Y4M) DIB_K(uint32_t, ContainerFormat_SRT)
 DIB_K(uint32_t, ContainerFormat_VTT) DIB_K(uint32_t, ContainerFormat_TTML) DIB_K(uint32_t, ContainerFormat_DFXP)
-DIB_K(uint32_t, ContainerFormat_SCC) DIB_K(uint32_t, ContainerFormat_SubtitleDocument)
+DIB_K(uint32_t, ContainerFormat_SCC) DIB_K(uint32_t, ContainerFormat_SubtitleDocument) DIB_K(uint32_t, ContainerFormat_MPEG2_TS)
 DIB_K(uint32_t, SubtitleFormat_SRT) DIB_K(uint32_t, SubtitleFormat_VTT) DIB_K(uint32_t, SubtitleFormat_TTML)
 DIB_K(uint32_t, SubtitleFormat_DFXP) DIB_K(uint32_t, SubtitleFormat_SCC) DIB_K(uint32_t, SubtitleFormat_C608)
 DIB_K(uint32_t, SubtitleFormat_PlainText) DIB_K(uint32_t, SubtitleFormat_Unknown)

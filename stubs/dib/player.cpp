@@ -4,7 +4,9 @@
 // as container sources and sinks, format categories, channel labels and aspect ratio of media properties, variant
 // arrays, and the plain filters: the video and audio format converters (copy between equal formats; PCM between
 // integer and float forms), the audio channel map, and "compressors" that pass samples on as they are, since
-// codecs can't be had here: their output keeps the input's raw format, so no data is mislabelled.
+// codecs can't be had here: their output keeps the input's raw format, so no data is mislabelled. Also the metadata
+// the player writes beside its media (ID3 tags of user text frames, time codes, sample hints and trims, byte queues)
+// and an MPEG-2 transport stream writer, which carries the raw samples and the ID3 tags.
 #include "dib.h"
 #include <cmath>
 #include <deque>
@@ -20,6 +22,7 @@ DIB_K2(uint32_t, VideoFormat_YUV) DIB_K2(uint32_t, VideoFormat_RGB) DIB_K2(uint3
 DIB_K2(uint32_t, FilterType_VideoFormatConverter) DIB_K2(uint32_t, FilterType_AudioFormatConverter)
 DIB_K2(uint32_t, FilterType_AudioChannelMapConverter) DIB_K2(uint32_t, FilterType_H264Compressor)
 DIB_K2(uint32_t, FilterType_MainConceptAacCompressor)
+DIB_K2(uint32_t, VideoFormat_AVC) DIB_K2(uint32_t, VideoFormat_H264) DIB_K2(uint32_t, AudioFormat_AAC)
 DIB_K2(int32_t, CVideoProperties_YUV420) DIB_K2(int32_t, CVideoProperties_YUV422) DIB_K2(int32_t, CVideoProperties_YUV444)
 
 namespace dib {
@@ -494,10 +497,335 @@ API void* CSharp_CVideoFilterInherit_ReadSample__SWIG_0(void* h, int32_t i, void
 API void* CSharp_CVideoFilterInherit_ReadSample__SWIG_1(void* h, int32_t i, void* slot) { return readFrom(h, slot); }
 API void* CSharp_CVideoFilterInherit_WriteSample__SWIG_0(void* h, int32_t i, void* s) { return writeTo(h, i, s); }
 API void* CSharp_CVideoFilterInherit_WriteSample__SWIG_1(void* h, int32_t i, void* s) { return writeTo(h, i, s); }
+API void* CSharp_CAudioFilterInherit_AddInputMedia__SWIG_0(void* h, void* p) { return addInput(h, p); }
+API void* CSharp_CAudioFilterInherit_AddInputMedia__SWIG_1(void* h, void* p) { return addInput(h, p); }
+API void* CSharp_CAudioFilterInherit_GetOutputMedia(void* h, int32_t i) { return outputProps(h); }
+API void* CSharp_CAudioFilterInherit_GetInputMedia(void* h, int32_t i) { return inputProps(h); }
+API void* CSharp_CAudioFilterInherit_ReadSample__SWIG_0(void* h, int32_t i, void* slot) { return readFrom(h, slot); }
+API void* CSharp_CAudioFilterInherit_ReadSample__SWIG_1(void* h, int32_t i, void* slot) { return readFrom(h, slot); }
+API void* CSharp_CAudioFilterInherit_WriteSample__SWIG_0(void* h, int32_t i, void* s) { return writeTo(h, i, s); }
+API void* CSharp_CAudioFilterInherit_WriteSample__SWIG_1(void* h, int32_t i, void* s) { return writeTo(h, i, s); }
+API void* CSharp_CVideoFilterInherit_GetInputMedia(void* h, int32_t i) { return inputProps(h); }
 API void* CSharp_CAudioFanInFilterInherit_Begin(void* h) { return begin(h); }
 API void* CSharp_CAudioFanInFilterInherit_GetOutputMedia(void* h) { return outputProps(h); }
 API void* CSharp_CAudioFanInFilterInherit_GetOutputProperties(void* h) { return outputProps(h); }
 API void* CSharp_CAudioFanInFilterInherit_ReadSample__SWIG_0(void* h, void* slot) { return readFrom(h, slot); }
 API void* CSharp_CAudioFanInFilterInherit_ReadSample__SWIG_1(void* h, int32_t i, void* slot) { return readFrom(h, slot); }
+
+} // extern "C"
+
+// ---- metadata: samples' ID3 tags (the timed metadata of HLS), hints, trims, byte queues, time codes
+
+namespace dib {
+
+struct Metadata : Obj {              // CMetadata: its elements
+  std::vector<Ref<Obj>> elements;
+  Metadata() : Obj("CMetadata", 0) {}
+};
+struct Id3Metadata : Obj {           // CId3Metadata: one ID3 tag and its time offset
+  Ref<Obj> tag;
+  int64_t offset = 0;
+  Id3Metadata() : Obj("CId3Metadata", 0) {}
+};
+struct Id3Tag : Obj {                // CId3Tag: its frames
+  std::vector<Ref<Obj>> frames;
+  Id3Tag() : Obj("CId3Tag", 0) {}
+};
+struct Id3Text : Obj {               // CId3Text
+  std::string v;
+  Id3Text(const std::string& s) : Obj("CId3Text", 0), v(s) {}
+  std::string text() override { return v; }
+};
+struct Id3UserText : Obj {           // CId3UserTextFrame: a TXXX frame
+  std::string description, value;
+  Id3UserText() : Obj("CId3UserTextFrame", 0) {}
+};
+struct ByteQueue : Obj {             // CByteQueue
+  std::deque<uint8_t> q;
+  ByteQueue() : Obj("CByteQueue", 0) {}
+};
+struct TimeCode : Obj {              // CTimeCode: a frame count shown as hours:minutes:seconds:frames
+  int rate = 25;
+  bool drop = false;
+  int64_t frames = 0;
+  TimeCode() : Obj("CTimeCode", 0) {}
+  std::string format(char separator) const {
+    int64_t f = frames;
+    if (drop) {                      // drop-frame: two (four at 60) frame numbers skipped each minute but every tenth
+      int64_t dropped = rate / 15, perTen = rate * 600 - dropped * 9, perMinute = rate * 60 - dropped;
+      int64_t tens = f / perTen, rest = f % perTen;
+      f += dropped * 9 * tens + (rest > dropped ? dropped * ((rest - dropped) / perMinute) : 0);
+    }
+    char b[32];
+    snprintf(b, sizeof b, "%02lld:%02lld:%02lld%c%02lld", (long long)(f / (3600LL * rate)), (long long)(f / (60LL * rate) % 60),
+             (long long)(f / rate % 60), separator, (long long)(f % rate));
+    return b;
+  }
+};
+
+// An ID3v2.4 tag of the tag's user text frames
+static std::vector<uint8_t> id3(Id3Tag* tag) {
+  auto syncsafe = [](std::vector<uint8_t>& out, uint32_t n) {
+    for (int s = 21; s >= 0; s -= 7) out.push_back((uint8_t)((n >> s) & 0x7F));
+  };
+  std::vector<uint8_t> body;
+  for (auto& f : tag->frames) {
+    auto t = dynamic_cast<Id3UserText*>(f.get());
+    if (!t) continue;
+    std::vector<uint8_t> content = { 3 };                     // UTF-8
+    content.insert(content.end(), t->description.begin(), t->description.end());
+    content.push_back(0);
+    content.insert(content.end(), t->value.begin(), t->value.end());
+    body.insert(body.end(), { 'T', 'X', 'X', 'X' });
+    syncsafe(body, (uint32_t)content.size());
+    body.insert(body.end(), { 0, 0 });
+    body.insert(body.end(), content.begin(), content.end());
+  }
+  std::vector<uint8_t> out = { 'I', 'D', '3', 4, 0, 0 };
+  syncsafe(out, (uint32_t)body.size());
+  out.insert(out.end(), body.begin(), body.end());
+  return out;
+}
+
+// ---- MPEG-2 transport stream: PAT, PMT and one PES stream per track; a track's PTS run from the writer's
+// PtsOffset (90 kHz) by the durations written. Video and audio keep the raw form the filters give (private PES
+// streams), AVC and AAC get their own stream types; subtitle tracks carry the samples' ID3 tags.
+
+struct TsWriter : Writer {
+  std::vector<std::pair<int, int>> streams;   // (kind, track) by PID order
+  std::vector<int64_t> position;              // per stream: 90 kHz ticks written
+  std::vector<uint8_t> counter;               // continuity counters per stream; PAT and PMT after them
+  int64_t pos = 0;
+  TsWriter() : Writer(K(ContainerFormat_MPEG2_TS), nullptr) {}
+  static constexpr int Pmt = 0x1000, FirstPid = 0x100;
+
+  bool packet(int pid, uint8_t& cc, const uint8_t* data, size_t n, bool start) {
+    uint8_t p[188];
+    size_t used = 0;
+    do {
+      size_t room = 184, take = std::min(room, n - used);
+      p[0] = 0x47; p[1] = (uint8_t)((start && used == 0 ? 0x40 : 0) | (pid >> 8)); p[2] = (uint8_t)pid;
+      size_t header = 4;
+      if (take < room) {                      // the last packet: stuffing in the adaptation field
+        size_t stuff = room - take;
+        p[3] = (uint8_t)(0x30 | (cc & 0x0F));
+        p[4] = (uint8_t)(stuff - 1);
+        if (stuff > 1) { p[5] = 0; memset(p + 6, 0xFF, stuff - 2); }
+        header += stuff;
+      } else p[3] = (uint8_t)(0x10 | (cc & 0x0F));
+      cc++;
+      memcpy(p + header, data + used, take);
+      used += take;
+      if (!sink->write(pos, p, 188)) return false;
+      pos += 188;
+    } while (used < n);
+    return true;
+  }
+  static uint32_t crc32(const uint8_t* d, size_t n) {
+    uint32_t c = 0xFFFFFFFF;
+    for (size_t i = 0; i < n; i++) { c ^= (uint32_t)d[i] << 24; for (int k = 0; k < 8; k++) c = c & 0x80000000 ? (c << 1) ^ 0x04C11DB7 : c << 1; }
+    return c;
+  }
+  bool section(int pid, std::vector<uint8_t> s, uint8_t& cc) {
+    uint32_t crc = crc32(s.data(), s.size());
+    s.insert(s.end(), { (uint8_t)(crc >> 24), (uint8_t)(crc >> 16), (uint8_t)(crc >> 8), (uint8_t)crc });
+    s.insert(s.begin(), 0);                   // pointer field
+    return packet(pid, cc, s.data(), s.size(), true);
+  }
+  uint8_t streamType(int mk, Media* m) {
+    if (mk == Subtitle) return 0x15;          // metadata in PES
+    uint32_t f = m->format;
+    if (mk == Video && (f == K(VideoFormat_AVC) || f == K(VideoFormat_H264))) return 0x1B;
+    if (mk == Audio && f == K(AudioFormat_AAC)) return 0x0F;
+    return 0x06;                              // private data: the raw samples
+  }
+  void* begin() override {
+    for (int mk = 0; mk < 3; mk++)
+      for (size_t t = 0; t < tracks[mk].size(); t++) streams.push_back({ mk, (int)t });
+    position.assign(streams.size(), getInt("PtsOffset", 0));
+    counter.assign(streams.size() + 2, 0);
+    std::vector<uint8_t> pat = { 0x00, 0xB0, 13, 0x00, 0x01, 0xC1, 0x00, 0x00, 0x00, 0x01, (uint8_t)(0xE0 | (Pmt >> 8)), (uint8_t)Pmt };
+    std::vector<uint8_t> pmt = { 0x02, 0xB0, 0, 0x00, 0x01, 0xC1, 0x00, 0x00, (uint8_t)(0xE0 | (FirstPid >> 8)), (uint8_t)FirstPid, 0xF0, 0x00 };
+    for (size_t i = 0; i < streams.size(); i++) {
+      int pid = FirstPid + (int)i;
+      pmt.insert(pmt.end(), { streamType(streams[i].first, tracks[streams[i].first][streams[i].second].props.get()),
+                              (uint8_t)(0xE0 | (pid >> 8)), (uint8_t)pid, 0xF0, 0x00 });
+    }
+    pmt[2] = (uint8_t)(pmt.size() - 3 + 4);
+    if (!section(0, pat, counter[streams.size()]) || !section(Pmt, pmt, counter[streams.size() + 1]))
+      return fail(K(ResultIOError_Type), K(RESULT_IO_ERROR), "TS: cannot write");
+    return ok();
+  }
+  void* write(int mk, int index, Sample* s) override {
+    size_t i = 0;
+    while (i < streams.size() && !(streams[i].first == mk && streams[i].second == index)) i++;
+    if (i == streams.size()) return invalid("TS: no such track");
+    if (!s) return ok();                      // the track ends: nothing is buffered
+    Media* m = tracks[mk][index].props.get();
+    std::vector<uint8_t> payload;
+    if (mk == Subtitle) {
+      const Var* meta = s->get("metadata");
+      if (auto md = meta ? dynamic_cast<Metadata*>(meta->o.get()) : nullptr)
+        for (auto& e : md->elements)
+          if (auto im = dynamic_cast<Id3Metadata*>(e.get()))
+            if (auto tag = dynamic_cast<Id3Tag*>(im->tag.get())) { auto b = id3(tag); payload.insert(payload.end(), b.begin(), b.end()); }
+    } else payload = s->data;
+    int64_t pts = position[i] & 0x1FFFFFFFFLL;
+    int64_t scale = mk == Audio ? (m->timeScale ? m->timeScale : m->sampleRate) : m->timeScale;
+    if (scale > 0) position[i] += s->duration * 90000 / scale;
+    uint8_t id = mk == Video ? 0xE0 : mk == Audio ? 0xC0 : 0xBD;
+    size_t length = payload.size() + 8;
+    std::vector<uint8_t> pes = { 0, 0, 1, id, (uint8_t)(length > 0xFFFF ? 0 : length >> 8), (uint8_t)(length > 0xFFFF ? 0 : length),
+      0x80, 0x80, 5, (uint8_t)(0x21 | ((pts >> 29) & 0x0E)), (uint8_t)(pts >> 22), (uint8_t)(0x01 | ((pts >> 14) & 0xFE)),
+      (uint8_t)(pts >> 7), (uint8_t)(0x01 | ((pts << 1) & 0xFE)) };
+    pes.insert(pes.end(), payload.begin(), payload.end());
+    return packet(FirstPid + (int)i, counter[i], pes.data(), pes.size(), true) ? ok() : fail(K(ResultIOError_Type), K(RESULT_IO_ERROR), "TS: cannot write");
+  }
+  void* end() override { return ok(); }
+};
+
+Writer* newTsWriter() { return new TsWriter(); }
+
+} // namespace dib
+
+extern "C" {
+
+API void* CSharp_new_CMetadata__SWIG_0(void* other) { return give(new Metadata()); }
+API void* CSharp_new_CMetadata__SWIG_1(void) { return give(new Metadata()); }
+API void* CSharp_CMetadata_AddElement(void* h, void* element) {
+  auto m = as<Metadata>(h);
+  Obj* e = lookup(element);
+  if (!m || !e) return invalid("AddElement: no metadata or element");
+  m->elements.push_back(Ref<Obj>(e));
+  return ok();
+}
+API int32_t CSharp_CMetadata_RemoveElement__SWIG_1(void* h, uint32_t type) { return 0; }
+API void* CSharp_new_CId3Metadata__SWIG_1(void) { return give(new Id3Metadata()); }
+API void* CSharp_new_CId3Metadata__SWIG_0(void* other) { return give(new Id3Metadata()); }
+API void* CSharp_new_CId3Metadata__SWIG_2(void* other) { return give(new Id3Metadata()); }
+API void* CSharp_CId3Metadata_SetTag(void* h, void* tag) {
+  auto m = as<Id3Metadata>(h);
+  if (!m || !as<Id3Tag>(tag)) return invalid("SetTag: no metadata or tag");
+  m->tag = Ref<Obj>(lookup(tag));
+  return ok();
+}
+API void* CSharp_CId3Metadata_SetOffset(void* h, int64_t offset) { auto m = as<Id3Metadata>(h); if (!m) return invalid("SetOffset"); m->offset = offset; return ok(); }
+API void* CSharp_CMetadataElement_SetDisplayOrder(void* h, int32_t v) { Obj* o = lookup(h); if (!o) return invalid("SetDisplayOrder"); o->set("displayOrder", Var::Int(Boolean, v)); return ok(); }
+API void* CSharp_COrderedMetadataElement_SetDisplayOrder(void* h, int32_t v) { return CSharp_CMetadataElement_SetDisplayOrder(h, v); }
+API void* CSharp_new_CId3Tag(void) { return give(new Id3Tag()); }
+API void* CSharp_CId3Tag_AddFrame(void* h, void* frame) {
+  auto t = as<Id3Tag>(h);
+  Obj* f = lookup(frame);
+  if (!t || !f) return invalid("AddFrame: no tag or frame");
+  t->frames.push_back(Ref<Obj>(f));
+  return ok();
+}
+API void* CSharp_new_CId3Text__SWIG_1(const char* s) { return give(new Id3Text(s ? s : "")); }
+API void* CSharp_new_CId3Text__SWIG_2(void* other) { return give(new Id3Text(lookup(other) ? lookup(other)->text() : "")); }
+API void* CSharp_new_CId3UserTextFrame(void) { return give(new Id3UserText()); }
+API void* CSharp_CId3UserTextFrame_SetDescription(void* h, void* text) {
+  auto f = as<Id3UserText>(h); auto t = as<Id3Text>(text);
+  if (!f || !t) return invalid("SetDescription");
+  f->description = t->v;
+  return ok();
+}
+API void* CSharp_CId3UserTextFrame_SetValue(void* h, void* text) {
+  auto f = as<Id3UserText>(h); auto t = as<Id3Text>(text);
+  if (!f || !t) return invalid("SetValue");
+  f->value = t->v;
+  return ok();
+}
+
+// samples: metadata, hint, trim, data from a byte array
+API void* CSharp_CMediaSample_SetMetadata(void* h, void* metadata) {
+  auto s = as<Sample>(h);
+  if (!s) return invalid("SetMetadata: no sample");
+  if (Obj* m = lookup(metadata)) s->set("metadata", Var::Of(m)); else s->set("metadata", Var());
+  return ok();
+}
+API void* CSharp_CMediaSample_GetMetadata(void* h) {
+  auto s = as<Sample>(h);
+  const Var* m = s ? s->get("metadata") : nullptr;
+  return m && m->o ? give(m->o.get()) : nullptr;
+}
+API int32_t CSharp_CMediaSample_GetHint(void* h) { auto s = as<Sample>(h); return s ? (int32_t)s->getInt("hint", 0) : 0; }
+API void* CSharp_CMediaSample_SetHint(void* h, int32_t hint) { auto s = as<Sample>(h); if (!s) return invalid("SetHint"); s->set("hint", Var::Int(Int32, hint)); return ok(); }
+API void* CSharp_CMediaSample_GetTrim__SWIG_0(void* h) {
+  auto s = as<Sample>(h);
+  void* r = dib_new_object("Range32", 0);
+  dib_fset_i64(r, "Range32_lower", Int32, s ? s->getInt("trimLower", 0) : 0);
+  dib_fset_i64(r, "Range32_upper", Int32, s ? s->getInt("trimUpper", 0) : 0);
+  return r;
+}
+API void CSharp_CMediaSample_GetTrim__SWIG_1(void* h, int32_t* lower, int32_t* upper) {
+  auto s = as<Sample>(h);
+  *lower = s ? (int32_t)s->getInt("trimLower", 0) : 0;
+  *upper = s ? (int32_t)s->getInt("trimUpper", 0) : 0;
+}
+API void* CSharp_CMediaSample_SetTrim__SWIG_1(void* h, int32_t lower, int32_t upper) {
+  auto s = as<Sample>(h);
+  if (!s) return invalid("SetTrim");
+  s->set("trimLower", Var::Int(Int32, lower));
+  s->set("trimUpper", Var::Int(Int32, upper));
+  return ok();
+}
+API void* CSharp_new_CBufferDataReference__SWIG_1(void* bytes) {
+  auto b = as<Bytes>(bytes);
+  return b ? give(new DataRef(b, &b->b, false)) : nullptr;
+}
+API void* CSharp_CMediaSample_SetDataReference(void* h, void* reference) {
+  auto s = as<Sample>(h);
+  auto d = as<DataRef>(reference);
+  if (!s || !d) return invalid("SetDataReference: no sample or data reference");
+  s->data = *d->bytes;
+  return ok();
+}
+
+// black frames of planar YUV (or zeros) that pad a segment
+static void* black(void* props) {
+  auto m = as<Media>(props);
+  if (!m || m->mk != Video) return nullptr;
+  Sample* s = new Sample(Video);
+  s->data.assign(m->frameSize(), 0);
+  int luma = m->width * m->height * (m->bitDepth > 8 ? 2 : 1);
+  if (CSharp_VideoFormat_GetCategoricalFormat(m->format) == K(VideoFormat_YUV) && m->bitDepth <= 8) {
+    memset(s->data.data(), 16, luma);
+    memset(s->data.data() + luma, 128, s->data.size() - luma);
+  }
+  s->duration = m->frameDuration;
+  return give(s);
+}
+API void* CSharp_CVideoFilter_CreateBlackSample__SWIG_2(void* h, void* props, int32_t opaque) { return black(props); }
+API void* CSharp_CVideoFilter_CreateBlackSample__SWIG_3(void* h, void* props) { return black(props); }
+
+// byte queues
+API void* CSharp_new_CByteQueue(void) { return give(new ByteQueue()); }
+API void CSharp_CByteQueue_Enqueue__SWIG_0(void* h, void* data, int32_t length) {
+  auto q = as<ByteQueue>(h);
+  if (q && data && length > 0) q->q.insert(q->q.end(), (uint8_t*)data, (uint8_t*)data + length);
+}
+API int32_t CSharp_CByteQueue_GetLength(void* h) { auto q = as<ByteQueue>(h); return q ? (int32_t)q->q.size() : 0; }
+static void* dequeue(void* h, int64_t n) {
+  auto q = as<ByteQueue>(h);
+  if (!q) return nullptr;
+  n = std::min<int64_t>(n, (int64_t)q->q.size());
+  Bytes* b = new Bytes();
+  b->b.assign(q->q.begin(), q->q.begin() + n);
+  q->q.erase(q->q.begin(), q->q.begin() + n);
+  return give(b);
+}
+API void* CSharp_CByteQueue_Dequeue__SWIG_0(void* h) { auto q = as<ByteQueue>(h); return dequeue(h, q ? (int64_t)q->q.size() : 0); }
+API void* CSharp_CByteQueue_Dequeue__SWIG_1(void* h, int32_t n) { return dequeue(h, n); }
+
+// time codes
+API void* CSharp_new_CTimeCode__SWIG_4(int64_t timeScale, int64_t frameDuration, int32_t rate, int32_t drop) {
+  TimeCode* t = new TimeCode();
+  t->rate = rate > 0 ? rate : 25;
+  t->drop = drop != 0;
+  return give(t);
+}
+API void CSharp_CTimeCode_FromFrames(void* h, int32_t frames) { if (auto t = as<TimeCode>(h)) t->frames = frames; }
+API void* CSharp_CTimeCode_ToString__SWIG_2(void* h, char separator) { auto t = as<TimeCode>(h); return t ? newString(t->format(separator)) : nullptr; }
+API void* CSharp_CTimeCode_ToString__SWIG_3(void* h) { auto t = as<TimeCode>(h); return t ? newString(t->format(':')) : nullptr; }
 
 } // extern "C"
