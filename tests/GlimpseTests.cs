@@ -122,6 +122,20 @@ public sealed class GlimpseFixture : IAsyncLifetime
 
     public async Task InitializeAsync()
     {
+        try
+        {
+            await Initialize();
+        }
+        catch
+        {
+            // xunit disposes no fixture that failed to start
+            await DisposeAsync();
+            throw;
+        }
+    }
+
+    private async Task Initialize()
+    {
         Put("local", "clips/clip.bin", Clip);
         Put("local", "a.txt", "a"u8.ToArray());
         Put("media", "clip.y4m", Y4m);
@@ -244,7 +258,11 @@ public sealed class GlimpseFixture : IAsyncLifetime
 
     public async Task DisposeAsync()
     {
-        await Host.DisposeAsync();
+        if (Host != null)
+        {
+            await Host.DisposeAsync();
+        }
+
         foreach (var server in _servers)
         {
             server.Kill(true);
