@@ -39,6 +39,28 @@ namespace Obratia.Tests;
 public sealed class GlimpseFixture : IAsyncLifetime
 {
     public const string S3Key = "S3RVER";
+    public const int Width = 64, Height = 36, Frames = 50, Rate = 8000;
+
+    /// <summary>
+    /// Two seconds of 64x36 4:2:0 video at 25 fps; every byte of frame n is n.
+    /// </summary>
+    public static readonly byte[] Y4m = [.. "YUV4MPEG2 W64 H36 F25:1 Ip A1:1 C420jpeg\n"u8,
+        .. Enumerable.Range(0, Frames).SelectMany(n => "FRAME\n"u8.ToArray().Concat(Enumerable.Repeat((byte)n, Width * Height * 3 / 2)))];
+
+    /// <summary>
+    /// Two seconds of 16-bit stereo PCM at 8 kHz.
+    /// </summary>
+    public static readonly byte[] Wav = WavFile(Enumerable.Range(0, 2 * Rate * 2).Select(i => (short)(i % 2 == 0 ? i / 2 : -i / 2)).ToArray());
+
+    private static byte[] WavFile(short[] samples)
+    {
+        using var stream = new MemoryStream();
+        using var w = new BinaryWriter(stream);
+        w.Write("RIFF"u8); w.Write(36 + samples.Length * 2); w.Write("WAVEfmt "u8); w.Write(16); w.Write((short)1); w.Write((short)2);
+        w.Write(Rate); w.Write(Rate * 4); w.Write((short)4); w.Write((short)16); w.Write("data"u8); w.Write(samples.Length * 2);
+        foreach (var sample in samples) w.Write(sample);
+        return stream.ToArray();
+    }
     public const string AzureKey = "Eby8vdM02xNOcqFlqUwJPLlmEtlCDXJ1OUzFT50uSRZ6IFsuFq2UVErCz4I6tq/K1SZFPTOtr/KBHBeksoGMGw==";
     public static readonly byte[] Clip = RandomNumberGenerator.GetBytes(200_000);
 
@@ -100,8 +122,24 @@ public sealed class GlimpseFixture : IAsyncLifetime
 
     public async Task InitializeAsync()
     {
+        try
+        {
+            await Initialize();
+        }
+        catch
+        {
+            // xunit disposes no fixture that failed to start
+            await DisposeAsync();
+            throw;
+        }
+    }
+
+    private async Task Initialize()
+    {
         Put("local", "clips/clip.bin", Clip);
         Put("local", "a.txt", "a"u8.ToArray());
+        Put("media", "clip.y4m", Y4m);
+        Put("media", "tone.wav", Wav);
         Put("indexed", "first.txt", "1"u8.ToArray());
         Put("dav", "clips/clip.bin", Clip);
         Put("gcs/media", "clips/clip.bin", Clip);
@@ -136,6 +174,7 @@ public sealed class GlimpseFixture : IAsyncLifetime
         }.ToString());
 
         Aliases["local"] = new PhysicalAlias { Name = "local", Path = Local };
+        Aliases["media"] = new PhysicalAlias { Name = "media", Path = Path.Combine(Root, "media") };
         Aliases["indexed"] = new PhysicalAlias { Name = "indexed", Path = Indexed, BackgroundCaching = true, CacheExpiration = 1 };
         Aliases["s3"] = new S3BucketAlias { Name = "s3", Path = "", Bucket = "media", Region = "us-east-1", AccessKey = S3Key, SecretAccessKey = S3Key, Delimiter = "/" };
         Aliases["generics3"] = new GenericS3Alias { Name = "generics3", Path = "", Bucket = "media", AccessKey = S3Key, SecretAccessKey = S3Key, ServiceUrl = $"http://127.0.0.1:{s3}", Delimiter = "/" };
@@ -219,7 +258,11 @@ public sealed class GlimpseFixture : IAsyncLifetime
 
     public async Task DisposeAsync()
     {
-        await Host.DisposeAsync();
+        if (Host != null)
+        {
+            await Host.DisposeAsync();
+        }
+
         foreach (var server in _servers)
         {
             server.Kill(true);
@@ -382,5 +425,141 @@ public class GlimpseTests(GlimpseFixture fixture) : IClassFixture<GlimpseFixture
         }
 
         Assert.Equal(GlimpseFixture.Clip, read);
+    }
+
+    private async Task<HttpResponseMessage> Play(string route)
+    {
+        using var client = new HttpClient { BaseAddress = new Uri(fixture.Url), Timeout = TimeSpan.FromSeconds(60) };
+        return await client.GetAsync("/play/" + route);
+    }
+
+    private async Task<string> PlayText(string route)
+    {
+        var response = await Play(route);
+        var text = await response.Content.ReadAsStringAsync();
+        Assert.True(response.IsSuccessStatusCode, route + ": " + response.StatusCode + " " + text);
+        return text;
+    }
+
+    [Fact]
+    public async Task Playback_media_properties_describe_the_tracks()
+    {
+        var video = JObject.Parse(await PlayText("media-properties?path=::media/clip.y4m"));
+        var items = video["videoProperties"]![0]!.ToString();
+        Assert.Contains("\"video_width\"", items);
+        Assert.Contains("\"64\"", items);
+        Assert.Empty(video["audioProperties"]!);
+
+        var audio = JObject.Parse(await PlayText("media-properties?path=::media/tone.wav"));
+        Assert.Equal(new[] { "L", "R" }, audio["audioInformation"]![0]!["channelLabels"]!.Values<string>());
+    }
+
+    [Fact]
+    public async Task Playback_playlists_of_video_and_audio()
+    {
+        var master = await PlayText("master.m3u8?path=::media/clip.y4m&startFrame=0&frameCount=0");
+        Assert.Contains("#EXT-X-STREAM-INF:PROGRAM-ID=1", master);
+        Assert.Contains("RESOLUTION=64x36", master);
+        var variant = master.Split('\n').First(l => l.StartsWith("index.m3u8")).Trim();
+
+        // 50 frames in 1 s segments of 25 frames
+        var index = await PlayText(variant);
+        Assert.Equal(2, index.Split('\n').Count(l => l.StartsWith("segment")));
+        Assert.Contains("#EXT-X-ENDLIST", index);
+
+        var subtitles = await PlayText("subtitle.m3u8?path=::media/clip.y4m&format=CEA608&channel=1&startFrame=0&frameCount=0");
+        Assert.Equal(2, subtitles.Split('\n').Count(l => l.StartsWith("subtitle")));
+
+        var audioMaster = await PlayText("master.m3u8?path=::media/tone.wav&startFrame=0&frameCount=0");
+        Assert.Contains("#EXT-X-MEDIA:TYPE=AUDIO", audioMaster);
+        var audio = await PlayText("audio.m3u8?path=::media/tone.wav&track=0&soundfield=Stereo&left=0&right=1&startFrame=0&frameCount=0");
+        // segments start on 1024-sample boundaries: samples 0, 7168 and 15360 of 16000
+        Assert.Equal(3, audio.Split('\n').Count(l => l.StartsWith("audio")));
+    }
+
+    [Fact]
+    public async Task Playback_clip_gives_the_requested_frames()
+    {
+        var response = await Play("clip.y4m?path=::media/clip.y4m&startFrame=10&frameCount=2");
+        var clip = await response.Content.ReadAsByteArrayAsync();
+        Assert.True(response.IsSuccessStatusCode, response.StatusCode.ToString());
+        var header = System.Text.Encoding.ASCII.GetString(clip, 0, clip.AsSpan().IndexOf((byte)'\n'));
+        Assert.StartsWith("YUV4MPEG2 W64 H36", header);
+        var frameSize = GlimpseFixture.Width * GlimpseFixture.Height * 3 / 2;
+        Assert.Equal(header.Length + 1 + 2 * (6 + frameSize), clip.Length);
+        Assert.Equal(10, clip[header.Length + 1 + 6]);
+        Assert.Equal(11, clip[^1]);
+    }
+
+    [Fact]
+    public async Task Playback_refuses_missing_files_and_paths_outside_the_aliases()
+    {
+        var segment = await Play("segment00000.ts?path=::media/missing.y4m&width=64&bitrate=100000");
+        Assert.Equal(HttpStatusCode.Forbidden, segment.StatusCode);
+        Assert.NotNull(JObject.Parse(await segment.Content.ReadAsStringAsync())["forbiddanceReason"]);
+
+        Assert.Equal(HttpStatusCode.NotFound, (await Play("master.m3u8?path=elsewhere/clip.y4m")).StatusCode);
+        Assert.Equal(HttpStatusCode.NotFound, (await Play("master.m3u8?path=::media/missing.y4m")).StatusCode);
+    }
+
+    /// <summary>
+    /// The payloads of a transport stream's PES packets, per PID.
+    /// </summary>
+    private static Dictionary<int, List<byte[]>> Pes(byte[] ts)
+    {
+        Assert.Equal(0, ts.Length % 188);
+        var streams = new Dictionary<int, List<List<byte>>>();
+        for (var at = 0; at < ts.Length; at += 188)
+        {
+            Assert.Equal(0x47, ts[at]);
+            var pid = (ts[at + 1] & 0x1F) << 8 | ts[at + 2];
+            var start = (ts[at + 1] & 0x40) != 0;
+            var payload = at + 4 + ((ts[at + 3] & 0x20) != 0 ? 1 + ts[at + 4] : 0);
+            var list = streams.TryGetValue(pid, out var l) ? l : streams[pid] = new();
+            if (start)
+            {
+                list.Add(new());
+            }
+
+            list[^1].AddRange(ts[payload..(at + 188)]);
+        }
+
+        // PES packets (start code 00 00 01) lose their header; PAT and PMT sections are left out.
+        return streams.Where(s => s.Value[0].Count > 3 && s.Value[0][0] == 0 && s.Value[0][2] == 1)
+            .ToDictionary(s => s.Key, s => s.Value.Select(p => p.Skip(9 + p[8]).ToArray()).ToList());
+    }
+
+    [Fact]
+    public async Task Playback_video_segments_carry_their_frames_and_time_codes()
+    {
+        var frameSize = GlimpseFixture.Width * GlimpseFixture.Height * 3 / 2;
+        for (var segment = 0; segment < 2; segment++)
+        {
+            var response = await Play($"segment{segment:00000}.ts?path=::media/clip.y4m&width=64&bitrate=100000&startFrame=0&frameCount=0");
+            Assert.Equal("video/MP2T", response.Content.Headers.ContentType!.MediaType);
+            var pes = Pes(await response.Content.ReadAsByteArrayAsync());
+            // no codec here: the 25 frames of the 1 s segment travel raw
+            var frames = pes.Values.Single(p => p[0].Length == frameSize);
+            Assert.Equal(25, frames.Count);
+            Assert.Equal(Enumerable.Range(25 * segment, 25).Select(n => (byte)n), frames.Select(f => f[0]));
+            // each frame's time code goes beside it as an ID3 tag
+            var tags = pes.Values.Single(p => p[0].Length != frameSize);
+            Assert.Equal(25, tags.Count);
+            Assert.Contains(segment == 0 ? "00:00:00;00" : "00:00:01;00", System.Text.Encoding.UTF8.GetString(tags[0]));
+        }
+    }
+
+    [Fact]
+    public async Task Playback_audio_segment_carries_its_samples_and_meters()
+    {
+        var response = await Play("audio00000.ts?path=::media/tone.wav&track=0&soundfield=Stereo&left=0&right=1&startFrame=0&frameCount=0");
+        Assert.Equal("audio/MP2T", response.Content.Headers.ContentType!.MediaType);
+        var pes = Pes(await response.Content.ReadAsByteArrayAsync());
+        // the first segment runs to sample 7168: 16-bit stereo PCM, left counting up from 0
+        var audio = pes.Values.Single(p => p.All(b => !b.AsSpan().StartsWith("ID3"u8))).SelectMany(b => b).ToArray();
+        Assert.Equal(7168 * 4, audio.Length);
+        Assert.Equal(GlimpseFixture.Wav[44..(44 + 7168 * 4)], audio);
+        var meters = pes.Values.Single(p => p[0].AsSpan().StartsWith("ID3"u8));
+        Assert.Contains("AudioMeter", System.Text.Encoding.UTF8.GetString(meters[0]));
     }
 }

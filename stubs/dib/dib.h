@@ -202,6 +202,11 @@ struct MemStream : Obj {             // CMemoryStream
   MemStream();
 };
 Source* openSource(void* fileOrContext, std::string& name);
+// player.cpp: a CSwigStream of managed read/seek or write callbacks as a source or a sink (null for other streams)
+Source* callbackSource(Obj* stream);
+Sink* callbackSink(Obj* stream);
+// core.cpp: the value a CVariant holds
+Var variantValue(void* h);
 Sink* openSink(void* fileOrContext, std::string& name);
 
 struct Track {
@@ -241,5 +246,7 @@ struct Writer : Container {
 // formats.cpp
 Reader* newReader(uint32_t format, Source* src, const std::string& name);
 Writer* newWriter(uint32_t format, const std::string& name);   // without its sink yet
+// player.cpp
+Writer* newTsWriter();
 
 } // namespace dib
