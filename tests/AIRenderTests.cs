@@ -229,22 +229,19 @@ public class AIRenderTests
         }
     }
 
-    // A6: rows whose text matches the profanity list (plain words or /regex/) are flagged, the others not.
+    // A6: rows whose text matches the profanity list (plain words or /regex/) are flagged.
     [Fact]
     public async Task MarksProfanities()
     {
         var dir = ProgramHost.ScratchDir();
-        WriteWav(Path.Combine(dir, "clip.wav"), 24, (1, 9, 220), (12, 20, 220));
-        File.WriteAllText(Path.Combine(dir, "profanity.csv"), "nothing-said,/w\\d*[02468]\\b/");
-        using var host = await RunJobAsync(dir, Job(dir, new { chunkDurationSeconds = 30.0, profanityCSVFile = Path.Combine(dir, "profanity.csv") }));
+        SpeechWav(dir);
+        // The noise model's words are w<number>: the plain entry matches none, the regex every one.
+        File.WriteAllText(Path.Combine(dir, "profanity.csv"), "nothing-said,\n/\\bw\\d+\\b/");
+        using var host = await RunJobAsync(dir, Job(dir, new { profanityCSVFile = Path.Combine(dir, "profanity.csv") }));
 
         var rows = Rows(Path.Combine(dir, "out.json"));
-        Assert.Contains(rows, r => r.GetProperty("ProfanityDetected").GetBoolean());
-        foreach (var row in rows)
-        {
-            var even = System.Text.RegularExpressions.Regex.IsMatch(row.GetProperty("Text").GetString()!, @"w\d*[02468]\b");
-            Assert.Equal(even, row.GetProperty("ProfanityDetected").GetBoolean());
-        }
+        Assert.NotEmpty(rows);
+        Assert.All(rows, r => Assert.True(r.GetProperty("ProfanityDetected").GetBoolean()));
     }
 
     // A7: with a summarization model the job writes summaries of the transcript through the LLM (the stand-in

@@ -31,7 +31,7 @@ public partial class DibModules
     /// <summary>Also write the int16 stream, which the timing refinement reads.</summary>
     public readonly bool refineTiming;
 
-    /// <summary>True from ConfigureIndexer until Index has delivered the last audio sample.</summary>
+    /// <summary>True from the start of Index until it has delivered the last audio sample.</summary>
     public volatile bool dibStillIndexing;
 
     /// <summary>Seconds of media the job covers (between mark-in and mark-out when they are set).</summary>
@@ -81,7 +81,6 @@ public partial class DibModules
         _reader.BeginIndex().Check();
         // Media properties follow from indexing.
         _reader.WaitForMedia(ReadTimeoutMs);
-        dibStillIndexing = true;
 
         double duration = 0;
         if (_reader.GetVideoMediaCount() > 0)
@@ -133,6 +132,7 @@ public partial class DibModules
             finally
             {
                 _reader.EndIndex().Dispose();
+                _reader.Dispose();
                 dibStillIndexing = false;
             }
         });

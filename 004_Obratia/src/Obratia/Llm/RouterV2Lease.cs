@@ -20,7 +20,7 @@ public sealed class RouterV2Lease : IDisposable
     readonly AcquireRequest _request;
     readonly HttpClient _control;
     readonly Timer _heartbeat;
-    readonly object _acquireLock = new();
+    readonly SemaphoreSlim _acquireLock = new(1, 1);
     volatile bool _disposed;
 
     public string JobId => _request.JobId;
@@ -77,10 +77,17 @@ public sealed class RouterV2Lease : IDisposable
     }
 
     /// <summary>Acquires again after the router dropped the lease (or the instance died).</summary>
-    public Task ReacquireAsync(CancellationToken token)
+    public async Task ReacquireAsync(CancellationToken token)
     {
-        lock (_acquireLock)
-            return AcquireCoreAsync(token);
+        await _acquireLock.WaitAsync(token);
+        try
+        {
+            await AcquireCoreAsync(token);
+        }
+        finally
+        {
+            _acquireLock.Release();
+        }
     }
 
     /// <summary>The instance's last output lines, from the router's log capture.</summary>
