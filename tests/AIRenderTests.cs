@@ -9,8 +9,10 @@ namespace Obratia.Tests;
 /// <summary>
 /// AIRender's audio and text jobs (A1–A7) and job control (A13), each through the program started from out/: a job
 /// file, or a route of the job server (`--server`). The models are generated: a tiny ggml Whisper whose noise reads as
-/// words, a VAD, a segmentation and a speaker embedding model; the LLM is the ts-llm-server stand-in.
+/// words, a VAD, a segmentation and a speaker embedding model; the LLM is the ts-llm-server stand-in. Each job starts
+/// its own Whisper server, so the class runs on its own, after the others, not beside them.
 /// </summary>
+[Collection(nameof(AIRenderTests))]
 public class AIRenderTests
 {
     private static readonly Lazy<string> ModelDir = new(() =>
@@ -351,3 +353,6 @@ public class AIRenderTests
         Assert.Contains(text, File.ReadAllText(Path.Combine(dir, "summary.txt")));
     }
 }
+
+[CollectionDefinition(nameof(AIRenderTests), DisableParallelization = true)]
+public class AIRenderTestsCollection;
