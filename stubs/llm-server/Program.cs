@@ -4,7 +4,10 @@
 // (JSON and SSE stream), /completion, /v1/embeddings, /v1/messages/count_tokens and /apply-template.
 // It loads no weights: its "model" answers with the words of the last user turn (cut at max_tokens /
 // n_predict), token counts come from a word-and-punctuation split of the templated prompt, and an
-// embedding is the input's tokens hashed into a fixed number of dimensions and normalised.
+// embedding is the input's tokens hashed into a fixed number of dimensions and normalised. An image
+// in a chat turn reads as one word, its name, made from a hash of its bytes; a reply constrained by a
+// JSON schema (response_format) is an object of that schema whose string fields take the reply's
+// words in turn and whose enum fields take the first of their values among those words.
 using System.Diagnostics;
 using System.Security.Cryptography;
 using System.Text;
@@ -66,7 +69,8 @@ app.MapPost("/v1/chat/completions", async ctx =>
     var messages = body?["messages"]?.AsArray() ?? [];
     var prompt = Render(messages, null);
     var lastUser = messages.LastOrDefault(m => m?["role"]?.GetValue<string>() == "user");
-    var (pieces, finish) = Reply(ContentText(lastUser?["content"]), body?["max_tokens"] ?? body?["n_predict"]);
+    var (pieces, finish) = Reply(ContentText(lastUser?["content"]), body?["max_tokens"] ?? body?["n_predict"],
+        body?["response_format"]?["json_schema"]?["schema"]);
     var id = $"chatcmpl-{Guid.NewGuid():N}";
     var created = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
     var promptTokens = Tokens(prompt).Count;
@@ -196,9 +200,15 @@ return 0;
 // Words and single punctuation marks, each with the whitespace before it, so the pieces join back into the text.
 static List<string> Tokens(string text) => Regex.Matches(text, @"\s*(?:\w+|[^\w\s])").Select(m => m.Value).ToList();
 
-// The words of the given text, at most maxTokens of them (-1 or absent: no limit).
-static (List<string> pieces, string finish) Reply(string text, JsonNode? maxTokens)
+// The words of the given text (or, given a JSON schema, the object of it they fill), at most maxTokens of them
+// (-1 or absent: no limit).
+static (List<string> pieces, string finish) Reply(string text, JsonNode? maxTokens, JsonNode? schema = null)
 {
+    if (schema is not null)
+    {
+        var words = new Queue<string>(Regex.Matches(text, @"\w+").Select(m => m.Value));
+        text = Fill(schema, words, words.ToList())?.ToJsonString() ?? "null";
+    }
     var pieces = Tokens(text.Trim());
     var max = maxTokens?.GetValue<int>() ?? DefaultMaxTokens;
     if (max >= 0 && pieces.Count > max)
@@ -206,15 +216,44 @@ static (List<string> pieces, string finish) Reply(string text, JsonNode? maxToke
     return (pieces, "stop");
 }
 
-// The text parts of a message's content (a string, or an array of typed parts); media parts give the media marker.
+// A value of the schema: a string takes the next word, an enum the first of its values among all the words (else its
+// first value), an object fills its properties in order, an array holds one item, a number the count of words left.
+static JsonNode? Fill(JsonNode schema, Queue<string> words, List<string> all)
+{
+    if (schema["enum"] is JsonArray values && values.Count > 0)
+        return (values.FirstOrDefault(v => all.Contains(v?.ToString() ?? "", StringComparer.OrdinalIgnoreCase)) ?? values[0])!.DeepClone();
+    return schema["type"]?.ToString() switch
+    {
+        "object" => new JsonObject((schema["properties"] as JsonObject ?? []).Select(p =>
+            KeyValuePair.Create(p.Key, Fill(p.Value!, words, all)))),
+        "array" => new JsonArray(schema["items"] is JsonNode items ? Fill(items, words, all) : null),
+        "integer" or "number" => words.Count,
+        "boolean" => words.Count > 0,
+        _ => words.TryDequeue(out var word) ? word : "",
+    };
+}
+
+// The text parts of a message's content (a string, or an array of typed parts); an image part gives the image's name.
 string ContentText(JsonNode? content) => content switch
 {
     null => "",
     JsonValue v => v.GetValue<string>(),
-    JsonArray parts => string.Join(" ", parts.Select(part => part?["type"]?.GetValue<string>() == "text"
-        ? part["text"]?.GetValue<string>() ?? "" : mediaMarker)),
+    JsonArray parts => string.Join(" ", parts.Select(part => part?["type"]?.GetValue<string>() switch
+    {
+        "text" => part["text"]?.GetValue<string>() ?? "",
+        "image_url" => ImageName(part["image_url"]?["url"]?.GetValue<string>() ?? ""),
+        _ => mediaMarker,
+    })),
     _ => content.ToJsonString(),
 };
+
+// An image's name: "img" and the start of the SHA-256 of its bytes (of a data URL's content, else of the URL).
+static string ImageName(string url)
+{
+    var comma = url.IndexOf(',');
+    var bytes = url.StartsWith("data:") && comma > 0 ? Convert.FromBase64String(url[(comma + 1)..]) : Encoding.UTF8.GetBytes(url);
+    return "img" + Convert.ToHexString(SHA256.HashData(bytes))[..12].ToLowerInvariant();
+}
 
 // ChatML: each turn between <|im_start|>role and <|im_end|>, then the assistant's opening.
 string Render(JsonArray messages, JsonNode? system)

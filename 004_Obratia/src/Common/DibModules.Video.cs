@@ -91,29 +91,3 @@ public partial class DibModules
         return (w, h);
     }
 }
-
-public partial class DibModules
-{
-    // Frame decoding; written with the video jobs (frame embeddings, similarity search, video analysis, reframe).
-
-    /// <summary>Writes every <paramref name="frameInterval"/>-th frame, scaled to width x height, into the folder.</summary>
-    public static void IndexVideoEveryNthFrame(CContainerReader container, string frameDirectory, int frameInterval,
-        CancellationToken token, int width, int height)
-        => throw new NotImplementedException("video frame decoding");
-
-    /// <summary>Cuts the video into intervals at scene changes and hands each to <paramref name="processInterval"/>.</summary>
-    public static void IndexVideoWithSceneChangesOnly(string path, int readTimeoutMs, CancellationToken token,
-        ref double totalDuration, Action<ContentInterval> processInterval, int patchSize, int imageSize, int llmMaxTokens,
-        double frameSampleInterval, double minOutputInterval, double maxOutputInterval)
-        => throw new NotImplementedException("video frame decoding");
-
-    /// <summary>Like IndexVideoWithSceneChangesOnly, with the intervals given by <paramref name="intervals"/>.</summary>
-    public static void IndexVideoWithSceneChangesAndIntervals(string path, int readTimeoutMs, IIntervalSource intervals,
-        CancellationToken token, ref double totalDuration, Action<ContentInterval> processInterval, int patchSize,
-        int imageSize, int llmMaxTokens, double frameSampleInterval)
-        => throw new NotImplementedException("video frame decoding");
-
-    /// <summary>The video's frames in order, each as packed BGRA of the video's size.</summary>
-    public static IAsyncEnumerable<byte[]> GetBgraFrames(string path, CancellationToken token)
-        => throw new NotImplementedException("video frame decoding");
-}
