@@ -23,35 +23,36 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         return dir;
     });
 
-    /// <summary>
-    /// A 4:4:4 Y4M of <paramref name="frames"/> frames at 25 fps, 64x48: the first half diagonal stripes of red and
-    /// white that move a pixel a frame, the second half a green and white checkerboard that moves likewise.
-    /// </summary>
-    internal static string WriteY4m(string path, int frames)
+    /// <summary>A 4:4:4 Y4M at 25 fps whose pixels (R, G, B) the function gives for each frame, x and y.</summary>
+    internal static string WriteY4m(string path, int width, int height, int frames, Func<int, int, int, (int R, int G, int B)> pixel)
     {
-        const int w = 64, h = 48;
         using var s = new BinaryWriter(File.Create(path));
-        s.Write(System.Text.Encoding.ASCII.GetBytes($"YUV4MPEG2 W{w} H{h} F25:1 Ip A1:1 C444\n"));
+        s.Write(System.Text.Encoding.ASCII.GetBytes($"YUV4MPEG2 W{width} H{height} F25:1 Ip A1:1 C444\n"));
+        var planes = new byte[3 * width * height];
         for (int f = 0; f < frames; f++)
         {
-            var planes = new byte[3, h, w];
-            for (int y = 0; y < h; y++)
-                for (int x = 0; x < w; x++)
+            for (int y = 0; y < height; y++)
+                for (int x = 0; x < width; x++)
                 {
-                    (int r, int g, int b) = f < frames / 2
-                        ? ((x + y + f) / 8 % 2 == 0 ? (220, 30, 30) : (250, 250, 250))
-                        : ((x + f) / 8 % 2 == (y / 8) % 2 ? (30, 200, 30) : (240, 240, 240));
-                    planes[0, y, x] = (byte)(16 + (65.7 * r + 129 * g + 25 * b) / 256);
-                    planes[1, y, x] = (byte)(128 + (-37.9 * r - 74.5 * g + 112.4 * b) / 256);
-                    planes[2, y, x] = (byte)(128 + (112.4 * r - 94.1 * g - 18.3 * b) / 256);
+                    var (r, g, b) = pixel(f, x, y);
+                    int i = y * width + x, n = width * height;
+                    planes[i] = (byte)(16 + (65.7 * r + 129 * g + 25 * b) / 256);
+                    planes[n + i] = (byte)(128 + (-37.9 * r - 74.5 * g + 112.4 * b) / 256);
+                    planes[2 * n + i] = (byte)(128 + (112.4 * r - 94.1 * g - 18.3 * b) / 256);
                 }
             s.Write("FRAME\n"u8);
-            var bytes = new byte[planes.Length];
-            Buffer.BlockCopy(planes, 0, bytes, 0, bytes.Length);
-            s.Write(bytes);
+            s.Write(planes);
         }
         return path;
     }
+
+    /// <summary>
+    /// 20 frames of 64x48 in two scenes: diagonal stripes of red and white that move a pixel a frame, then from frame 10
+    /// a green and white checkerboard that moves down a pixel a frame.
+    /// </summary>
+    private static string TwoScenes(string dir) => WriteY4m(Path.Combine(dir, "clip.y4m"), 64, 48, 20, (f, x, y) => f < 10
+        ? ((x + y + f) / 8 % 2 == 0 ? (220, 30, 30) : (250, 250, 250))
+        : (x / 8 % 2 == (y + f) / 8 % 2 ? (30, 200, 30) : (240, 240, 240)));
 
     private static async Task<ProgramHost> RunJobAsync(string dir, object job)
     {
@@ -105,7 +106,7 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
     public async Task EmbedsEveryNthFrame()
     {
         var dir = ProgramHost.ScratchDir();
-        var video = WriteY4m(Path.Combine(dir, "clip.y4m"), 20);
+        var video = TwoScenes(dir);
         using var host = await RunJobAsync(dir, EmbeddingJob(dir, video));
 
         var frames = Directory.GetFiles(Path.Combine(dir, "frames"), "*.jpg").Select(Path.GetFileName).Order().ToList();
@@ -177,6 +178,100 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         Assert.True(order.IndexOf(15) < order.IndexOf(10), string.Join(",", order));
     }
 
+    // A11: a video analysis job naming a remote OpenAI-compatible server (the stand-in, behind an API key) cuts the video
+    // at its scene change and writes for each interval a summary of its frames (which the stand-in names), OCR and
+    // keywords to the json, csv and xml outputs, and a final summary.
+    [Fact]
+    public async Task AnalysesTheVideoThroughARemoteServer()
+    {
+        var dir = ProgramHost.ScratchDir();
+        var video = TwoScenes(dir);
+        var port = ProgramHost.FreePort();
+        using var llm = ProgramHost.Start(Path.Combine("runtimes", System.Runtime.InteropServices.RuntimeInformation.RuntimeIdentifier,
+            "native", "ts-llm-server"), "-m", Path.Combine(ModelDir.Value, "ggml-embnl3_1b_q4.bin"), "--port", $"{port}", "--api-key", "key");
+        await llm.WaitHealthyAsync($"http://127.0.0.1:{port}/health");
+        using var host = await RunJobAsync(dir, new
+        {
+            videoFile = video,
+            videoSummaryModel = "Phi_4_multimodal_instruct_Q4_K_S",
+            modelPath = $"http://127.0.0.1:{port}",
+            apiKey = "key",
+            performOcr = true,
+            generateKeywords = true,
+            frameSampleInterval = 0.2,
+            minOutputInterval = 0.2,
+            analysisOutputs = new
+            {
+                jsonOutputFilePath = Path.Combine(dir, "out.json"),
+                combinedSummaryCsvOutputFilePath = Path.Combine(dir, "out.csv"),
+                xmlOutputFilePath = Path.Combine(dir, "out.xml"),
+                finalSummaryOutputFilePath = Path.Combine(dir, "final.txt"),
+            },
+        });
+
+        var results = JsonDocument.Parse(File.ReadAllText(Path.Combine(dir, "out.json"))).RootElement.GetProperty("Results").EnumerateArray().ToList();
+        Assert.Equal([(0.0, 0.4, "00:00:00:00"), (0.4, 0.8, "00:00:00:10")],
+            results.Select(r => (r.GetProperty("Start").GetDouble(), r.GetProperty("End").GetDouble(), r.GetProperty("StartTimeCode").GetString())));
+        // Each interval's summary sees its two sampled frames (0 and 5, 10 and 15).
+        var images = results.Select(r => System.Text.RegularExpressions.Regex.Matches(r.GetProperty("Summary").GetString()!, @"\bimg[0-9a-f]{12}\b")
+            .Select(m => m.Value).Distinct().Count()).ToList();
+        Assert.Equal([2, 2], images);
+        Assert.All(results, r => Assert.False(string.IsNullOrWhiteSpace(r.GetProperty("OCR").GetString())));
+        Assert.All(results, r => Assert.NotEmpty(r.GetProperty("Keywords").EnumerateArray()));
+        var csv = File.ReadAllText(Path.Combine(dir, "out.csv"));
+        Assert.Contains(",0.000,0.400,0.000,00:00:00:00,False,00:00:00:10,", csv);
+        Assert.Contains(",0.400,0.800,0.000,00:00:00:10,False,00:00:00:20,", csv);
+        Assert.Equal(2, XDocument.Load(Path.Combine(dir, "out.xml")).Descendants("Summary").Count());
+        Assert.Contains("# Short", File.ReadAllText(Path.Combine(dir, "final.txt")));
+    }
+
+    // A12: the server's reframe to 9:16 follows the face (the generated detector's orange patch, right) in the first
+    // scene and the text (black, left) in the second: the FCP7 XML's crop centre moves left-to-right across the cut, the
+    // CML names the cropped frames, and each frame is written cropped (the MP4 preview needs an H.264 encoder the media
+    // engine stand-in lacks, so it is skipped).
+    [Fact]
+    public async Task ReframesOntoTheFaceThenTheText()
+    {
+        foreach (var (name, write) in new (string, Action<string>)[] { ("yunet-face.onnx", TestModels.WriteFaceDetectorOnnx), ("text_det.onnx", TestModels.WriteTextDetectorOnnx) })
+        {
+            var file = ProgramHost.OutPath(Path.Combine("models", name));
+            Directory.CreateDirectory(Path.GetDirectoryName(file)!);
+            write(file);
+        }
+        var dir = ProgramHost.ScratchDir();
+        var video = WriteY4m(Path.Combine(dir, "talk.y4m"), 128, 72, 50, (f, x, y) => f < 25
+            ? (x >= 88 && x < 120 && y >= 12 && y < 60 ? (230, 150, 60) : (128, 128, 128))
+            : (x >= 8 && x < 40 && y >= 24 && y < 48 ? (0, 0, 0) : (255, 255, 255)));
+        await server.Host.WaitHealthyAsync($"{server.Http.BaseAddress}version");
+
+        var start = await server.Http.PostAsJsonAsync("/reframe", new
+        {
+            videoFilePath = video,
+            useGPU = false,
+            debugMode = true,
+            outputs = new
+            {
+                cmlOutputFilePath = Path.Combine(dir, "out", "talk.cml"),
+                fcp7XmlOutputFilePath = Path.Combine(dir, "out", "talk.xml"),
+                debugOutputPath = Path.Combine(dir, "debug"),
+            },
+        });
+        Assert.Equal(HttpStatusCode.OK, start.StatusCode);
+        Assert.Equal("Completed", (await server.WaitAsync(await Server.JobId(start))).GetProperty("status").GetString());
+
+        var centre = XDocument.Load(Path.Combine(dir, "out", "talk.xml")).Descendants("parameter")
+            .First(p => (string?)p.Element("parameterid") == "center").Elements("keyframe")
+            .Select(k => (Frame: (int)k.Element("when")!, Horiz: (double)k.Element("value")!.Element("horiz")!)).ToList();
+        Assert.Contains(centre, k => k.Frame < 25);
+        Assert.Contains(centre, k => k.Frame >= 25);
+        Assert.True(centre.Where(k => k.Frame < 25).Max(k => k.Horiz) < centre.Where(k => k.Frame >= 25).Min(k => k.Horiz),
+            string.Join(" ", centre));
+        Assert.Contains("talk_*.jpg", XDocument.Load(Path.Combine(dir, "out", "talk.cml")).Descendants().First(e => e.Name.LocalName == "Image").Attribute("location")!.Value);
+        var frames = Directory.GetFiles(Path.Combine(dir, "out"), "talk_*.jpg");
+        Assert.Equal(50, frames.Length);
+        Assert.All(frames, f => Assert.Equal((40, 72), JpegSize(f)));
+    }
+
     /// <summary>
     /// The job server, and (made once, on first use) frame embeddings of a 20-frame video with a subtitle beside it
     /// that names each half, generated through its route.
@@ -206,7 +301,7 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         {
             await Host.WaitHealthyAsync($"{Http.BaseAddress}version");
             var dir = ProgramHost.ScratchDir();
-            var video = WriteY4m(Path.Combine(dir, "clip.y4m"), 20);
+            var video = TwoScenes(dir);
             File.WriteAllText(Path.ChangeExtension(video, ".srt"),
                 "1\n00:00:00,000 --> 00:00:00,370\nred stripes\n\n2\n00:00:00,380 --> 00:00:00,800\ngreen checkerboard\n");
             var start = await Http.PostAsJsonAsync("/generate-frame-embeddings", new
@@ -223,7 +318,7 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
             return dir;
         }
 
-        private static async Task<Guid> JobId(HttpResponseMessage response)
+        public static async Task<Guid> JobId(HttpResponseMessage response)
             => (await response.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("jobId").GetGuid();
 
         public async Task<JsonElement> WaitAsync(Guid id, params string[] states)

@@ -192,6 +192,54 @@ public static class TestModels
         });
     }
 
+    /// <summary>
+    /// A YuNet-style face detector (as yunet-face.onnx): input [1, 3, 64, 64] (B, G, R in 0..255) → for stride 8 only,
+    /// cls_8 = obj_8 [1, 64, 1] = sigmoid(0.1·mean(R − B over the 8x8 cell) − 10) and bbox_8 [1, 64, 4] = a 16-pixel box
+    /// on the cell's centre. So an orange patch (R − B above about 110) is a face.
+    /// </summary>
+    public static void WriteFaceDetectorOnnx(string path)
+    {
+        var box = Enumerable.Range(0, 64).SelectMany(_ => new[] { 0.5f, 0.5f, MathF.Log(2), MathF.Log(2) }).ToArray();
+        var graph = new Proto()
+            .Msg(1, Node(["input", "w"], ["rb"], "Conv"))
+            .Msg(1, Node(["rb"], ["m"], "AveragePool",
+                new Proto().Str(1, "kernel_shape").Int(20, 7).Int(8, 8).Int(8, 8), new Proto().Str(1, "strides").Int(20, 7).Int(8, 8).Int(8, 8)))
+            .Msg(1, Node(["m", "gain"], ["g"], "Mul"))
+            .Msg(1, Node(["g", "bias"], ["z"], "Add"))
+            .Msg(1, Node(["z"], ["s"], "Sigmoid"))
+            .Msg(1, Node(["s", "cells"], ["cls_8"], "Reshape"))
+            .Msg(1, Node(["cls_8"], ["obj_8"], "Identity"))
+            .Msg(1, Node(["box"], ["bbox_8"], "Identity"))
+            .Str(2, "yunet")
+            .Msg(5, FloatTensor("w", [1, 3, 1, 1], [-1f, 0f, 1f]))
+            .Msg(5, FloatTensor("gain", [1], [0.1f]))
+            .Msg(5, FloatTensor("bias", [1], [-10f]))
+            .Msg(5, new Proto().Int(1, 3).Int(2, 7).Str(8, "cells").Bytes(9, new long[] { 1, 64, 1 }.SelectMany(BitConverter.GetBytes).ToArray()))
+            .Msg(5, FloatTensor("box", [1, 64, 4], box))
+            .Msg(11, ValueInfo("input", 1, 3, 64, 64))
+            .Msg(12, ValueInfo("cls_8", 1, 64, 1))
+            .Msg(12, ValueInfo("obj_8", 1, 64, 1))
+            .Msg(12, ValueInfo("bbox_8", 1, 64, 4));
+        WriteModel(path, graph, []);
+    }
+
+    /// <summary>
+    /// A DBNet-style text detector (as text_det.onnx): x [1, 3, 640, 640] (normalised RGB) → probability map [1, 1, 640,
+    /// 640] = sigmoid(−10·(r + g + b) − 30), so black pixels are text and grey, white or coloured ones are not.
+    /// </summary>
+    public static void WriteTextDetectorOnnx(string path)
+    {
+        var graph = new Proto()
+            .Msg(1, Node(["x", "w", "b"], ["z"], "Conv"))
+            .Msg(1, Node(["z"], ["maps"], "Sigmoid"))
+            .Str(2, "text_det")
+            .Msg(5, FloatTensor("w", [1, 3, 1, 1], [-10f, -10f, -10f]))
+            .Msg(5, FloatTensor("b", [1], [-30f]))
+            .Msg(11, ValueInfo("x", 1, 3, 640, 640))
+            .Msg(12, ValueInfo("maps", 1, 1, 640, 640));
+        WriteModel(path, graph, []);
+    }
+
     private static void WriteModel(string path, Proto graph, Dictionary<string, string> metadata)
     {
         var model = new Proto().Int(1, 8).Str(2, "Obratia.Tests").Msg(7, graph).Msg(8, new Proto().Int(2, 13));
