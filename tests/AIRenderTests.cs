@@ -72,7 +72,7 @@ public class AIRenderTests
         return job;
     }
 
-    private static async Task<ProgramHost> RunJobAsync(string dir, object job, params string[] extra)
+    internal static async Task<ProgramHost> RunJobAsync(string dir, object job, params string[] extra)
     {
         var jobFile = Path.Combine(dir, "job.json");
         File.WriteAllText(jobFile, JsonSerializer.Serialize(job));
@@ -173,7 +173,7 @@ public class AIRenderTests
         Assert.All(rows, r => Assert.False(string.IsNullOrEmpty(r.GetProperty("Speaker").GetString()), host.Output));
     }
 
-    private static async Task<JsonElement> WaitForAsync(HttpClient client, Guid id, params string[] states)
+    internal static async Task<JsonElement> WaitForAsync(HttpClient client, Guid id, params string[] states)
     {
         var until = DateTime.UtcNow.AddMinutes(2);
         while (true)

@@ -24,7 +24,7 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
     });
 
     /// <summary>A 4:4:4 Y4M at 25 fps whose pixels (R, G, B) the function gives for each frame, x and y.</summary>
-    internal static string WriteY4m(string path, int width, int height, int frames, Func<int, int, int, (int R, int G, int B)> pixel)
+    private static string WriteY4m(string path, int width, int height, int frames, Func<int, int, int, (int R, int G, int B)> pixel)
     {
         using var s = new BinaryWriter(File.Create(path));
         s.Write(System.Text.Encoding.ASCII.GetBytes($"YUV4MPEG2 W{width} H{height} F25:1 Ip A1:1 C444\n"));
@@ -56,12 +56,7 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
 
     private static async Task<ProgramHost> RunJobAsync(string dir, object job)
     {
-        var jobFile = Path.Combine(dir, "job.json");
-        File.WriteAllText(jobFile, JsonSerializer.Serialize(job));
-        var host = ProgramHost.Start("AIRender", jobFile);
-        using var timeout = new CancellationTokenSource(TimeSpan.FromMinutes(3));
-        await host.Process.WaitForExitAsync(timeout.Token);
-        Assert.Equal(0, host.Process.ExitCode);
+        var host = await AIRenderTests.RunJobAsync(dir, job);
         Assert.DoesNotContain("An Error Occurred", host.Output);
         return host;
     }
@@ -226,9 +221,9 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
     }
 
     // A12: the server's reframe to 9:16 follows the face (the generated detector's orange patch, right) in the first
-    // scene and the text (black, left) in the second: the FCP7 XML's crop centre moves left-to-right across the cut, the
-    // CML names the cropped frames, and each frame is written cropped (the MP4 preview needs an H.264 encoder the media
-    // engine stand-in lacks, so it is skipped).
+    // scene and the text (black, left) in the second: in the FCP7 XML the motion centre, which shifts the picture against
+    // the crop, lies further left before the cut than after it; the CML names the cropped frames, and each frame is
+    // written cropped (the MP4 preview needs an H.264 encoder the media engine stand-in lacks, so it is skipped).
     [Fact]
     public async Task ReframesOntoTheFaceThenTheText()
     {
@@ -272,6 +267,27 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         Assert.All(frames, f => Assert.Equal((40, 72), JpegSize(f)));
     }
 
+    // The video routes refuse a search with neither image nor text, a reframe with no CML or FCP7 output, and a
+    // refinement without the original query.
+    [Fact]
+    public async Task VideoRoutesRefuseIncompleteRequests()
+    {
+        var dir = ProgramHost.ScratchDir();
+        await server.Host.WaitHealthyAsync($"{server.Http.BaseAddress}version");
+        var refusals = new (string Route, object Body, string Error)[]
+        {
+            ("/frame-similarity-search", Query(dir, new { topN = 4 }), "Either ImagePath or QueryText must be provided"),
+            ("/reframe", new { videoFilePath = Path.Combine(dir, "clip.y4m"), outputs = new { debugOutputPath = dir } }, "At least one output file path"),
+            ("/refine-logo-search", new { embeddingsBinaryFilePath = "emb.bin", videoFilePath = "clip.y4m", topN = 4 }, "OriginalQueryEmbedding is required"),
+        };
+        foreach (var (route, body, error) in refusals)
+        {
+            var response = await server.Http.PostAsJsonAsync(route, body);
+            Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
+            Assert.Contains(error, await response.Content.ReadAsStringAsync());
+        }
+    }
+
     /// <summary>
     /// The job server, and (made once, on first use) frame embeddings of a 20-frame video with a subtitle beside it
     /// that names each half, generated through its route.
@@ -285,7 +301,7 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         public Server()
         {
             var port = ProgramHost.FreePort();
-            Host = ProgramHost.Start("AIRender", "--urls", $"http://127.0.0.1:{port}", "--server");
+            Host = ProgramHost.Start("AIRender", "--server", "--urls", $"http://127.0.0.1:{port}");
             Http = new HttpClient { BaseAddress = new Uri($"http://127.0.0.1:{port}"), Timeout = TimeSpan.FromMinutes(3) };
             Embeddings = new(GenerateAsync);
             // The verifier's vision model is looked up beside the program.
@@ -321,19 +337,7 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         public static async Task<Guid> JobId(HttpResponseMessage response)
             => (await response.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("jobId").GetGuid();
 
-        public async Task<JsonElement> WaitAsync(Guid id, params string[] states)
-        {
-            states = states.Length > 0 ? states : ["Completed", "Failed", "Cancelled"];
-            var until = DateTime.UtcNow.AddMinutes(2);
-            while (true)
-            {
-                var response = await Http.GetAsync($"/progress/{id}");
-                var progress = await response.Content.ReadFromJsonAsync<JsonElement>();
-                if (!response.IsSuccessStatusCode || states.Contains(progress.GetProperty("status").GetString()) || DateTime.UtcNow > until)
-                    return progress;
-                await Task.Delay(200);
-            }
-        }
+        public Task<JsonElement> WaitAsync(Guid id) => AIRenderTests.WaitForAsync(Http, id, "Completed", "Failed", "Cancelled");
 
         /// <summary>Starts a similarity search and returns its results once it is done.</summary>
         public async Task<JsonElement> SearchAsync(object request)
