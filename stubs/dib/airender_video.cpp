@@ -118,61 +118,50 @@ static std::vector<uint8_t> scale(const std::vector<uint8_t>& in, int w, int h, 
   return out;
 }
 
-// CVideoConverter: one input and one output; samples written are converted at once and wait to be read.
-struct VideoConverter : Obj {
+// CVideoConverter: one input and one output (the filter framework of player.cpp); each frame written is converted
+// at once and waits to be read.
+struct VideoConverter : Filter {
   bool resize;
-  bool begun = false, ended = false;
-  Ref<Media> in, out;
   RawForm inForm{}, outForm{};
-  std::deque<Ref<Sample>> ready;
-  VideoConverter(bool r) : Obj("CVideoConverter", K(CVideoConverter_Type)), resize(r) {
+  VideoConverter(uint32_t type, bool r) : Filter(Video, type), resize(r) {
+    kind = "CVideoConverter"; this->type = K(CVideoConverter_Type);
     bases = { K(CVideoFilter_Type), K(CMediaFilter_Type) };
   }
 
-  void* setInput(Media* m) {
-    if (!m || m->mk != Video) return invalid("video converter: no video properties");
-    if (begun) return fail(K(ResultInvalidOperation_Type), K(RESULT_INVALID_OPERATION), "video converter: input set after Begin");
-    in = Ref<Media>(new Media(*m));
-    return ok();
-  }
-
-  void* begin() {
-    if (begun) return ok();
-    if (!in) return fail(K(ResultInvalidOperation_Type), K(RESULT_INVALID_OPERATION), "video converter: Begin without input properties");
-    uint32_t format = (uint32_t)getInt("OutputFormat", in->format);
+  void* configure() override {
+    Media* in = inputs[0].get();
+    if (in->mk != Video) return invalid("video converter: no video properties");
+    uint32_t format = outputFormat(in->format);
     int w = in->width, h = in->height;
     if (resize) { w = (int)getInt("Width", w); h = (int)getInt("Height", h); }
     if (!rawForm(in->format, inForm) || !rawForm(format, outForm)) return notSupported("video conversion between these formats");
     if (w <= 0 || h <= 0 || in->width <= 0 || in->height <= 0) return invalid("video converter: frame size");
-    Media* o = new Media(*in.get());
+    Media* o = new Media(*in);
     o->format = format; o->width = w; o->height = h; o->bitDepth = outForm.bits; o->bitRate = 0;
     if (resize) { o->parNum = 1; o->parDen = 1; }
-    out = Ref<Media>(o);
-    begun = true;
+    output = Ref<Media>(o);
     return ok();
   }
 
-  void* write(Sample* s) {
-    if (!begun) return fail(K(ResultInvalidOperation_Type), K(RESULT_INVALID_OPERATION), "video converter: WriteSample before Begin");
-    if (!s) { ended = true; return ok(); }
+  void* process(int, Sample* s) override {
+    Media* in = inputs[0].get();
     if ((int)s->data.size() != frameBytes(inForm, in->width, in->height)) return invalid("video converter: the sample is not one raw frame of its input");
+    if (output->format == in->format && output->width == in->width && output->height == in->height) { out.push_back(Ref<Sample>(s)); return ok(); }
     std::vector<uint8_t> bgra = toBgra(inForm, in->width, in->height, s->data);
-    if (out->width != in->width || out->height != in->height) bgra = scale(bgra, in->width, in->height, out->width, out->height);
+    if (output->width != in->width || output->height != in->height) bgra = scale(bgra, in->width, in->height, output->width, output->height);
     Ref<Sample> o(new Sample(Video));
     o->time = s->time; o->duration = s->duration; o->frameNumber = s->frameNumber;
-    o->data = fromBgra(outForm, out->width, out->height, bgra);
-    ready.push_back(o);
-    return ok();
-  }
-
-  void* read(void* slot) {
-    if (slot) *(void**)slot = nullptr;
-    if (ready.empty()) return ok();
-    put(slot, ready.front().get());
-    ready.pop_front();
+    o->data = fromBgra(outForm, output->width, output->height, bgra);
+    out.push_back(o);
     return ok();
   }
 };
+
+Filter* newVideoConverter(uint32_t type) {
+  if (type == K(FilterType_VideoFormatConverter)) return new VideoConverter(type, false);
+  if (type == K(FilterType_ResizeConverter)) return new VideoConverter(type, true);
+  return nullptr;
+}
 
 static void* media(const Ref<Media>& m) { return m ? give(new Media(*m.get())) : nullptr; }
 
@@ -188,56 +177,22 @@ API uint32_t CSharp_VideoFormat_GetCategoricalFormat(uint32_t format) {
   return r.packed ? K(VideoFormat_RGB) : K(VideoFormat_YUV);
 }
 
-API void* CSharp_CVideoConverterInventory_CreateInstance(uint32_t type) {
-  if (type == K(FilterType_VideoFormatConverter)) return give(new VideoConverter(false));
-  if (type == K(FilterType_ResizeConverter)) return give(new VideoConverter(true));
-  return nullptr;
-}
-
-#define CONVERTER(h) auto c = as<VideoConverter>(h); if (!c) return invalid("not a video converter")
-static void* setInput(void* h, void* p) { CONVERTER(h); return c->setInput(as<Media>(p)); }
-static void* begin(void* h) { CONVERTER(h); return c->begin(); }
-static void* end(void* h) { CONVERTER(h); c->ended = true; return ok(); }
-static void* write(void* h, void* s) {
-  CONVERTER(h);
-  Sample* sample = as<Sample>(s);
-  if (s && !sample) return invalid("not a video sample");
-  return c->write(sample);
-}
-static void* read(void* h, void* slot) { CONVERTER(h); return c->read(slot); }
-static void* inputOf(void* h) { auto c = as<VideoConverter>(h); return c ? media(c->in) : nullptr; }
-static void* outputOf(void* h) { auto c = as<VideoConverter>(h); return c ? media(c->out) : nullptr; }
-
-API void* CSharp_CVideoTransformFilterInherit_SetInputProperties(void* h, void* p) { return setInput(h, p); }
-API void* CSharp_CVideoTransformFilterInherit_AddInputMedia(void* h, void* p) { return setInput(h, p); }
-API void* CSharp_CVideoFilterInherit_AddInputMedia__SWIG_0(void* h, void* p) { return setInput(h, p); }
-API void* CSharp_CVideoFilterInherit_AddInputMedia__SWIG_1(void* h, void* p) { return setInput(h, p); }
+// The other entry points of the filters are in player.cpp.
 API void* CSharp_CVideoTransformFilterInherit_SetOutputFormat(void* h, uint32_t f) {
-  CONVERTER(h);
+  auto c = as<Filter>(h);
+  if (!c) return invalid("not a video filter");
   c->set("OutputFormat", Var::Int(Four, f));
   return ok();
 }
-API void* CSharp_CVideoTransformFilter_Begin(void* h) { return begin(h); }
-API void* CSharp_CVideoTransformFilterInherit_Begin(void* h) { return begin(h); }
-API void* CSharp_CVideoTransformFilter_End(void* h) { return end(h); }
-API void CSharp_CVideoTransformFilter_Flush(void* h) { if (auto c = as<VideoConverter>(h)) c->ready.clear(); }
-API void* CSharp_CVideoTransformFilterInherit_WriteSample(void* h, void* s) { return write(h, s); }
-API void* CSharp_CVideoFilterInherit_WriteSample__SWIG_0(void* h, int32_t i, void* s) { return write(h, s); }
-API void* CSharp_CVideoFilterInherit_WriteSample__SWIG_1(void* h, int32_t i, void* s) { return write(h, s); }
-API void* CSharp_CVideoTransformFilterInherit_ReadSample(void* h, void* slot) { return read(h, slot); }
-API void* CSharp_CVideoFilterInherit_ReadSample__SWIG_0(void* h, int32_t i, void* slot) { return read(h, slot); }
-API void* CSharp_CVideoFilterInherit_ReadSample__SWIG_1(void* h, int32_t i, void* slot) { return read(h, slot); }
-API void* CSharp_CVideoTransformFilterInherit_GetInputProperties(void* h) { return inputOf(h); }
+API void CSharp_CVideoTransformFilter_Flush(void* h) { if (auto c = as<Filter>(h)) c->out.clear(); }
+static void* inputOf(void* h) { auto c = as<Filter>(h); return c && !c->inputs.empty() ? media(c->inputs[0]) : nullptr; }
 API void* CSharp_CVideoTransformFilterInherit_GetInputMedia__SWIG_0(void* h, int32_t i) { return i == 0 ? inputOf(h) : nullptr; }
 API void* CSharp_CVideoTransformFilterInherit_GetInputMedia__SWIG_1(void* h) { return inputOf(h); }
-API void* CSharp_CVideoTransformFilterInherit_GetOutputProperties(void* h) { return outputOf(h); }
-API void* CSharp_CVideoTransformFilterInherit_GetOutputMedia__SWIG_0(void* h, int32_t i) { return i == 0 ? outputOf(h) : nullptr; }
-API void* CSharp_CVideoTransformFilterInherit_GetOutputMedia__SWIG_1(void* h) { return outputOf(h); }
-API int32_t CSharp_CVideoTransformFilterInherit_GetInputMediaCount(void* h) { auto c = as<VideoConverter>(h); return c && c->in ? 1 : 0; }
-API int32_t CSharp_CVideoTransformFilterInherit_GetOutputMediaCount(void* h) { auto c = as<VideoConverter>(h); return c && c->out ? 1 : 0; }
-API uint32_t CSharp_CVideoTransformFilterInherit_GetInputFormat(void* h) { auto c = as<VideoConverter>(h); return c && c->in ? c->in->format : 0; }
-API uint32_t CSharp_CVideoTransformFilterInherit_GetOutputFormat(void* h) { auto c = as<VideoConverter>(h); return c && c->out ? c->out->format : 0; }
-API int32_t CSharp_CVideoTransformFilterInherit_GetPendingOutputSampleCount(void* h) { auto c = as<VideoConverter>(h); return c ? (int32_t)c->ready.size() : 0; }
-API int32_t CSharp_CVideoTransformFilterInherit_IsOutputMediaReady(void* h) { auto c = as<VideoConverter>(h); return c && !c->ready.empty(); }
+API int32_t CSharp_CVideoTransformFilterInherit_GetInputMediaCount(void* h) { auto c = as<Filter>(h); return c ? (int32_t)c->inputs.size() : 0; }
+API int32_t CSharp_CVideoTransformFilterInherit_GetOutputMediaCount(void* h) { auto c = as<Filter>(h); return c && c->output ? 1 : 0; }
+API uint32_t CSharp_CVideoTransformFilterInherit_GetInputFormat(void* h) { auto c = as<Filter>(h); return c && !c->inputs.empty() ? c->inputs[0]->format : 0; }
+API uint32_t CSharp_CVideoTransformFilterInherit_GetOutputFormat(void* h) { auto c = as<Filter>(h); return c && c->output ? c->output->format : 0; }
+API int32_t CSharp_CVideoTransformFilterInherit_GetPendingOutputSampleCount(void* h) { auto c = as<Filter>(h); return c ? (int32_t)c->out.size() : 0; }
+API int32_t CSharp_CVideoTransformFilterInherit_IsOutputMediaReady(void* h) { auto c = as<Filter>(h); return c && !c->out.empty(); }
 
 } // extern "C"

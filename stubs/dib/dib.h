@@ -12,6 +12,7 @@
 #include <string>
 #include <utility>
 #include <vector>
+#include <deque>
 
 #define API extern "C" __attribute__((visibility("default")))
 
@@ -178,6 +179,22 @@ struct Sample : Obj {                // CVideoSample, CAudioSample, CSubtitleSam
   Sample(int kind);
   void describe(Obj& into) override;
 };
+
+// A media filter (player.cpp): inputs, one output, samples out in a queue. The video converters are in airender_video.cpp.
+struct Filter : Obj {
+  uint32_t filterType;
+  int mk;
+  std::vector<Ref<Media>> inputs;
+  Ref<Media> output;
+  std::deque<Ref<Sample>> out;
+  bool begun = false;
+  Filter(int kind, uint32_t ft) : Obj(kind == Video ? "CVideoFilter" : "CAudioFilter", 0), filterType(ft), mk(kind) {}
+  uint32_t outputFormat(uint32_t dflt) const { return (uint32_t)getInt("OutputFormat", dflt); }
+  virtual void* configure() = 0;     // sets output from the inputs and settings
+  virtual void* process(int index, Sample* s) = 0;
+  virtual void* drain() { return ok(); }
+};
+Filter* newVideoConverter(uint32_t type);   // the format and resize converters, or null
 
 struct DataRef : Obj {               // CDataReference / CLockedDataReference over a sample's or array's bytes
   Ref<Obj> owner;

@@ -2,9 +2,9 @@
 // The indexer and its traversers over a container reader (the readers here know every sample once opened, so
 // indexing completes when it begins), streams whose reads, seeks and writes are managed callbacks (CSwigStream)
 // as container sources and sinks, format categories, channel labels and aspect ratio of media properties, variant
-// arrays, and the plain filters: the video and audio format converters (copy between equal formats; PCM between
-// integer and float forms), the audio channel map, and "compressors" that pass samples on as they are, since
-// codecs can't be had here: their output keeps the input's raw format, so no data is mislabelled. Also the metadata
+// arrays, and the plain filters: the audio format converter (PCM between integer and float forms; the video
+// converters are in airender_video.cpp), the audio channel map, and "compressors" that pass samples on as they
+// are, since codecs can't be had here: their output keeps the input's raw format, so no data is mislabelled. Also the metadata
 // the player writes beside its media (ID3 tags of user text frames, time codes, sample hints and trims, byte queues)
 // and an MPEG-2 transport stream writer, which carries the raw samples and the ID3 tags.
 #include "dib.h"
@@ -122,20 +122,6 @@ struct Traverser : Obj {             // CIndexerTraverser
 
 // ---- filters
 
-struct Filter : Obj {                // a media filter: inputs, one output, samples out in a queue
-  uint32_t filterType;
-  int mk;
-  std::vector<Ref<Media>> inputs;
-  Ref<Media> output;
-  std::deque<Ref<Sample>> out;
-  bool begun = false;
-  Filter(int kind, uint32_t ft) : Obj(kind == Video ? "CVideoFilter" : "CAudioFilter", 0), filterType(ft), mk(kind) {}
-  uint32_t outputFormat(uint32_t dflt) const { return (uint32_t)getInt("OutputFormat", dflt); }
-  virtual void* configure() = 0;     // sets output from the inputs and settings
-  virtual void* process(int index, Sample* s) = 0;
-  virtual void* drain() { return ok(); }
-};
-
 static bool isPcm(uint32_t f) {
   return f == K(AudioFormat_Int16L) || f == K(AudioFormat_Int24L) || f == K(AudioFormat_Int32L) || f == K(AudioFormat_Float32L)
       || f == K(AudioFormat_Float64L) || f == K(AudioFormat_UInt8);
@@ -169,18 +155,6 @@ static Ref<Sample> copyOf(Sample* s, int mk) {
   c->time = s->time; c->duration = s->duration; c->frameNumber = s->frameNumber; c->props = s->props;
   return c;
 }
-
-struct VideoFormatConverter : Filter {   // equal formats only: the frame passes unchanged
-  using Filter::Filter;
-  void* configure() override {
-    Media* in = inputs[0].get();
-    uint32_t to = outputFormat(in->format);
-    if (to != in->format) return notSupported("VideoFormatConverter: converts only between equal formats");
-    output = Ref<Media>(new Media(*in));
-    return ok();
-  }
-  void* process(int, Sample* s) override { out.push_back(Ref<Sample>(s)); return ok(); }
-};
 
 struct AudioFormatConverter : Filter {   // PCM between its integer and float forms
   using Filter::Filter;
@@ -251,7 +225,7 @@ struct PassOn : Filter {                 // a "compressor" of a codec that can't
 };
 
 static Filter* newFilter(int mk, uint32_t type) {
-  if (mk == Video && type == K(FilterType_VideoFormatConverter)) return new VideoFormatConverter(Video, type);
+  if (mk == Video) if (Filter* f = newVideoConverter(type)) return f;
   if (mk == Video && type == K(FilterType_H264Compressor)) return new PassOn(Video, type);
   if (mk == Audio && type == K(FilterType_AudioFormatConverter)) return new AudioFormatConverter(Audio, type);
   if (mk == Audio && type == K(FilterType_AudioChannelMapConverter)) return new AudioChannelMap(Audio, type);
@@ -266,6 +240,7 @@ using namespace dib;
 extern "C" {
 
 int32_t CSharp_Result_Succeeded__SWIG_1(void* h);
+uint32_t CSharp_VideoFormat_GetCategoricalFormat(uint32_t f);   // airender_video.cpp
 
 // ---- CSwigStream
 
@@ -356,11 +331,6 @@ API void* CSharp_CIndexerTraverser_ResolveSubtitleSample(void* h, int32_t i, voi
 
 // ---- formats and media properties
 
-API uint32_t CSharp_VideoFormat_GetCategoricalFormat(uint32_t f) {
-  if (f == K(VideoFormat_Planar420YUV) || f == K(VideoFormat_Planar422YUV) || f == K(VideoFormat_Planar444YUV) || f == K(VideoFormat_Grayscale)
-      || f == K(VideoFormat_Planar420YUV_10L) || f == K(VideoFormat_Planar422YUV_10L) || f == K(VideoFormat_Planar444YUV_10L)) return K(VideoFormat_YUV);
-  return f;
-}
 API uint32_t CSharp_AudioFormat_GetCategoricalFormat(uint32_t f) { return isPcm(f) ? K(AudioFormat_LPCM) : f; }
 
 // the usual order of a file's channels: L R, L R C LFE Ls Rs, ...
