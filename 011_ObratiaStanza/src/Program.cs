@@ -16,7 +16,7 @@ using Obratia.Stanza.Persistence.Migrations;
 
 namespace Obratia.Stanza;
 
-public class Program
+public class StanzaProgram
 {
     public static async Task<int> Main(string[] args)
     {
@@ -107,6 +107,7 @@ public class Program
         Host.CreateDefaultBuilder(args)
             .ConfigureAppConfiguration(configurationBuilder =>
             {
+                AddAppSettingsFile(Path.Combine(AppContext.BaseDirectory, "Obratia.Stanza.defaults.json"), configurationBuilder);
                 AddAppSettingsFile(SettingsFiles.GeneralSettings, configurationBuilder);
                 AddAppSettingsFile(SettingsFiles.GlimSettings, configurationBuilder);
                 AddAppSettingsFile(SettingsFiles.LocationsSettings, configurationBuilder);

@@ -14,6 +14,7 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
 using Microsoft.IdentityModel.Tokens;
 
+using Obratia.Stanza.Authentication;
 using Obratia.Stanza.ManagerModel;
 using Obratia.Stanza.Settings;
 
@@ -58,7 +59,7 @@ public class WorkerController : Controller
     [AllowAnonymous]
     public ActionResult<string> GetToken([FromQuery] string name, [FromQuery] string key)
     {
-        if (_authenticationSettings.Type == AuthenticationType.Anonymous)
+        if (_authenticationSettings.Type == AuthenticationType.None)
         {
             return Ok("");
         }
