@@ -14,7 +14,6 @@ using Microsoft.Extensions.Options;
 using Obratia.Glimpse.Core;
 using Obratia.Stanza.Avid;
 using Obratia.Stanza.Converters;
-using Obratia.Stanza.Lifecycle;
 using Obratia.Stanza.LongRunningOperations.Operations;
 using Obratia.Stanza.Persistence;
 using Obratia.Stanza.Settings;
@@ -899,7 +898,7 @@ public class LongRunningOperationsGateway : ILongRunningOperationsGateway
             var (project, programs ) = await GetProjectAndPrograms(projectId, new[]{programId});
             var program = programs.First(p => p.Id == programId);           
 
-            AutoTimeStamp operation = new
+            Operations.AutoTimeStamp operation = new
             (
                 null,
                 projectId,

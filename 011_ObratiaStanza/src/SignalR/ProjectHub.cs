@@ -6,59 +6,20 @@ using Mediator;
 using Microsoft.AspNetCore.SignalR;
 using Microsoft.EntityFrameworkCore;
 using Obratia.Glimpse.Core;
-using Obratia.Glimpse.CommonBuildingBlocks.Xunit;
 using Obratia.Stanza.Authentication;
-using Obratia.Stanza.Contants;
-using Obratia.Stanza.Character;
-using Obratia.Stanza.Converters.AmeEncoder;
-using Obratia.Stanza.Converters.DirectIngestBroadcaster;
-using Obratia.Stanza.Converters.Mapper;
 using Obratia.Stanza.Converters.Workflow;
-using Obratia.Stanza.Dto.Scc.ToTtml;
-using Obratia.Stanza.Dto.StlExport;
-using Obratia.Stanza.Exceptions;
 using Obratia.Stanza.Licensing;
 using Obratia.Stanza.LongRunningOperations;
 using Obratia.Stanza.Persistence;
-using Obratia.Stanza.Events;
-using Obratia.Stanza.Projects;
 using Obratia.Stanza.Sessions;
-using Obratia.Stanza.Speech;
 using Obratia.Stanza.SignalR.Dto;
-using Obratia.Stanza.Sort;
-using Obratia.Stanza.Stl;
-using Obratia.Stanza.Stl.Exceptions;
-using Obratia.Stanza.Stl.Gsi;
-using Obratia.Stanza.Stl.Tti;
 using Obratia.Stanza.TimedTextSpeech;
-using Obratia.Stanza.Timex;
 using Obratia.Stanza.Ttml;
 using Obratia.Stanza.TtmlWrapperProvisioning;
 using Obratia.Stanza.UndoRedo;
 using Obratia.Stanza.Validation;
-using ProgramError = Obratia.Stanza.Dfxp.Errors.LimitNumberOfLines.Error;
 using Microsoft.AspNetCore.Http;
 using System.Xml;
-using Obratia.Stanza.CommonExtensions;
-using Obratia.Stanza.Exceptions.Registration;
-using Obratia.Stanza.Exceptions.Transformation;
-using Obratia.Stanza.Export;
-using Obratia.Stanza.Jobs;
-using Obratia.Stanza.Sandman;
-using Obratia.Stanza.Sandman.Extensions;
-using Obratia.Stanza.Sandman.Models;
-using Obratia.Stanza.Stl.Exceptions.Tti;
-using Obratia.Stanza.Stl.Gsi.Dmf;
-using Obratia.Stanza.Stl.Gsi.Pac;
-using Obratia.Stanza.TtmlWrapperProvisioning.Exceptions;
-using Obratia.Stanza.TtmlWrapperProvisioning.Strategies;
-using Obratia.Stanza.Dfxp.Errors.EmptyDocument;
-using Obratia.Stanza.Errors.InvalidCaptions;
-using Obratia.Stanza.Errors.XmlMode;
-using Obratia.Stanza.Dfxp.Errors.EmptyParagraphs;
-using Obratia.Stanza.Dfxp.Errors.EmptyStoryboard;
-using Programs = Obratia.Stanza.Persistence.Programs;
-using Obratia.Stanza.SignalR.UpdateMediator;
 
 namespace Obratia.Stanza.SignalR;
 
@@ -80,10 +41,10 @@ public partial class ProjectHub : Hub<IUpdatesClient>
     private readonly DibProperties _dibProperties;
     private readonly Microsoft.Extensions.Logging.ILogger<ProjectHub> _logger;
     /// <summary>
-    /// Compared by string with each operation's Status, so the lock check depends on DecodeStatus
-    /// yielding the same text the gateway stores for a running operation.
+    /// Compared by string with each operation's Status, which OperationDto carries as the status's
+    /// name.
     /// </summary>
-    private static readonly string RunningOperationStatus = Operations.DecodeStatus(OperationData.OperationStatus.Running);
+    private static readonly string RunningOperationStatus = LongRunningOperations.Operations.OperationStatus.Running.ToString();
     private static readonly IEnumerable<EncodingDto> Encodings = [
         new() { Encoding = Encoding.Default, Name = "Default"},
         new() { Encoding = Encoding.UTF8, Name = "Unicode" },
