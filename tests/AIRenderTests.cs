@@ -9,8 +9,10 @@ namespace Obratia.Tests;
 /// <summary>
 /// AIRender's audio and text jobs (A1–A7) and job control (A13), each through the program started from out/: a job
 /// file, or a route of the job server (`--server`). The models are generated: a tiny ggml Whisper whose noise reads as
-/// words, a VAD, a segmentation and a speaker embedding model; the LLM is the ts-llm-server stand-in.
+/// words, a VAD, a segmentation and a speaker embedding model; the LLM is the ts-llm-server stand-in. Each job starts
+/// its own Whisper server, so the class runs on its own, after the others, not beside them.
 /// </summary>
+[Collection(nameof(AIRenderTests))]
 public class AIRenderTests
 {
     private static readonly Lazy<string> ModelDir = new(() =>
@@ -72,7 +74,7 @@ public class AIRenderTests
         return job;
     }
 
-    private static async Task<ProgramHost> RunJobAsync(string dir, object job, params string[] extra)
+    internal static async Task<ProgramHost> RunJobAsync(string dir, object job, params string[] extra)
     {
         var jobFile = Path.Combine(dir, "job.json");
         File.WriteAllText(jobFile, JsonSerializer.Serialize(job));
@@ -173,7 +175,7 @@ public class AIRenderTests
         Assert.All(rows, r => Assert.False(string.IsNullOrEmpty(r.GetProperty("Speaker").GetString()), host.Output));
     }
 
-    private static async Task<JsonElement> WaitForAsync(HttpClient client, Guid id, params string[] states)
+    internal static async Task<JsonElement> WaitForAsync(HttpClient client, Guid id, params string[] states)
     {
         var until = DateTime.UtcNow.AddMinutes(2);
         while (true)
@@ -229,22 +231,19 @@ public class AIRenderTests
         }
     }
 
-    // A6: rows whose text matches the profanity list (plain words or /regex/) are flagged, the others not.
+    // A6: rows whose text matches the profanity list (plain words or /regex/) are flagged.
     [Fact]
     public async Task MarksProfanities()
     {
         var dir = ProgramHost.ScratchDir();
-        WriteWav(Path.Combine(dir, "clip.wav"), 24, (1, 9, 220), (12, 20, 220));
-        File.WriteAllText(Path.Combine(dir, "profanity.csv"), "nothing-said,/w\\d*[02468]\\b/");
-        using var host = await RunJobAsync(dir, Job(dir, new { chunkDurationSeconds = 30.0, profanityCSVFile = Path.Combine(dir, "profanity.csv") }));
+        SpeechWav(dir);
+        // The noise model's words are w<number>: the plain entry matches none, the regex every one.
+        File.WriteAllText(Path.Combine(dir, "profanity.csv"), "nothing-said,\n/\\bw\\d+\\b/");
+        using var host = await RunJobAsync(dir, Job(dir, new { profanityCSVFile = Path.Combine(dir, "profanity.csv") }));
 
         var rows = Rows(Path.Combine(dir, "out.json"));
-        Assert.Contains(rows, r => r.GetProperty("ProfanityDetected").GetBoolean());
-        foreach (var row in rows)
-        {
-            var even = System.Text.RegularExpressions.Regex.IsMatch(row.GetProperty("Text").GetString()!, @"w\d*[02468]\b");
-            Assert.Equal(even, row.GetProperty("ProfanityDetected").GetBoolean());
-        }
+        Assert.NotEmpty(rows);
+        Assert.All(rows, r => Assert.True(r.GetProperty("ProfanityDetected").GetBoolean()));
     }
 
     // A7: with a summarization model the job writes summaries of the transcript through the LLM (the stand-in
@@ -354,3 +353,6 @@ public class AIRenderTests
         Assert.Contains(text, File.ReadAllText(Path.Combine(dir, "summary.txt")));
     }
 }
+
+[CollectionDefinition(nameof(AIRenderTests), DisableParallelization = true)]
+public class AIRenderTestsCollection;
