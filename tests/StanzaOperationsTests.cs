@@ -301,17 +301,31 @@ public class StanzaOperationsTests
         Assert.Equal("Alice", profiles.GetProperty("speakers")[0].GetProperty("name").GetString());
     }
 
-    // T16: the media's properties come from a worker process through the manager hub, and the media plays through
-    // /play.
+    // T16: with the media under a location alias, its properties come from a worker process through the manager
+    // hub, and it plays through /play.
     [Fact]
     public async Task ReadsMediaPropertiesAndPlays()
     {
         using var host = await StanzaHost.StartSignedInAsync("--Workers:MinCount", "1");
-        var video = WriteY4m(Path.Combine(host.DataPath, "export", "clip.y4m"), 50);
+        var media = Directory.CreateDirectory(Path.Combine(host.DataPath, "media")).FullName;
+        var video = WriteY4m(Path.Combine(media, "clip.y4m"), 50);
+        // the settings file the server and its worker reload: two aliases, as paths are taken by alias once there are two
+        File.WriteAllText(Path.Combine(host.DataPath, "appsettings.locations.json"), JsonSerializer.Serialize(new
+        {
+            Version = "1.0",
+            LocationAliases = new[]
+            {
+                new { PhysicalAlias = new { Id = Guid.NewGuid(), Name = "media", Path = media } },
+                new { PhysicalAlias = new { Id = Guid.NewGuid(), Name = "data", Path = host.DataPath } },
+            },
+        }));
         var hub = await host.HubAsync("/hubs/manager");
 
         var properties = await hub.InvokeAsync<JsonElement>("GetMediaProperties", video, null, false);
-        var playlist = await host.Client.GetAsync($"/play/master.m3u8?path={Uri.EscapeDataString(video)}");
+        HttpResponseMessage playlist;
+        var until = DateTime.UtcNow.AddSeconds(30);
+        while ((playlist = await host.Client.GetAsync("/play/master.m3u8?path=::media/clip.y4m&startFrame=0&frameCount=0")).StatusCode != HttpStatusCode.OK && DateTime.UtcNow < until)
+            await Task.Delay(250);
 
         Assert.True(properties.GetProperty("videoProperties").GetArrayLength() == 1, properties.ToString());
         Assert.Equal(HttpStatusCode.OK, playlist.StatusCode);

@@ -747,14 +747,22 @@ struct Workflow : Obj {   // CWorkflow
 
 // ---- the subtitle converter of CSubtitleConverterInventory
 
-struct Converter : Obj {   // CSubtitleConverter 'ciem'
-  Ref<Media> in, out;
-  std::vector<Ref<Sample>> pending;
-  size_t next = 0;
-  Converter() : Obj("CSubtitleConverter", K(CSubtitleConverter_Type)) {
+struct Converter : Filter {   // CSubtitleConverter 'ciem'
+  Ref<Media> in;
+  Converter() : Filter(Subtitle, K(FilterType_CiemConverter)) {
+    kind = "CSubtitleConverter";
+    type = K(CSubtitleConverter_Type);
     bases.push_back(K(CSubtitleFilter_Type));
     bases.push_back(K(CMediaFilter_Type));
     bases.push_back(K(CProperties_Type));
+  }
+  void* configure() override { return in ? ok() : invalid("set the input properties first"); }
+  void* process(int index, Sample* s) override {
+    CueOptions o;
+    if (const Var* v = get("CaptionOffsetTime")) o.offsetSeconds = v->asReal();
+    if (const Var* v = get("SubtitleApplyWatermark")) o.watermark = v->asInt() != 0;
+    if (auto cue = convertCue(*s, in->timeScale, o)) out.push_back(cue);
+    return ok();
   }
 };
 
@@ -843,38 +851,38 @@ API void* CSharp_CSubtitleTransformFilterInherit_SetInputProperties(void* h, voi
   auto m = as<Media>(props);
   if (!c || !m || m->mk != Subtitle) return invalid("SetInputProperties: subtitle properties");
   c->in = Ref<Media>(new Media(*m));
-  c->out = Ref<Media>(new Media(*m));
+  c->output = Ref<Media>(new Media(*m));
+  c->inputs = { c->in };
   return ok();
 }
 API void* CSharp_CSubtitleTransformFilterInherit_SetOutputFormat(void* h, uint32_t format) {
   auto c = as<Converter>(h);
-  if (!c || !c->out) return invalid("SetOutputFormat: set the input properties first");
-  c->out->format = format;
+  if (!c || !c->output) return invalid("SetOutputFormat: set the input properties first");
+  c->output->format = format;
   return ok();
 }
 API void* CSharp_CSubtitleTransformFilterInherit_GetOutputProperties(void* h) {
   auto c = as<Converter>(h);
-  return c && c->out ? give(new Media(*c->out.get())) : nullptr;
+  return c && c->output ? give(new Media(*c->output.get())) : nullptr;
 }
-API void* CSharp_CSubtitleTransformFilterInherit_Begin(void* h) { return as<Converter>(h) ? ok() : invalid("not a subtitle converter"); }
-API void* CSharp_CMediaFilter_Begin(void* h) { return CSharp_CSubtitleTransformFilterInherit_Begin(h); }
-API void* CSharp_CMediaFilter_End(void* h) { return as<Converter>(h) ? ok() : invalid("not a subtitle converter"); }
+API void* CSharp_CSubtitleTransformFilterInherit_Begin(void* h) {
+  auto c = as<Converter>(h);
+  if (!c) return invalid("not a subtitle converter");
+  void* r = c->configure();
+  c->begun = (bool)c->in;
+  return r;
+}
 API void* CSharp_CSubtitleTransformFilterInherit_WriteSample(void* h, void* sample) {
   auto c = as<Converter>(h);
   if (!c || !c->in) return invalid("WriteSample: set the input properties first");
   auto s = as<Sample>(sample);
-  if (!s) return ok();   // the end of the input
-  CueOptions o;
-  if (const Var* v = c->get("CaptionOffsetTime")) o.offsetSeconds = v->asReal();
-  if (const Var* v = c->get("SubtitleApplyWatermark")) o.watermark = v->asInt() != 0;
-  if (auto cue = convertCue(*s, c->in->timeScale, o)) c->pending.push_back(cue);
-  return ok();
+  return s ? c->process(0, s) : c->drain();   // a null sample ends the input
 }
 API void* CSharp_CSubtitleTransformFilterInherit_ReadSample(void* h, void* slot) {
   auto c = as<Converter>(h);
   if (slot) *(void**)slot = nullptr;
   if (!c) return invalid("not a subtitle converter");
-  if (c->next < c->pending.size()) put(slot, c->pending[c->next++].get());
+  if (!c->out.empty()) { put(slot, c->out.front().get()); c->out.pop_front(); }
   return ok();
 }
 

@@ -764,6 +764,26 @@ public class ManagerModelProvider : IManagerModelProviderWithLoadBalancing
         }
     }
 
+    /// <summary>
+    /// Whether this process issued the key for the path and it has not expired.
+    /// </summary>
+    public bool IsValidLocalToken(string path, string key)
+    {
+        List<Token>? userTokens;
+        lock (_tokens)
+        {
+            if (string.IsNullOrEmpty(path) || !_tokens.TryGetValue(path, out userTokens))
+            {
+                return false;
+            }
+        }
+
+        lock (userTokens)
+        {
+            return userTokens.Any(token => token.Key == key && DateTime.Now <= token.Expiration);
+        }
+    }
+
     public string GetLocalToken(string path, string user, DateTime expiration)
     {
         List<Token>? userTokens;
