@@ -220,9 +220,8 @@ public class StanzaOperationsTests
         Assert.Equal(4.0, double.Parse(((string)p.Attribute("end")!).TrimEnd('s'), System.Globalization.CultureInfo.InvariantCulture), 0.1);
     }
 
-    // T12: the translation runner translates the source program's captions for the target program, reporting its
-    // progress to the end. (The LLM stand-in answers the words of the request, not the JSON the translator asks for,
-    // so the translations it gives are empty and the target program gets none.)
+    // T12: the translation runner fills the target program with the source program's captions, translated, at their
+    // times, reporting its progress to the end.
     [Fact]
     public async Task TranslatesAProgram()
     {
@@ -242,6 +241,9 @@ public class StanzaOperationsTests
         var operation = await WaitAsync(host, project.Id, id, 300);
         Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
         Assert.Equal(100, operation.GetProperty("progress").GetInt32());
+        var captions = Paragraphs(await host.Client.GetStringAsync($"/api/projects/{project.Id}/{target}/ttml"));
+        Assert.Contains("1.5s-3s:", captions);
+        Assert.Contains("4s-6.25s:", captions);
     }
 
     private static async Task<JsonElement> OperationAsync(StanzaHost host, Guid id)
