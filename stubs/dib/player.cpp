@@ -241,6 +241,8 @@ extern "C" {
 
 int32_t CSharp_Result_Succeeded__SWIG_1(void* h);
 uint32_t CSharp_VideoFormat_GetCategoricalFormat(uint32_t f);   // airender_video.cpp
+void* CSharp_CSubtitleTransformFilterInherit_Begin(void* h);     // stanza_workflow.cpp
+void* CSharp_CSubtitleTransformFilter_End(void* h);
 
 // ---- CSwigStream
 
@@ -450,8 +452,9 @@ API void* CSharp_CVideoCompressor_Begin(void* h) { return begin(h); }
 API void* CSharp_CAudioCompressor_Begin(void* h) { return begin(h); }
 API void* CSharp_CVideoTransformFilter_End(void* h) { return endFilter(h); }
 API void* CSharp_CAudioTransformFilter_End(void* h) { return endFilter(h); }
-API void* CSharp_CMediaFilter_Begin(void* h) { return begin(h); }
-API void* CSharp_CMediaFilter_End(void* h) { return endFilter(h); }
+// a CMediaFilter is one of these filters or the subtitle converter (stanza_workflow.cpp)
+API void* CSharp_CMediaFilter_Begin(void* h) { return as<Filter>(h) ? begin(h) : CSharp_CSubtitleTransformFilterInherit_Begin(h); }
+API void* CSharp_CMediaFilter_End(void* h) { return as<Filter>(h) ? endFilter(h) : CSharp_CSubtitleTransformFilter_End(h); }
 API void* CSharp_CMediaFilter_Drain(void* h) { auto f = as<Filter>(h); return f ? f->drain() : invalid("Drain: no filter"); }
 API void* CSharp_CMediaFilter_AddInputMedia(void* h, void* p) { return addInput(h, p); }
 API void* CSharp_CMediaFilter_GetOutputMedia(void* h, int32_t i) { return outputProps(h); }

@@ -857,8 +857,7 @@ API void* CSharp_CSubtitleTransformFilterInherit_GetOutputProperties(void* h) {
   return c && c->out ? give(new Media(*c->out.get())) : nullptr;
 }
 API void* CSharp_CSubtitleTransformFilterInherit_Begin(void* h) { return as<Converter>(h) ? ok() : invalid("not a subtitle converter"); }
-API void* CSharp_CMediaFilter_Begin(void* h) { return CSharp_CSubtitleTransformFilterInherit_Begin(h); }
-API void* CSharp_CMediaFilter_End(void* h) { return as<Converter>(h) ? ok() : invalid("not a subtitle converter"); }
+API void* CSharp_CSubtitleTransformFilter_End(void* h) { return as<Converter>(h) ? ok() : invalid("not a subtitle converter"); }
 API void* CSharp_CSubtitleTransformFilterInherit_WriteSample(void* h, void* sample) {
   auto c = as<Converter>(h);
   if (!c || !c->in) return invalid("WriteSample: set the input properties first");
