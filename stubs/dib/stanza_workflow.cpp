@@ -872,6 +872,7 @@ API void* CSharp_CSubtitleTransformFilterInherit_Begin(void* h) {
   c->begun = (bool)c->in;
   return r;
 }
+API void* CSharp_CSubtitleTransformFilter_End(void* h) { return as<Converter>(h) ? ok() : invalid("not a subtitle converter"); }
 API void* CSharp_CSubtitleTransformFilterInherit_WriteSample(void* h, void* sample) {
   auto c = as<Converter>(h);
   if (!c || !c->in) return invalid("WriteSample: set the input properties first");
