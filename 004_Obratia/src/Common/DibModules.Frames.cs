@@ -127,7 +127,8 @@ public partial class DibModules
             processInterval(current);
     }
 
-    private static bool IsSceneChange(BoundaryType boundary) => boundary is BoundaryType.HardCut or BoundaryType.TransitionEnd;
+    /// <summary>Any boundary the detector reports starts a new scene, as the reframe takes it.</summary>
+    private static bool IsSceneChange(BoundaryType boundary) => boundary != BoundaryType.None;
 
     private static ContentInterval NewInterval(double start, double frameRate) => new()
     {
@@ -272,10 +273,18 @@ public partial class DibModules
         var decoder = CVideoDecompressorInventory.CreateInstance(FilterType.VideoDecompressor)
             ?? throw new CreationException("no decompressors for the video format " + source.GetFormat().ToString("X8"));
         var chain = new DibFilterChain();
-        chain.AddFilter(decoder);
-        decoder.SetInputProperties(source).Check();
-        decoder.Begin().Check();
-        return chain;
+        try
+        {
+            chain.AddFilter(decoder);
+            decoder.SetInputProperties(source).Check();
+            decoder.Begin().Check();
+            return chain;
+        }
+        catch
+        {
+            chain.Dispose();
+            throw;
+        }
     }
 
     /// <summary>The format converter to packed BGRA, then the resizer when the size differs.</summary>
