@@ -1,18 +1,11 @@
-// Stand-in engine for "DibSwig_CSharp" (see dib.h): the raw video filters that AIRender's video jobs reach through the
-// wrappers. CVideoConverterInventory makes two converters: the VideoFormatConverter (planar YUV 4:2:0, 4:2:2, 4:4:4 at
-// 8 or 10 bits, greyscale, packed BGRA and RGBA, each into any other, BT.601 video range) and the ResizeConverter
-// (bilinear, to its Width and Height, in the input's format unless OutputFormat names another). VideoFormat's
-// categorical format tells raw frames (YUV, RGB) from compressed ones. There are no codecs: the decompressor and
-// compressor inventories keep their failure default.
+// Stand-in engine for "DibSwig_CSharp" (see dib.h): the raw video frames that AIRender's video jobs convert through the
+// wrappers' VideoFormatConverter and ResizeConverter (player.cpp): planar YUV 4:2:0, 4:2:2, 4:4:4 at 8 or 10 bits,
+// greyscale, packed BGRA and RGBA, each into any other (BT.601 video range), scaled bilinearly on the way.
 #include "dib.h"
 #include <algorithm>
 #include <cmath>
-#include <deque>
 
-DIB_K(uint32_t, CVideoConverter_Type) DIB_K(uint32_t, CVideoFilter_Type)
-DIB_K(uint32_t, CMediaFilter_Type) DIB_K(uint32_t, FilterType_VideoFormatConverter) DIB_K(uint32_t, FilterType_ResizeConverter)
-DIB_K(uint32_t, VideoFormat_PackedBGRA) DIB_K(uint32_t, VideoFormat_PackedRGBA) DIB_K(uint32_t, VideoFormat_YUV)
-DIB_K(uint32_t, VideoFormat_RGB)
+DIB_K(uint32_t, VideoFormat_PackedBGRA) DIB_K(uint32_t, VideoFormat_PackedRGBA)
 
 namespace dib {
 
@@ -118,126 +111,17 @@ static std::vector<uint8_t> scale(const std::vector<uint8_t>& in, int w, int h, 
   return out;
 }
 
-// CVideoConverter: one input and one output; samples written are converted at once and wait to be read.
-struct VideoConverter : Obj {
-  bool resize;
-  bool begun = false, ended = false;
-  Ref<Media> in, out;
-  RawForm inForm{}, outForm{};
-  std::deque<Ref<Sample>> ready;
-  VideoConverter(bool r) : Obj("CVideoConverter", K(CVideoConverter_Type)), resize(r) {
-    bases = { K(CVideoFilter_Type), K(CMediaFilter_Type) };
-  }
+int rawVideoBits(uint32_t format) {
+  RawForm r;
+  return rawForm(format, r) ? r.bits : 0;
+}
 
-  void* setInput(Media* m) {
-    if (!m || m->mk != Video) return invalid("video converter: no video properties");
-    if (begun) return fail(K(ResultInvalidOperation_Type), K(RESULT_INVALID_OPERATION), "video converter: input set after Begin");
-    in = Ref<Media>(new Media(*m));
-    return ok();
-  }
-
-  void* begin() {
-    if (begun) return ok();
-    if (!in) return fail(K(ResultInvalidOperation_Type), K(RESULT_INVALID_OPERATION), "video converter: Begin without input properties");
-    uint32_t format = (uint32_t)getInt("OutputFormat", in->format);
-    int w = in->width, h = in->height;
-    if (resize) { w = (int)getInt("Width", w); h = (int)getInt("Height", h); }
-    if (!rawForm(in->format, inForm) || !rawForm(format, outForm)) return notSupported("video conversion between these formats");
-    if (w <= 0 || h <= 0 || in->width <= 0 || in->height <= 0) return invalid("video converter: frame size");
-    Media* o = new Media(*in.get());
-    o->format = format; o->width = w; o->height = h; o->bitDepth = outForm.bits; o->bitRate = 0;
-    if (resize) { o->parNum = 1; o->parDen = 1; }
-    out = Ref<Media>(o);
-    begun = true;
-    return ok();
-  }
-
-  void* write(Sample* s) {
-    if (!begun) return fail(K(ResultInvalidOperation_Type), K(RESULT_INVALID_OPERATION), "video converter: WriteSample before Begin");
-    if (!s) { ended = true; return ok(); }
-    if ((int)s->data.size() != frameBytes(inForm, in->width, in->height)) return invalid("video converter: the sample is not one raw frame of its input");
-    std::vector<uint8_t> bgra = toBgra(inForm, in->width, in->height, s->data);
-    if (out->width != in->width || out->height != in->height) bgra = scale(bgra, in->width, in->height, out->width, out->height);
-    Ref<Sample> o(new Sample(Video));
-    o->time = s->time; o->duration = s->duration; o->frameNumber = s->frameNumber;
-    o->data = fromBgra(outForm, out->width, out->height, bgra);
-    ready.push_back(o);
-    return ok();
-  }
-
-  void* read(void* slot) {
-    if (slot) *(void**)slot = nullptr;
-    if (ready.empty()) return ok();
-    put(slot, ready.front().get());
-    ready.pop_front();
-    return ok();
-  }
-};
-
-static void* media(const Ref<Media>& m) { return m ? give(new Media(*m.get())) : nullptr; }
+std::vector<uint8_t> convertVideo(const Media& in, const Media& out, const std::vector<uint8_t>& frame) {
+  RawForm from, to;
+  if (!rawForm(in.format, from) || !rawForm(out.format, to) || (int)frame.size() != frameBytes(from, in.width, in.height)) return {};
+  std::vector<uint8_t> bgra = toBgra(from, in.width, in.height, frame);
+  if (out.width != in.width || out.height != in.height) bgra = scale(bgra, in.width, in.height, out.width, out.height);
+  return fromBgra(to, out.width, out.height, bgra);
+}
 
 } // namespace dib
-
-using namespace dib;
-
-extern "C" {
-
-API uint32_t CSharp_VideoFormat_GetCategoricalFormat(uint32_t format) {
-  RawForm r;
-  if (!rawForm(format, r)) return format;
-  return r.packed ? K(VideoFormat_RGB) : K(VideoFormat_YUV);
-}
-
-API void* CSharp_CVideoConverterInventory_CreateInstance(uint32_t type) {
-  if (type == K(FilterType_VideoFormatConverter)) return give(new VideoConverter(false));
-  if (type == K(FilterType_ResizeConverter)) return give(new VideoConverter(true));
-  return nullptr;
-}
-
-#define CONVERTER(h) auto c = as<VideoConverter>(h); if (!c) return invalid("not a video converter")
-static void* setInput(void* h, void* p) { CONVERTER(h); return c->setInput(as<Media>(p)); }
-static void* begin(void* h) { CONVERTER(h); return c->begin(); }
-static void* end(void* h) { CONVERTER(h); c->ended = true; return ok(); }
-static void* write(void* h, void* s) {
-  CONVERTER(h);
-  Sample* sample = as<Sample>(s);
-  if (s && !sample) return invalid("not a video sample");
-  return c->write(sample);
-}
-static void* read(void* h, void* slot) { CONVERTER(h); return c->read(slot); }
-static void* inputOf(void* h) { auto c = as<VideoConverter>(h); return c ? media(c->in) : nullptr; }
-static void* outputOf(void* h) { auto c = as<VideoConverter>(h); return c ? media(c->out) : nullptr; }
-
-API void* CSharp_CVideoTransformFilterInherit_SetInputProperties(void* h, void* p) { return setInput(h, p); }
-API void* CSharp_CVideoTransformFilterInherit_AddInputMedia(void* h, void* p) { return setInput(h, p); }
-API void* CSharp_CVideoFilterInherit_AddInputMedia__SWIG_0(void* h, void* p) { return setInput(h, p); }
-API void* CSharp_CVideoFilterInherit_AddInputMedia__SWIG_1(void* h, void* p) { return setInput(h, p); }
-API void* CSharp_CVideoTransformFilterInherit_SetOutputFormat(void* h, uint32_t f) {
-  CONVERTER(h);
-  c->set("OutputFormat", Var::Int(Four, f));
-  return ok();
-}
-API void* CSharp_CVideoTransformFilter_Begin(void* h) { return begin(h); }
-API void* CSharp_CVideoTransformFilterInherit_Begin(void* h) { return begin(h); }
-API void* CSharp_CVideoTransformFilter_End(void* h) { return end(h); }
-API void CSharp_CVideoTransformFilter_Flush(void* h) { if (auto c = as<VideoConverter>(h)) c->ready.clear(); }
-API void* CSharp_CVideoTransformFilterInherit_WriteSample(void* h, void* s) { return write(h, s); }
-API void* CSharp_CVideoFilterInherit_WriteSample__SWIG_0(void* h, int32_t i, void* s) { return write(h, s); }
-API void* CSharp_CVideoFilterInherit_WriteSample__SWIG_1(void* h, int32_t i, void* s) { return write(h, s); }
-API void* CSharp_CVideoTransformFilterInherit_ReadSample(void* h, void* slot) { return read(h, slot); }
-API void* CSharp_CVideoFilterInherit_ReadSample__SWIG_0(void* h, int32_t i, void* slot) { return read(h, slot); }
-API void* CSharp_CVideoFilterInherit_ReadSample__SWIG_1(void* h, int32_t i, void* slot) { return read(h, slot); }
-API void* CSharp_CVideoTransformFilterInherit_GetInputProperties(void* h) { return inputOf(h); }
-API void* CSharp_CVideoTransformFilterInherit_GetInputMedia__SWIG_0(void* h, int32_t i) { return i == 0 ? inputOf(h) : nullptr; }
-API void* CSharp_CVideoTransformFilterInherit_GetInputMedia__SWIG_1(void* h) { return inputOf(h); }
-API void* CSharp_CVideoTransformFilterInherit_GetOutputProperties(void* h) { return outputOf(h); }
-API void* CSharp_CVideoTransformFilterInherit_GetOutputMedia__SWIG_0(void* h, int32_t i) { return i == 0 ? outputOf(h) : nullptr; }
-API void* CSharp_CVideoTransformFilterInherit_GetOutputMedia__SWIG_1(void* h) { return outputOf(h); }
-API int32_t CSharp_CVideoTransformFilterInherit_GetInputMediaCount(void* h) { auto c = as<VideoConverter>(h); return c && c->in ? 1 : 0; }
-API int32_t CSharp_CVideoTransformFilterInherit_GetOutputMediaCount(void* h) { auto c = as<VideoConverter>(h); return c && c->out ? 1 : 0; }
-API uint32_t CSharp_CVideoTransformFilterInherit_GetInputFormat(void* h) { auto c = as<VideoConverter>(h); return c && c->in ? c->in->format : 0; }
-API uint32_t CSharp_CVideoTransformFilterInherit_GetOutputFormat(void* h) { auto c = as<VideoConverter>(h); return c && c->out ? c->out->format : 0; }
-API int32_t CSharp_CVideoTransformFilterInherit_GetPendingOutputSampleCount(void* h) { auto c = as<VideoConverter>(h); return c ? (int32_t)c->ready.size() : 0; }
-API int32_t CSharp_CVideoTransformFilterInherit_IsOutputMediaReady(void* h) { auto c = as<VideoConverter>(h); return c && !c->ready.empty(); }
-
-} // extern "C"

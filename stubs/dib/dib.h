@@ -248,5 +248,9 @@ Reader* newReader(uint32_t format, Source* src, const std::string& name);
 Writer* newWriter(uint32_t format, const std::string& name);   // without its sink yet
 // player.cpp
 Writer* newTsWriter();
+// airender_video.cpp: the bits of a raw video format (0: not one it converts), and one frame of in converted to out's
+// format and size (empty when it is not one raw frame of in)
+int rawVideoBits(uint32_t format);
+std::vector<uint8_t> convertVideo(const Media& in, const Media& out, const std::vector<uint8_t>& frame);
 
 } // namespace dib

@@ -21,7 +21,7 @@ DIB_K2(int32_t, CAudioProperties_Mono) DIB_K2(int32_t, CAudioProperties_Unknown)
 DIB_K2(uint32_t, VideoFormat_YUV) DIB_K2(uint32_t, VideoFormat_RGB) DIB_K2(uint32_t, AudioFormat_LPCM)
 DIB_K2(uint32_t, FilterType_VideoFormatConverter) DIB_K2(uint32_t, FilterType_AudioFormatConverter)
 DIB_K2(uint32_t, FilterType_AudioChannelMapConverter) DIB_K2(uint32_t, FilterType_H264Compressor)
-DIB_K2(uint32_t, FilterType_MainConceptAacCompressor)
+DIB_K2(uint32_t, FilterType_MainConceptAacCompressor) DIB_K2(uint32_t, FilterType_ResizeConverter)
 DIB_K2(uint32_t, VideoFormat_AVC) DIB_K2(uint32_t, VideoFormat_H264) DIB_K2(uint32_t, AudioFormat_AAC)
 DIB_K2(int32_t, CVideoProperties_YUV420) DIB_K2(int32_t, CVideoProperties_YUV422) DIB_K2(int32_t, CVideoProperties_YUV444)
 
@@ -170,16 +170,36 @@ static Ref<Sample> copyOf(Sample* s, int mk) {
   return c;
 }
 
-struct VideoFormatConverter : Filter {   // equal formats only: the frame passes unchanged
+struct VideoFormatConverter : Filter {   // equal formats pass unchanged; raw ones are converted (and resized) by convertVideo
   using Filter::Filter;
   void* configure() override {
     Media* in = inputs[0].get();
     uint32_t to = outputFormat(in->format);
-    if (to != in->format) return notSupported("VideoFormatConverter: converts only between equal formats");
+    bool resize = filterType == K(FilterType_ResizeConverter);
+    if (to != in->format || resize) {
+      if (!rawVideoBits(in->format) || !rawVideoBits(to)) return notSupported("VideoFormatConverter: converts only raw video");
+      if (in->width <= 0 || in->height <= 0) return invalid("VideoFormatConverter: frame size");
+    }
     output = Ref<Media>(new Media(*in));
+    output->format = to;
+    if (to != in->format) output->bitDepth = rawVideoBits(to);
+    if (resize) {
+      output->width = (int)getInt("Width", in->width);
+      output->height = (int)getInt("Height", in->height);
+      output->parNum = output->parDen = 1;
+      if (output->width <= 0 || output->height <= 0) return invalid("ResizeConverter: Width and Height");
+    }
     return ok();
   }
-  void* process(int, Sample* s) override { out.push_back(Ref<Sample>(s)); return ok(); }
+  void* process(int, Sample* s) override {
+    Media* in = inputs[0].get();
+    if (output->format == in->format && output->width == in->width && output->height == in->height) { out.push_back(Ref<Sample>(s)); return ok(); }
+    Ref<Sample> c = copyOf(s, Video);
+    c->data = convertVideo(*in, *output.get(), s->data);
+    if (c->data.empty()) return invalid("VideoFormatConverter: the sample is not one raw frame of its input");
+    out.push_back(c);
+    return ok();
+  }
 };
 
 struct AudioFormatConverter : Filter {   // PCM between its integer and float forms
@@ -251,7 +271,7 @@ struct PassOn : Filter {                 // a "compressor" of a codec that can't
 };
 
 static Filter* newFilter(int mk, uint32_t type) {
-  if (mk == Video && type == K(FilterType_VideoFormatConverter)) return new VideoFormatConverter(Video, type);
+  if (mk == Video && (type == K(FilterType_VideoFormatConverter) || type == K(FilterType_ResizeConverter))) return new VideoFormatConverter(Video, type);
   if (mk == Video && type == K(FilterType_H264Compressor)) return new PassOn(Video, type);
   if (mk == Audio && type == K(FilterType_AudioFormatConverter)) return new AudioFormatConverter(Audio, type);
   if (mk == Audio && type == K(FilterType_AudioChannelMapConverter)) return new AudioChannelMap(Audio, type);
