@@ -1,11 +1,18 @@
-// Stand-in engine for "DibSwig_CSharp" (see dib.h): the raw video frames that AIRender's video jobs convert through the
-// wrappers' VideoFormatConverter and ResizeConverter (player.cpp): planar YUV 4:2:0, 4:2:2, 4:4:4 at 8 or 10 bits,
-// greyscale, packed BGRA and RGBA, each into any other (BT.601 video range), scaled bilinearly on the way.
+// Stand-in engine for "DibSwig_CSharp" (see dib.h): the raw video filters that AIRender's video jobs reach through the
+// wrappers. CVideoConverterInventory makes two converters: the VideoFormatConverter (planar YUV 4:2:0, 4:2:2, 4:4:4 at
+// 8 or 10 bits, greyscale, packed BGRA and RGBA, each into any other, BT.601 video range) and the ResizeConverter
+// (bilinear, to its Width and Height, in the input's format unless OutputFormat names another). VideoFormat's
+// categorical format tells raw frames (YUV, RGB) from compressed ones. There are no codecs: the decompressor and
+// compressor inventories keep their failure default.
 #include "dib.h"
 #include <algorithm>
 #include <cmath>
+#include <deque>
 
-DIB_K(uint32_t, VideoFormat_PackedBGRA) DIB_K(uint32_t, VideoFormat_PackedRGBA)
+DIB_K(uint32_t, CVideoConverter_Type) DIB_K(uint32_t, CVideoFilter_Type)
+DIB_K(uint32_t, CMediaFilter_Type) DIB_K(uint32_t, FilterType_VideoFormatConverter) DIB_K(uint32_t, FilterType_ResizeConverter)
+DIB_K(uint32_t, VideoFormat_PackedBGRA) DIB_K(uint32_t, VideoFormat_PackedRGBA) DIB_K(uint32_t, VideoFormat_YUV)
+DIB_K(uint32_t, VideoFormat_RGB)
 
 namespace dib {
 
@@ -111,17 +118,81 @@ static std::vector<uint8_t> scale(const std::vector<uint8_t>& in, int w, int h, 
   return out;
 }
 
-int rawVideoBits(uint32_t format) {
-  RawForm r;
-  return rawForm(format, r) ? r.bits : 0;
+// CVideoConverter: one input and one output (the filter framework of player.cpp); each frame written is converted
+// at once and waits to be read.
+struct VideoConverter : Filter {
+  bool resize;
+  RawForm inForm{}, outForm{};
+  VideoConverter(uint32_t type, bool r) : Filter(Video, type), resize(r) {
+    kind = "CVideoConverter"; this->type = K(CVideoConverter_Type);
+    bases = { K(CVideoFilter_Type), K(CMediaFilter_Type) };
+  }
+
+  void* configure() override {
+    Media* in = inputs[0].get();
+    if (in->mk != Video) return invalid("video converter: no video properties");
+    uint32_t format = outputFormat(in->format);
+    int w = in->width, h = in->height;
+    if (resize) { w = (int)getInt("Width", w); h = (int)getInt("Height", h); }
+    if (!rawForm(in->format, inForm) || !rawForm(format, outForm)) return notSupported("video conversion between these formats");
+    if (w <= 0 || h <= 0 || in->width <= 0 || in->height <= 0) return invalid("video converter: frame size");
+    Media* o = new Media(*in);
+    o->format = format; o->width = w; o->height = h; o->bitDepth = outForm.bits; o->bitRate = 0;
+    if (resize) { o->parNum = 1; o->parDen = 1; }
+    output = Ref<Media>(o);
+    return ok();
+  }
+
+  void* process(int, Sample* s) override {
+    Media* in = inputs[0].get();
+    if ((int)s->data.size() != frameBytes(inForm, in->width, in->height)) return invalid("video converter: the sample is not one raw frame of its input");
+    if (output->format == in->format && output->width == in->width && output->height == in->height) { out.push_back(Ref<Sample>(s)); return ok(); }
+    std::vector<uint8_t> bgra = toBgra(inForm, in->width, in->height, s->data);
+    if (output->width != in->width || output->height != in->height) bgra = scale(bgra, in->width, in->height, output->width, output->height);
+    Ref<Sample> o(new Sample(Video));
+    o->time = s->time; o->duration = s->duration; o->frameNumber = s->frameNumber;
+    o->data = fromBgra(outForm, output->width, output->height, bgra);
+    out.push_back(o);
+    return ok();
+  }
+};
+
+Filter* newVideoConverter(uint32_t type) {
+  if (type == K(FilterType_VideoFormatConverter)) return new VideoConverter(type, false);
+  if (type == K(FilterType_ResizeConverter)) return new VideoConverter(type, true);
+  return nullptr;
 }
 
-std::vector<uint8_t> convertVideo(const Media& in, const Media& out, const std::vector<uint8_t>& frame) {
-  RawForm from, to;
-  if (!rawForm(in.format, from) || !rawForm(out.format, to) || (int)frame.size() != frameBytes(from, in.width, in.height)) return {};
-  std::vector<uint8_t> bgra = toBgra(from, in.width, in.height, frame);
-  if (out.width != in.width || out.height != in.height) bgra = scale(bgra, in.width, in.height, out.width, out.height);
-  return fromBgra(to, out.width, out.height, bgra);
-}
+static void* media(const Ref<Media>& m) { return m ? give(new Media(*m.get())) : nullptr; }
 
 } // namespace dib
+
+using namespace dib;
+
+extern "C" {
+
+API uint32_t CSharp_VideoFormat_GetCategoricalFormat(uint32_t format) {
+  RawForm r;
+  if (!rawForm(format, r)) return format;
+  return r.packed ? K(VideoFormat_RGB) : K(VideoFormat_YUV);
+}
+
+// The other entry points of the filters are in player.cpp.
+API void* CSharp_CVideoTransformFilterInherit_SetOutputFormat(void* h, uint32_t f) {
+  auto c = as<Filter>(h);
+  if (!c) return invalid("not a video filter");
+  c->set("OutputFormat", Var::Int(Four, f));
+  return ok();
+}
+API void CSharp_CVideoTransformFilter_Flush(void* h) { if (auto c = as<Filter>(h)) c->out.clear(); }
+static void* inputOf(void* h) { auto c = as<Filter>(h); return c && !c->inputs.empty() ? media(c->inputs[0]) : nullptr; }
+API void* CSharp_CVideoTransformFilterInherit_GetInputMedia__SWIG_0(void* h, int32_t i) { return i == 0 ? inputOf(h) : nullptr; }
+API void* CSharp_CVideoTransformFilterInherit_GetInputMedia__SWIG_1(void* h) { return inputOf(h); }
+API int32_t CSharp_CVideoTransformFilterInherit_GetInputMediaCount(void* h) { auto c = as<Filter>(h); return c ? (int32_t)c->inputs.size() : 0; }
+API int32_t CSharp_CVideoTransformFilterInherit_GetOutputMediaCount(void* h) { auto c = as<Filter>(h); return c && c->output ? 1 : 0; }
+API uint32_t CSharp_CVideoTransformFilterInherit_GetInputFormat(void* h) { auto c = as<Filter>(h); return c && !c->inputs.empty() ? c->inputs[0]->format : 0; }
+API uint32_t CSharp_CVideoTransformFilterInherit_GetOutputFormat(void* h) { auto c = as<Filter>(h); return c && c->output ? c->output->format : 0; }
+API int32_t CSharp_CVideoTransformFilterInherit_GetPendingOutputSampleCount(void* h) { auto c = as<Filter>(h); return c ? (int32_t)c->out.size() : 0; }
+API int32_t CSharp_CVideoTransformFilterInherit_IsOutputMediaReady(void* h) { auto c = as<Filter>(h); return c && !c->out.empty(); }
+
+} // extern "C"

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.Mvc;
 using Obratia.Stanza.LongRunningOperations.Operations;
 using Obratia.Stanza.SignalR.Dto;
-using static Obratia.Stanza.SignalR.Constants.HubHandlersNames;
 
 namespace Obratia.Stanza.LongRunningOperations;
 
@@ -18,7 +17,7 @@ public interface ILongRunningOperationsNotificator
 
     Task NotifyProgramPatched(ProgramPatchDto programPatchDto, System.Guid projectId);
 
-    Task NotifyProgramAppended(System.Guid programId, string ttml, bool first, bool last, bool replacePrevious = false);
+    Task NotifyProgramAppended(System.Guid programId, string ttml, bool firstResult, bool lastResult = false, bool replacePrevious = false);
     
     /// <summary>
     /// An empty clientsGroup is the default.

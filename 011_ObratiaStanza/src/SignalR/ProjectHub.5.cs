@@ -1,4 +1,3 @@
-using Glimpse.Core;
 using Microsoft.AspNetCore.SignalR;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging;
@@ -13,7 +12,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System;
-using Obratia.Glimpse.Core.Exceptions;
 using Obratia.Stanza;
 using System.IO;
 using Obratia.Stanza.LongRunningOperations;
@@ -298,7 +296,7 @@ public partial class ProjectHub : Hub<IUpdatesClient>
                         }
                     }
 
-                    var doc = await FormatConverter.Convert(_dibProperties, file, configJson, language, forTranscribe: false);
+                    var doc = await FormatConverter.Convert(_dibProperties, file, configJson, language, demoMode);
                     var program = await _ttmlImporter.Import(projectId, programId, doc);
 
                     if (program == null)
@@ -376,7 +374,7 @@ public partial class ProjectHub : Hub<IUpdatesClient>
 
     public async Task<IEnumerable<ProjectEventDto>> GetProjectEvents(Guid projectId)
     {
-        var project = await _dbContext.Projects.FindAsync(projectId);
+        var project = await _dbContext.Projects.Include(p => p.Events).FirstOrDefaultAsync(p => p.Id == projectId);
         if(project == null)
         {
             throw new Exception("Project not found");
@@ -412,7 +410,7 @@ public partial class ProjectHub : Hub<IUpdatesClient>
         }
 
         var (project, program, wrapper, originalTtml) = await BeginEdit(projectId, programId);
-        var editor = new SpeakerEditor(wrapper, createIfMissing: true);
+        var editor = new SpeakerEditor(wrapper, true);
         var id = editor.AddSpeaker(name, color);
         if (id == null)
         {
