@@ -40,6 +40,8 @@ public class WhisperProcessClient(Configuration configuration, string fullModelP
     public long ProcessRetryCount => Interlocked.Read(ref _processRetryCount);
     private string? _url;
     private Process? _process;
+    // The child's pid for its output lines, which can still arrive after the process object is disposed.
+    private int _childPid;
     private int _failures;
     private int _consecutiveFailures;
     private int _maxConsecutive;
@@ -116,12 +118,13 @@ public class WhisperProcessClient(Configuration configuration, string fullModelP
             throw new Exception($"Failed to start ts-stt-server pid {_process.Id} port {_port}");
         }
 
+        _childPid = _process.Id;
         // Output reading starts only after Start succeeds; with both streams redirected, leaving
         // them unread can fill the pipes and stall the child.
         _process.BeginOutputReadLine();
         _process.BeginErrorReadLine();
 
-        Log.Information("started ts-stt-server {pid}", _process.Id);
+        Log.Information("started ts-stt-server {pid}", _childPid);
 
         // polling logic               
         var startTs = Stopwatch.GetTimestamp();
@@ -384,7 +387,7 @@ public class WhisperProcessClient(Configuration configuration, string fullModelP
 
         // The child's own timestamp-and-level prefix is removed and its pid is added, so a line
         // such as "01-02-03 04:05:06 [12 INF] x" becomes "[stt:<pid>] x".
-        string trackedLine = $"[stt:{_process?.Id}] {ChildLogPrefix.Replace(line, string.Empty)}";
+        string trackedLine = $"[stt:{_childPid}] {ChildLogPrefix.Replace(line, string.Empty)}";
         Log.Information(trackedLine);
 
         lock (_recentOutputLock)
