@@ -160,6 +160,97 @@ public class StanzaOperationsTests
         Assert.DoesNotContain("Kenobi", ttml);
     }
 
+    /// <summary>The payloads (PES packets, or sections after their pointer field) of a transport stream by PID, and
+    /// the streams of its PMT: PID, stream type and descriptors.</summary>
+    private static (Dictionary<int, List<byte[]>> Units, List<(int Pid, int Type, byte[] Descriptors)> Streams) ReadTs(byte[] ts)
+    {
+        var units = new Dictionary<int, List<List<byte>>>();
+        for (int at = 0; at + 188 <= ts.Length; at += 188)
+        {
+            Assert.Equal(0x47, ts[at]);
+            int pid = (ts[at + 1] & 0x1F) << 8 | ts[at + 2], start = at + 4 + ((ts[at + 3] & 0x20) != 0 ? 1 + ts[at + 4] : 0);
+            var list = units.TryGetValue(pid, out var l) ? l : units[pid] = new();
+            if ((ts[at + 1] & 0x40) != 0) list.Add(new());
+            list[^1].AddRange(ts.AsSpan(start, at + 188 - start).ToArray());
+        }
+        var result = units.ToDictionary(u => u.Key, u => u.Value.Select(b => b.ToArray()).ToList());
+        byte[] Section(int pid) => result[pid][0][(1 + result[pid][0][0])..];
+        var pat = Section(0);
+        var pmt = Section((pat[10] & 0x1F) << 8 | pat[11]);
+        var streams = new List<(int, int, byte[])>();
+        for (int i = 12 + ((pmt[10] & 0x0F) << 8 | pmt[11]), end = 3 + ((pmt[1] & 0x0F) << 8 | pmt[2]) - 4; i < end;)
+        {
+            int length = (pmt[i + 3] & 0x0F) << 8 | pmt[i + 4];
+            streams.Add((((pmt[i + 1] & 0x1F) << 8) | pmt[i + 2], pmt[i], pmt[(i + 5)..(i + 5 + length)]));
+            i += 5 + length;
+        }
+        return (result, streams);
+    }
+
+    private static byte Reverse(byte b) => (byte)Enumerable.Range(0, 8).Sum(i => ((b >> i) & 1) << (7 - i));
+
+    // T14 embed CC: the captions go into a transport stream beside the video, as CEA-608 cc_data in their own stream.
+    [Fact]
+    public async Task EmbedsCaptionsInATransportStream()
+    {
+        using var host = await StanzaHost.StartSignedInAsync();
+        var video = WriteY4m(Path.Combine(host.DataPath, "clip.y4m"), 200);
+        var project = await AddProjectAsync(host, video);
+
+        var id = (await StartAsync(host, $"/api/projects/{project.Id}/export-embed-cc?programIds={project.ProgramId}&video={Uri.EscapeDataString(video)}&format=m2ts&type=c608")).Single();
+
+        var operation = await WaitAsync(host, project.Id, id);
+        Assert.Equal("Finished", operation.GetProperty("status").GetString());
+        var (units, streams) = ReadTs(await host.Client.GetByteArrayAsync($"/api/projects/{id}/result"));
+        Assert.Equal(2, streams.Count);
+        Assert.Equal(16 * 16 * 3 / 2 + 14, units[streams[0].Pid][0].Length);   // a raw frame after its PES header
+        var captions = streams.Single(s => s.Descriptors.Take(6).SequenceEqual(new byte[] { 0x05, 4, (byte)'G', (byte)'A', (byte)'9', (byte)'4' }));
+        var text = new System.Text.StringBuilder();
+        foreach (var pes in units[captions.Pid])
+        {
+            var data = pes[(9 + pes[8])..];
+            Assert.Equal("GA94", System.Text.Encoding.ASCII.GetString(data, 0, 4));
+            if ((data[8] & 0x7F) >= 0x20)   // characters, not a control code
+                text.Append((char)(data[8] & 0x7F)).Append((char)(data[9] & 0x7F));
+        }
+        Assert.Contains("DEMO Hello there", text.ToString());
+    }
+
+    // T14 DVB: each program becomes an STL file and then teletext pages 801 on in a transport stream with the video.
+    [Fact]
+    public async Task ExportsDvbTeletext()
+    {
+        using var host = await StanzaHost.StartSignedInAsync();
+        var video = WriteY4m(Path.Combine(host.DataPath, "clip.y4m"), 200);
+        var project = await AddProjectAsync(host, video);
+
+        var id = (await StartAsync(host, $"/api/projects/{project.Id}/export-dvb-teletext?programIds={project.ProgramId}&video={Uri.EscapeDataString(video)}&offset=0.5")).Single();
+
+        var operation = await WaitAsync(host, project.Id, id);
+        Assert.Equal("Finished", operation.GetProperty("status").GetString());
+        var (units, streams) = ReadTs(await host.Client.GetByteArrayAsync($"/api/projects/{id}/result"));
+        var teletext = streams.Single(s => s.Descriptors.Length > 0 && s.Descriptors[0] == 0x56);
+        Assert.Equal(new byte[] { 0x10, 0x01 }, teletext.Descriptors[5..7]);   // subtitle page, magazine 8, page 01
+        int Unham(byte b) => (Reverse(b) >> 1 & 1) | (Reverse(b) >> 3 & 1) << 1 | (Reverse(b) >> 5 & 1) << 2 | (Reverse(b) >> 7 & 1) << 3;
+        var rows = new List<(long Pts, int Row, string Text)>();
+        foreach (var pes in units[teletext.Pid])
+        {
+            Assert.Equal(0, pes.Length % 184);   // whole transport packets
+            long pts = (long)(pes[9] & 0x0E) << 29 | (long)pes[10] << 22 | (long)(pes[11] & 0xFE) << 14 | (long)pes[12] << 7 | (long)pes[13] >> 1;
+            for (int at = 9 + pes[8] + 1; at + 46 <= pes.Length; at += 46)
+            {
+                if (pes[at] != 0x03) continue;
+                int row = Unham(pes[at + 4]) >> 3 | Unham(pes[at + 5]) << 1;
+                if (row > 0)
+                    rows.Add((pts, row, new string(pes[(at + 6)..(at + 46)].Select(b => (char)(Reverse(b) & 0x7F)).Where(c => c >= ' ').ToArray()).Trim()));
+            }
+        }
+        // moved half a second earlier by the offset, in double height on rows 20 and 22
+        Assert.Contains((90000L, 20, "DEMO Hello there"), rows);
+        Assert.Contains((90000L, 22, "second line"), rows);
+        Assert.Contains(rows, r => r.Text == "DEMO General Kenobi" && r.Row == 22);
+    }
+
     // T17: no licence is loaded and activation is refused, so the server stays in demo mode.
     [Fact]
     public async Task LicenceActivationIsRefused()

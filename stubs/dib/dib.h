@@ -265,5 +265,10 @@ Reader* newReader(uint32_t format, Source* src, const std::string& name);
 Writer* newWriter(uint32_t format, const std::string& name);   // without its sink yet
 // player.cpp
 Writer* newTsWriter();
+// stanza_ts.cpp: EBU STL subtitle files, and the transport stream of Stanza's exports (raw video and audio beside
+// CEA-608 captions and DVB teletext)
+Reader* newStlReader(Source* src);
+Writer* newStlWriter();
+Writer* newCaptionTsWriter();
 
 } // namespace dib

@@ -638,6 +638,7 @@ Reader* newReader(uint32_t format, Source* src, const std::string& name) {
   bool any = format == 0 || format == K(ContainerFormat_SubtitleDocument);
   if (format == K(ContainerFormat_WAV) || (format == 0 && (ext == "wav" || !memcmp(head, "RIFF", 4)))) r = new WavReader(src);
   else if (format == K(ContainerFormat_Y4M) || (format == 0 && (ext == "y4m" || !memcmp(head, "YUV4MPEG2", 9)))) r = new Y4mReader(src);
+  else if (format == K(ContainerFormat_STL) || (any && (ext == "stl" || !memcmp(head + 3, "STL", 3)))) r = newStlReader(src);
   else {
     SubForm f = subForm(format, any ? ext : "");
     if (!f && any) f = sniffSub(src->readAll());
@@ -655,6 +656,7 @@ Writer* newWriter(uint32_t format, const std::string& name) {
   if (format == K(ContainerFormat_WAV) || (format == 0 && ext == "wav")) w = new WavWriter(nullptr);
   else if (format == K(ContainerFormat_Y4M) || (format == 0 && ext == "y4m")) w = new Y4mWriter(nullptr);
   else if (format == K(ContainerFormat_MPEG2_TS) || (format == 0 && ext == "ts")) w = newTsWriter();
+  else if (format == K(ContainerFormat_STL) || ((format == 0 || format == K(ContainerFormat_SubtitleDocument)) && ext == "stl")) w = newStlWriter();
   else if (format == 0 || format == K(ContainerFormat_SubtitleDocument) || subForm(format, "")) w = new SubWriter(format, nullptr);
   if (!w) { log(LogError, "no writer for that container format"); return nullptr; }
   w->name = name;

@@ -562,7 +562,9 @@ static std::vector<uint8_t> id3(Id3Tag* tag) {
 
 // ---- MPEG-2 transport stream: PAT, PMT and one PES stream per track; a track's PTS run from the writer's
 // PtsOffset (90 kHz) by the durations written. Video and audio keep the raw form the filters give (private PES
-// streams), AVC and AAC get their own stream types; subtitle tracks carry the samples' ID3 tags.
+// streams), AVC and AAC get their own stream types; subtitle tracks carry the samples' ID3 tags, or, for a track
+// whose properties give its TsStreamType (stanza_ts.cpp), the samples' bytes as the PES payload, with the track's
+// TsDescriptors in the PMT and TsPesHeaderLength header bytes.
 
 struct TsWriter : Writer {
   std::vector<std::pair<int, int>> streams;   // (kind, track) by PID order
@@ -606,6 +608,7 @@ struct TsWriter : Writer {
     return packet(pid, cc, s.data(), s.size(), true);
   }
   uint8_t streamType(int mk, Media* m) {
+    if (const Var* v = m->get("TsStreamType")) return (uint8_t)v->asInt();
     if (mk == Subtitle) return 0x15;          // metadata in PES
     uint32_t f = m->format;
     if (mk == Video && (f == K(VideoFormat_AVC) || f == K(VideoFormat_H264))) return 0x1B;
@@ -621,8 +624,12 @@ struct TsWriter : Writer {
     std::vector<uint8_t> pmt = { 0x02, 0xB0, 0, 0x00, 0x01, 0xC1, 0x00, 0x00, (uint8_t)(0xE0 | (FirstPid >> 8)), (uint8_t)FirstPid, 0xF0, 0x00 };
     for (size_t i = 0; i < streams.size(); i++) {
       int pid = FirstPid + (int)i;
-      pmt.insert(pmt.end(), { streamType(streams[i].first, tracks[streams[i].first][streams[i].second].props.get()),
-                              (uint8_t)(0xE0 | (pid >> 8)), (uint8_t)pid, 0xF0, 0x00 });
+      Media* m = tracks[streams[i].first][streams[i].second].props.get();
+      const Var* d = m->get("TsDescriptors");
+      auto bytes = d ? dynamic_cast<Bytes*>(d->o.get()) : nullptr;
+      size_t n = bytes ? bytes->b.size() : 0;
+      pmt.insert(pmt.end(), { streamType(streams[i].first, m), (uint8_t)(0xE0 | (pid >> 8)), (uint8_t)pid, (uint8_t)(0xF0 | (n >> 8)), (uint8_t)n });
+      if (bytes) pmt.insert(pmt.end(), bytes->b.begin(), bytes->b.end());
     }
     pmt[2] = (uint8_t)(pmt.size() - 3 + 4);
     if (!section(0, pat, counter[streams.size()]) || !section(Pmt, pmt, counter[streams.size() + 1]))
@@ -636,7 +643,8 @@ struct TsWriter : Writer {
     if (!s) return ok();                      // the track ends: nothing is buffered
     Media* m = tracks[mk][index].props.get();
     std::vector<uint8_t> payload;
-    if (mk == Subtitle) {
+    bool raw = m->get("TsStreamType") != nullptr;
+    if (mk == Subtitle && !raw) {
       const Var* meta = s->get("metadata");
       if (auto md = meta ? dynamic_cast<Metadata*>(meta->o.get()) : nullptr)
         for (auto& e : md->elements)
@@ -647,10 +655,11 @@ struct TsWriter : Writer {
     int64_t scale = mk == Audio ? (m->timeScale ? m->timeScale : m->sampleRate) : m->timeScale;
     if (scale > 0) position[i] += s->duration * 90000 / scale;
     uint8_t id = mk == Video ? 0xE0 : mk == Audio ? 0xC0 : 0xBD;
-    size_t length = payload.size() + 8;
+    size_t header = (size_t)std::max<int64_t>(5, m->getInt("TsPesHeaderLength", 5)), length = payload.size() + 3 + header;
     std::vector<uint8_t> pes = { 0, 0, 1, id, (uint8_t)(length > 0xFFFF ? 0 : length >> 8), (uint8_t)(length > 0xFFFF ? 0 : length),
-      0x80, 0x80, 5, (uint8_t)(0x21 | ((pts >> 29) & 0x0E)), (uint8_t)(pts >> 22), (uint8_t)(0x01 | ((pts >> 14) & 0xFE)),
+      (uint8_t)(raw ? 0x84 : 0x80), 0x80, (uint8_t)header, (uint8_t)(0x21 | ((pts >> 29) & 0x0E)), (uint8_t)(pts >> 22), (uint8_t)(0x01 | ((pts >> 14) & 0xFE)),
       (uint8_t)(pts >> 7), (uint8_t)(0x01 | ((pts << 1) & 0xFE)) };
+    pes.insert(pes.end(), header - 5, 0xFF);   // stuffing bytes
     pes.insert(pes.end(), payload.begin(), payload.end());
     return packet(FirstPid + (int)i, counter[i], pes.data(), pes.size(), true) ? ok() : fail(K(ResultIOError_Type), K(RESULT_IO_ERROR), "TS: cannot write");
   }

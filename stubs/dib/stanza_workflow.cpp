@@ -6,7 +6,9 @@
 // the subtitle converter 'ciem' (output format, caption offset time, demo watermark), the subtitle fan-in
 // converters 'cfic' and 'txfi', the subtitle-to-caption filter 'sccc' and the caption extraction 'ccsc' (the plain
 // video forms this engine reads carry no caption data, so it finds none); it writes the text subtitle forms,
-// WAV, Y4M and MCC caption files (CEA-608 captions in CDP packets). Any other filter, compressor or container
+// WAV, Y4M and MCC caption files (CEA-608 captions in CDP packets), and EBU STL files and transport streams
+// ('m2ts', 'ts  ': raw video and audio with CEA-608 captions and DVB teletext) through stanza_ts.cpp; the
+// subtitle converter's settings go with its track to the writer. Any other filter, compressor or container
 // fails the script with its error. The same subtitle converter is what CSubtitleConverterInventory creates.
 #include "dib.h"
 #include <algorithm>
@@ -471,10 +473,11 @@ struct Parser {
       n.path = first;
       std::string code = args.size() > 1 ? args[1].str() : "";
       n.code = code;
-      n.format = code == "sdoc" ? K(ContainerFormat_SubtitleDocument) : code.empty() ? 0 : fourcc(code);
+      n.format = code == "sdoc" ? K(ContainerFormat_SubtitleDocument) : code == "m2ts" || code == "ts  " ? K(ContainerFormat_MPEG2_TS)
+               : code.empty() ? 0 : fourcc(code);
       uint32_t supported[] = { K(ContainerFormat_TTML), K(ContainerFormat_DFXP), K(ContainerFormat_SRT), K(ContainerFormat_VTT),
                                K(ContainerFormat_SCC), K(ContainerFormat_SubtitleDocument), K(ContainerFormat_WAV),
-                               K(ContainerFormat_Y4M), K(ContainerFormat_MCC), 0 };
+                               K(ContainerFormat_Y4M), K(ContainerFormat_MCC), K(ContainerFormat_MPEG2_TS), 0 };
       if (std::find(std::begin(supported), std::end(supported), n.format) == std::end(supported))
         fail("the '" + code + "' container writer is not supported by this engine");
       if (args.size() > 2 && args[2].t == Val::Object) n.props = *args[2].m;
@@ -526,11 +529,11 @@ static std::string timecode(int64_t frame, bool dropFrame) {
   return b;
 }
 
-// An MCC file of the cues: their CEA-608 codes (as an SCC file would carry them) in field 1 of one CDP packet for
-// each frame that has a code, frames at 30000/1001.
-static std::string writeMcc(const std::vector<Ref<Sample>>& cues, Media* props, bool dropFrame, std::string& error) {
+// The CEA-608 codes of the cues, as an SCC file would carry them, by frame at 30000/1001 (also the captions of
+// the transport stream, stanza_ts.cpp).
+std::map<int64_t, std::pair<uint8_t, uint8_t>> captionCodes(const std::vector<Ref<Sample>>& cues, Media* props, std::string& error) {
   Writer* scc = newWriter(K(ContainerFormat_SCC), "captions.scc");
-  if (!scc) { error = "no SCC writer for the MCC file"; return ""; }
+  if (!scc) { error = "no SCC writer for the captions"; return {}; }
   Ref<Writer> keep(scc);
   StringSink* sink = new StringSink();
   scc->sink = sink;
@@ -562,6 +565,13 @@ static std::string writeMcc(const std::vector<Ref<Sample>>& cues, Media* props, 
       i += 4;
     }
   }
+  return codes;
+}
+
+// An MCC file of the cues: their CEA-608 codes in field 1 of one CDP packet for each frame that has a code.
+static std::string writeMcc(const std::vector<Ref<Sample>>& cues, Media* props, bool dropFrame, std::string& error) {
+  auto codes = captionCodes(cues, props, error);
+  if (!error.empty()) return "";
 
   char uuid[40];
   std::mt19937_64 random(std::random_device{}());
@@ -653,6 +663,11 @@ struct Workflow : Obj {   // CWorkflow
       if (const Val* v = prop(n, "CaptionOffsetTime")) o.offsetSeconds = v->num();
       if (const Val* v = prop(n, "SubtitleApplyWatermark")) o.watermark = v->truthy();
       for (auto& s : in.samples) { check(); if (auto c = convertCue(*s.get(), in.props->timeScale, o)) st.samples.push_back(c); }
+      // the converter's settings go with its track to the writer (STL frame rate and teletext form, teletext page)
+      for (auto& p : n.props)
+        if (p.second.t == Val::Num) st.props->set(p.first, Var::Real(Double, p.second.n));
+        else if (p.second.t == Val::Bool) st.props->set(p.first, Var::Int(Boolean, (int64_t)p.second.n));
+        else if (p.second.t == Val::Str) st.props->set(p.first, Var::Text(p.second.s));
     } else if (n.code == "cfic" || n.code == "txfi") {
       for (auto& i : n.inputs) {
         Stream& more = output(i);
@@ -687,7 +702,7 @@ struct Workflow : Obj {   // CWorkflow
       fclose(f);
       return;
     }
-    Writer* w = newWriter(n.format, n.path);
+    Writer* w = n.format == K(ContainerFormat_MPEG2_TS) ? newCaptionTsWriter() : newWriter(n.format, n.path);
     if (!w) throw ScriptError{ "no writer for " + n.path };
     Ref<Writer> keep(w);
     Ref<Obj> file(new Str(n.path));

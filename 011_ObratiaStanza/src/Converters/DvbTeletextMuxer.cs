@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using Microsoft.Extensions.Logging;
@@ -112,6 +113,8 @@ public class DvbTeletextMuxer
 
                 var ciem = new SubtitleConverter('ciem');
                 ciem.OutputFormat = 'stl ';
+                {(_demoMode ? "ciem.SubtitleApplyWatermark = true;" : "")}
+                ciem.CaptionOffsetTime = {(-1.0 * _offset).ToString("G", CultureInfo.InvariantCulture)};
                 ciem.SubtitleTeletextHeight = true;
                 ciem.SubtitleTeletextDisplayStandard = 1;
                 ciem.CaptionOutputFrameRate = {ScriptFramerate(frameRate)};
