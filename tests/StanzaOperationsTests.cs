@@ -2,6 +2,7 @@ using System.Net;
 using System.Net.Http.Json;
 using System.Text.Json;
 using Microsoft.AspNetCore.SignalR.Client;
+using Obratia.Glimpse.Core.Extensions;
 using Xunit;
 
 namespace Obratia.Tests;
@@ -503,5 +504,28 @@ public class StanzaOperationsTests
         var captions = Paragraphs(await ProgramTtmlAsync(host, project));
         Assert.DoesNotContain("Kenobi", captions);
         Assert.NotEmpty(captions);
+    }
+
+    // T14 to a network share: a UNC location signs in with its stored (encrypted) credentials before the export is
+    // written there; one that names no username fails with its error.
+    [Fact]
+    public async Task ExportsToANetworkShare()
+    {
+        var share = ProgramHost.ScratchDir();
+        Guid signed = Guid.NewGuid(), anonymous = Guid.NewGuid();
+        using var host = await StanzaHost.StartSignedInAsync(
+            "--Export:1:Id", signed.ToString(), "--Export:1:Name", "Share", "--Export:1:Path", share, "--Export:1:IsUncPath", "true",
+            "--Export:1:Username", "editor".Encrypt(), "--Export:1:Password", "secret".Encrypt(),
+            "--Export:2:Id", anonymous.ToString(), "--Export:2:Name", "Open", "--Export:2:Path", share, "--Export:2:IsUncPath", "true");
+        var project = await AddProjectAsync(host);
+        var p = $"/api/projects/{project.Id}/export-subtitle-file?programIds={project.ProgramId}&format=srt&fileName=shared";
+
+        var exported = await WaitAsync(host, project.Id, (await StartAsync(host, $"{p}&exportLocationId={signed}")).Single());
+        var refused = await WaitAsync(host, project.Id, (await StartAsync(host, $"{p}&exportLocationId={anonymous}")).Single());
+
+        Assert.True(exported.GetProperty("status").GetString() == "Finished", exported.ToString());
+        Assert.Contains("DEMO General Kenobi", File.ReadAllText(Path.Combine(share, "shared.srt")));
+        Assert.Equal("Failed", refused.GetProperty("status").GetString());
+        Assert.Contains("Open is a UNC path, but the username property is empty.", refused.GetProperty("error").GetString());
     }
 }
