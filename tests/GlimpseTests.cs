@@ -33,7 +33,7 @@ namespace Obratia.Tests;
 
 /// <summary>
 /// The storage servers of the remote alias kinds (stubs/storage, installed by .ci/run) on 127.0.0.1,
-/// each holding clips/clip.bin, and a local folder; the Glimpse services hosted as Stanza's Startup
+/// each holding clips/clip.bin and clips/clip.y4m, and a local folder; the Glimpse services hosted as Stanza's Startup
 /// registers them, with aliases for all of them.
 /// </summary>
 public sealed class GlimpseFixture : IAsyncLifetime
@@ -142,7 +142,9 @@ public sealed class GlimpseFixture : IAsyncLifetime
         Put("media", "tone.wav", Wav);
         Put("indexed", "first.txt", "1"u8.ToArray());
         Put("dav", "clips/clip.bin", Clip);
+        Put("dav", "clips/clip.y4m", Y4m);
         Put("gcs/media", "clips/clip.bin", Clip);
+        Put("gcs/media", "clips/clip.y4m", Y4m);
         Directory.CreateDirectory(Path.Combine(Root, "s3"));
 
         var s3 = await Start("node_modules/s3rver/bin/s3rver.js", "-d", Path.Combine(Root, "s3"), "-a", "127.0.0.1", "-p", "{port}", "--silent", "--configure-bucket", "media");
@@ -158,12 +160,14 @@ public sealed class GlimpseFixture : IAsyncLifetime
         using (var client = GenericS3Loader.CreateS3Client(S3Key, S3Key, $"http://127.0.0.1:{s3}"))
         {
             await client.PutObjectAsync(new PutObjectRequest { BucketName = "media", Key = "clips/clip.bin", InputStream = new MemoryStream(Clip), UseChunkEncoding = false });
+            await client.PutObjectAsync(new PutObjectRequest { BucketName = "media", Key = "clips/clip.y4m", InputStream = new MemoryStream(Y4m), UseChunkEncoding = false });
         }
 
         var azureConnection = $"DefaultEndpointsProtocol=http;AccountName=devstoreaccount1;AccountKey={AzureKey};BlobEndpoint=http://127.0.0.1:{azure}/devstoreaccount1;";
         var container = new BlobServiceClient(azureConnection).GetBlobContainerClient("media");
         await container.CreateIfNotExistsAsync();
         await container.GetBlobClient("clips/clip.bin").UploadAsync(new BinaryData(Clip), overwrite: true);
+        await container.GetBlobClient("clips/clip.y4m").UploadAsync(new BinaryData(Y4m), overwrite: true);
 
         using var rsa = RSA.Create(2048);
         var credential = Path.Combine(Root, "gcs-credential.json");
@@ -206,7 +210,7 @@ public sealed class GlimpseFixture : IAsyncLifetime
     /// <summary>
     /// The wrapper as settings keys, e.g. "S3BucketAlias:AccessKeyEncrypted".
     /// </summary>
-    private static IEnumerable<(string, string?)> AliasSettings(AliasWrapper wrapper)
+    public static IEnumerable<(string, string?)> AliasSettings(AliasWrapper wrapper)
     {
         var json = JObject.FromObject(wrapper);
         foreach (var property in json.Properties().Where(p => p.Value.Type == JTokenType.Object))

@@ -528,4 +528,36 @@ public class StanzaOperationsTests
         Assert.Equal("Failed", refused.GetProperty("status").GetString());
         Assert.Contains("Open is a UNC path, but the username property is empty.", refused.GetProperty("error").GetString());
     }
+
+    // T14 with the media in remote storage: an export reads its video through the remote alias kinds from the storage
+    // servers (stubs/storage): generic S3 through a signed URL, WebDAV by its URL, Azure and Google Cloud as a
+    // temporary copy. (AWS S3 signs https URLs, which the plain-http S3 server does not serve.)
+    [Fact]
+    public async Task ExportsMediaFromRemoteStorage()
+    {
+        var storage = new GlimpseFixture();
+        await storage.InitializeAsync();
+        try
+        {
+            string[] kinds = ["generics3", "dav", "azure", "gcs"];
+            var aliases = kinds.SelectMany((kind, i) => GlimpseFixture.AliasSettings(Glimpse.Locations.Aliases.Alias.Wrap(storage.Aliases[kind]))
+                .SelectMany(setting => new[] { $"--LocationAliases:{i}:{setting.Item1}", setting.Item2! }));
+            using var host = await StanzaHost.StartSignedInAsync(aliases.ToArray());
+            var project = await AddProjectAsync(host);
+
+            foreach (var kind in kinds)
+            {
+                var id = (await StartAsync(host, $"/api/projects/{project.Id}/export-embed-cc?programIds={project.ProgramId}&video={Uri.EscapeDataString($"::{kind}/clips/clip.y4m")}&format=m2ts&type=c608")).Single();
+                var operation = await WaitAsync(host, project.Id, id);
+                Assert.True(operation.GetProperty("status").GetString() == "Finished", kind + ": " + operation);
+                var (units, streams) = ReadTs(await host.Client.GetByteArrayAsync($"/api/projects/{id}/result"));
+                Assert.Equal(GlimpseFixture.Frames, units[streams[0].Pid].Count);
+                Assert.Equal((byte)1, units[streams[0].Pid][1][^1]);   // the second frame of the stored video
+            }
+        }
+        finally
+        {
+            await storage.DisposeAsync();
+        }
+    }
 }

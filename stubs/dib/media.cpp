@@ -127,6 +127,7 @@ static MemStream* streamOf(void* h) {
 Source* openSource(void* h, std::string& name) {
   if (auto s = as<Str>(h)) {
     name = s->v;
+    if (name.rfind("http://", 0) == 0) return httpSource(name);
     FILE* f = fopen(name.c_str(), "rb");
     if (!f) log(LogError, "cannot open " + name);
     return f ? new FileSource(f) : nullptr;

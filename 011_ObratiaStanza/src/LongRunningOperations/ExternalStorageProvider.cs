@@ -188,8 +188,13 @@ public static class ExternalStorageProvider
 
     private static StorageClient CreateGoogleStorageClient(string connectionString)
     {
-        // The value named connectionString is used as the path to a credentials file.
-        return StorageClient.Create(Google.Apis.Auth.OAuth2.GoogleCredential.FromFile(connectionString));
+        // The value named connectionString is used as the path to a credentials file; STORAGE_EMULATOR_HOST, when set,
+        // points the client at another storage server.
+        return new StorageClientBuilder
+        {
+            Credential = Google.Apis.Auth.OAuth2.GoogleCredential.FromFile(connectionString),
+            EmulatorDetection = Google.Api.Gax.EmulatorDetection.EmulatorOrProduction
+        }.Build();
     }
 
     private static async Task<string> GetAzureTempFilePath(AzurePath azurePath)
