@@ -313,7 +313,15 @@ public sealed class ManagerModels(ILogger<ManagerModel> logger, IOptionsMonitor<
     }
 }
 
-public class GlimpseTests(GlimpseFixture fixture) : IClassFixture<GlimpseFixture>
+/// <summary>
+/// One set of storage servers for the process: the fixture points the storage clients at them through process-wide
+/// settings (environment variables), which a second set would take over.
+/// </summary>
+[CollectionDefinition(nameof(GlimpseFixture))]
+public class GlimpseCollection : ICollectionFixture<GlimpseFixture>;
+
+[Collection(nameof(GlimpseFixture))]
+public class GlimpseTests(GlimpseFixture fixture)
 {
     private static JObject Entity(JToken result)
     {

@@ -12,7 +12,8 @@ namespace Obratia.Tests;
 /// writes, operation control, extraction, speech jobs on the runners and the cloud stand-in, media properties and
 /// the licence. No licence can be had, so every job runs in demo mode.
 /// </summary>
-public class StanzaOperationsTests
+[Collection(nameof(GlimpseFixture))]
+public class StanzaOperationsTests(GlimpseFixture storage)
 {
     private const string Ttml = """
         <?xml version="1.0" encoding="UTF-8"?>
@@ -535,29 +536,20 @@ public class StanzaOperationsTests
     [Fact]
     public async Task ExportsMediaFromRemoteStorage()
     {
-        var storage = new GlimpseFixture();
-        await storage.InitializeAsync();
-        try
-        {
-            string[] kinds = ["generics3", "dav", "azure", "gcs"];
-            var aliases = kinds.SelectMany((kind, i) => GlimpseFixture.AliasSettings(Glimpse.Locations.Aliases.Alias.Wrap(storage.Aliases[kind]))
-                .SelectMany(setting => new[] { $"--LocationAliases:{i}:{setting.Item1}", setting.Item2! }));
-            using var host = await StanzaHost.StartSignedInAsync(aliases.ToArray());
-            var project = await AddProjectAsync(host);
+        string[] kinds = ["generics3", "dav", "azure", "gcs"];
+        var aliases = kinds.SelectMany((kind, i) => GlimpseFixture.AliasSettings(Glimpse.Locations.Aliases.Alias.Wrap(storage.Aliases[kind]))
+            .SelectMany(setting => new[] { $"--LocationAliases:{i}:{setting.Item1}", setting.Item2! }));
+        using var host = await StanzaHost.StartSignedInAsync(aliases.ToArray());
+        var project = await AddProjectAsync(host);
 
-            foreach (var kind in kinds)
-            {
-                var id = (await StartAsync(host, $"/api/projects/{project.Id}/export-embed-cc?programIds={project.ProgramId}&video={Uri.EscapeDataString($"::{kind}/clips/clip.y4m")}&format=m2ts&type=c608")).Single();
-                var operation = await WaitAsync(host, project.Id, id);
-                Assert.True(operation.GetProperty("status").GetString() == "Finished", kind + ": " + operation);
-                var (units, streams) = ReadTs(await host.Client.GetByteArrayAsync($"/api/projects/{id}/result"));
-                Assert.Equal(GlimpseFixture.Frames, units[streams[0].Pid].Count);
-                Assert.Equal((byte)1, units[streams[0].Pid][1][^1]);   // the second frame of the stored video
-            }
-        }
-        finally
+        foreach (var kind in kinds)
         {
-            await storage.DisposeAsync();
+            var id = (await StartAsync(host, $"/api/projects/{project.Id}/export-embed-cc?programIds={project.ProgramId}&video={Uri.EscapeDataString($"::{kind}/clips/clip.y4m")}&format=m2ts&type=c608")).Single();
+            var operation = await WaitAsync(host, project.Id, id);
+            Assert.True(operation.GetProperty("status").GetString() == "Finished", kind + ": " + operation);
+            var (units, streams) = ReadTs(await host.Client.GetByteArrayAsync($"/api/projects/{id}/result"));
+            Assert.Equal(GlimpseFixture.Frames, units[streams[0].Pid].Count);
+            Assert.Equal((byte)1, units[streams[0].Pid][1][^1]);   // the second frame of the stored video
         }
     }
 }
