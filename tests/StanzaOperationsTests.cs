@@ -504,4 +504,25 @@ public class StanzaOperationsTests
         Assert.DoesNotContain("Kenobi", captions);
         Assert.NotEmpty(captions);
     }
+
+    // Load balancing: with a worker node started by the main node, an export queued on the main node runs on the
+    // worker, which reports it back; its result downloads through the main node.
+    [Fact]
+    public async Task RunsAnExportOnAWorkerNode()
+    {
+        using var host = await StanzaHost.StartSignedInAsync("--LoadBalance:Enabled", "true", "--Workers:MinCount", "1");
+        var project = await AddProjectAsync(host);
+        string? worker = null;
+        for (var i = 0; i < 240 && worker == null; i++, await Task.Delay(500))
+            worker = (await host.GetJsonAsync("/worker/stats")).GetProperty("workers").EnumerateArray()
+                .Where(w => w.GetProperty("state").GetString() == "Active").Select(w => w.GetProperty("uri").GetString()).FirstOrDefault();
+        Assert.True(worker != null, host.Program.Output);
+
+        var id = (await StartAsync(host, $"/api/projects/{project.Id}/export-ttml?programIds={project.ProgramId}&profile=1&extension=ttml")).Single();
+
+        var operation = await WaitAsync(host, project.Id, id, 180);
+        Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
+        Assert.Equal(worker, operation.GetProperty("processingHost").GetString());
+        Assert.Contains("General Kenobi</p>", await DownloadAsync(host, id));
+    }
 }

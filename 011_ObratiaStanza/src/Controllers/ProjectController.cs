@@ -445,7 +445,7 @@ namespace Obratia.Stanza.Controllers
                 return NotFound();
             }
 
-            var uri = $"{operationHost.TrimEnd('/')}/api/operations/{operationId}/result";
+            var uri = $"{operationHost.TrimEnd('/')}/api/LongRunningOperations/result/{operationId}";
 
             try
             {

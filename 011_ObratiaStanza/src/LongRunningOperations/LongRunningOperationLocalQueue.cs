@@ -99,20 +99,22 @@ public class LongRunningOperationLocalQueue : ILongRunningOperationLocalQueue
 
     /// <summary>
     /// The next waiting operation, prioritized ones first; operations cancelled while waiting are
-    /// skipped.
+    /// skipped. With a filter, the next waiting operation it accepts, the others keep their place.
     /// </summary>
-    public bool TryDequeue(out Operation operation)
+    public bool TryDequeue(out Operation operation, Func<Operation, bool>? accepts = null)
     {
         lock (_lock)
         {
             foreach (var queue in new[] { _prioritized, _waiting })
             {
-                while (queue.TryDequeue(out operation!))
+                var next = queue.FirstOrDefault(o => o.Status == OperationStatus.Waiting && (accepts == null || accepts(o)));
+                if (next != null)
                 {
-                    if (operation.Status == OperationStatus.Waiting)
-                    {
-                        return true;
-                    }
+                    var kept = queue.Where(o => o != next && o.Status == OperationStatus.Waiting).ToList();
+                    queue.Clear();
+                    kept.ForEach(queue.Enqueue);
+                    operation = next;
+                    return true;
                 }
             }
 

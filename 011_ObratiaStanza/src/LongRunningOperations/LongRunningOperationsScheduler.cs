@@ -29,6 +29,11 @@ public class LongRunningOperationsScheduler : ILongRunningOperationsScheduler
         OperationType.SpeechToText, OperationType.AutoTimeStamp, OperationType.LocalSpeechToText, OperationType.LocalTranslator
     };
 
+    /// <summary>
+    /// The operations a worker node can recreate, those with a SpecificOperationDto.
+    /// </summary>
+    private static readonly OperationType[] RecreatedOnNodes = { OperationType.ExportTtml };
+
     private readonly ConcurrentDictionary<Guid, Operation> _operations = new();
     private readonly Dictionary<string, Guid> _hostResources = new();
     private readonly Dictionary<string, List<Guid>> _hostWaiting = new();
@@ -79,18 +84,19 @@ public class LongRunningOperationsScheduler : ILongRunningOperationsScheduler
 
     public async Task SetOperationError(Guid operationId, string errorMessage, string clientsGroup = "")
     {
-        if (!_isWorkerNode && _operations.TryGetValue(operationId, out var operation))
+        if (_operations.TryGetValue(operationId, out var operation))
         {
             operation.UpdateOperationError(errorMessage);
         }
 
         await _notificator.SetProjectException(errorMessage, operationId, clientsGroup);
         await _notificator.NotifyOperationCompleted(operationId);
+        StartNextOnNodes();
     }
 
     public async Task OperationCompleted(Guid operationId)
     {
-        if (!_isWorkerNode && _operations.TryGetValue(operationId, out var operation) &&
+        if (_operations.TryGetValue(operationId, out var operation) &&
             operation.Status is OperationStatus.Running or OperationStatus.Waiting)
         {
             operation.UpdateOperationStatus(OperationStatus.Finished);
@@ -98,6 +104,18 @@ public class LongRunningOperationsScheduler : ILongRunningOperationsScheduler
 
         await _notificator.NotifyOperationCompleted(operationId);
         await NotifyList();
+        StartNextOnNodes();
+    }
+
+    /// <summary>
+    /// An operation that ended on a worker node leaves room there for the next one.
+    /// </summary>
+    private void StartNextOnNodes()
+    {
+        if (!_isWorkerNode)
+        {
+            Worker.TryStartNext();
+        }
     }
 
     public async Task UpdateOperationResult(Guid operationId, OperationResult operationResult, bool forwarded)
@@ -265,7 +283,11 @@ public class LongRunningOperationsScheduler : ILongRunningOperationsScheduler
         return new Failure($"The operation is {operation.Status} and can't be cancelled.");
     }
 
-    public async Task FinishRemoteCancel(Guid operationId) => await UpdateOperationStatus(operationId, OperationStatus.Cancelled);
+    public async Task FinishRemoteCancel(Guid operationId)
+    {
+        await UpdateOperationStatus(operationId, OperationStatus.Cancelled);
+        StartNextOnNodes();
+    }
 
     /// <summary>
     /// Gives the host's resources to the operation when no other operation holds them, else
@@ -381,12 +403,12 @@ public class LongRunningOperationsScheduler : ILongRunningOperationsScheduler
         => _notificator.NotifyProgramAppended(programId, ttml, first, last, replacePrevious);
 
     /// <summary>
-    /// The next operation waiting for any node, which the asking worker node takes.
+    /// The next operation waiting that a worker node can recreate, which the asking worker node takes.
     /// </summary>
     public Task<Operation> RequestNextOperation(string nodeUri)
     {
         var queue = (LongRunningOperationLocalQueue)_localQueue;
-        if (queue.TryDequeue(out var operation))
+        if (queue.TryDequeue(out var operation, o => RecreatedOnNodes.Contains(o.Type)))
         {
             operation.UpdateProcessingHost(nodeUri);
             return Task.FromResult(operation);

@@ -11,6 +11,7 @@ using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
 using Obratia.Stanza.LongRunningOperations.Operations;
+using Obratia.Stanza.ManagerModel;
 using Obratia.Stanza.Settings;
 using Obratia.Stanza.SignalR.Dto;
 
@@ -84,12 +85,14 @@ public class LongRunningOperationsWorker : BackgroundService
     private int Capacity => Math.Max(1, _workersSettings.MaxConcurrentJobs);
 
     /// <summary>
-    /// Starts waiting operations while there is room.
+    /// Starts waiting operations while there is room: first on the worker nodes connected to this
+    /// node, then here.
     /// </summary>
     public void TryStartNext()
     {
         lock (_lock)
         {
+            HandOnToNodes();
             while (_running.Count < Capacity && Queue.TryDequeue(out var operation))
             {
                 _running[operation.Id] = operation;
@@ -104,6 +107,46 @@ public class LongRunningOperationsWorker : BackgroundService
                     _ = Run(operation);
                 }
             }
+        }
+    }
+
+    /// <summary>
+    /// Hands waiting operations to the worker nodes whose export connection stands, each up to the
+    /// MaxConcurrentJobs it reported; the scheduler gives each node the next operation it can run.
+    /// </summary>
+    private void HandOnToNodes()
+    {
+        var scheduler = Scheduler;
+        var loadBalanceNodes = _serviceProvider.GetRequiredService<ILoadBalanceNodes>();
+        var activeNodes = loadBalanceNodes.GetActiveNodes();
+        foreach (var (nodeUri, connectionId) in loadBalanceNodes.GetNodesConnectionIds())
+        {
+            var capacity = activeNodes.TryGetValue(nodeUri, out var node) ? node.MaxConcurrentJobs : 1;
+            var busy = scheduler.GetAllOperations().Count(o => o.ProcessingHost == nodeUri &&
+                (o.Status == nameof(OperationStatus.Running) || o.Status == nameof(OperationStatus.Waiting)));
+            for (; busy < capacity; busy++)
+            {
+                var operation = scheduler.RequestNextOperation(nodeUri).GetAwaiter().GetResult();
+                if (operation == null)
+                {
+                    return;
+                }
+
+                _ = EnqueueOnNode(operation, nodeUri, connectionId);
+            }
+        }
+    }
+
+    private async Task EnqueueOnNode(Operation operation, string nodeUri, string connectionId)
+    {
+        try
+        {
+            await _serviceProvider.GetRequiredService<ILongRunningOperationsNotificator>().EnqueueOperationRemote(operation, connectionId);
+        }
+        catch (Exception e)
+        {
+            _logger.LogError(e, "Operation {id} ({type}) could not be sent to {node}", operation.Id, operation.Type, nodeUri);
+            await Scheduler.HandleOperationEnqueueFailure(operation.Id, nodeUri, e.Message);
         }
     }
 
@@ -223,6 +266,8 @@ public class LongRunningOperationsWorker : BackgroundService
 
     protected override async Task ExecuteAsync(CancellationToken stoppingToken)
     {
+        // A node that connects (or gets its export connection) can take operations that wait.
+        _serviceProvider.GetRequiredService<ILoadBalanceNodes>().OnNodeAdded += (_, _) => TryStartNext();
         while (!stoppingToken.IsCancellationRequested)
         {
             try
