@@ -524,5 +524,8 @@ public class StanzaOperationsTests
         Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
         Assert.Equal(worker, operation.GetProperty("processingHost").GetString());
         Assert.Contains("General Kenobi</p>", await DownloadAsync(host, id));
+        // the worker serves it where the main node fetches the result of a worker on another machine
+        using var client = new HttpClient();
+        Assert.Contains("General Kenobi</p>", await client.GetStringAsync($"{worker}/api/LongRunningOperations/result/{id}"));
     }
 }

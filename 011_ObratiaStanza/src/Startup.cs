@@ -235,6 +235,11 @@ namespace Obratia.Stanza
 
             services.AddSingleton(authenticationSettings);
             Log.Logger.Information("Authentication settings loaded: Type={Type}", authenticationSettings.Type);
+            if (authenticationSettings.Type == AuthenticationType.None)
+            {
+                // No authorization middleware runs without authentication: the controllers' [Authorize] is not enforced.
+                services.Configure<Microsoft.AspNetCore.Routing.RouteOptions>(options => options.SuppressCheckForUnhandledSecurityMetadata = true);
+            }
 
             _authenticationEpoch = AuthenticationEpoch.For(authenticationSettings.Type,
                 Configuration.GetSection("OpenIdConnect").Get<OpenIdConnectSettings>(),

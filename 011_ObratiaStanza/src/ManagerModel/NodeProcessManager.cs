@@ -17,7 +17,7 @@ namespace Obratia.Stanza.ManagerModel
     /// with --mainUri (this server) and --workerUri (a free loopback port). Once the server listens, the
     /// minimum number of workers is started; more are started, up to the maximum, when every running
     /// worker already holds media. The main node connects to each worker's hubs, and a worker counts as
-    /// active once that connection stands.
+    /// active once that connection stands and the worker has connected back to this node's export hub.
     /// </summary>
     public class NodeProcessManager : IProcessIsolationManager, IDisposable
     {
@@ -118,7 +118,7 @@ namespace Obratia.Stanza.ManagerModel
 
         private void UpdateStates()
         {
-            var connected = _loadBalanceNodes.GetActiveNodes().Keys.ToHashSet();
+            var connected = _loadBalanceNodes.GetNodesConnectionIds().Keys.ToHashSet();
             foreach (var node in _nodes.Values.Where(node => node.State == ProcessState.Starting && connected.Contains(node.Uri)))
             {
                 node.State = ProcessState.Active;
