@@ -17,10 +17,10 @@ using Obratia.Stanza.SignalR.Dto;
 namespace Obratia.Stanza.LongRunningOperations;
 
 /// <summary>
-/// Keeps the operations of the main node and their states. Operations run on this node's worker;
-/// the ones that need a host's resources (speech and translation) hold them one at a time per
-/// host, the others wait in line. On a worker node the scheduler only passes what its own worker
-/// reports on to the main node.
+/// Keeps the operations of the main node and their states. Operations run on this node's worker,
+/// or on a connected worker node that can recreate them (RequestNextOperation); the ones that need
+/// a host's resources (speech and translation) hold them one at a time per host, the others wait in
+/// line. On a worker node the scheduler passes what its own worker reports on to the main node.
 /// </summary>
 public class LongRunningOperationsScheduler : ILongRunningOperationsScheduler
 {
