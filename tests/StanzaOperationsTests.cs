@@ -118,12 +118,13 @@ public class StanzaOperationsTests
         var project = await AddProjectAsync(host);
         var p = $"/api/projects/{project.Id}";
 
-        var overlay = (await StartAsync(host, $"{p}/export-subtitle-overlay?programIds={project.ProgramId}&framerate=25&width=1920&height=1080")).Single();
+        var video = WriteY4m(Path.Combine(host.DataPath, "clip.y4m"), 5);
+        var mxf = (await StartAsync(host, $"{p}/export-subtitle-burn-in?programIds={project.ProgramId}&video={Uri.EscapeDataString(video)}&width=32&height=32&format=mxf&bitrate=0")).Single();
         var gone = (await StartAsync(host, $"{p}/export-subtitle-file?programIds={project.ProgramId}&format=srt&exportLocationId={location}")).Single();
 
-        var failed = await WaitAsync(host, project.Id, overlay);
+        var failed = await WaitAsync(host, project.Id, mxf);
         Assert.Equal("Failed", failed.GetProperty("status").GetString());
-        Assert.Contains("'mov ' container writer is not supported", failed.GetProperty("error").GetString());
+        Assert.Contains("'mxf ' container writer is not supported", failed.GetProperty("error").GetString());
         failed = await WaitAsync(host, project.Id, gone);
         Assert.Equal("Failed", failed.GetProperty("status").GetString());
         Assert.Contains("The export location 'Gone'", failed.GetProperty("error").GetString());
@@ -503,5 +504,46 @@ public class StanzaOperationsTests
         var captions = Paragraphs(await ProgramTtmlAsync(host, project));
         Assert.DoesNotContain("Kenobi", captions);
         Assert.NotEmpty(captions);
+    }
+
+    /// <summary>The sample description format and the sample count of the first track of a QuickTime/MP4 file.</summary>
+    private static (string Format, int Samples) MovieTrack(byte[] movie)
+    {
+        var text = System.Text.Encoding.Latin1.GetString(movie);
+        int stsd = text.LastIndexOf("stsd", StringComparison.Ordinal), stsz = text.LastIndexOf("stsz", StringComparison.Ordinal);
+        return (text.Substring(stsd + 16, 4), System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(movie.AsSpan(stsz + 12)));
+    }
+
+    // T14 overlay: the captions as a transparent QuickTime video in ProRes 4444, a frame at 25 a second up to the last caption's end.
+    [Fact]
+    public async Task ExportsASubtitleOverlay()
+    {
+        using var host = await StanzaHost.StartSignedInAsync();
+        var project = await AddProjectAsync(host);
+
+        var id = (await StartAsync(host, $"/api/projects/{project.Id}/export-subtitle-overlay?programIds={project.ProgramId}&framerate=25&width=320&height=180")).Single();
+
+        var operation = await WaitAsync(host, project.Id, id);
+        Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
+        var movie = await host.Client.GetByteArrayAsync($"/api/projects/{id}/result");
+        Assert.Equal("ftypqt  ", System.Text.Encoding.ASCII.GetString(movie, 4, 8));
+        Assert.Equal(("ap4h", 157), MovieTrack(movie));
+    }
+
+    // T14 burn-in: the video, resized, with its captions drawn in, as H.264 in an MP4 file, frame for frame.
+    [Fact]
+    public async Task BurnsSubtitlesIntoTheVideo()
+    {
+        using var host = await StanzaHost.StartSignedInAsync();
+        var video = WriteY4m(Path.Combine(host.DataPath, "clip.y4m"), 50);
+        var project = await AddProjectAsync(host, video);
+
+        var id = (await StartAsync(host, $"/api/projects/{project.Id}/export-subtitle-burn-in?programIds={project.ProgramId}&video={Uri.EscapeDataString(video)}&width=160&height=90&format=mp4&bitrate=200000")).Single();
+
+        var operation = await WaitAsync(host, project.Id, id);
+        Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
+        var movie = await host.Client.GetByteArrayAsync($"/api/projects/{id}/result");
+        Assert.Equal("ftyp", System.Text.Encoding.ASCII.GetString(movie, 4, 4));
+        Assert.Equal(("avc1", 50), MovieTrack(movie));
     }
 }

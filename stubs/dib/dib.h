@@ -13,6 +13,8 @@
 #include <utility>
 #include <vector>
 #include <deque>
+#include <functional>
+#include <memory>
 
 #define API extern "C" __attribute__((visibility("default")))
 
@@ -270,5 +272,11 @@ Writer* newTsWriter();
 Reader* newStlReader(Source* src);
 Writer* newStlWriter();
 Writer* newCaptionTsWriter();
+// stanza_render.cpp: the filters, compressors and QuickTime/MP4 writer of Stanza's overlay and burn-in exports. A stream
+// made as it is read: its properties and its next sample (null at its end); a compressor's stream holds its codec.
+struct Frames { Ref<Media> props; std::function<Ref<Sample>()> next; std::shared_ptr<void> codec; };
+bool isRenderFilter(const std::string& code);
+Frames renderFilter(const std::string& code, Obj& settings, std::vector<Frames>& inputs);
+void writeMovie(const std::string& path, uint32_t format, Obj& settings, std::vector<Frames>& inputs, const std::function<void(float)>& progress);
 
 } // namespace dib

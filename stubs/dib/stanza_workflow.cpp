@@ -8,7 +8,8 @@
 // video forms this engine reads carry no caption data, so it finds none); it writes the text subtitle forms,
 // WAV, Y4M and MCC caption files (CEA-608 captions in CDP packets), and EBU STL files and transport streams
 // ('m2ts', 'ts  ': raw video and audio with CEA-608 captions and DVB teletext) through stanza_ts.cpp; the
-// subtitle converter's settings go with its track to the writer. Any other filter, compressor or container
+// subtitle converter's settings go with its track to the writer; the bitmap and video filters, the compressors and
+// the 'mov ' and 'mp4 ' writers of the overlay and burn-in exports are in stanza_render.cpp. Any other filter, compressor or container
 // fails the script with its error. The same subtitle converter is what CSubtitleConverterInventory creates.
 #include "dib.h"
 #include <algorithm>
@@ -477,7 +478,7 @@ struct Parser {
                : code.empty() ? 0 : fourcc(code);
       uint32_t supported[] = { K(ContainerFormat_TTML), K(ContainerFormat_DFXP), K(ContainerFormat_SRT), K(ContainerFormat_VTT),
                                K(ContainerFormat_SCC), K(ContainerFormat_SubtitleDocument), K(ContainerFormat_WAV),
-                               K(ContainerFormat_Y4M), K(ContainerFormat_MCC), K(ContainerFormat_MPEG2_TS), 0 };
+                               K(ContainerFormat_Y4M), K(ContainerFormat_MCC), K(ContainerFormat_MPEG2_TS), fourcc("mov "), fourcc("mp4 "), 0 };
       if (std::find(std::begin(supported), std::end(supported), n.format) == std::end(supported))
         fail("the '" + code + "' container writer is not supported by this engine");
       if (args.size() > 2 && args[2].t == Val::Object) n.props = *args[2].m;
@@ -485,7 +486,7 @@ struct Parser {
       static const char* filters[] = { "ciem", "cfic", "txfi", "sccc", "ccsc" };
       n.kind = FilterNode;
       n.code = first;
-      if (std::find(std::begin(filters), std::end(filters), first) == std::end(filters))
+      if (std::find(std::begin(filters), std::end(filters), first) == std::end(filters) && !isRenderFilter(first))
         fail("the " + kind + " '" + first + "' is not supported by this engine");
     }
     topo.nodes.push_back(n);
@@ -643,8 +644,42 @@ struct Workflow : Obj {   // CWorkflow
 
   const Val* prop(Node& n, const char* k) { return field(n.props, k); }
 
+  Ref<Obj> settings(Node& n) {
+    Ref<Obj> o(new Obj("settings", 0));
+    for (auto& p : n.props)
+      if (p.second.t == Val::Num) o->set(p.first, Var::Real(Double, p.second.n));
+      else if (p.second.t == Val::Bool) o->set(p.first, Var::Int(Boolean, (int64_t)p.second.n));
+      else if (p.second.t == Val::Str) o->set(p.first, Var::Text(p.second.s));
+    return o;
+  }
+
+  // A stream read one sample at a time: a reader's video track from its file, a filter of stanza_render.cpp as it
+  // makes its samples, any other from the samples of its output.
+  Frames frames(const Input& in) {
+    Node& n = topo->nodes[in.node];
+    if (in.mk == Video) {
+      Ref<Reader> r = n.reader;
+      int i = in.index;
+      return { r->tracks[Video][i].props, [r, i] { return r->next(Video, i); } };
+    }
+    if (in.mk < 0 && isRenderFilter(n.code)) {
+      std::vector<Frames> inputs;
+      for (auto& i : n.inputs) inputs.push_back(frames(i));
+      return renderFilter(n.code, *settings(n).get(), inputs);
+    }
+    Stream* st = &output(in);
+    auto at = std::make_shared<size_t>(0);
+    return { st->props, [st, at] { return *at < st->samples.size() ? st->samples[(*at)++] : Ref<Sample>(); } };
+  }
+
   void filter(Node& n, Stream& st) {
     if (n.inputs.empty()) throw ScriptError{ n.label + " has no input" };
+    if (isRenderFilter(n.code)) {
+      Frames f = frames({ (int)(&n - &topo->nodes[0]), -1, -1 });
+      st.props = f.props;
+      for (Ref<Sample> s; (s = f.next());) { check(); st.samples.push_back(s); }
+      return;
+    }
     const Val* of = prop(n, "OutputFormat");
     if (n.code == "ccsc") {
       // Captions carried in the video's data: the video forms this engine reads carry none.
@@ -688,9 +723,15 @@ struct Workflow : Obj {   // CWorkflow
   }
 
   void write(Node& n, size_t index, size_t count) {
+    if (n.inputs.empty()) throw ScriptError{ n.label + " has nothing to write" };
+    if (n.format == fourcc("mov ") || n.format == fourcc("mp4 ")) {
+      std::vector<Frames> movie;
+      for (auto& i : n.inputs) movie.push_back(frames(i));
+      writeMovie(n.path, n.format, *settings(n).get(), movie, [&](float f) { check(); progress = (index + f) / count; });
+      return;
+    }
     std::vector<Stream*> inputs;
     for (auto& i : n.inputs) inputs.push_back(&output(i));
-    if (inputs.empty()) throw ScriptError{ n.label + " has nothing to write" };
     if (n.format == K(ContainerFormat_MCC)) {
       if (inputs.size() != 1 || inputs[0]->props->mk != Subtitle) throw ScriptError{ "an MCC file holds one caption track" };
       const Val* df = prop(n, "DropFrame");
