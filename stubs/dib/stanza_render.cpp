@@ -258,6 +258,7 @@ struct Encoder {
 
 static Frames compressor(const std::string& code, Obj& settings, Frames in) {
   if (!in.props || in.props->mk != Video || pixelFormat(in.props->format) == AV_PIX_FMT_NONE) throw Error("VideoCompressor('" + code + "') reads raw video");
+  av_log_set_level(AV_LOG_ERROR);   // the codecs' errors only, as the other engine messages
   auto e = std::make_shared<Encoder>();
   Ref<Media> m(new Media(*in.props.get()));
   const AVCodec* codec;
@@ -275,7 +276,7 @@ static Frames compressor(const std::string& code, Obj& settings, Frames in) {
     codec = avcodec_find_encoder_by_name("prores_ks");
     pf = profile >= 4 ? (setting(settings, "PreserveAlpha", 0) ? AV_PIX_FMT_YUVA444P10LE : AV_PIX_FMT_YUV444P10LE) : AV_PIX_FMT_YUV422P10LE;
     m->format = four(form);
-    if (codec && (e->c = avcodec_alloc_context3(codec))) e->c->profile = profile;
+    if (codec && (e->c = avcodec_alloc_context3(codec))) av_opt_set_int(e->c->priv_data, "profile", profile, 0);
   }
   if (!codec) throw Error("no '" + code + "' video compressor in this engine");
   if (!e->c) e->c = avcodec_alloc_context3(codec);
