@@ -27,6 +27,7 @@ extern "C" {
 DIB_K(uint32_t, VideoFormat_PackedBGRA) DIB_K(uint32_t, VideoFormat_PackedRGBA) DIB_K(uint32_t, FilterType_ResizeConverter)
 
 namespace dib {
+namespace render {
 
 using Error = std::runtime_error;
 
@@ -320,6 +321,9 @@ static Frames compressor(const std::string& code, Obj& settings, Frames in) {
   return out;
 }
 
+} // namespace render
+using namespace render;
+
 bool isRenderFilter(const std::string& code) {
   return code == "ttbm" || code == "bmvc" || code == "rsze" || code == "ovly" || code == "appr" || code == "h264";
 }
@@ -365,7 +369,7 @@ void writeMovie(const std::string& path, uint32_t format, Obj& settings, std::ve
       pkt->duration = av_rescale_q(s->duration, from, to);
       if (s->getInt("KeyFrame", 1)) pkt->flags |= AV_PKT_FLAG_KEY;
       if (av_interleaved_write_frame(oc, pkt) < 0) throw Error("cannot write " + path);
-      if (m.duration > 0) progress(std::min(1.0f, (float)s->time / m.duration));
+      progress(m.duration > 0 ? std::min(1.0f, (float)s->time / m.duration) : 0.0f);
     }
   if (av_write_trailer(oc) < 0) throw Error("cannot write " + path);
 }

@@ -8,9 +8,9 @@
 // video forms this engine reads carry no caption data, so it finds none); it writes the text subtitle forms,
 // WAV, Y4M and MCC caption files (CEA-608 captions in CDP packets), and EBU STL files and transport streams
 // ('m2ts', 'ts  ': raw video and audio with CEA-608 captions and DVB teletext) through stanza_ts.cpp; the
-// subtitle converter's settings go with its track to the writer; the bitmap and video filters, the compressors and
-// the 'mov ' and 'mp4 ' writers of the overlay and burn-in exports are in stanza_render.cpp. Any other filter, compressor or container
-// fails the script with its error. The same subtitle converter is what CSubtitleConverterInventory creates.
+// subtitle converter's settings go with its track to the writer. The bitmap and video filters, the compressors
+// and the 'mov ' and 'mp4 ' writers of the overlay and burn-in exports are in stanza_render.cpp. Any other filter,
+// compressor or container fails the script with its error. The same subtitle converter is what CSubtitleConverterInventory creates.
 #include "dib.h"
 #include <algorithm>
 #include <chrono>
