@@ -504,4 +504,76 @@ public class StanzaOperationsTests
         Assert.DoesNotContain("Kenobi", captions);
         Assert.NotEmpty(captions);
     }
+
+    /// <summary>The field-1 CEA-608 characters of the CEA-708 caption packets an MXF file carries as SMPTE 436 ANC data,
+    /// and the number of ANC elements (one an edit unit).</summary>
+    private static (string Text, int Frames) AncCaptions(byte[] mxf)
+    {
+        var text = new System.Text.StringBuilder();
+        int frames = 0;
+        byte[] element = { 0x06, 0x0E, 0x2B, 0x34, 0x01, 0x02, 0x01, 0x01, 0x0D, 0x01, 0x03, 0x01, 0x17 };
+        for (int at = 0; at + 17 <= mxf.Length;)
+        {
+            int ber = mxf[at + 16], lengthBytes = ber >= 0x80 ? ber & 0x7F : 0;
+            long length = ber >= 0x80 ? 0 : ber;
+            for (int i = 0; i < lengthBytes; i++) length = length << 8 | mxf[at + 17 + i];
+            int value = at + 17 + lengthBytes;
+            if (mxf.AsSpan(at, 13).SequenceEqual(element) && mxf[at + 14] == 0x02)
+            {
+                frames++;
+                if ((mxf[value] << 8 | mxf[value + 1]) > 0)   // a packet: line, wrapping, coding, count, array header, then DID SDID DC CDP
+                {
+                    var packet = mxf.AsSpan(value + 16);
+                    Assert.Equal(new byte[] { 0x61, 0x01 }, packet[..2].ToArray());
+                    var cdp = packet[3..];
+                    for (int i = 0; i < (cdp[8] & 0x1F); i++)
+                        if (cdp[9 + 3 * i] == 0xFC && (cdp[10 + 3 * i] & 0x7F) >= 0x20)
+                            text.Append((char)(cdp[10 + 3 * i] & 0x7F)).Append((char)(cdp[11 + 3 * i] & 0x7F));
+                }
+            }
+            at = value + (int)length;
+        }
+        return (text.ToString(), frames);
+    }
+
+    private static readonly byte[] HeaderPartitionKey = { 0x06, 0x0E, 0x2B, 0x34, 0x02, 0x05, 0x01, 0x01, 0x0D, 0x01, 0x02, 0x01, 0x01, 0x02 };
+
+    // T14 Avid: the program becomes an MCC file and then an Avid folder, zipped, with an MXF file of the captions as ANC data.
+    [Fact]
+    public async Task ExportsAnAvidFolder()
+    {
+        using var host = await StanzaHost.StartSignedInAsync();
+        var project = await AddProjectAsync(host);
+
+        var id = (await StartAsync(host, $"/api/projects/{project.Id}/export-avid?programIds={project.ProgramId}&framerate=29.97&dropFrame=true")).Single();
+
+        var operation = await WaitAsync(host, project.Id, id);
+        Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
+        using var zip = new System.IO.Compression.ZipArchive(new MemoryStream(await host.Client.GetByteArrayAsync($"/api/projects/{id}/result")));
+        using var mxf = new MemoryStream();
+        using (var entry = zip.Entries.Single(e => e.FullName.EndsWith(".mxf")).Open())
+            entry.CopyTo(mxf);
+        Assert.Equal(HeaderPartitionKey, mxf.ToArray()[..14]);
+        Assert.Contains("DEMO Hello there", AncCaptions(mxf.ToArray()).Text);
+    }
+
+    // T14 teletext: the program's pages go with the video into an MXF OP1a file, the captions as ANC data of each frame.
+    [Fact]
+    public async Task ExportsTeletextInAnMxfFile()
+    {
+        using var host = await StanzaHost.StartSignedInAsync();
+        var video = WriteY4m(Path.Combine(host.DataPath, "clip.y4m"), 200);
+        var project = await AddProjectAsync(host, video);
+        var settings = Uri.EscapeDataString("""[{ "Page": 801, "CharacterSet": "Latin", "NationalOption": 0 }]""");
+
+        var id = (await StartAsync(host, $"/api/projects/{project.Id}/export-teletext?programIds={project.ProgramId}&video={Uri.EscapeDataString(video)}&settings={settings}")).Single();
+
+        var operation = await WaitAsync(host, project.Id, id);
+        Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
+        var mxf = await host.Client.GetByteArrayAsync($"/api/projects/{id}/result");
+        Assert.Equal(HeaderPartitionKey, mxf[..14]);
+        var (text, frames) = AncCaptions(mxf);
+        Assert.Equal(200, frames);
+        Assert.Contains("DEMO Hello there", text);
+    }
 }

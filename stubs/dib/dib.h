@@ -270,5 +270,9 @@ Writer* newTsWriter();
 Reader* newStlReader(Source* src);
 Writer* newStlWriter();
 Writer* newCaptionTsWriter();
+// stanza_mxf.cpp: MCC caption files (their caption data packets), and the MXF writers of Stanza's Avid and teletext
+// exports ('avid': an OP-Atom file of ANC data in the output folder it is given; 'op1a')
+Reader* newMccReader(Source* src);
+Writer* newMxfWriter(uint32_t format, const std::string& path);
 
 } // namespace dib

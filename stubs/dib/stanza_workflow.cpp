@@ -5,11 +5,13 @@
 // writers; CWorkflow runs that topology on a thread, reporting its progress and its Result. The filters it has are
 // the subtitle converter 'ciem' (output format, caption offset time, demo watermark), the subtitle fan-in
 // converters 'cfic' and 'txfi', the subtitle-to-caption filter 'sccc' and the caption extraction 'ccsc' (the plain
-// video forms this engine reads carry no caption data, so it finds none); it writes the text subtitle forms,
-// WAV, Y4M and MCC caption files (CEA-608 captions in CDP packets), and EBU STL files and transport streams
-// ('m2ts', 'ts  ': raw video and audio with CEA-608 captions and DVB teletext) through stanza_ts.cpp; the
-// subtitle converter's settings go with its track to the writer. Any other filter, compressor or container
-// fails the script with its error. The same subtitle converter is what CSubtitleConverterInventory creates.
+// video forms this engine reads carry no caption data, so it finds none), the video's ANC data filter 'mplm' (none
+// either: the video passes), the merge 'meta' (its inputs go on to the writer as they are) and the caption pacing
+// 'spc ' (stanza_mxf.cpp); it writes the text subtitle forms, WAV, Y4M and MCC caption files (CEA-608 captions in
+// CDP packets), EBU STL files and transport streams ('m2ts', 'ts  ': raw video and audio with CEA-608 captions and
+// DVB teletext) through stanza_ts.cpp, and MXF files ('avid', 'op1a') with the captions as ANC data through
+// stanza_mxf.cpp; the subtitle converter's settings go with its track to the writer, a writer's settings to it.
+// Any other filter, compressor or container fails the script with its error. The same subtitle converter is what CSubtitleConverterInventory creates.
 #include "dib.h"
 #include <algorithm>
 #include <chrono>
@@ -32,6 +34,8 @@ DIB_K(uint32_t, SubtitleFormat_C708)
 
 namespace dib {
 namespace wfl {
+std::vector<Ref<Sample>> paceCaptions(const std::vector<Ref<Sample>>& in, int64_t fromScale, int64_t timeScale, int64_t frameDuration,
+                                      std::string& error);
 
 static uint32_t fourcc(const std::string& s) {
   std::string f = (s + "    ").substr(0, 4);
@@ -98,6 +102,12 @@ static const Val* field(const Map& m, const std::string& k) {
 static void setField(Map& m, const std::string& k, const Val& v) {
   for (auto& p : m) if (p.first == k) { p.second = v; return; }
   m.emplace_back(k, v);
+}
+static void setProps(Obj& o, const Map& m) {
+  for (auto& p : m)
+    if (p.second.t == Val::Num) o.set(p.first, Var::Real(Double, p.second.n));
+    else if (p.second.t == Val::Bool) o.set(p.first, Var::Int(Boolean, (int64_t)p.second.n));
+    else if (p.second.t == Val::Str) o.set(p.first, Var::Text(p.second.s));
 }
 
 // ---- the topology
@@ -477,12 +487,12 @@ struct Parser {
                : code.empty() ? 0 : fourcc(code);
       uint32_t supported[] = { K(ContainerFormat_TTML), K(ContainerFormat_DFXP), K(ContainerFormat_SRT), K(ContainerFormat_VTT),
                                K(ContainerFormat_SCC), K(ContainerFormat_SubtitleDocument), K(ContainerFormat_WAV),
-                               K(ContainerFormat_Y4M), K(ContainerFormat_MCC), K(ContainerFormat_MPEG2_TS), 0 };
+                               K(ContainerFormat_Y4M), K(ContainerFormat_MCC), K(ContainerFormat_MPEG2_TS), fourcc("avid"), fourcc("op1a"), 0 };
       if (std::find(std::begin(supported), std::end(supported), n.format) == std::end(supported))
         fail("the '" + code + "' container writer is not supported by this engine");
       if (args.size() > 2 && args[2].t == Val::Object) n.props = *args[2].m;
     } else {
-      static const char* filters[] = { "ciem", "cfic", "txfi", "sccc", "ccsc" };
+      static const char* filters[] = { "ciem", "cfic", "txfi", "sccc", "ccsc", "mplm", "meta", "spc " };
       n.kind = FilterNode;
       n.code = first;
       if (std::find(std::begin(filters), std::end(filters), first) == std::end(filters))
@@ -654,7 +664,13 @@ struct Workflow : Obj {   // CWorkflow
       st.props->format = of ? fourcc(of->str()) : K(SubtitleFormat_C708);
       return;
     }
+    if (n.code == "meta") throw ScriptError{ n.label + " feeds a container writer" };
     Stream& in = output(n.inputs[0]);
+    if (n.code == "mplm") {
+      if (!in.props || in.props->mk != Video) throw ScriptError{ n.label + " reads a video track" };
+      st = in;
+      return;
+    }
     if (!in.props || in.props->mk != Subtitle) throw ScriptError{ n.label + " reads subtitles" };
     st.props = Ref<Media>(new Media(*in.props.get()));
     if (of) st.props->format = fourcc(of->str());
@@ -664,10 +680,7 @@ struct Workflow : Obj {   // CWorkflow
       if (const Val* v = prop(n, "SubtitleApplyWatermark")) o.watermark = v->truthy();
       for (auto& s : in.samples) { check(); if (auto c = convertCue(*s.get(), in.props->timeScale, o)) st.samples.push_back(c); }
       // the converter's settings go with its track to the writer (STL frame rate and teletext form, teletext page)
-      for (auto& p : n.props)
-        if (p.second.t == Val::Num) st.props->set(p.first, Var::Real(Double, p.second.n));
-        else if (p.second.t == Val::Bool) st.props->set(p.first, Var::Int(Boolean, (int64_t)p.second.n));
-        else if (p.second.t == Val::Str) st.props->set(p.first, Var::Text(p.second.s));
+      setProps(*st.props.get(), n.props);
     } else if (n.code == "cfic" || n.code == "txfi") {
       for (auto& i : n.inputs) {
         Stream& more = output(i);
@@ -682,6 +695,15 @@ struct Workflow : Obj {   // CWorkflow
         }
       }
       std::stable_sort(st.samples.begin(), st.samples.end(), [](const Ref<Sample>& a, const Ref<Sample>& b) { return a->time < b->time; });
+    } else if (n.code == "spc ") {   // the caption packets paced to the video's frames
+      const Val* scale = prop(n, "TimeScale");
+      const Val* frame = prop(n, "FrameDuration");
+      if (!scale || !frame || scale->num() < 1 || frame->num() < 1) throw ScriptError{ n.label + " needs the video's TimeScale and FrameDuration" };
+      std::string error;
+      st.samples = paceCaptions(in.samples, in.props->timeScale, (int64_t)scale->num(), (int64_t)frame->num(), error);
+      if (!error.empty()) throw ScriptError{ n.label + ": " + error };
+      st.props->timeScale = (int64_t)scale->num();
+      st.props->frameDuration = (int64_t)frame->num();
     } else {   // sccc: the same cues, as caption data
       st.samples = in.samples;
     }
@@ -689,7 +711,10 @@ struct Workflow : Obj {   // CWorkflow
 
   void write(Node& n, size_t index, size_t count) {
     std::vector<Stream*> inputs;
-    for (auto& i : n.inputs) inputs.push_back(&output(i));
+    for (auto& i : n.inputs)
+      if (i.mk < 0 && topo->nodes[i.node].code == "meta")   // the merge's inputs, each a track of the writer
+        for (auto& j : topo->nodes[i.node].inputs) inputs.push_back(&output(j));
+      else inputs.push_back(&output(i));
     if (inputs.empty()) throw ScriptError{ n.label + " has nothing to write" };
     if (n.format == K(ContainerFormat_MCC)) {
       if (inputs.size() != 1 || inputs[0]->props->mk != Subtitle) throw ScriptError{ "an MCC file holds one caption track" };
@@ -702,10 +727,12 @@ struct Workflow : Obj {   // CWorkflow
       fclose(f);
       return;
     }
-    Writer* w = n.format == K(ContainerFormat_MPEG2_TS) ? newCaptionTsWriter() : newWriter(n.format, n.path);
+    Writer* w = n.format == K(ContainerFormat_MPEG2_TS) ? newCaptionTsWriter()
+              : n.format == fourcc("avid") || n.format == fourcc("op1a") ? newMxfWriter(n.format, n.path) : newWriter(n.format, n.path);
     if (!w) throw ScriptError{ "no writer for " + n.path };
     Ref<Writer> keep(w);
-    Ref<Obj> file(new Str(n.path));
+    setProps(*w, n.props);
+    Ref<Obj> file(new Str(w->name.empty() ? n.path : w->name));
     std::string name;
     w->sink = openSink(handle(file.get()), name);
     if (!w->sink) throw ScriptError{ "cannot create " + n.path };
