@@ -15,8 +15,8 @@
 //   . 'avid': the Avid output folder it is given (a path ending in a separator), holding one OP-Atom file
 //     <folder name>.mxf of the caption track's ANC data at the caption track's rate; no AAF.
 //   . 'op1a': one OP1a file of the video (the engine's raw frames as uncompressed picture essence, a CDCI
-//     descriptor), the audio (PCM, BWF frame-wrapped, a wave descriptor) and the captions' ANC data, at the video's
-//     rate.
+//     descriptor) and the captions' ANC data, at the video's rate; no audio (the video forms this engine reads
+//     carry none).
 #include "dib.h"
 #include <algorithm>
 #include <array>
@@ -160,7 +160,11 @@ using UL = std::array<uint8_t, 16>;
 
 static void be(Buf& b, uint64_t v, int n) { while (n--) b.push_back((uint8_t)(v >> (8 * n))); }
 static Buf num(uint64_t v, int n) { Buf b; be(b, v, n); return b; }
-static UL ul(uint64_t head, uint64_t tail) { UL u; for (int i = 0; i < 8; i++) { u[i] = (uint8_t)(head >> (56 - 8 * i)); u[8 + i] = (uint8_t)(tail >> (56 - 8 * i)); } return u; }
+static UL ul(uint64_t head, uint64_t tail) {
+  UL u;
+  for (int i = 0; i < 8; i++) { u[i] = (uint8_t)(head >> (56 - 8 * i)); u[8 + i] = (uint8_t)(tail >> (56 - 8 * i)); }
+  return u;
+}
 static void klv(Buf& out, const UL& key, const Buf& v) {
   out.insert(out.end(), key.begin(), key.end());
   out.push_back(0x84);
@@ -175,7 +179,7 @@ static UL elementKey(uint32_t track) { return ul(0x060E2B3401020101ULL, 0x0D0103
 static UL label(uint8_t version, uint64_t item) { return ul(0x060E2B3404010100ULL | version, item); }
 enum Set { Preface = 0x2F, Identification = 0x30, ContentStorage = 0x18, EssenceData = 0x23, MaterialPackage = 0x36,
            SourcePackage = 0x37, TrackSet = 0x3B, Sequence = 0x0F, SourceClip = 0x11, TimecodeComponent = 0x14,
-           MultipleDescriptor = 0x44, CdciDescriptor = 0x28, WaveDescriptor = 0x48, AncDescriptor = 0x5C };
+           MultipleDescriptor = 0x44, CdciDescriptor = 0x28, AncDescriptor = 0x5C };
 
 // The local tags of the sets and their properties' labels (the primer pack)
 struct Tag { uint16_t tag; uint8_t version; uint64_t item; };
@@ -196,8 +200,7 @@ static const Tag tags[] = {
   { 0x3001, 1, 0x0406010100000000 }, { 0x3002, 1, 0x0406010200000000 }, { 0x3004, 2, 0x0601010401020000 },
   { 0x320C, 1, 0x0401030104000000 }, { 0x3203, 1, 0x0401050202000000 }, { 0x3202, 1, 0x0401050201000000 },
   { 0x320E, 1, 0x0401010101000000 }, { 0x3301, 2, 0x040105030A000000 }, { 0x3302, 1, 0x0401050105000000 },
-  { 0x3308, 2, 0x0401050110000000 }, { 0x3D03, 5, 0x0402030101010000 }, { 0x3D07, 5, 0x0402010104000000 },
-  { 0x3D01, 4, 0x0402030304000000 }, { 0x3D0A, 5, 0x0402030201000000 }, { 0x3D09, 5, 0x0402030305000000 },
+  { 0x3308, 2, 0x0401050110000000 },
 };
 
 struct Props {
@@ -241,7 +244,7 @@ static Buf now() {
   return b;
 }
 
-static const uint64_t Picture = 0x0103020201000000, Sound = 0x0103020202000000, Data = 0x0103020203000000, Timecode = 0x0103020101000000;
+static const uint64_t Picture = 0x0103020201000000, Data = 0x0103020203000000, Timecode = 0x0103020101000000;
 
 struct Essence {
   int mk;
@@ -297,7 +300,7 @@ static Buf file(bool atom, const std::vector<Essence>& tracks, int64_t rateNum, 
   track(materialTracks, 1, 0, Timecode, tc, TimecodeComponent);
   for (size_t i = 0; i < tracks.size(); i++) {
     const Essence& e = tracks[i];
-    uint64_t def = e.mk == Video ? Picture : e.mk == Audio ? Sound : Data;
+    uint64_t def = e.mk == Video ? Picture : Data;
     uint32_t id = (uint32_t)i + 2;
     Props toFile, none;
     toFile.add(0x1201, num(0, 8)).add(0x1101, fileId).add(0x1102, num(id, 4));
@@ -316,10 +319,6 @@ static Buf file(bool atom, const std::vector<Essence>& tracks, int64_t rateNum, 
        .add(0x320E, rational(p.width * p.parNum, p.height * p.parDen)).add(0x3301, num(p.bitDepth, 4))
        .add(0x3302, num(h2 ? 2 : 1, 4)).add(0x3308, num(v2 ? 2 : 1, 4));
       set(CdciDescriptor, d);
-    } else if (e.mk == Audio) {
-      d.add(0x3D03, rational(p.sampleRate, 1)).add(0x3D07, num(p.channels, 4)).add(0x3D01, num(p.bitsPerSample, 4))
-       .add(0x3D0A, num(p.frameSize(), 2)).add(0x3D09, num((uint64_t)p.sampleRate * p.frameSize(), 4));
-      set(WaveDescriptor, d);
     } else set(AncDescriptor, d);
     descriptors.push_back(descriptorId);
   }
@@ -368,7 +367,10 @@ static Buf file(bool atom, const std::vector<Essence>& tracks, int64_t rateNum, 
   Buf fp2 = partition(0x04, footerAt, bodyAt, footerAt, 0, 0, pattern, containers);
   out.insert(out.end(), fp2.begin(), fp2.end());
   Buf rip;
-  for (auto p : { std::make_pair(0u, (uint64_t)0), std::make_pair(1u, bodyAt), std::make_pair(0u, footerAt) }) { be(rip, p.first, 4); be(rip, p.second, 8); }
+  for (auto p : { std::make_pair(0u, (uint64_t)0), std::make_pair(1u, bodyAt), std::make_pair(0u, footerAt) }) {   // SID, offset
+    be(rip, p.first, 4);
+    be(rip, p.second, 8);
+  }
   be(rip, 16 + 5 + rip.size() + 4, 4);
   klv(out, packKey(0x11, 0x01), rip);
   return out;
@@ -381,8 +383,8 @@ struct MxfWriter : Writer {
   std::vector<std::vector<Ref<Sample>>> samples[3];
   MxfWriter(bool isAtom, uint32_t format) : Writer(format, nullptr), atom(isAtom) {}
   void* begin() override {
-    if (atom ? tracks[Subtitle].size() != 1 || !tracks[Video].empty() || !tracks[Audio].empty()
-             : tracks[Subtitle].size() > 1 || tracks[Video].size() != 1)
+    bool fits = atom ? tracks[Subtitle].size() == 1 && tracks[Video].empty() : tracks[Subtitle].size() <= 1 && tracks[Video].size() == 1;
+    if (!fits || !tracks[Audio].empty())
       return notSupported(atom ? "Avid MXF: one caption track" : "MXF OP1a: one video track and at most one caption track");
     return ok();
   }
@@ -403,18 +405,6 @@ struct MxfWriter : Writer {
       for (auto& s : list(Video, 0)) v.frames.push_back(s->data);
       frames = (int64_t)v.frames.size();
       out.push_back(v);
-      for (size_t i = 0; i < tracks[Audio].size(); i++) {   // each track's samples cut at the frames' times
-        Media* p = tracks[Audio][i].props.get();
-        mxf::Essence a{ Audio, 0x16000100u | (uint32_t)tracks[Audio].size() << 16 | (uint32_t)(i + 1), mxf::label(1, 0x0D01030102060100), p };
-        Buf all;
-        for (auto& s : list(Audio, i)) all.insert(all.end(), s->data.begin(), s->data.end());
-        size_t block = (size_t)std::max(1, p->frameSize());
-        for (int64_t k = 0; k < frames; k++) {
-          size_t from = std::min(all.size(), (size_t)(k * den * p->sampleRate / num) * block), to = std::min(all.size(), (size_t)((k + 1) * den * p->sampleRate / num) * block);
-          a.frames.push_back(Buf(all.begin() + from, all.begin() + to));
-        }
-        out.push_back(a);
-      }
     }
     if (!tracks[Subtitle].empty()) {
       Media* p = tracks[Subtitle][0].props.get();

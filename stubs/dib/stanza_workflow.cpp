@@ -11,7 +11,8 @@
 // CDP packets), EBU STL files and transport streams ('m2ts', 'ts  ': raw video and audio with CEA-608 captions and
 // DVB teletext) through stanza_ts.cpp, and MXF files ('avid', 'op1a') with the captions as ANC data through
 // stanza_mxf.cpp; the subtitle converter's settings go with its track to the writer, a writer's settings to it.
-// Any other filter, compressor or container fails the script with its error. The same subtitle converter is what CSubtitleConverterInventory creates.
+// Any other filter, compressor or container fails the script with its error. The same subtitle converter is what
+// CSubtitleConverterInventory creates.
 #include "dib.h"
 #include <algorithm>
 #include <chrono>
