@@ -279,5 +279,9 @@ struct Frames { Ref<Media> props; std::function<Ref<Sample>()> next; std::shared
 bool isRenderFilter(const std::string& code);
 Frames renderFilter(const std::string& code, Obj& settings, std::vector<Frames>& inputs);
 void writeMovie(const std::string& path, uint32_t format, Obj& settings, std::vector<Frames>& inputs, const std::function<void(float)>& progress);
+// stanza_mxf.cpp: MCC caption files (their caption data packets), and the MXF writers of Stanza's Avid and teletext
+// exports ('avid': an OP-Atom file of ANC data in the output folder it is given; 'op1a')
+Reader* newMccReader(Source* src);
+Writer* newMxfWriter(uint32_t format, const std::string& path);
 
 } // namespace dib
