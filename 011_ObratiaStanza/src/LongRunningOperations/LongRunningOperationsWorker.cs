@@ -119,11 +119,18 @@ public class LongRunningOperationsWorker : BackgroundService
         var scheduler = Scheduler;
         var loadBalanceNodes = _serviceProvider.GetRequiredService<ILoadBalanceNodes>();
         var activeNodes = loadBalanceNodes.GetActiveNodes();
-        foreach (var (nodeUri, connectionId) in loadBalanceNodes.GetNodesConnectionIds())
+        var nodesConnectionIds = loadBalanceNodes.GetNodesConnectionIds();
+        if (nodesConnectionIds.Count == 0)
+        {
+            return;
+        }
+
+        var handedOn = scheduler.GetAllOperations().Where(o => !string.IsNullOrEmpty(o.ProcessingHost) &&
+            (o.Status == nameof(OperationStatus.Running) || o.Status == nameof(OperationStatus.Waiting))).ToList();
+        foreach (var (nodeUri, connectionId) in nodesConnectionIds)
         {
             var capacity = activeNodes.TryGetValue(nodeUri, out var node) ? node.MaxConcurrentJobs : 1;
-            var busy = scheduler.GetAllOperations().Count(o => o.ProcessingHost == nodeUri &&
-                (o.Status == nameof(OperationStatus.Running) || o.Status == nameof(OperationStatus.Waiting)));
+            var busy = handedOn.Count(o => o.ProcessingHost == nodeUri);
             for (; busy < capacity; busy++)
             {
                 var operation = scheduler.RequestNextOperation(nodeUri).GetAwaiter().GetResult();
