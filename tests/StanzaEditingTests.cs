@@ -92,16 +92,7 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
     public async Task AddProjectExtractAndExportTtml_AnswersWithTheExportedFile()
     {
         // A 2-second Y4M clip: a video form that carries no embedded captions.
-        var video = Path.Combine(_host.DataPath, "clip-" + Guid.NewGuid().ToString("N")[..6] + ".y4m");
-        using (var w = new BinaryWriter(File.Create(video)))
-        {
-            w.Write("YUV4MPEG2 W16 H16 F25:1 Ip A1:1 C420jpeg\n"u8);
-            for (int i = 0; i < 50; i++)
-            {
-                w.Write("FRAME\n"u8);
-                w.Write(new byte[16 * 16 * 3 / 2]);
-            }
-        }
+        var video = StanzaOperationsTests.WriteY4m(Path.Combine(_host.DataPath, "clip-" + Guid.NewGuid().ToString("N")[..6] + ".y4m"), 50);
 
         var response = await _host.Client.PostAsJsonAsync("/api/projects/add-project-extract-and-export-ttml", new
         {

@@ -133,7 +133,7 @@ public class StanzaOperationsTests(GlimpseFixture storage)
     }
 
     /// <summary>A Y4M video of the given length at 25 frames a second, 16x16.</summary>
-    private static string WriteY4m(string path, int frames)
+    internal static string WriteY4m(string path, int frames)
     {
         using var w = new BinaryWriter(File.Create(path));
         w.Write("YUV4MPEG2 W16 H16 F25:1 Ip A1:1 C420jpeg\n"u8);
