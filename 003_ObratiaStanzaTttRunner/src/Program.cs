@@ -5,8 +5,6 @@ using Newtonsoft.Json.Linq;
 using Obratia.Llm;
 using Obratia.Stanza.SttRunner;
 using Obratia.Stanza.Translate;
-using Serilog;
-using Serilog.Events;
 
 /// <summary>
 /// The TTT runner: Stanza starts it with a loopback port and sends the job as the first line: the
@@ -17,62 +15,34 @@ using Serilog.Events;
 /// </summary>
 public static class Program
 {
-	public static async Task<int> Main(string[] args)
+	public static Task<int> Main(string[] args) => StanzaRunner.RunAsync(args, "TTT", Translate);
+
+	static async Task Translate(JObject job, StreamWriter writer, System.Timers.Timer timer, CancellationToken token)
 	{
-		// stdout may be the protocol stream, so the log goes to stderr.
-		Log.Logger = new LoggerConfiguration()
-			.WriteTo.Console(standardErrorFromLevel: LogEventLevel.Verbose)
-			.CreateLogger();
+		var subtitles = JsonConvert.DeserializeObject<List<TimedSubtitle>>(job.Value<string>("referenceScript") ?? "[]")!;
+		var languages = (job.Value<string>("language") ?? "").Split(',');
+		var model = Enum.Parse<LlmModels>(job.Value<string>("model")!, true);
 
-		object? debugConfig = args.Length > 0 && File.Exists(args[0]) ? JToken.Parse(File.ReadAllText(args[0])) : null;
-		var (config, reader, writer, timer) = await StanzaRpc.InitStanzaRpc(args, debugConfig);
-		var job = (JObject)config;
-
-		using var cts = new CancellationTokenSource();
-		_ = StanzaRpc.CancelTask(reader, cts);
-
-		object status;
-		try
+		using var translator = new LlmTranslator(job.Value<bool?>("useGpu") == true, job.Value<int?>("sharedRouterPort"),
+			job.Value<bool?>("allowModelSharing") == true, job.Value<bool?>("allowDuplicateModelInstances") == true);
+		await translator.Init(model, progress =>
 		{
-			var subtitles = JsonConvert.DeserializeObject<List<TimedSubtitle>>(job.Value<string>("referenceScript") ?? "[]")!;
-			var languages = (job.Value<string>("language") ?? "").Split(',');
-			var model = Enum.Parse<LlmModels>(job.Value<string>("model")!, true);
-
-			using var translator = new LlmTranslator(job.Value<bool?>("useGpu") == true, job.Value<int?>("sharedRouterPort"),
-				job.Value<bool?>("allowModelSharing") == true, job.Value<bool?>("allowDuplicateModelInstances") == true);
-			await translator.Init(model, progress =>
+			if (progress != null)
 			{
-				if (progress != null)
-				{
-					StanzaRpc.WriteJson(writer, new { downloadProgress = progress });
-				}
-			}, cts.Token);
+				StanzaRpc.WriteJson(writer, new { downloadProgress = progress });
+			}
+		}, token);
 
-			int done = 0;
-			await translator.TimedTranslate(subtitles, languages[0], languages[^1], "", job.Value<bool?>("translate") == true,
-				job.Value<string>("prompt"), subtitle =>
-				{
-					// Only the results keep the idle timer from ending the run.
-					timer.Stop();
-					timer.Start();
-					done++;
-					StanzaRpc.WriteJson(writer, new { result = JsonConvert.SerializeObject(subtitle) });
-					StanzaRpc.WriteJson(writer, new { progress = done * 100 / subtitles.Count });
-				}, cts.Token);
-			status = new { status = "completed" };
-		}
-		catch (Exception) when (cts.IsCancellationRequested)
-		{
-			status = new { status = "cancelled" };
-		}
-		catch (Exception e)
-		{
-			Log.Error(e, "TTT runner failed: {message}", e.Message);
-			status = new { status = "failed", exception = e };
-		}
-
-		await StanzaRpc.EndAsync(writer, status);
-		await Log.CloseAndFlushAsync();
-		return 0;
+		int done = 0;
+		await translator.TimedTranslate(subtitles, languages[0], languages[^1], "", job.Value<bool?>("translate") == true,
+			job.Value<string>("prompt"), subtitle =>
+			{
+				// Only the results keep the idle timer from ending the run.
+				timer.Stop();
+				timer.Start();
+				done++;
+				StanzaRpc.WriteJson(writer, new { result = JsonConvert.SerializeObject(subtitle) });
+				StanzaRpc.WriteJson(writer, new { progress = done * 100 / subtitles.Count });
+			}, token);
 	}
 }

@@ -2,8 +2,6 @@ using Common;
 using Newtonsoft.Json.Linq;
 using Obratia.Stanza.SttRunner;
 using ObratiaCloud.AIRender.Service;
-using Serilog;
-using Serilog.Events;
 
 namespace Obratia.Stanza.AtsRunner
 {
@@ -16,40 +14,7 @@ namespace Obratia.Stanza.AtsRunner
     /// </summary>
     public static class Program
     {
-        public static async Task<int> Main(string[] args)
-        {
-            // stdout may be the protocol stream, so the log goes to stderr.
-            Log.Logger = new LoggerConfiguration()
-                .WriteTo.Console(standardErrorFromLevel: LogEventLevel.Verbose)
-                .CreateLogger();
-
-            object? debugConfig = args.Length > 0 && File.Exists(args[0]) ? JToken.Parse(File.ReadAllText(args[0])) : null;
-            var (config, reader, writer, timer) = await StanzaRpc.InitStanzaRpc(args, debugConfig);
-            var job = (JObject)config;
-
-            using var cts = new CancellationTokenSource();
-            _ = StanzaRpc.CancelTask(reader, cts);
-
-            object status;
-            try
-            {
-                await Align(job, writer, timer, cts.Token);
-                status = new { status = "completed" };
-            }
-            catch (Exception) when (cts.IsCancellationRequested)
-            {
-                status = new { status = "cancelled" };
-            }
-            catch (Exception e)
-            {
-                Log.Error(e, "ATS runner failed: {message}", e.Message);
-                status = new { status = "failed", exception = e };
-            }
-
-            await StanzaRpc.EndAsync(writer, status);
-            await Log.CloseAndFlushAsync();
-            return 0;
-        }
+        public static Task<int> Main(string[] args) => StanzaRunner.RunAsync(args, "ATS", Align);
 
         static async Task Align(JObject job, StreamWriter writer, System.Timers.Timer timer, CancellationToken token)
         {

@@ -4,8 +4,6 @@ using Common;
 using Newtonsoft.Json.Linq;
 using Obratia.AutoFrame.Engine;
 using ObratiaCloud.AIRender.Service;
-using Serilog;
-using Serilog.Events;
 
 namespace Obratia.Stanza.SttRunner;
 
@@ -17,43 +15,8 @@ namespace Obratia.Stanza.SttRunner;
 /// </summary>
 public static class Program
 {
-    public static async Task<int> Main(string[] args)
-    {
-        // stdout may be the protocol stream, so the log goes to stderr.
-        Log.Logger = new LoggerConfiguration()
-            .WriteTo.Console(standardErrorFromLevel: LogEventLevel.Verbose)
-            .CreateLogger();
-
-        object? debugConfig = args.Length > 0 && File.Exists(args[0]) ? JToken.Parse(File.ReadAllText(args[0])) : null;
-        var (config, reader, writer, timer) = await StanzaRpc.InitStanzaRpc(args, debugConfig);
-        var job = (JObject)config;
-
-        using var cts = new CancellationTokenSource();
-        _ = StanzaRpc.CancelTask(reader, cts);
-
-        object status;
-        try
-        {
-            if (job.Value<string>("mode") == "enrolSpeakers")
-                await Enrol(job, writer, cts.Token);
-            else
-                await Transcribe(job, writer, timer, cts.Token);
-            status = new { status = "completed" };
-        }
-        catch (Exception) when (cts.IsCancellationRequested)
-        {
-            status = new { status = "cancelled" };
-        }
-        catch (Exception e)
-        {
-            Log.Error(e, "STT runner failed: {message}", e.Message);
-            status = new { status = "failed", exception = e };
-        }
-
-        await StanzaRpc.EndAsync(writer, status);
-        await Log.CloseAndFlushAsync();
-        return 0;
-    }
+    public static Task<int> Main(string[] args) => StanzaRunner.RunAsync(args, "STT", (job, writer, timer, token) =>
+        job.Value<string>("mode") == "enrolSpeakers" ? Enrol(job, writer, token) : Transcribe(job, writer, timer, token));
 
     static async Task Transcribe(JObject job, StreamWriter writer, System.Timers.Timer timer, CancellationToken token)
     {
