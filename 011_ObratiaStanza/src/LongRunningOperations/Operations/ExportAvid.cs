@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Threading.Tasks;
 using Obratia.Stanza.Converters;
 using Obratia.Stanza.Settings;
@@ -8,12 +7,10 @@ namespace Obratia.Stanza.LongRunningOperations.Operations;
 
 /// <summary>
 /// Exports the selected programs together as one zipped Avid caption package, each program on the caption
-/// channel its channel settings give.
+/// channel its channel settings give. Everything but the exporter is the MCC export's.
 /// </summary>
-public class ExportAvid : Operation
+public class ExportAvid : ExportMcc
 {
-    private readonly ILongRunningOperationsNotificator _longRunningOperationsNotificator;
-
     public ExportAvid(Guid? operationId,
         Guid projectId,
         string projectName,
@@ -31,50 +28,19 @@ public class ExportAvid : Operation
         ILongRunningOperationsNotificator longRunningOperationsNotificator,
         string callerId,
         bool batch = false) :
-        base(projectId, callerId, resolvedFileName, batch, operationId)
+        base(operationId, projectId, projectName, programNames, ttmls, framerate, dropFrame, offset, demoMode, resolvedFileName,
+            exportLocation, xdsSettings, channelSettings, workflowSettings, longRunningOperationsNotificator, callerId, batch)
     {
-        this.ProjectName = projectName;
-        this.ProgramsNames = programNames;
-        this.Ttmls = ttmls;
-        this.Framerate = framerate;
-        this.DropFrame = dropFrame;
-        this.Offset = offset;
-        this.DemoMode = demoMode;
-        this.ExportLocation = exportLocation;
-        this.XdsSettings = xdsSettings;
-        this.ChannelSettings = channelSettings;
-        this.WorkflowSettings = workflowSettings;
-        this._longRunningOperationsNotificator = longRunningOperationsNotificator;
     }
-
-    public string ProjectName { get; init; }
-
-    public string[] Ttmls { get; init; }
-
-    public double Framerate { get; init; }
-
-    public bool DropFrame { get; init; }
-
-    public double Offset { get; init; }
-
-    public bool DemoMode { get; init; }
-
-    public string XdsSettings { get; init; }
-
-    public string ChannelSettings { get; init; }
 
     public override OperationType Type => OperationType.ExportAvid;
 
-    public override bool IsExportOperation => true;
-
-    public override async Task<OperationResult> Start()
+    protected override async Task<string> Export()
     {
         var exporter = new AvidExporter(this.Id, this.Ttmls, this.FileNameFullWithoutExtension, this.ExportLocation,
             this.Framerate, this.DropFrame, this.Offset, this.DemoMode, this.XdsSettings, this.ChannelSettings,
             this._longRunningOperationsNotificator, this.CancellationToken);
         await exporter.Start();
-
-        return new ExportOperationResult(exporter.FilePath, Path.GetFileName(exporter.FilePath),
-            new[] { $"Frame rate: {this.Framerate}{(this.DropFrame ? " DF" : "")}", $"Programs: {string.Join(", ", this.ProgramsNames)}" });
+        return exporter.FilePath;
     }
 }

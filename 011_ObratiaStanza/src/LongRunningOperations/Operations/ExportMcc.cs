@@ -12,7 +12,7 @@ namespace Obratia.Stanza.LongRunningOperations.Operations;
 /// </summary>
 public class ExportMcc : Operation
 {
-    private readonly ILongRunningOperationsNotificator _longRunningOperationsNotificator;
+    protected readonly ILongRunningOperationsNotificator _longRunningOperationsNotificator;
 
     public ExportMcc(Guid? operationId,
         Guid projectId,
@@ -69,12 +69,21 @@ public class ExportMcc : Operation
 
     public override async Task<OperationResult> Start()
     {
+        var filePath = await this.Export();
+
+        return new ExportOperationResult(filePath, Path.GetFileName(filePath),
+            new[] { $"Frame rate: {this.Framerate}{(this.DropFrame ? " DF" : "")}", $"Programs: {string.Join(", ", this.ProgramsNames)}" });
+    }
+
+    /// <summary>
+    /// Runs the exporter and gives the path of the file it wrote.
+    /// </summary>
+    protected virtual async Task<string> Export()
+    {
         var exporter = new MccExporter(this.Id, this.Ttmls, this.FileNameFullWithoutExtension, this.ExportLocation,
             this.Framerate, this.DropFrame, this.Offset, this.DemoMode, this.XdsSettings, this.ChannelSettings,
             this._longRunningOperationsNotificator, this.CancellationToken);
         await exporter.Start();
-
-        return new ExportOperationResult(exporter.FilePath, Path.GetFileName(exporter.FilePath),
-            new[] { $"Frame rate: {this.Framerate}{(this.DropFrame ? " DF" : "")}", $"Programs: {string.Join(", ", this.ProgramsNames)}" });
+        return exporter.FilePath;
     }
 }
