@@ -74,8 +74,7 @@ public class ExportDvbTeletext : Operation
 
     public override async Task<OperationResult> Start()
     {
-        var (video, isTempFile) = await ExternalStorageProvider.GetMediaPath(this.SourceVideo);
-        try
+        return await this.SourceVideo.UseMediaPath(async video =>
         {
             var muxer = new DvbTeletextMuxer(this._logger, this._serviceProvider.GetRequiredService<DibProperties>(), this.Id,
                 this.Ttmls, video, this.Offset, this.DropFrame, this.Settings, this.DemoMode, this.ExportLocation,
@@ -84,13 +83,6 @@ public class ExportDvbTeletext : Operation
 
             return new ExportOperationResult(muxer.FilePath, Path.GetFileName(muxer.FilePath),
                 new[] { $"Pages: {string.Join(", ", System.Linq.Enumerable.Range(801, this.Ttmls.Length))}" });
-        }
-        finally
-        {
-            if (isTempFile)
-            {
-                File.Delete(video);
-            }
-        }
+        });
     }
 }

@@ -85,8 +85,7 @@ public class ExportEmbedCC : Operation
 
     public override async Task<OperationResult> Start()
     {
-        var (video, isTempFile) = await ExternalStorageProvider.GetMediaPath(this.SourceVideo);
-        try
+        return await this.SourceVideo.UseMediaPath(async video =>
         {
             var muxer = new TextMuxer(this._logger, this._serviceProvider.GetRequiredService<DibProperties>(), this.Id,
                 this.Ttmls, video, this.Format, this.CaptionType, this.Offset, this.DropFrame, this.Settings, this.XdsSettings,
@@ -96,13 +95,6 @@ public class ExportEmbedCC : Operation
 
             return new ExportOperationResult(muxer.FilePath, Path.GetFileName(muxer.FilePath),
                 new[] { $"Format: {this.Format}", $"Captions: {this.CaptionType}" });
-        }
-        finally
-        {
-            if (isTempFile)
-            {
-                File.Delete(video);
-            }
-        }
+        });
     }
 }

@@ -80,8 +80,7 @@ public class ExportSubtitleBurnIn : Operation
 
     public override async Task<OperationResult> Start()
     {
-        var (video, isTempFile) = await ExternalStorageProvider.GetMediaPath(this.SourceVideo);
-        try
+        return await this.SourceVideo.UseMediaPath(async video =>
         {
             var converter = new BurnInConverter(this._logger, this.Id, this.Ttml, video, this.Width, this.Height, this.Format,
                 this.Bitrate, this.Offset, this.DemoMode, this.ExportLocation, this._longRunningOperationsNotificator,
@@ -90,13 +89,6 @@ public class ExportSubtitleBurnIn : Operation
 
             return new ExportOperationResult(converter.FilePath, Path.GetFileName(converter.FilePath),
                 new[] { $"Dimension: {this.Width}x{this.Height}", $"Format: {this.Format}", $"Bitrate: {this.Bitrate}" });
-        }
-        finally
-        {
-            if (isTempFile)
-            {
-                File.Delete(video);
-            }
-        }
+        });
     }
 }

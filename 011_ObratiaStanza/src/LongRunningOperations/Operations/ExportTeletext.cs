@@ -74,8 +74,7 @@ public class ExportTeletext : Operation
 
     public override async Task<OperationResult> Start()
     {
-        var (video, isTempFile) = await ExternalStorageProvider.GetMediaPath(this.SourceVideo);
-        try
+        return await this.SourceVideo.UseMediaPath(async video =>
         {
             var muxer = new TeletextMuxer(this._logger, this._serviceProvider.GetRequiredService<DibProperties>(), this.Id,
                 this.Ttmls, video, this.Offset, this.DropFrame, this.Settings, this.DemoMode, this.ExportLocation,
@@ -83,13 +82,6 @@ public class ExportTeletext : Operation
             await muxer.Start();
 
             return new ExportOperationResult(muxer.FilePath, Path.GetFileName(muxer.FilePath), new[] { $"Pages: {muxer.Pages}" });
-        }
-        finally
-        {
-            if (isTempFile)
-            {
-                File.Delete(video);
-            }
-        }
+        });
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Threading.Tasks;
 using Microsoft.Extensions.DependencyInjection;
 using Obratia.Glimpse.Core;
@@ -21,5 +22,25 @@ public static class MediaPathExt
 
         var resolver = serviceProvider.GetRequiredService<IPhysicalPathResolver>();
         return ExternalStorageProvider.GetMediaPath(resolver.ResolvePath(videoFile));
+    }
+
+    /// <summary>
+    /// Runs an export on the path the media engine opens for the media file, and deletes the file
+    /// afterwards, whatever the export's end, when it is a temporary copy from remote storage.
+    /// </summary>
+    public static async Task<T> UseMediaPath<T>(this GlimPath? mediaPath, Func<string, Task<T>> use)
+    {
+        var (path, isTempPath) = await ExternalStorageProvider.GetMediaPath(mediaPath);
+        try
+        {
+            return await use(path);
+        }
+        finally
+        {
+            if (isTempPath)
+            {
+                File.Delete(path);
+            }
+        }
     }
 }
