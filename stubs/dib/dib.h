@@ -252,6 +252,17 @@ struct Reader : Container {
   virtual bool ready(int mk, int index) = 0;
 };
 
+// A subtitle file read whole (formats.cpp, stanza_ts.cpp): its cues (milliseconds, lines split by '\n') as the
+// samples of its one subtitle track.
+struct Cue { int64_t start, end; std::string text; };
+struct CueReader : Reader {
+  std::vector<Cue> cues;
+  using Reader::Reader;
+  Media* cueTrack(uint32_t format);   // the track of the cues read, in milliseconds
+  bool ready(int mk, int index) override;
+  Ref<Sample> next(int mk, int index) override;
+};
+
 struct Writer : Container {
   Sink* sink = nullptr;
   bool begun = false, ended = false;

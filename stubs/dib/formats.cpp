@@ -230,7 +230,6 @@ struct Y4mWriter : Writer {
 
 // ---- subtitles
 
-struct Cue { int64_t start, end; std::string text; };
 enum SubForm { NoSub, Srt, Vtt, Ttml, Scc };
 
 static std::string trim(const std::string& s) {
@@ -578,31 +577,35 @@ static SubForm sniffSub(const std::string& t) {
   return NoSub;
 }
 
-struct SubReader : Reader {
+Media* CueReader::cueTrack(uint32_t format) {
+  Media* m = addTrack(*this, Subtitle);
+  m->format = format;
+  m->timeScale = 1000;
+  for (auto& c : cues) m->duration = std::max(m->duration, c.end);
+  return m;
+}
+bool CueReader::ready(int mk, int i) { return mk == Subtitle && tracks[Subtitle][0].next < (int64_t)cues.size(); }
+Ref<Sample> CueReader::next(int mk, int i) {
+  Track& t = tracks[Subtitle][0];
+  if (mk != Subtitle || t.next >= (int64_t)cues.size()) return Ref<Sample>();
+  Cue& c = cues[t.next++];
+  Ref<Sample> s(new Sample(Subtitle));
+  s->time = c.start;
+  s->duration = c.end - c.start;
+  s->data.assign(c.text.begin(), c.text.end());
+  return s;
+}
+
+struct SubReader : CueReader {
   SubForm form;
-  std::vector<Cue> cues;
   SubReader(SubForm f, Source* s)
-    : Reader(f == Srt ? K(ContainerFormat_SRT) : f == Vtt ? K(ContainerFormat_VTT) : f == Ttml ? K(ContainerFormat_TTML) : K(ContainerFormat_SCC), s), form(f) {}
+    : CueReader(f == Srt ? K(ContainerFormat_SRT) : f == Vtt ? K(ContainerFormat_VTT) : f == Ttml ? K(ContainerFormat_TTML) : K(ContainerFormat_SCC), s), form(f) {}
   bool open() override {
     std::string text = src->readAll();
     if (sniffSub(text) != form) return false;
     cues = form == Srt ? readBlocks(text, false) : form == Vtt ? readBlocks(text, true) : form == Ttml ? readTtml(text) : readScc(text);
-    Media* m = addTrack(*this, Subtitle);
-    m->format = form == Srt ? K(SubtitleFormat_SRT) : form == Vtt ? K(SubtitleFormat_VTT) : form == Ttml ? K(SubtitleFormat_TTML) : K(SubtitleFormat_SCC);
-    m->timeScale = 1000;
-    for (auto& c : cues) m->duration = std::max(m->duration, c.end);
+    cueTrack(form == Srt ? K(SubtitleFormat_SRT) : form == Vtt ? K(SubtitleFormat_VTT) : form == Ttml ? K(SubtitleFormat_TTML) : K(SubtitleFormat_SCC));
     return true;
-  }
-  bool ready(int mk, int i) override { return mk == Subtitle && tracks[Subtitle][0].next < (int64_t)cues.size(); }
-  Ref<Sample> next(int mk, int i) override {
-    Track& t = tracks[Subtitle][0];
-    if (mk != Subtitle || t.next >= (int64_t)cues.size()) return Ref<Sample>();
-    Cue& c = cues[t.next++];
-    Ref<Sample> s(new Sample(Subtitle));
-    s->time = c.start;
-    s->duration = c.end - c.start;
-    s->data.assign(c.text.begin(), c.text.end());
-    return s;
   }
 };
 

@@ -131,10 +131,8 @@ struct StlWriter : Writer {
   }
 };
 
-struct StlReader : Reader {
-  struct Cue { int64_t start, end; std::string text; };
-  std::vector<Cue> cues;
-  explicit StlReader(Source* s) : Reader(K(ContainerFormat_STL), s) {}
+struct StlReader : CueReader {
+  explicit StlReader(Source* s) : CueReader(K(ContainerFormat_STL), s) {}
   bool open() override {
     std::string all = src->readAll();
     if (all.size() < 1024 || all.compare(3, 3, "STL") != 0) return false;
@@ -158,27 +156,10 @@ struct StlReader : Reader {
       cues.push_back({ ms(b + 5), ms(b + 9), joined });
       text.clear();
     }
-    Media* m = new Media(Subtitle);
-    Track t;
-    t.props = Ref<Media>(m);
-    tracks[Subtitle].push_back(t);
-    m->format = K(SubtitleFormat_STL);
-    m->timeScale = 1000;
+    Media* m = cueTrack(K(SubtitleFormat_STL));
     m->frameDuration = 1000 / fps;
     if (tall) m->set("SubtitleTeletextHeight", Var::Int(Boolean, 1));
-    for (auto& c : cues) m->duration = std::max(m->duration, c.end);
     return true;
-  }
-  bool ready(int mk, int i) override { return mk == Subtitle && tracks[Subtitle][0].next < (int64_t)cues.size(); }
-  Ref<Sample> next(int mk, int i) override {
-    Track& t = tracks[Subtitle][0];
-    if (mk != Subtitle || t.next >= (int64_t)cues.size()) return Ref<Sample>();
-    Cue& c = cues[t.next++];
-    Ref<Sample> s(new Sample(Subtitle));
-    s->time = c.start;
-    s->duration = c.end - c.start;
-    s->data.assign(c.text.begin(), c.text.end());
-    return s;
   }
 };
 
