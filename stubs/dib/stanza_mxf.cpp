@@ -48,7 +48,9 @@ static bool cdpTriplets(const Buf& d, std::vector<Triplet>& out) {
   return true;
 }
 
-static Buf cdp(uint16_t sequence, double fps, const std::vector<Triplet>& cc) {
+namespace wfl {
+// A CDP of (at most 31 of) the triplets at the listed frame rate nearest fps (also the MCC writer's, stanza_workflow.cpp).
+Buf cdp(uint16_t sequence, double fps, const std::vector<Triplet>& cc) {
   static const double rates[] = { 24000.0 / 1001, 24, 25, 30000.0 / 1001, 30, 50, 60000.0 / 1001, 60 };
   int rate = 3;
   for (int i = 0; i < 8; i++) if (std::fabs(rates[i] - fps) < std::fabs(rates[rate] - fps)) rate = i;
@@ -63,7 +65,6 @@ static Buf cdp(uint16_t sequence, double fps, const std::vector<Triplet>& cc) {
   return p;
 }
 
-namespace wfl {
 std::vector<Ref<Sample>> paceCaptions(const std::vector<Ref<Sample>>& in, int64_t fromScale, int64_t timeScale, int64_t frameDuration,
                                       std::string& error) {
   std::map<int64_t, std::vector<Triplet>> frames;

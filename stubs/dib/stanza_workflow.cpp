@@ -16,6 +16,7 @@
 // The same subtitle converter is what CSubtitleConverterInventory creates.
 #include "dib.h"
 #include <algorithm>
+#include <array>
 #include <chrono>
 #include <cmath>
 #include <condition_variable>
@@ -38,6 +39,8 @@ namespace dib {
 namespace wfl {
 std::vector<Ref<Sample>> paceCaptions(const std::vector<Ref<Sample>>& in, int64_t fromScale, int64_t timeScale, int64_t frameDuration,
                                       std::string& error);
+using Triplet = std::array<uint8_t, 3>;
+std::vector<uint8_t> cdp(uint16_t sequence, double fps, const std::vector<Triplet>& cc);
 
 static uint32_t fourcc(const std::string& s) {
   std::string f = (s + "    ").substr(0, 4);
@@ -599,17 +602,11 @@ static std::string writeMcc(const std::vector<Ref<Sample>>& cues, Media* props, 
          "\nTime Code Rate=" + (dropFrame ? "30DF" : "30") + "\n\n";
   uint16_t sequence = 0;
   for (auto& c : codes) {
-    std::vector<uint8_t> cdp = { 0x96, 0x69, 0, 0x4F, 0x43, (uint8_t)(sequence >> 8), (uint8_t)sequence, 0x72, 0xE0 | 20 };
-    cdp.insert(cdp.end(), { 0xFC, c.second.first, c.second.second, 0xFD, 0x80, 0x80 });
-    for (int i = 2; i < 20; i++) cdp.insert(cdp.end(), { 0xFA, 0x00, 0x00 });
-    cdp.insert(cdp.end(), { 0x74, (uint8_t)(sequence >> 8), (uint8_t)sequence });
-    cdp[2] = (uint8_t)(cdp.size() + 1);
-    unsigned sum = 0;
-    for (auto x : cdp) sum += x;
-    cdp.push_back((uint8_t)(256 - sum % 256));
-    sequence++;
-    std::vector<uint8_t> packet = { 0x61, 0x01, (uint8_t)cdp.size() };
-    packet.insert(packet.end(), cdp.begin(), cdp.end());
+    std::vector<Triplet> cc = { { 0xFC, c.second.first, c.second.second }, { 0xFD, 0x80, 0x80 } };
+    cc.resize(20, { 0xFA, 0x00, 0x00 });   // padding up to the 20 triplets of a frame at 29.97
+    std::vector<uint8_t> data = cdp(sequence++, 30000.0 / 1001, cc);
+    std::vector<uint8_t> packet = { 0x61, 0x01, (uint8_t)data.size() };
+    packet.insert(packet.end(), data.begin(), data.end());
     unsigned check = 0;
     for (auto x : packet) check += x;
     packet.push_back((uint8_t)check);
