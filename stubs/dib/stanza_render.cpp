@@ -27,14 +27,13 @@ extern "C" {
 DIB_K(uint32_t, VideoFormat_PackedBGRA) DIB_K(uint32_t, VideoFormat_PackedRGBA) DIB_K(uint32_t, FilterType_ResizeConverter)
 
 namespace dib {
+namespace wfl {
+uint32_t fourcc(const std::string& s);
+}
 namespace render {
 
 using Error = std::runtime_error;
 
-static uint32_t four(const std::string& s) {
-  std::string f = (s + "    ").substr(0, 4);
-  return (uint32_t)(uint8_t)f[0] << 24 | (uint32_t)(uint8_t)f[1] << 16 | (uint32_t)(uint8_t)f[2] << 8 | (uint8_t)f[3];
-}
 static int64_t setting(Obj& o, const char* k, int64_t dflt) { return o.getInt(k, dflt); }
 
 static AVPixelFormat pixelFormat(uint32_t f) {
@@ -267,7 +266,7 @@ static Frames compressor(const std::string& code, Obj& settings, Frames in) {
   if (code == "h264") {
     codec = avcodec_find_encoder_by_name("libx264");
     pf = AV_PIX_FMT_YUV420P;
-    m->format = four("avc1");
+    m->format = wfl::fourcc("avc1");
   } else {
     static const char* profiles[] = { "apco", "apcs", "apcn", "apch", "ap4h", "ap4x" };
     const Var* of = settings.get("OutputFormat");
@@ -276,7 +275,7 @@ static Frames compressor(const std::string& code, Obj& settings, Frames in) {
     if (profile == 6) throw Error("VideoCompressor('appr') writes no '" + form + "'");
     codec = avcodec_find_encoder_by_name("prores_ks");
     pf = profile >= 4 ? (setting(settings, "PreserveAlpha", 0) ? AV_PIX_FMT_YUVA444P10LE : AV_PIX_FMT_YUV444P10LE) : AV_PIX_FMT_YUV422P10LE;
-    m->format = four(form);
+    m->format = wfl::fourcc(form);
     if (codec && (e->c = avcodec_alloc_context3(codec))) av_opt_set_int(e->c->priv_data, "profile", profile, 0);
   }
   if (!codec) throw Error("no '" + code + "' video compressor in this engine");
@@ -341,7 +340,7 @@ Frames renderFilter(const std::string& code, Obj& settings, std::vector<Frames>&
 
 void writeMovie(const std::string& path, uint32_t format, Obj& settings, std::vector<Frames>& inputs, const std::function<void(float)>& progress) {
   AVFormatContext* oc = nullptr;
-  if (avformat_alloc_output_context2(&oc, nullptr, format == four("mov ") ? "mov" : "mp4", path.c_str()) < 0) throw Error("cannot write " + path);
+  if (avformat_alloc_output_context2(&oc, nullptr, format == wfl::fourcc("mov ") ? "mov" : "mp4", path.c_str()) < 0) throw Error("cannot write " + path);
   std::unique_ptr<AVFormatContext, void (*)(AVFormatContext*)> keep(oc, [](AVFormatContext* c) { avio_closep(&c->pb); avformat_free_context(c); });
   for (auto& in : inputs) {
     auto e = static_cast<Encoder*>(in.codec.get());

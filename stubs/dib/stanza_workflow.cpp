@@ -42,7 +42,7 @@ std::vector<Ref<Sample>> paceCaptions(const std::vector<Ref<Sample>>& in, int64_
 using Triplet = std::array<uint8_t, 3>;
 std::vector<uint8_t> cdp(uint16_t sequence, double fps, const std::vector<Triplet>& cc);
 
-static uint32_t fourcc(const std::string& s) {
+uint32_t fourcc(const std::string& s) {   // also the renderer's (stanza_render.cpp)
   std::string f = (s + "    ").substr(0, 4);
   return (uint32_t)(uint8_t)f[0] << 24 | (uint32_t)(uint8_t)f[1] << 16 | (uint32_t)(uint8_t)f[2] << 8 | (uint8_t)f[3];
 }
