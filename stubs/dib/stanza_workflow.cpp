@@ -654,10 +654,7 @@ struct Workflow : Obj {   // CWorkflow
 
   Ref<Obj> settings(Node& n) {
     Ref<Obj> o(new Obj("settings", 0));
-    for (auto& p : n.props)
-      if (p.second.t == Val::Num) o->set(p.first, Var::Real(Double, p.second.n));
-      else if (p.second.t == Val::Bool) o->set(p.first, Var::Int(Boolean, (int64_t)p.second.n));
-      else if (p.second.t == Val::Str) o->set(p.first, Var::Text(p.second.s));
+    setProps(*o.get(), n.props);
     return o;
   }
 
