@@ -221,7 +221,7 @@ struct MemStream : Obj {             // CMemoryStream
   MemStream();
 };
 Source* openSource(void* fileOrContext, std::string& name);
-Source* httpSource(const std::string& url);   // stanza_http.cpp
+MemStream* httpGet(const std::string& url);   // stanza_http.cpp: the body, or null
 // player.cpp: a CSwigStream of managed read/seek or write callbacks as a source or a sink (null for other streams)
 Source* callbackSource(Obj* stream);
 Sink* callbackSink(Obj* stream);

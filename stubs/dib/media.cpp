@@ -127,7 +127,7 @@ static MemStream* streamOf(void* h) {
 Source* openSource(void* h, std::string& name) {
   if (auto s = as<Str>(h)) {
     name = s->v;
-    if (name.rfind("http://", 0) == 0) return httpSource(name);
+    if (name.rfind("http://", 0) == 0) { MemStream* m = httpGet(name); return m ? new MemSource(m) : nullptr; }
     FILE* f = fopen(name.c_str(), "rb");
     if (!f) log(LogError, "cannot open " + name);
     return f ? new FileSource(f) : nullptr;

@@ -1,6 +1,7 @@
 // Part of the stand-in for the media engine "DibSwig_CSharp" (see dib.h): media read by URL, as Stanza's exports hand
 // the engine the signed URL of media in S3 or the URL of media on a WebDAV server (011, ExternalStorageProvider).
-// One HTTP/1.0 GET over a plain socket (no TLS), the whole body kept in memory; any answer but 200 reads as no file.
+// One HTTP/1.0 GET over a plain socket (no TLS), the whole body kept in a memory stream (which media.cpp reads as any
+// other); any answer but 200 reads as no file.
 #include "dib.h"
 #include <netdb.h>
 #include <sys/socket.h>
@@ -8,17 +9,7 @@
 
 namespace dib {
 
-struct HttpSource : Source {
-  std::string body;
-  int64_t size() override { return (int64_t)body.size(); }
-  bool read(int64_t off, void* into, size_t n) override {
-    if (off < 0 || off + (int64_t)n > (int64_t)body.size()) return false;
-    memcpy(into, body.data() + off, n);
-    return true;
-  }
-};
-
-Source* httpSource(const std::string& url) {
+MemStream* httpGet(const std::string& url) {
   size_t hostAt = url.find("//") + 2, pathAt = url.find('/', hostAt);
   std::string host = url.substr(hostAt, pathAt == std::string::npos ? std::string::npos : pathAt - hostAt);
   std::string path = pathAt == std::string::npos ? "/" : url.substr(pathAt);
@@ -45,9 +36,9 @@ Source* httpSource(const std::string& url) {
     log(LogError, "cannot read " + url + ": " + answer.substr(0, answer.find("\r\n")));
     return nullptr;
   }
-  auto src = new HttpSource();
-  src->body = answer.substr(headerEnd + 4);
-  return src;
+  MemStream* body = new MemStream();
+  body->b.assign(answer.begin() + headerEnd + 4, answer.end());
+  return body;
 }
 
 }  // namespace dib
