@@ -274,6 +274,14 @@ struct Writer : Container {
   virtual void* end() = 0;
 };
 
+// A writer that keeps every sample until its end (stanza_ts.cpp, stanza_mxf.cpp).
+struct HoldingWriter : Writer {
+  std::vector<std::vector<Ref<Sample>>> samples[3];
+  using Writer::Writer;
+  void* write(int mk, int index, Sample* s) override;
+  std::vector<Ref<Sample>> written(int mk, size_t index) const;   // a track's samples (none if it got none)
+};
+
 // formats.cpp
 Reader* newReader(uint32_t format, Source* src, const std::string& name);
 Writer* newWriter(uint32_t format, const std::string& name);   // without its sink yet

@@ -379,31 +379,24 @@ static Buf file(bool atom, const std::vector<Essence>& tracks, int64_t rateNum, 
 
 } // namespace mxf
 
-struct MxfWriter : Writer {
+struct MxfWriter : HoldingWriter {
   bool atom;
-  std::vector<std::vector<Ref<Sample>>> samples[3];
-  MxfWriter(bool isAtom, uint32_t format) : Writer(format, nullptr), atom(isAtom) {}
+  MxfWriter(bool isAtom, uint32_t format) : HoldingWriter(format, nullptr), atom(isAtom) {}
   void* begin() override {
     bool fits = atom ? tracks[Subtitle].size() == 1 && tracks[Video].empty() : tracks[Subtitle].size() <= 1 && tracks[Video].size() == 1;
     if (!fits || !tracks[Audio].empty())
       return notSupported(atom ? "Avid MXF: one caption track" : "MXF OP1a: one video track and at most one caption track");
     return ok();
   }
-  void* write(int mk, int index, Sample* s) override {
-    if ((int)samples[mk].size() <= index) samples[mk].resize(index + 1);
-    if (s) samples[mk][index].push_back(Ref<Sample>(s));
-    return ok();
-  }
   void* end() override {
     Media* rate = (atom ? tracks[Subtitle][0] : tracks[Video][0]).props.get();
     int64_t num = rate->timeScale, den = rate->frameDuration;
     if (num <= 0 || den <= 0) return invalid("MXF: the edit rate of " + name);
-    auto list = [this](int mk, size_t i) { return i < samples[mk].size() ? samples[mk][i] : std::vector<Ref<Sample>>(); };
     std::vector<mxf::Essence> out;
     int64_t frames = 0;
     if (!atom) {
       mxf::Essence v{ Video, 0x15010201, mxf::label(1, 0x0D01030102057F01), rate };
-      for (auto& s : list(Video, 0)) v.frames.push_back(s->data);
+      for (auto& s : written(Video, 0)) v.frames.push_back(s->data);
       frames = (int64_t)v.frames.size();
       out.push_back(v);
     }
@@ -412,7 +405,7 @@ struct MxfWriter : Writer {
       mxf::Essence d{ Subtitle, 0x17010201, mxf::label(9, 0x0D010301020E0000), p };
       std::map<int64_t, Buf> packets;
       int64_t scale = p->timeScale > 0 ? p->timeScale : 1000;
-      for (auto& s : list(Subtitle, 0)) {
+      for (auto& s : written(Subtitle, 0)) {
         std::vector<Triplet> cc;
         if (!cdpTriplets(s->data, cc)) return invalid("MXF: the caption track holds no caption data packets");
         packets.emplace((int64_t)std::llround((double)s->time * num / ((double)scale * den)), s->data);

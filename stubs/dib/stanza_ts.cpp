@@ -240,14 +240,17 @@ static std::vector<uint8_t> teletextPayload(std::vector<uint8_t> units) {
 
 // ---- the transport stream
 
-struct CaptionTsWriter : Writer {
-  std::vector<std::vector<Ref<Sample>>> samples[3];
-  CaptionTsWriter() : Writer(K(ContainerFormat_MPEG2_TS), nullptr) {}
-  void* write(int mk, int index, Sample* s) override {
-    if ((int)samples[mk].size() <= index) samples[mk].resize(index + 1);
-    if (s) samples[mk][index].push_back(Ref<Sample>(s));
-    return ok();
-  }
+void* HoldingWriter::write(int mk, int index, Sample* s) {
+  if ((int)samples[mk].size() <= index) samples[mk].resize(index + 1);
+  if (s) samples[mk][index].push_back(Ref<Sample>(s));
+  return ok();
+}
+std::vector<Ref<Sample>> HoldingWriter::written(int mk, size_t i) const {
+  return i < samples[mk].size() ? samples[mk][i] : std::vector<Ref<Sample>>();
+}
+
+struct CaptionTsWriter : HoldingWriter {
+  CaptionTsWriter() : HoldingWriter(K(ContainerFormat_MPEG2_TS), nullptr) {}
   static Ref<Sample> at(int64_t time, std::vector<uint8_t> data) {
     Ref<Sample> s(new Sample(Subtitle));
     s->time = time;
@@ -265,14 +268,14 @@ struct CaptionTsWriter : Writer {
     std::vector<Out> outs;
     for (int mk = Video; mk <= Audio; mk++)
       for (size_t i = 0; i < tracks[mk].size(); i++)
-        outs.push_back({ mk, (int)i, tracks[mk][i].props, i < samples[mk].size() ? samples[mk][i] : std::vector<Ref<Sample>>() });
+        outs.push_back({ mk, (int)i, tracks[mk][i].props, written(mk, i) });
     int subtitleTracks = 0;
     std::map<int64_t, std::map<int, std::pair<bool, std::vector<std::string>>>> pages;   // time, page: (rows shown, rows)
     std::vector<uint8_t> descriptor;
     bool tall = false;
     for (size_t i = 0; i < tracks[Subtitle].size(); i++) {
       Media* m = tracks[Subtitle][i].props.get();
-      std::vector<Ref<Sample>> cues = i < samples[Subtitle].size() ? samples[Subtitle][i] : std::vector<Ref<Sample>>();
+      std::vector<Ref<Sample>> cues = written(Subtitle, i);
       int64_t scale = m->timeScale > 0 ? m->timeScale : 1000;
       if (m->format == K(SubtitleFormat_DVBT)) {
         int page = (int)m->getInt("SubtitleTeletextPage", 888);
