@@ -282,6 +282,10 @@ struct HoldingWriter : Writer {
   std::vector<Ref<Sample>> written(int mk, size_t index) const;   // a track's samples (none if it got none)
 };
 
+// player.cpp: time codes at a whole frame rate; a drop-frame count skips rate/15 frame numbers each minute but every tenth
+std::string timecode(int64_t frame, int rate, bool drop, char separator);   // "hh:mm:ss<separator>ff"
+int64_t timecodeFrame(int64_t h, int64_t m, int64_t s, int64_t f, int rate, bool drop);
+
 // formats.cpp
 Reader* newReader(uint32_t format, Source* src, const std::string& name);
 Writer* newWriter(uint32_t format, const std::string& name);   // without its sink yet

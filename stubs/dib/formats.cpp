@@ -411,10 +411,7 @@ static int64_t sccFrames(const std::string& tc, bool& ok) {
   int h, m, s, f;
   char sep = 0;
   ok = sscanf(tc.c_str(), "%d:%d:%d%c%d", &h, &m, &s, &sep, &f) == 5;
-  if (!ok) return 0;
-  int64_t frames = ((int64_t)h * 3600 + m * 60 + s) * 30 + f;
-  if (sep == ';' || sep == '.') { int64_t minutes = h * 60 + m; frames -= 2 * (minutes - minutes / 10); }
-  return frames;
+  return ok ? timecodeFrame(h, m, s, f, 30, sep == ';' || sep == '.') : 0;
 }
 static int64_t framesToMs(int64_t frames) { return frames * 1001 / 30; }
 static int64_t msToFrames(int64_t ms) { return (ms * 30 + 500) / 1001; }
@@ -491,12 +488,6 @@ static std::vector<uint8_t> to608(const std::string& line) {
   }
   return out;
 }
-static std::string sccTime(int64_t frames) {
-  char b[16];
-  snprintf(b, sizeof b, "%02lld:%02lld:%02lld:%02lld", (long long)(frames / 108000), (long long)(frames / 1800 % 60),
-           (long long)(frames / 30 % 60), (long long)(frames % 30));
-  return b;
-}
 static std::string writeScc(const std::vector<Cue>& cues) {
   static const uint8_t rows[4][2] = { { 0x13, 0x40 }, { 0x13, 0x60 }, { 0x14, 0x40 }, { 0x14, 0x60 } };   // rows 12 to 15
   struct Event { int64_t frame; std::vector<unsigned> codes; };
@@ -528,7 +519,7 @@ static std::string writeScc(const std::vector<Cue>& cues) {
   for (auto& e : events) {
     e.frame = std::max(e.frame, free);
     free = e.frame + (int64_t)e.codes.size();
-    out += "\n" + sccTime(e.frame) + "\t";
+    out += "\n" + timecode(e.frame, 30, false, ':') + "\t";
     for (size_t i = 0; i < e.codes.size(); i++) { char b[8]; snprintf(b, sizeof b, "%s%04x", i ? " " : "", e.codes[i]); out += b; }
     out += "\n";
   }

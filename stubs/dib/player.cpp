@@ -522,19 +522,25 @@ struct TimeCode : Obj {              // CTimeCode: a frame count shown as hours:
   bool drop = false;
   int64_t frames = 0;
   TimeCode() : Obj("CTimeCode", 0) {}
-  std::string format(char separator) const {
-    int64_t f = frames;
-    if (drop) {                      // drop-frame: two (four at 60) frame numbers skipped each minute but every tenth
-      int64_t dropped = rate / 15, perTen = rate * 600 - dropped * 9, perMinute = rate * 60 - dropped;
-      int64_t tens = f / perTen, rest = f % perTen;
-      f += dropped * 9 * tens + (rest > dropped ? dropped * ((rest - dropped) / perMinute) : 0);
-    }
-    char b[32];
-    snprintf(b, sizeof b, "%02lld:%02lld:%02lld%c%02lld", (long long)(f / (3600LL * rate)), (long long)(f / (60LL * rate) % 60),
-             (long long)(f / rate % 60), separator, (long long)(f % rate));
-    return b;
-  }
+  std::string format(char separator) const { return timecode(frames, rate, drop, separator); }
 };
+
+std::string timecode(int64_t f, int rate, bool drop, char separator) {
+  if (drop) {                        // drop-frame: two (four at 60) frame numbers skipped each minute but every tenth
+    int64_t dropped = rate / 15, perTen = rate * 600 - dropped * 9, perMinute = rate * 60 - dropped;
+    int64_t tens = f / perTen, rest = f % perTen;
+    f += dropped * 9 * tens + (rest > dropped ? dropped * ((rest - dropped) / perMinute) : 0);
+  }
+  char b[32];
+  snprintf(b, sizeof b, "%02lld:%02lld:%02lld%c%02lld", (long long)(f / (3600LL * rate)), (long long)(f / (60LL * rate) % 60),
+           (long long)(f / rate % 60), separator, (long long)(f % rate));
+  return b;
+}
+
+int64_t timecodeFrame(int64_t h, int64_t m, int64_t s, int64_t f, int rate, bool drop) {
+  int64_t minutes = h * 60 + m;
+  return (minutes * 60 + s) * rate + f - (drop ? rate / 15 * (minutes - minutes / 10) : 0);
+}
 
 // An ID3v2.4 tag of the tag's user text frames
 static std::vector<uint8_t> id3(Id3Tag* tag) {

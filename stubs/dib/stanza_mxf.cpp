@@ -120,8 +120,7 @@ struct MccReader : Reader {
       int h, m, s, f, n = 0;
       char sep;
       if (sscanf(line.c_str(), "%d:%d:%d%c%d%n", &h, &m, &s, &sep, &f, &n) != 5) continue;
-      int64_t minutes = h * 60 + m, frame = (minutes * 60 + s) * fps + f;
-      if (sep == ';' || sep == ',') frame -= fps / 15 * (minutes - minutes / 10);   // drop-frame time code
+      int64_t frame = timecodeFrame(h, m, s, f, fps, sep == ';' || sep == ',');   // ';' or ',': drop-frame time code
       Buf packet;
       size_t tab = line.find('\t', (size_t)n);
       if (!unpack(line.substr(tab == std::string::npos ? (size_t)n : tab + 1), packet)) return false;
@@ -295,7 +294,7 @@ static Buf file(bool atom, const std::vector<Essence>& tracks, int64_t rateNum, 
   int fps = (int)std::lround((double)rateNum / rateDen), h = 0, m = 0, s = 0, f = 0;
   char sep = ':';
   sscanf(timecode.c_str(), "%d:%d:%d%c%d", &h, &m, &s, &sep, &f);
-  int64_t minutes = h * 60 + m, start = (minutes * 60 + s) * fps + f - (sep == ';' ? fps / 15 * (minutes - minutes / 10) : 0);
+  int64_t start = timecodeFrame(h, m, s, f, fps, sep == ';');
   Props tc;
   tc.add(0x1501, num(start, 8)).add(0x1502, num(fps, 2)).add(0x1503, num(sep == ';', 1));
   track(materialTracks, 1, 0, Timecode, tc, TimecodeComponent);

@@ -531,19 +531,6 @@ struct StringSink : Sink {
   }
 };
 
-// The time code of a frame at 29.97 frames a second: drop-frame (';', two frame numbers skipped each minute but
-// every tenth) or counted at 30.
-static std::string timecode(int64_t frame, bool dropFrame) {
-  if (dropFrame) {
-    int64_t d = frame / 17982, m = frame % 17982;
-    frame += 18 * d + (m > 1 ? 2 * ((m - 2) / 1798) : 0);
-  }
-  char b[24];
-  snprintf(b, sizeof b, "%02lld:%02lld:%02lld%c%02lld", (long long)(frame / 108000), (long long)(frame / 1800 % 60),
-           (long long)(frame / 30 % 60), dropFrame ? ';' : ':', (long long)(frame % 30));
-  return b;
-}
-
 // The CEA-608 codes of the cues, as an SCC file would carry them, by frame at 30000/1001 (also the captions of
 // the transport stream, stanza_ts.cpp).
 std::map<int64_t, std::pair<uint8_t, uint8_t>> captionCodes(const std::vector<Ref<Sample>>& cues, Media* props, std::string& error) {
@@ -571,7 +558,7 @@ std::map<int64_t, std::pair<uint8_t, uint8_t>> captionCodes(const std::vector<Re
     int h, m, s, f, n = 0;
     char sep;
     if (sscanf(line.c_str(), "%d:%d:%d%c%d%n", &h, &m, &s, &sep, &f, &n) != 5) continue;
-    int64_t frame = (((int64_t)h * 60 + m) * 60 + s) * 30 + f;
+    int64_t frame = timecodeFrame(h, m, s, f, 30, false);
     for (size_t i = (size_t)n; i + 4 <= line.size();) {
       while (i < line.size() && isspace((unsigned char)line[i])) i++;
       if (i + 4 > line.size()) break;
@@ -610,7 +597,7 @@ static std::string writeMcc(const std::vector<Ref<Sample>>& cues, Media* props, 
     unsigned check = 0;
     for (auto x : packet) check += x;
     packet.push_back((uint8_t)check);
-    out += timecode(c.first, dropFrame) + "\t";
+    out += timecode(c.first, 30, dropFrame, dropFrame ? ';' : ':') + "\t";   // at 29.97: drop-frame (';') or counted at 30
     for (auto x : packet) { char hx[3]; snprintf(hx, sizeof hx, "%02X", x); out += hx; }
     out += "\n";
   }
