@@ -287,6 +287,7 @@ std::string timecode(int64_t frame, int rate, bool drop, char separator);   // "
 int64_t timecodeFrame(int64_t h, int64_t m, int64_t s, int64_t f, int rate, bool drop);
 
 // formats.cpp
+std::vector<std::string> lines(const std::string& text);   // a text's lines, without a UTF-8 BOM or the CR of a CRLF
 Reader* newReader(uint32_t format, Source* src, const std::string& name);
 Writer* newWriter(uint32_t format, const std::string& name);   // without its sink yet
 // player.cpp

@@ -236,7 +236,7 @@ static std::string trim(const std::string& s) {
   size_t b = s.find_first_not_of(" \t\r\n"), e = s.find_last_not_of(" \t\r\n");
   return b == std::string::npos ? "" : s.substr(b, e - b + 1);
 }
-static std::vector<std::string> lines(const std::string& text) {
+std::vector<std::string> lines(const std::string& text) {
   std::vector<std::string> out;
   size_t p = 0;
   if (text.compare(0, 3, "\xEF\xBB\xBF") == 0) p = 3;

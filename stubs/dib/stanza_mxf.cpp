@@ -113,10 +113,7 @@ struct MccReader : Reader {
     size_t at = all.find("\nTime Code Rate=");
     if (at != std::string::npos) fps = std::max(1, atoi(all.c_str() + at + 16));
     int64_t num = fps % 30 ? fps : fps * 1000, den = fps % 30 ? 1 : 1001;
-    for (size_t pos = 0; pos < all.size();) {
-      size_t e = all.find('\n', pos);
-      std::string line = all.substr(pos, e == std::string::npos ? std::string::npos : e - pos);
-      pos = e == std::string::npos ? all.size() : e + 1;
+    for (auto& line : lines(all)) {
       int h, m, s, f, n = 0;
       char sep;
       if (sscanf(line.c_str(), "%d:%d:%d%c%d%n", &h, &m, &s, &sep, &f, &n) != 5) continue;

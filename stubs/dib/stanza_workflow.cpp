@@ -550,11 +550,7 @@ std::map<int64_t, std::pair<uint8_t, uint8_t>> captionCodes(const std::vector<Re
   std::string text = sink->text;
 
   std::map<int64_t, std::pair<uint8_t, uint8_t>> codes;
-  size_t pos = 0;
-  while (pos < text.size()) {
-    size_t e = text.find('\n', pos);
-    std::string line = text.substr(pos, e == std::string::npos ? std::string::npos : e - pos);
-    pos = e == std::string::npos ? text.size() : e + 1;
+  for (auto& line : lines(text)) {
     int h, m, s, f, n = 0;
     char sep;
     if (sscanf(line.c_str(), "%d:%d:%d%c%d%n", &h, &m, &s, &sep, &f, &n) != 5) continue;
