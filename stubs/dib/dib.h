@@ -274,6 +274,13 @@ struct Writer : Container {
   virtual void* end() = 0;
 };
 
+// A subtitle file written whole (formats.cpp, stanza_ts.cpp): the cues of its one subtitle track, in milliseconds.
+struct CueWriter : Writer {
+  std::vector<Cue> cues;
+  using Writer::Writer;
+  void* write(int mk, int index, Sample* s) override;
+};
+
 // A writer that keeps every sample until its end (stanza_ts.cpp, stanza_mxf.cpp).
 struct HoldingWriter : Writer {
   std::vector<std::vector<Ref<Sample>>> samples[3];

@@ -600,21 +600,21 @@ struct SubReader : CueReader {
   }
 };
 
-struct SubWriter : Writer {
-  std::vector<Cue> cues;
+void* CueWriter::write(int mk, int i, Sample* s) {
+  if (!s) return ok();
+  int64_t scale = tracks[Subtitle][0].props->timeScale > 0 ? tracks[Subtitle][0].props->timeScale : 1000;
+  cues.push_back({ s->time * 1000 / scale, (s->time + s->duration) * 1000 / scale, std::string(s->data.begin(), s->data.end()) });
+  return ok();
+}
+
+struct SubWriter : CueWriter {
   SubForm form = NoSub;
-  SubWriter(uint32_t format, Sink* s) : Writer(format, s) {}
+  SubWriter(uint32_t format, Sink* s) : CueWriter(format, s) {}
   void* begin() override {
     if (tracks[Subtitle].size() != 1 || !tracks[Audio].empty() || !tracks[Video].empty()) return notSupported("subtitle files: one subtitle track");
     form = subForm(format, extension(name));   // the container format, else the file's extension, else the track's format
     if (!form) form = subForm(tracks[Subtitle][0].props->format, "");
     return form ? ok() : notSupported("the subtitle format of " + name);
-  }
-  void* write(int mk, int i, Sample* s) override {
-    if (!s) return ok();
-    int64_t scale = tracks[Subtitle][0].props->timeScale > 0 ? tracks[Subtitle][0].props->timeScale : 1000;
-    cues.push_back({ s->time * 1000 / scale, (s->time + s->duration) * 1000 / scale, std::string(s->data.begin(), s->data.end()) });
-    return ok();
   }
   void* end() override {
     std::string text = writeSubtitles(form, cues);

@@ -56,18 +56,10 @@ static std::string ascii(const std::string& s) {
 
 static int stlRate(double fps) { return fps > 0 && fps >= 27.5 ? 30 : 25; }
 
-struct StlWriter : Writer {
-  struct Cue { int64_t start, end; std::vector<std::string> lines; };
-  std::vector<Cue> cues;
-  StlWriter() : Writer(K(ContainerFormat_STL), nullptr) {}
+struct StlWriter : CueWriter {
+  StlWriter() : CueWriter(K(ContainerFormat_STL), nullptr) {}
   void* begin() override {
     return tracks[Subtitle].size() == 1 && tracks[Video].empty() && tracks[Audio].empty() ? ok() : notSupported("STL files: one subtitle track");
-  }
-  void* write(int mk, int i, Sample* s) override {
-    if (!s) return ok();
-    int64_t scale = tracks[Subtitle][0].props->timeScale > 0 ? tracks[Subtitle][0].props->timeScale : 1000;
-    cues.push_back({ s->time * 1000 / scale, (s->time + s->duration) * 1000 / scale, textLines(s->data) });
-    return ok();
   }
   void* end() override {
     Media* m = tracks[Subtitle][0].props.get();
@@ -81,12 +73,13 @@ struct StlWriter : Writer {
     std::vector<uint8_t> tti;
     int subtitles = 0, blocks = 0;
     for (auto& c : cues) {
+      std::vector<std::string> ls = textLines(std::vector<uint8_t>(c.text.begin(), c.text.end()));
       std::vector<uint8_t> text;
-      size_t rows = std::min<size_t>(c.lines.size(), tall ? 4 : 8);
+      size_t rows = std::min<size_t>(ls.size(), tall ? 4 : 8);
       for (size_t r = 0; r < rows; r++) {
         if (r) text.push_back(0x8A);
         if (tall) text.push_back(0x0D);
-        std::string l = ascii(c.lines[r]).substr(0, 37);
+        std::string l = ascii(ls[r]).substr(0, 37);
         text.insert(text.end(), l.begin(), l.end());
       }
       int vp = (int)(tall ? 22 - 2 * (rows ? rows - 1 : 0) : 23 - (rows ? rows - 1 : 0));
