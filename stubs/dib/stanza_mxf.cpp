@@ -354,8 +354,8 @@ static Buf file(bool atom, const std::vector<Essence>& tracks, int64_t rateNum, 
   Buf body;
   for (int64_t k = 0; k < frames; k++)
     for (auto& t : tracks) klv(body, elementKey(t.number), k < (int64_t)t.frames.size() ? t.frames[k] : Buf());
-  uint64_t headerSize = partition(0x02, 0, 0, 0, 0, 0, pattern, containers).size() + primer.size();
-  uint64_t bodyAt = headerSize, footerAt = bodyAt + partition(0x03, 0, 0, 0, 0, 1, pattern, containers).size() + body.size();
+  uint64_t packSize = partition(0x02, 0, 0, 0, 0, 0, pattern, containers).size();   // the same for the three partitions
+  uint64_t bodyAt = packSize + primer.size(), footerAt = bodyAt + packSize + body.size();
   Buf out = partition(0x02, 0, 0, footerAt, primer.size(), 0, pattern, containers);
   out.insert(out.end(), primer.begin(), primer.end());
   Buf bp = partition(0x03, bodyAt, 0, footerAt, 0, 1, pattern, containers);
