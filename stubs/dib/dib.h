@@ -295,6 +295,7 @@ int64_t timecodeFrame(int64_t h, int64_t m, int64_t s, int64_t f, int rate, bool
 
 // formats.cpp
 std::vector<std::string> lines(const std::string& text);   // a text's lines, without a UTF-8 BOM or the CR of a CRLF
+uint8_t parity(uint8_t c);   // a 7-bit character with odd parity in its eighth bit (CEA-608, teletext)
 Reader* newReader(uint32_t format, Source* src, const std::string& name);
 Writer* newWriter(uint32_t format, const std::string& name);   // without its sink yet
 // player.cpp

@@ -472,7 +472,7 @@ static std::vector<Cue> readScc(const std::string& text) {
   return cues;
 }
 
-static uint8_t parity(uint8_t c) { int ones = 0; for (int i = 0; i < 7; i++) ones += (c >> i) & 1; return ones % 2 ? c : (uint8_t)(c | 0x80); }
+uint8_t parity(uint8_t c) { int ones = 0; for (int i = 0; i < 7; i++) ones += (c >> i) & 1; return ones % 2 ? c : (uint8_t)(c | 0x80); }
 static void pair(std::vector<unsigned>& out, uint8_t a, uint8_t b) { out.push_back(parity(a) << 8 | parity(b)); }
 static std::vector<uint8_t> to608(const std::string& line) {
   std::vector<uint8_t> out;

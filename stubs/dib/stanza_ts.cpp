@@ -175,11 +175,6 @@ static uint8_t hamming(int v) {
   for (int i = 0; i < 8; i++) ones += b >> i & 1;
   return (uint8_t)(b | (ones % 2 ? 0 : 1) << 6);
 }
-static uint8_t oddParity(uint8_t c) {
-  int ones = 0;
-  for (int i = 0; i < 7; i++) ones += c >> i & 1;
-  return (uint8_t)((c & 0x7F) | (ones % 2 ? 0 : 0x80));
-}
 // A character of the English G0 set: '#' has its own place, the places of the other national characters give '?'.
 static uint8_t teletextChar(char c) {
   if (c == '#') return 0x5F;
@@ -201,7 +196,7 @@ static void pageHeader(std::vector<uint8_t>& pes, int page) {
   b[4] = hamming(0); b[5] = hamming(0x8);     // subcode, C6 subtitle
   b[6] = hamming(0x3);                        // C7 suppress header, C8 update
   b[7] = hamming(0);                          // C11 parallel, English character set
-  for (int i = 8; i < 40; i++) b[i] = oddParity(' ');
+  for (int i = 8; i < 40; i++) b[i] = parity(' ');
   dataUnit(pes, magazine, 0, b);
 }
 
@@ -217,7 +212,7 @@ static void pageRows(std::vector<uint8_t>& pes, int page, const std::vector<std:
     b[at++] = 0x0B; b[at++] = 0x0B;           // start box
     for (char c : text) b[at++] = teletextChar(c);
     b[at++] = 0x0A; b[at++] = 0x0A;           // end box
-    for (auto& x : b) x = oddParity(x);
+    for (auto& x : b) x = parity(x);
     dataUnit(pes, page / 100 % 8, row, b);
   }
 }
