@@ -589,10 +589,12 @@ Ref<Sample> CueReader::next(int mk, int i) {
 
 struct SubReader : CueReader {
   SubForm form;
-  SubReader(SubForm f, Source* s)
-    : CueReader(f == Srt ? K(ContainerFormat_SRT) : f == Vtt ? K(ContainerFormat_VTT) : f == Ttml ? K(ContainerFormat_TTML) : K(ContainerFormat_SCC), s), form(f) {}
+  std::string read;   // the text newReader read to tell the form, if it did
+  SubReader(SubForm f, Source* s, std::string text)
+    : CueReader(f == Srt ? K(ContainerFormat_SRT) : f == Vtt ? K(ContainerFormat_VTT) : f == Ttml ? K(ContainerFormat_TTML) : K(ContainerFormat_SCC), s), form(f),
+      read(std::move(text)) {}
   bool open() override {
-    std::string text = src->readAll();
+    std::string text = read.empty() ? src->readAll() : std::move(read);
     if (sniffSub(text) != form) return false;
     cues = form == Srt ? readBlocks(text, false) : form == Vtt ? readBlocks(text, true) : form == Ttml ? readTtml(text) : readScc(text);
     cueTrack(form == Srt ? K(SubtitleFormat_SRT) : form == Vtt ? K(SubtitleFormat_VTT) : form == Ttml ? K(SubtitleFormat_TTML) : K(SubtitleFormat_SCC));
@@ -636,8 +638,9 @@ Reader* newReader(uint32_t format, Source* src, const std::string& name) {
   else if (format == 0 && (ext == "mcc" || !memcmp(head, "File Format=", 12))) r = newMccReader(src);
   else {
     SubForm f = subForm(format, any ? ext : "");
-    if (!f && any) f = sniffSub(src->readAll());
-    if (f) r = new SubReader(f, src);
+    std::string text;
+    if (!f && any) f = sniffSub(text = src->readAll());
+    if (f) r = new SubReader(f, src, std::move(text));
   }
   if (!r) { log(LogError, "no reader for " + (name.empty() ? std::string("the stream") : name)); delete src; return nullptr; }
   r->name = name;
