@@ -221,7 +221,7 @@ struct MemStream : Obj {             // CMemoryStream
   MemStream();
 };
 Source* openSource(void* fileOrContext, std::string& name);
-Source* httpSource(const std::string& url);   // stanza_http.cpp
+MemStream* httpGet(const std::string& url);   // stanza_http.cpp: the body, or null
 // player.cpp: a CSwigStream of managed read/seek or write callbacks as a source or a sink (null for other streams)
 Source* callbackSource(Obj* stream);
 Sink* callbackSink(Obj* stream);
@@ -252,6 +252,17 @@ struct Reader : Container {
   virtual bool ready(int mk, int index) = 0;
 };
 
+// A subtitle file read whole (formats.cpp, stanza_ts.cpp): its cues (milliseconds, lines split by '\n') as the
+// samples of its one subtitle track.
+struct Cue { int64_t start, end; std::string text; };
+struct CueReader : Reader {
+  std::vector<Cue> cues;
+  using Reader::Reader;
+  Media* cueTrack(uint32_t format);   // the track of the cues read, in milliseconds
+  bool ready(int mk, int index) override;
+  Ref<Sample> next(int mk, int index) override;
+};
+
 struct Writer : Container {
   Sink* sink = nullptr;
   bool begun = false, ended = false;
@@ -263,7 +274,28 @@ struct Writer : Container {
   virtual void* end() = 0;
 };
 
+// A subtitle file written whole (formats.cpp, stanza_ts.cpp): the cues of its one subtitle track, in milliseconds.
+struct CueWriter : Writer {
+  std::vector<Cue> cues;
+  using Writer::Writer;
+  void* write(int mk, int index, Sample* s) override;
+};
+
+// A writer that keeps every sample until its end (stanza_ts.cpp, stanza_mxf.cpp).
+struct HoldingWriter : Writer {
+  std::vector<std::vector<Ref<Sample>>> samples[3];
+  using Writer::Writer;
+  void* write(int mk, int index, Sample* s) override;
+  std::vector<Ref<Sample>> written(int mk, size_t index) const;   // a track's samples (none if it got none)
+};
+
+// player.cpp: time codes at a whole frame rate; a drop-frame count skips rate/15 frame numbers each minute but every tenth
+std::string timecode(int64_t frame, int rate, bool drop, char separator);   // "hh:mm:ss<separator>ff"
+int64_t timecodeFrame(int64_t h, int64_t m, int64_t s, int64_t f, int rate, bool drop);
+
 // formats.cpp
+std::vector<std::string> lines(const std::string& text);   // a text's lines, without a UTF-8 BOM or the CR of a CRLF
+uint8_t parity(uint8_t c);   // a 7-bit character with odd parity in its eighth bit (CEA-608, teletext)
 Reader* newReader(uint32_t format, Source* src, const std::string& name);
 Writer* newWriter(uint32_t format, const std::string& name);   // without its sink yet
 // player.cpp

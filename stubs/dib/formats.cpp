@@ -230,14 +230,13 @@ struct Y4mWriter : Writer {
 
 // ---- subtitles
 
-struct Cue { int64_t start, end; std::string text; };
 enum SubForm { NoSub, Srt, Vtt, Ttml, Scc };
 
 static std::string trim(const std::string& s) {
   size_t b = s.find_first_not_of(" \t\r\n"), e = s.find_last_not_of(" \t\r\n");
   return b == std::string::npos ? "" : s.substr(b, e - b + 1);
 }
-static std::vector<std::string> lines(const std::string& text) {
+std::vector<std::string> lines(const std::string& text) {
   std::vector<std::string> out;
   size_t p = 0;
   if (text.compare(0, 3, "\xEF\xBB\xBF") == 0) p = 3;
@@ -412,10 +411,7 @@ static int64_t sccFrames(const std::string& tc, bool& ok) {
   int h, m, s, f;
   char sep = 0;
   ok = sscanf(tc.c_str(), "%d:%d:%d%c%d", &h, &m, &s, &sep, &f) == 5;
-  if (!ok) return 0;
-  int64_t frames = ((int64_t)h * 3600 + m * 60 + s) * 30 + f;
-  if (sep == ';' || sep == '.') { int64_t minutes = h * 60 + m; frames -= 2 * (minutes - minutes / 10); }
-  return frames;
+  return ok ? timecodeFrame(h, m, s, f, 30, sep == ';' || sep == '.') : 0;
 }
 static int64_t framesToMs(int64_t frames) { return frames * 1001 / 30; }
 static int64_t msToFrames(int64_t ms) { return (ms * 30 + 500) / 1001; }
@@ -476,7 +472,7 @@ static std::vector<Cue> readScc(const std::string& text) {
   return cues;
 }
 
-static uint8_t parity(uint8_t c) { int ones = 0; for (int i = 0; i < 7; i++) ones += (c >> i) & 1; return ones % 2 ? c : (uint8_t)(c | 0x80); }
+uint8_t parity(uint8_t c) { int ones = 0; for (int i = 0; i < 7; i++) ones += (c >> i) & 1; return ones % 2 ? c : (uint8_t)(c | 0x80); }
 static void pair(std::vector<unsigned>& out, uint8_t a, uint8_t b) { out.push_back(parity(a) << 8 | parity(b)); }
 static std::vector<uint8_t> to608(const std::string& line) {
   std::vector<uint8_t> out;
@@ -491,12 +487,6 @@ static std::vector<uint8_t> to608(const std::string& line) {
     out.push_back(code ? code : '?');
   }
   return out;
-}
-static std::string sccTime(int64_t frames) {
-  char b[16];
-  snprintf(b, sizeof b, "%02lld:%02lld:%02lld:%02lld", (long long)(frames / 108000), (long long)(frames / 1800 % 60),
-           (long long)(frames / 30 % 60), (long long)(frames % 30));
-  return b;
 }
 static std::string writeScc(const std::vector<Cue>& cues) {
   static const uint8_t rows[4][2] = { { 0x13, 0x40 }, { 0x13, 0x60 }, { 0x14, 0x40 }, { 0x14, 0x60 } };   // rows 12 to 15
@@ -529,7 +519,7 @@ static std::string writeScc(const std::vector<Cue>& cues) {
   for (auto& e : events) {
     e.frame = std::max(e.frame, free);
     free = e.frame + (int64_t)e.codes.size();
-    out += "\n" + sccTime(e.frame) + "\t";
+    out += "\n" + timecode(e.frame, 30, false, ':') + "\t";
     for (size_t i = 0; i < e.codes.size(); i++) { char b[8]; snprintf(b, sizeof b, "%s%04x", i ? " " : "", e.codes[i]); out += b; }
     out += "\n";
   }
@@ -578,49 +568,55 @@ static SubForm sniffSub(const std::string& t) {
   return NoSub;
 }
 
-struct SubReader : Reader {
+Media* CueReader::cueTrack(uint32_t format) {
+  Media* m = addTrack(*this, Subtitle);
+  m->format = format;
+  m->timeScale = 1000;
+  for (auto& c : cues) m->duration = std::max(m->duration, c.end);
+  return m;
+}
+bool CueReader::ready(int mk, int i) { return mk == Subtitle && tracks[Subtitle][0].next < (int64_t)cues.size(); }
+Ref<Sample> CueReader::next(int mk, int i) {
+  Track& t = tracks[Subtitle][0];
+  if (mk != Subtitle || t.next >= (int64_t)cues.size()) return Ref<Sample>();
+  Cue& c = cues[t.next++];
+  Ref<Sample> s(new Sample(Subtitle));
+  s->time = c.start;
+  s->duration = c.end - c.start;
+  s->data.assign(c.text.begin(), c.text.end());
+  return s;
+}
+
+struct SubReader : CueReader {
   SubForm form;
-  std::vector<Cue> cues;
-  SubReader(SubForm f, Source* s)
-    : Reader(f == Srt ? K(ContainerFormat_SRT) : f == Vtt ? K(ContainerFormat_VTT) : f == Ttml ? K(ContainerFormat_TTML) : K(ContainerFormat_SCC), s), form(f) {}
+  std::string read;   // the text newReader read to tell the form, if it did
+  SubReader(SubForm f, Source* s, std::string text)
+    : CueReader(f == Srt ? K(ContainerFormat_SRT) : f == Vtt ? K(ContainerFormat_VTT) : f == Ttml ? K(ContainerFormat_TTML) : K(ContainerFormat_SCC), s), form(f),
+      read(std::move(text)) {}
   bool open() override {
-    std::string text = src->readAll();
+    std::string text = read.empty() ? src->readAll() : std::move(read);
     if (sniffSub(text) != form) return false;
     cues = form == Srt ? readBlocks(text, false) : form == Vtt ? readBlocks(text, true) : form == Ttml ? readTtml(text) : readScc(text);
-    Media* m = addTrack(*this, Subtitle);
-    m->format = form == Srt ? K(SubtitleFormat_SRT) : form == Vtt ? K(SubtitleFormat_VTT) : form == Ttml ? K(SubtitleFormat_TTML) : K(SubtitleFormat_SCC);
-    m->timeScale = 1000;
-    for (auto& c : cues) m->duration = std::max(m->duration, c.end);
+    cueTrack(form == Srt ? K(SubtitleFormat_SRT) : form == Vtt ? K(SubtitleFormat_VTT) : form == Ttml ? K(SubtitleFormat_TTML) : K(SubtitleFormat_SCC));
     return true;
-  }
-  bool ready(int mk, int i) override { return mk == Subtitle && tracks[Subtitle][0].next < (int64_t)cues.size(); }
-  Ref<Sample> next(int mk, int i) override {
-    Track& t = tracks[Subtitle][0];
-    if (mk != Subtitle || t.next >= (int64_t)cues.size()) return Ref<Sample>();
-    Cue& c = cues[t.next++];
-    Ref<Sample> s(new Sample(Subtitle));
-    s->time = c.start;
-    s->duration = c.end - c.start;
-    s->data.assign(c.text.begin(), c.text.end());
-    return s;
   }
 };
 
-struct SubWriter : Writer {
-  std::vector<Cue> cues;
+void* CueWriter::write(int mk, int i, Sample* s) {
+  if (!s) return ok();
+  int64_t scale = tracks[Subtitle][0].props->timeScale > 0 ? tracks[Subtitle][0].props->timeScale : 1000;
+  cues.push_back({ s->time * 1000 / scale, (s->time + s->duration) * 1000 / scale, std::string(s->data.begin(), s->data.end()) });
+  return ok();
+}
+
+struct SubWriter : CueWriter {
   SubForm form = NoSub;
-  SubWriter(uint32_t format, Sink* s) : Writer(format, s) {}
+  SubWriter(uint32_t format, Sink* s) : CueWriter(format, s) {}
   void* begin() override {
     if (tracks[Subtitle].size() != 1 || !tracks[Audio].empty() || !tracks[Video].empty()) return notSupported("subtitle files: one subtitle track");
     form = subForm(format, extension(name));   // the container format, else the file's extension, else the track's format
     if (!form) form = subForm(tracks[Subtitle][0].props->format, "");
     return form ? ok() : notSupported("the subtitle format of " + name);
-  }
-  void* write(int mk, int i, Sample* s) override {
-    if (!s) return ok();
-    int64_t scale = tracks[Subtitle][0].props->timeScale > 0 ? tracks[Subtitle][0].props->timeScale : 1000;
-    cues.push_back({ s->time * 1000 / scale, (s->time + s->duration) * 1000 / scale, std::string(s->data.begin(), s->data.end()) });
-    return ok();
   }
   void* end() override {
     std::string text = writeSubtitles(form, cues);
@@ -642,8 +638,9 @@ Reader* newReader(uint32_t format, Source* src, const std::string& name) {
   else if (format == 0 && (ext == "mcc" || !memcmp(head, "File Format=", 12))) r = newMccReader(src);
   else {
     SubForm f = subForm(format, any ? ext : "");
-    if (!f && any) f = sniffSub(src->readAll());
-    if (f) r = new SubReader(f, src);
+    std::string text;
+    if (!f && any) f = sniffSub(text = src->readAll());
+    if (f) r = new SubReader(f, src, std::move(text));
   }
   if (!r) { log(LogError, "no reader for " + (name.empty() ? std::string("the stream") : name)); delete src; return nullptr; }
   r->name = name;

@@ -48,7 +48,9 @@ static bool cdpTriplets(const Buf& d, std::vector<Triplet>& out) {
   return true;
 }
 
-static Buf cdp(uint16_t sequence, double fps, const std::vector<Triplet>& cc) {
+namespace wfl {
+// A CDP of (at most 31 of) the triplets at the listed frame rate nearest fps (also the MCC writer's, stanza_workflow.cpp).
+Buf cdp(uint16_t sequence, double fps, const std::vector<Triplet>& cc) {
   static const double rates[] = { 24000.0 / 1001, 24, 25, 30000.0 / 1001, 30, 50, 60000.0 / 1001, 60 };
   int rate = 3;
   for (int i = 0; i < 8; i++) if (std::fabs(rates[i] - fps) < std::fabs(rates[rate] - fps)) rate = i;
@@ -63,7 +65,6 @@ static Buf cdp(uint16_t sequence, double fps, const std::vector<Triplet>& cc) {
   return p;
 }
 
-namespace wfl {
 std::vector<Ref<Sample>> paceCaptions(const std::vector<Ref<Sample>>& in, int64_t fromScale, int64_t timeScale, int64_t frameDuration,
                                       std::string& error) {
   std::map<int64_t, std::vector<Triplet>> frames;
@@ -112,15 +113,11 @@ struct MccReader : Reader {
     size_t at = all.find("\nTime Code Rate=");
     if (at != std::string::npos) fps = std::max(1, atoi(all.c_str() + at + 16));
     int64_t num = fps % 30 ? fps : fps * 1000, den = fps % 30 ? 1 : 1001;
-    for (size_t pos = 0; pos < all.size();) {
-      size_t e = all.find('\n', pos);
-      std::string line = all.substr(pos, e == std::string::npos ? std::string::npos : e - pos);
-      pos = e == std::string::npos ? all.size() : e + 1;
+    for (auto& line : lines(all)) {
       int h, m, s, f, n = 0;
       char sep;
       if (sscanf(line.c_str(), "%d:%d:%d%c%d%n", &h, &m, &s, &sep, &f, &n) != 5) continue;
-      int64_t minutes = h * 60 + m, frame = (minutes * 60 + s) * fps + f;
-      if (sep == ';' || sep == ',') frame -= fps / 15 * (minutes - minutes / 10);   // drop-frame time code
+      int64_t frame = timecodeFrame(h, m, s, f, fps, sep == ';' || sep == ',');   // ';' or ',': drop-frame time code
       Buf packet;
       size_t tab = line.find('\t', (size_t)n);
       if (!unpack(line.substr(tab == std::string::npos ? (size_t)n : tab + 1), packet)) return false;
@@ -294,7 +291,7 @@ static Buf file(bool atom, const std::vector<Essence>& tracks, int64_t rateNum, 
   int fps = (int)std::lround((double)rateNum / rateDen), h = 0, m = 0, s = 0, f = 0;
   char sep = ':';
   sscanf(timecode.c_str(), "%d:%d:%d%c%d", &h, &m, &s, &sep, &f);
-  int64_t minutes = h * 60 + m, start = (minutes * 60 + s) * fps + f - (sep == ';' ? fps / 15 * (minutes - minutes / 10) : 0);
+  int64_t start = timecodeFrame(h, m, s, f, fps, sep == ';');
   Props tc;
   tc.add(0x1501, num(start, 8)).add(0x1502, num(fps, 2)).add(0x1503, num(sep == ';', 1));
   track(materialTracks, 1, 0, Timecode, tc, TimecodeComponent);
@@ -357,8 +354,8 @@ static Buf file(bool atom, const std::vector<Essence>& tracks, int64_t rateNum, 
   Buf body;
   for (int64_t k = 0; k < frames; k++)
     for (auto& t : tracks) klv(body, elementKey(t.number), k < (int64_t)t.frames.size() ? t.frames[k] : Buf());
-  uint64_t headerSize = partition(0x02, 0, 0, 0, 0, 0, pattern, containers).size() + primer.size();
-  uint64_t bodyAt = headerSize, footerAt = bodyAt + partition(0x03, 0, 0, 0, 0, 1, pattern, containers).size() + body.size();
+  uint64_t packSize = partition(0x02, 0, 0, 0, 0, 0, pattern, containers).size();   // the same for the three partitions
+  uint64_t bodyAt = packSize + primer.size(), footerAt = bodyAt + packSize + body.size();
   Buf out = partition(0x02, 0, 0, footerAt, primer.size(), 0, pattern, containers);
   out.insert(out.end(), primer.begin(), primer.end());
   Buf bp = partition(0x03, bodyAt, 0, footerAt, 0, 1, pattern, containers);
@@ -378,31 +375,24 @@ static Buf file(bool atom, const std::vector<Essence>& tracks, int64_t rateNum, 
 
 } // namespace mxf
 
-struct MxfWriter : Writer {
+struct MxfWriter : HoldingWriter {
   bool atom;
-  std::vector<std::vector<Ref<Sample>>> samples[3];
-  MxfWriter(bool isAtom, uint32_t format) : Writer(format, nullptr), atom(isAtom) {}
+  MxfWriter(bool isAtom, uint32_t format) : HoldingWriter(format, nullptr), atom(isAtom) {}
   void* begin() override {
     bool fits = atom ? tracks[Subtitle].size() == 1 && tracks[Video].empty() : tracks[Subtitle].size() <= 1 && tracks[Video].size() == 1;
     if (!fits || !tracks[Audio].empty())
       return notSupported(atom ? "Avid MXF: one caption track" : "MXF OP1a: one video track and at most one caption track");
     return ok();
   }
-  void* write(int mk, int index, Sample* s) override {
-    if ((int)samples[mk].size() <= index) samples[mk].resize(index + 1);
-    if (s) samples[mk][index].push_back(Ref<Sample>(s));
-    return ok();
-  }
   void* end() override {
     Media* rate = (atom ? tracks[Subtitle][0] : tracks[Video][0]).props.get();
     int64_t num = rate->timeScale, den = rate->frameDuration;
     if (num <= 0 || den <= 0) return invalid("MXF: the edit rate of " + name);
-    auto list = [this](int mk, size_t i) { return i < samples[mk].size() ? samples[mk][i] : std::vector<Ref<Sample>>(); };
     std::vector<mxf::Essence> out;
     int64_t frames = 0;
     if (!atom) {
       mxf::Essence v{ Video, 0x15010201, mxf::label(1, 0x0D01030102057F01), rate };
-      for (auto& s : list(Video, 0)) v.frames.push_back(s->data);
+      for (auto& s : written(Video, 0)) v.frames.push_back(s->data);
       frames = (int64_t)v.frames.size();
       out.push_back(v);
     }
@@ -411,7 +401,7 @@ struct MxfWriter : Writer {
       mxf::Essence d{ Subtitle, 0x17010201, mxf::label(9, 0x0D010301020E0000), p };
       std::map<int64_t, Buf> packets;
       int64_t scale = p->timeScale > 0 ? p->timeScale : 1000;
-      for (auto& s : list(Subtitle, 0)) {
+      for (auto& s : written(Subtitle, 0)) {
         std::vector<Triplet> cc;
         if (!cdpTriplets(s->data, cc)) return invalid("MXF: the caption track holds no caption data packets");
         packets.emplace((int64_t)std::llround((double)s->time * num / ((double)scale * den)), s->data);

@@ -56,18 +56,10 @@ static std::string ascii(const std::string& s) {
 
 static int stlRate(double fps) { return fps > 0 && fps >= 27.5 ? 30 : 25; }
 
-struct StlWriter : Writer {
-  struct Cue { int64_t start, end; std::vector<std::string> lines; };
-  std::vector<Cue> cues;
-  StlWriter() : Writer(K(ContainerFormat_STL), nullptr) {}
+struct StlWriter : CueWriter {
+  StlWriter() : CueWriter(K(ContainerFormat_STL), nullptr) {}
   void* begin() override {
     return tracks[Subtitle].size() == 1 && tracks[Video].empty() && tracks[Audio].empty() ? ok() : notSupported("STL files: one subtitle track");
-  }
-  void* write(int mk, int i, Sample* s) override {
-    if (!s) return ok();
-    int64_t scale = tracks[Subtitle][0].props->timeScale > 0 ? tracks[Subtitle][0].props->timeScale : 1000;
-    cues.push_back({ s->time * 1000 / scale, (s->time + s->duration) * 1000 / scale, textLines(s->data) });
-    return ok();
   }
   void* end() override {
     Media* m = tracks[Subtitle][0].props.get();
@@ -81,12 +73,13 @@ struct StlWriter : Writer {
     std::vector<uint8_t> tti;
     int subtitles = 0, blocks = 0;
     for (auto& c : cues) {
+      std::vector<std::string> ls = textLines(std::vector<uint8_t>(c.text.begin(), c.text.end()));
       std::vector<uint8_t> text;
-      size_t rows = std::min<size_t>(c.lines.size(), tall ? 4 : 8);
+      size_t rows = std::min<size_t>(ls.size(), tall ? 4 : 8);
       for (size_t r = 0; r < rows; r++) {
         if (r) text.push_back(0x8A);
         if (tall) text.push_back(0x0D);
-        std::string l = ascii(c.lines[r]).substr(0, 37);
+        std::string l = ascii(ls[r]).substr(0, 37);
         text.insert(text.end(), l.begin(), l.end());
       }
       int vp = (int)(tall ? 22 - 2 * (rows ? rows - 1 : 0) : 23 - (rows ? rows - 1 : 0));
@@ -131,10 +124,8 @@ struct StlWriter : Writer {
   }
 };
 
-struct StlReader : Reader {
-  struct Cue { int64_t start, end; std::string text; };
-  std::vector<Cue> cues;
-  explicit StlReader(Source* s) : Reader(K(ContainerFormat_STL), s) {}
+struct StlReader : CueReader {
+  explicit StlReader(Source* s) : CueReader(K(ContainerFormat_STL), s) {}
   bool open() override {
     std::string all = src->readAll();
     if (all.size() < 1024 || all.compare(3, 3, "STL") != 0) return false;
@@ -158,27 +149,10 @@ struct StlReader : Reader {
       cues.push_back({ ms(b + 5), ms(b + 9), joined });
       text.clear();
     }
-    Media* m = new Media(Subtitle);
-    Track t;
-    t.props = Ref<Media>(m);
-    tracks[Subtitle].push_back(t);
-    m->format = K(SubtitleFormat_STL);
-    m->timeScale = 1000;
+    Media* m = cueTrack(K(SubtitleFormat_STL));
     m->frameDuration = 1000 / fps;
     if (tall) m->set("SubtitleTeletextHeight", Var::Int(Boolean, 1));
-    for (auto& c : cues) m->duration = std::max(m->duration, c.end);
     return true;
-  }
-  bool ready(int mk, int i) override { return mk == Subtitle && tracks[Subtitle][0].next < (int64_t)cues.size(); }
-  Ref<Sample> next(int mk, int i) override {
-    Track& t = tracks[Subtitle][0];
-    if (mk != Subtitle || t.next >= (int64_t)cues.size()) return Ref<Sample>();
-    Cue& c = cues[t.next++];
-    Ref<Sample> s(new Sample(Subtitle));
-    s->time = c.start;
-    s->duration = c.end - c.start;
-    s->data.assign(c.text.begin(), c.text.end());
-    return s;
   }
 };
 
@@ -201,11 +175,6 @@ static uint8_t hamming(int v) {
   for (int i = 0; i < 8; i++) ones += b >> i & 1;
   return (uint8_t)(b | (ones % 2 ? 0 : 1) << 6);
 }
-static uint8_t oddParity(uint8_t c) {
-  int ones = 0;
-  for (int i = 0; i < 7; i++) ones += c >> i & 1;
-  return (uint8_t)((c & 0x7F) | (ones % 2 ? 0 : 0x80));
-}
 // A character of the English G0 set: '#' has its own place, the places of the other national characters give '?'.
 static uint8_t teletextChar(char c) {
   if (c == '#') return 0x5F;
@@ -227,7 +196,7 @@ static void pageHeader(std::vector<uint8_t>& pes, int page) {
   b[4] = hamming(0); b[5] = hamming(0x8);     // subcode, C6 subtitle
   b[6] = hamming(0x3);                        // C7 suppress header, C8 update
   b[7] = hamming(0);                          // C11 parallel, English character set
-  for (int i = 8; i < 40; i++) b[i] = oddParity(' ');
+  for (int i = 8; i < 40; i++) b[i] = parity(' ');
   dataUnit(pes, magazine, 0, b);
 }
 
@@ -243,7 +212,7 @@ static void pageRows(std::vector<uint8_t>& pes, int page, const std::vector<std:
     b[at++] = 0x0B; b[at++] = 0x0B;           // start box
     for (char c : text) b[at++] = teletextChar(c);
     b[at++] = 0x0A; b[at++] = 0x0A;           // end box
-    for (auto& x : b) x = oddParity(x);
+    for (auto& x : b) x = parity(x);
     dataUnit(pes, page / 100 % 8, row, b);
   }
 }
@@ -259,14 +228,17 @@ static std::vector<uint8_t> teletextPayload(std::vector<uint8_t> units) {
 
 // ---- the transport stream
 
-struct CaptionTsWriter : Writer {
-  std::vector<std::vector<Ref<Sample>>> samples[3];
-  CaptionTsWriter() : Writer(K(ContainerFormat_MPEG2_TS), nullptr) {}
-  void* write(int mk, int index, Sample* s) override {
-    if ((int)samples[mk].size() <= index) samples[mk].resize(index + 1);
-    if (s) samples[mk][index].push_back(Ref<Sample>(s));
-    return ok();
-  }
+void* HoldingWriter::write(int mk, int index, Sample* s) {
+  if ((int)samples[mk].size() <= index) samples[mk].resize(index + 1);
+  if (s) samples[mk][index].push_back(Ref<Sample>(s));
+  return ok();
+}
+std::vector<Ref<Sample>> HoldingWriter::written(int mk, size_t i) const {
+  return i < samples[mk].size() ? samples[mk][i] : std::vector<Ref<Sample>>();
+}
+
+struct CaptionTsWriter : HoldingWriter {
+  CaptionTsWriter() : HoldingWriter(K(ContainerFormat_MPEG2_TS), nullptr) {}
   static Ref<Sample> at(int64_t time, std::vector<uint8_t> data) {
     Ref<Sample> s(new Sample(Subtitle));
     s->time = time;
@@ -284,14 +256,14 @@ struct CaptionTsWriter : Writer {
     std::vector<Out> outs;
     for (int mk = Video; mk <= Audio; mk++)
       for (size_t i = 0; i < tracks[mk].size(); i++)
-        outs.push_back({ mk, (int)i, tracks[mk][i].props, i < samples[mk].size() ? samples[mk][i] : std::vector<Ref<Sample>>() });
+        outs.push_back({ mk, (int)i, tracks[mk][i].props, written(mk, i) });
     int subtitleTracks = 0;
     std::map<int64_t, std::map<int, std::pair<bool, std::vector<std::string>>>> pages;   // time, page: (rows shown, rows)
     std::vector<uint8_t> descriptor;
     bool tall = false;
     for (size_t i = 0; i < tracks[Subtitle].size(); i++) {
       Media* m = tracks[Subtitle][i].props.get();
-      std::vector<Ref<Sample>> cues = i < samples[Subtitle].size() ? samples[Subtitle][i] : std::vector<Ref<Sample>>();
+      std::vector<Ref<Sample>> cues = written(Subtitle, i);
       int64_t scale = m->timeScale > 0 ? m->timeScale : 1000;
       if (m->format == K(SubtitleFormat_DVBT)) {
         int page = (int)m->getInt("SubtitleTeletextPage", 888);

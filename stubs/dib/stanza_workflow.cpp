@@ -16,6 +16,7 @@
 // The same subtitle converter is what CSubtitleConverterInventory creates.
 #include "dib.h"
 #include <algorithm>
+#include <array>
 #include <chrono>
 #include <cmath>
 #include <condition_variable>
@@ -38,8 +39,10 @@ namespace dib {
 namespace wfl {
 std::vector<Ref<Sample>> paceCaptions(const std::vector<Ref<Sample>>& in, int64_t fromScale, int64_t timeScale, int64_t frameDuration,
                                       std::string& error);
+using Triplet = std::array<uint8_t, 3>;
+std::vector<uint8_t> cdp(uint16_t sequence, double fps, const std::vector<Triplet>& cc);
 
-static uint32_t fourcc(const std::string& s) {
+uint32_t fourcc(const std::string& s) {   // also the renderer's (stanza_render.cpp)
   std::string f = (s + "    ").substr(0, 4);
   return (uint32_t)(uint8_t)f[0] << 24 | (uint32_t)(uint8_t)f[1] << 16 | (uint32_t)(uint8_t)f[2] << 8 | (uint8_t)f[3];
 }
@@ -528,19 +531,6 @@ struct StringSink : Sink {
   }
 };
 
-// The time code of a frame at 29.97 frames a second: drop-frame (';', two frame numbers skipped each minute but
-// every tenth) or counted at 30.
-static std::string timecode(int64_t frame, bool dropFrame) {
-  if (dropFrame) {
-    int64_t d = frame / 17982, m = frame % 17982;
-    frame += 18 * d + (m > 1 ? 2 * ((m - 2) / 1798) : 0);
-  }
-  char b[24];
-  snprintf(b, sizeof b, "%02lld:%02lld:%02lld%c%02lld", (long long)(frame / 108000), (long long)(frame / 1800 % 60),
-           (long long)(frame / 30 % 60), dropFrame ? ';' : ':', (long long)(frame % 30));
-  return b;
-}
-
 // The CEA-608 codes of the cues, as an SCC file would carry them, by frame at 30000/1001 (also the captions of
 // the transport stream, stanza_ts.cpp).
 std::map<int64_t, std::pair<uint8_t, uint8_t>> captionCodes(const std::vector<Ref<Sample>>& cues, Media* props, std::string& error) {
@@ -560,15 +550,11 @@ std::map<int64_t, std::pair<uint8_t, uint8_t>> captionCodes(const std::vector<Re
   std::string text = sink->text;
 
   std::map<int64_t, std::pair<uint8_t, uint8_t>> codes;
-  size_t pos = 0;
-  while (pos < text.size()) {
-    size_t e = text.find('\n', pos);
-    std::string line = text.substr(pos, e == std::string::npos ? std::string::npos : e - pos);
-    pos = e == std::string::npos ? text.size() : e + 1;
+  for (auto& line : lines(text)) {
     int h, m, s, f, n = 0;
     char sep;
     if (sscanf(line.c_str(), "%d:%d:%d%c%d%n", &h, &m, &s, &sep, &f, &n) != 5) continue;
-    int64_t frame = (((int64_t)h * 60 + m) * 60 + s) * 30 + f;
+    int64_t frame = timecodeFrame(h, m, s, f, 30, false);
     for (size_t i = (size_t)n; i + 4 <= line.size();) {
       while (i < line.size() && isspace((unsigned char)line[i])) i++;
       if (i + 4 > line.size()) break;
@@ -599,21 +585,15 @@ static std::string writeMcc(const std::vector<Ref<Sample>>& cues, Media* props, 
          "\nTime Code Rate=" + (dropFrame ? "30DF" : "30") + "\n\n";
   uint16_t sequence = 0;
   for (auto& c : codes) {
-    std::vector<uint8_t> cdp = { 0x96, 0x69, 0, 0x4F, 0x43, (uint8_t)(sequence >> 8), (uint8_t)sequence, 0x72, 0xE0 | 20 };
-    cdp.insert(cdp.end(), { 0xFC, c.second.first, c.second.second, 0xFD, 0x80, 0x80 });
-    for (int i = 2; i < 20; i++) cdp.insert(cdp.end(), { 0xFA, 0x00, 0x00 });
-    cdp.insert(cdp.end(), { 0x74, (uint8_t)(sequence >> 8), (uint8_t)sequence });
-    cdp[2] = (uint8_t)(cdp.size() + 1);
-    unsigned sum = 0;
-    for (auto x : cdp) sum += x;
-    cdp.push_back((uint8_t)(256 - sum % 256));
-    sequence++;
-    std::vector<uint8_t> packet = { 0x61, 0x01, (uint8_t)cdp.size() };
-    packet.insert(packet.end(), cdp.begin(), cdp.end());
+    std::vector<Triplet> cc = { { 0xFC, c.second.first, c.second.second }, { 0xFD, 0x80, 0x80 } };
+    cc.resize(20, { 0xFA, 0x00, 0x00 });   // padding up to the 20 triplets of a frame at 29.97
+    std::vector<uint8_t> data = cdp(sequence++, 30000.0 / 1001, cc);
+    std::vector<uint8_t> packet = { 0x61, 0x01, (uint8_t)data.size() };
+    packet.insert(packet.end(), data.begin(), data.end());
     unsigned check = 0;
     for (auto x : packet) check += x;
     packet.push_back((uint8_t)check);
-    out += timecode(c.first, dropFrame) + "\t";
+    out += timecode(c.first, 30, dropFrame, dropFrame ? ';' : ':') + "\t";   // at 29.97: drop-frame (';') or counted at 30
     for (auto x : packet) { char hx[3]; snprintf(hx, sizeof hx, "%02X", x); out += hx; }
     out += "\n";
   }
@@ -657,10 +637,7 @@ struct Workflow : Obj {   // CWorkflow
 
   Ref<Obj> settings(Node& n) {
     Ref<Obj> o(new Obj("settings", 0));
-    for (auto& p : n.props)
-      if (p.second.t == Val::Num) o->set(p.first, Var::Real(Double, p.second.n));
-      else if (p.second.t == Val::Bool) o->set(p.first, Var::Int(Boolean, (int64_t)p.second.n));
-      else if (p.second.t == Val::Str) o->set(p.first, Var::Text(p.second.s));
+    setProps(*o.get(), n.props);
     return o;
   }
 
