@@ -147,13 +147,19 @@ public class StanzaOperationsTests(GlimpseFixture storage)
         return path;
     }
 
-    // T13: the captions embedded in the project's video replace the program's; the plain video forms carry none.
+    // T13: the captions embedded in the project's video replace the program's: those of an embed-CC export's
+    // transport stream, at their caption frames (29.97 a second: 1.5 s is frame 45, 1.501 s), marked again in demo mode.
     [Fact]
     public async Task ExtractsEmbeddedCaptions()
     {
         using var host = await StanzaHost.StartSignedInAsync();
-        var video = WriteY4m(Path.Combine(host.DataPath, "clip.y4m"), 50);
-        var project = await AddProjectAsync(host, video);
+        var video = WriteY4m(Path.Combine(host.DataPath, "clip.y4m"), 200);
+        var source = await AddProjectAsync(host, video, Ttml.Replace("General Kenobi", "Embedded words"));
+        var export = (await StartAsync(host, $"/api/projects/{source.Id}/export-embed-cc?programIds={source.ProgramId}&video={Uri.EscapeDataString(video)}&format=m2ts&type=c608")).Single();
+        Assert.Equal("Finished", (await WaitAsync(host, source.Id, export)).GetProperty("status").GetString());
+        var ts = Path.Combine(host.DataPath, "embedded.ts");
+        await File.WriteAllBytesAsync(ts, await host.Client.GetByteArrayAsync($"/api/projects/{export}/result"));
+        var project = await AddProjectAsync(host, ts);
 
         var id = (await StartAsync(host, $"/api/projects/{project.Id}/{project.ProgramId}/extract-embedded-captions?channel=0")).Single();
 
@@ -161,6 +167,8 @@ public class StanzaOperationsTests(GlimpseFixture storage)
         Assert.Equal("Finished", operation.GetProperty("status").GetString());
         var ttml = await host.Client.GetStringAsync($"/api/projects/{project.Id}/{project.ProgramId}/ttml");
         Assert.DoesNotContain("Kenobi", ttml);
+        Assert.Matches("begin=\"1.501s\" end=\"3.003s\"[^>]*>DEMO DEMO Hello there<br />second line</p>", ttml);
+        Assert.Matches("begin=\"4.004s\" end=\"6.239s\"[^>]*>DEMO DEMO Embedded words</p>", ttml);
     }
 
     /// <summary>The payloads (PES packets, or sections after their pointer field) of a transport stream by PID, and

@@ -296,15 +296,17 @@ int64_t timecodeFrame(int64_t h, int64_t m, int64_t s, int64_t f, int rate, bool
 // formats.cpp
 std::vector<std::string> lines(const std::string& text);   // a text's lines, without a UTF-8 BOM or the CR of a CRLF
 uint8_t parity(uint8_t c);   // a 7-bit character with odd parity in its eighth bit (CEA-608, teletext)
+std::vector<Cue> captionCues(const std::vector<std::pair<int64_t, unsigned>>& codes);   // CEA-608 codes by frame at 30000/1001
 Reader* newReader(uint32_t format, Source* src, const std::string& name);
 Writer* newWriter(uint32_t format, const std::string& name);   // without its sink yet
 // player.cpp
 Writer* newTsWriter();
 // stanza_ts.cpp: EBU STL subtitle files, and the transport stream of Stanza's exports (raw video and audio beside
-// CEA-608 captions and DVB teletext)
+// CEA-608 captions and DVB teletext), read back as its raw video and its captions' CEA-608 codes
 Reader* newStlReader(Source* src);
 Writer* newStlWriter();
 Writer* newCaptionTsWriter();
+Reader* newTsReader(Source* src);
 // stanza_render.cpp: the filters, compressors and QuickTime/MP4 writer of Stanza's overlay and burn-in exports. A stream
 // made as it is read: its properties and its next sample (null at its end); a compressor's stream holds its codec.
 struct Frames { Ref<Media> props; std::function<Ref<Sample>()> next; std::shared_ptr<void> codec; };

@@ -416,7 +416,8 @@ static int64_t sccFrames(const std::string& tc, bool& ok) {
 static int64_t framesToMs(int64_t frames) { return frames * 1001 / 30; }
 static int64_t msToFrames(int64_t ms) { return (ms * 30 + 500) / 1001; }
 
-static std::vector<Cue> readScc(const std::string& text) {
+// The cues of CEA-608 codes (parity bits kept) by frame at 30000/1001: an SCC file's, or a transport stream's (stanza_ts.cpp)
+std::vector<Cue> captionCues(const std::vector<std::pair<int64_t, unsigned>>& codes) {
   std::vector<Cue> cues;
   std::string shown, loading;
   int64_t shownAt = -1, lastFrame = 0;
@@ -426,6 +427,45 @@ static std::vector<Cue> readScc(const std::string& text) {
     if (shownAt >= 0 && !trim(shown).empty()) cues.push_back({ framesToMs(shownAt), framesToMs(frame), trim(shown) });
     shown.clear(); shownAt = -1;
   };
+  for (auto& code : codes) {
+    int64_t frame = code.first;
+    unsigned word = code.second;
+    lastFrame = frame;
+    uint8_t a = (word >> 8) & 0x7F, b = word & 0x7F;
+    if (a >= 0x10 && a <= 0x1F) {               // control codes come twice; the repeat is skipped
+      if (word == prev) { prev = 0; continue; }
+      prev = word;
+    } else prev = 0;
+    std::string& mem = popOn ? loading : shown;
+    if ((a == 0x14 || a == 0x15) && b >= 0x20 && b <= 0x2F) {
+      switch (b) {
+        case 0x20: popOn = true; break;                                          // resume caption loading
+        case 0x25: case 0x26: case 0x27: case 0x29: popOn = false; break;        // roll-up, paint-on
+        case 0x21: if (!mem.empty()) mem.pop_back(); break;                      // backspace
+        case 0x2C: close(frame); break;                                          // erase displayed memory
+        case 0x2E: loading.clear(); break;                                       // erase non-displayed memory
+        case 0x2F: close(frame); shown = loading; loading.clear(); shownAt = frame; break;   // end of caption
+        case 0x2D: if (!popOn) { close(frame); } break;                         // carriage return
+      }
+      continue;
+    }
+    if (!popOn && shownAt < 0 && b >= 0x20) shownAt = frame;
+    if (a >= 0x10 && a <= 0x17 && b >= 0x40) { if (!mem.empty() && mem.back() != '\n') mem += '\n'; continue; }  // preamble: a new row
+    if (a == 0x11 && b >= 0x30 && b <= 0x3F) { mem += c608special[b - 0x30]; continue; }
+    if (a == 0x11 && b >= 0x20 && b <= 0x2F) { mem += ' '; continue; }         // mid-row code
+    if (a < 0x20) continue;                                                    // other controls, extended sets
+    for (uint8_t ch : { a, b }) {
+      if (ch < 0x20) continue;
+      const char* mapped = nullptr;
+      for (auto& m : c608) if (m.code == ch) mapped = m.utf8;
+      if (mapped) mem += mapped; else mem += (char)ch;
+    }
+  }
+  close(lastFrame + 1);
+  return cues;
+}
+static std::vector<Cue> readScc(const std::string& text) {
+  std::vector<std::pair<int64_t, unsigned>> codes;
   for (auto& l : lines(text)) {
     size_t tab = l.find_first_of("\t ");
     bool ok;
@@ -434,42 +474,11 @@ static std::vector<Cue> readScc(const std::string& text) {
     for (size_t p = tab; p != std::string::npos && p < l.size(); frame++) {
       p = l.find_first_not_of(" \t", p);
       if (p == std::string::npos) break;
-      unsigned word = (unsigned)strtoul(l.substr(p, 4).c_str(), nullptr, 16);
+      codes.push_back({ frame, (unsigned)strtoul(l.substr(p, 4).c_str(), nullptr, 16) });
       p += 4;
-      lastFrame = frame;
-      uint8_t a = (word >> 8) & 0x7F, b = word & 0x7F;
-      if (a >= 0x10 && a <= 0x1F) {               // control codes come twice; the repeat is skipped
-        if (word == prev) { prev = 0; continue; }
-        prev = word;
-      } else prev = 0;
-      std::string& mem = popOn ? loading : shown;
-      if ((a == 0x14 || a == 0x15) && b >= 0x20 && b <= 0x2F) {
-        switch (b) {
-          case 0x20: popOn = true; break;                                          // resume caption loading
-          case 0x25: case 0x26: case 0x27: case 0x29: popOn = false; break;        // roll-up, paint-on
-          case 0x21: if (!mem.empty()) mem.pop_back(); break;                      // backspace
-          case 0x2C: close(frame); break;                                          // erase displayed memory
-          case 0x2E: loading.clear(); break;                                       // erase non-displayed memory
-          case 0x2F: close(frame); shown = loading; loading.clear(); shownAt = frame; break;   // end of caption
-          case 0x2D: if (!popOn) { close(frame); } break;                         // carriage return
-        }
-        continue;
-      }
-      if (!popOn && shownAt < 0 && b >= 0x20) shownAt = frame;
-      if (a >= 0x10 && a <= 0x17 && b >= 0x40) { if (!mem.empty() && mem.back() != '\n') mem += '\n'; continue; }  // preamble: a new row
-      if (a == 0x11 && b >= 0x30 && b <= 0x3F) { mem += c608special[b - 0x30]; continue; }
-      if (a == 0x11 && b >= 0x20 && b <= 0x2F) { mem += ' '; continue; }         // mid-row code
-      if (a < 0x20) continue;                                                    // other controls, extended sets
-      for (uint8_t ch : { a, b }) {
-        if (ch < 0x20) continue;
-        const char* mapped = nullptr;
-        for (auto& m : c608) if (m.code == ch) mapped = m.utf8;
-        if (mapped) mem += mapped; else mem += (char)ch;
-      }
     }
   }
-  close(lastFrame + 1);
-  return cues;
+  return captionCues(codes);
 }
 
 uint8_t parity(uint8_t c) { int ones = 0; for (int i = 0; i < 7; i++) ones += (c >> i) & 1; return ones % 2 ? c : (uint8_t)(c | 0x80); }
@@ -636,6 +645,7 @@ Reader* newReader(uint32_t format, Source* src, const std::string& name) {
   else if (format == K(ContainerFormat_Y4M) || (format == 0 && (ext == "y4m" || !memcmp(head, "YUV4MPEG2", 9)))) r = new Y4mReader(src);
   else if (format == K(ContainerFormat_STL) || (any && (ext == "stl" || !memcmp(head + 3, "STL", 3)))) r = newStlReader(src);
   else if (format == 0 && (ext == "mcc" || !memcmp(head, "File Format=", 12))) r = newMccReader(src);
+  else if (format == K(ContainerFormat_MPEG2_TS) || (format == 0 && (ext == "ts" || ext == "m2ts"))) r = newTsReader(src);
   else {
     SubForm f = subForm(format, any ? ext : "");
     std::string text;

@@ -14,7 +14,8 @@
 //     address and control bits: erase page, subtitle, suppress header) and its rows (odd parity characters of the
 //     English set, boxed, double height when the track asks for it) at the cue's start, and an erased header at
 //     its end; the bytes in transmission order (each reversed), data units of 46 bytes, PES padded to whole packets.
-//   The samples of all tracks go out in the order of their times.
+//   The samples of all tracks go out in the order of their times. The reader gives such a stream back: its raw
+//   video (frame rate from the PTS only) and its CEA-608 captions, the field-1 codes of each frame.
 #include "dib.h"
 #include <algorithm>
 #include <cmath>
@@ -345,5 +346,93 @@ struct CaptionTsWriter : HoldingWriter {
 };
 
 Writer* newCaptionTsWriter() { return new CaptionTsWriter(); }
+
+// The transport stream read back: the PES of each video stream id a raw video track (the stream tells neither the
+// frames' size nor their form, so the track gives its frame rate from the PTS alone), and each private stream of
+// ATSC cc_data ('GA94') a CEA-608 caption track, a sample for each frame at 30000/1001 holding that frame's valid
+// field-1 codes (two bytes each, parity bits kept). Audio and the other streams are passed over.
+struct TsReader : Reader {
+  struct Pes { int64_t pts; std::vector<std::pair<int64_t, size_t>> parts; };   // the payload's pieces in the file
+  std::vector<std::vector<Pes>> frames;                                          // of each video track
+  std::vector<std::vector<std::pair<int64_t, std::vector<uint8_t>>>> captions;   // of each caption track: frame, codes
+  explicit TsReader(Source* s) : Reader(K(ContainerFormat_MPEG2_TS), s) {}
+  std::vector<uint8_t> payload(const Pes& pes) {
+    std::vector<uint8_t> out;
+    for (auto& p : pes.parts) {
+      out.resize(out.size() + p.second);
+      if (!src->read(p.first, out.data() + out.size() - p.second, p.second)) return {};
+    }
+    return out;
+  }
+  bool open() override {
+    std::map<int, std::pair<uint8_t, std::vector<Pes>>> streams;   // by PID: the stream id and its PES
+    int pmt = -1;
+    for (int64_t at = 0, size = src->size(); at + 188 <= size; at += 188) {
+      uint8_t p[188];
+      if (!src->read(at, p, 188) || p[0] != 0x47) return false;
+      int pid = (p[1] & 0x1F) << 8 | p[2];
+      size_t from = 4 + (p[3] & 0x20 ? 1 + p[4] : 0);
+      if (!(p[3] & 0x10) || from >= 188 || pid == pmt) continue;
+      const uint8_t* d = p + from;
+      if (pid == 0) {                        // the PAT: the PID of the PMT
+        if (p[1] & 0x40 && from + d[0] + 13 <= 188) pmt = (d[d[0] + 11] & 0x1F) << 8 | d[d[0] + 12];
+        continue;
+      }
+      auto& st = streams[pid];
+      if (p[1] & 0x40) {
+        if (from + 14 > 188 || d[0] || d[1] || d[2] != 1 || from + 9 + d[8] > 188) return false;
+        st.first = d[3];
+        st.second.push_back({ d[7] & 0x80 ? (int64_t)(d[9] & 0x0E) << 29 | (int64_t)d[10] << 22 | (int64_t)(d[11] & 0xFE) << 14 | d[12] << 7 | d[13] >> 1 : 0, {} });
+        from += 9 + d[8];
+      }
+      if (!st.second.empty() && from < 188) st.second.back().parts.push_back({ at + (int64_t)from, 188 - from });
+    }
+    for (auto& st : streams) {
+      std::vector<Pes>& list = st.second.second;
+      Media* m = nullptr;
+      if ((st.second.first & 0xF0) == 0xE0 && !list.empty()) {
+        m = new Media(Video);
+        m->timeScale = 90000;
+        m->frameDuration = m->sampleDuration = list.size() > 1 ? list[1].pts - list[0].pts : 3600;
+        m->duration = (int64_t)list.size() * m->frameDuration;
+        frames.push_back(list);
+      } else if (st.second.first == 0xBD) {
+        std::vector<std::pair<int64_t, std::vector<uint8_t>>> codes;
+        for (auto& pes : list) {
+          std::vector<uint8_t> d = payload(pes), pairs;
+          if (d.size() < 7 || memcmp(d.data(), "GA94", 4) || d[4] != 0x03) break;   // no cc_data: teletext, ID3 tags
+          for (size_t i = 7, n = 0; n < (d[5] & 0x1Fu) && i + 3 <= d.size(); i += 3, n++)
+            if ((d[i] & 0x07) == 0x04) pairs.insert(pairs.end(), { d[i + 1], d[i + 2] });   // valid, field 1
+          codes.push_back({ pes.pts / 3003, pairs });
+        }
+        if (codes.empty() || codes.size() != list.size()) continue;
+        m = new Media(Subtitle);
+        m->format = K(SubtitleFormat_C608);
+        m->timeScale = 30000;
+        m->frameDuration = m->sampleDuration = 1001;
+        m->duration = (codes.back().first + 1) * 1001;
+        captions.push_back(codes);
+      }
+      if (m) tracks[m->mk].push_back(Track{ Ref<Media>(m) });
+    }
+    return !tracks[Video].empty() || !tracks[Subtitle].empty();
+  }
+  bool ready(int mk, int i) override {
+    return mk != Audio && tracks[mk][i].next < (int64_t)(mk == Video ? frames[i].size() : captions[i].size());
+  }
+  Ref<Sample> next(int mk, int i) override {
+    if (!ready(mk, i)) return Ref<Sample>();
+    Track& t = tracks[mk][i];
+    Ref<Sample> s(new Sample(mk));
+    s->frameNumber = (int)t.next;
+    s->duration = t.props->frameDuration;
+    if (mk == Video) { s->time = frames[i][t.next].pts; s->data = payload(frames[i][t.next]); }
+    else { s->frameNumber = (int)captions[i][t.next].first; s->time = s->frameNumber * 1001LL; s->data = captions[i][t.next].second; }
+    t.next++;
+    return s;
+  }
+};
+
+Reader* newTsReader(Source* src) { return new TsReader(src); }
 
 } // namespace dib

@@ -4,12 +4,13 @@
 // comparison, if, for-in, and '->' connections) into a CTopology of container readers, filters and container
 // writers; CWorkflow runs that topology on a thread, reporting its progress and its Result. The filters it has are
 // the subtitle converter 'ciem' (output format, caption offset time, demo watermark), the subtitle fan-in
-// converters 'cfic' and 'txfi', the subtitle-to-caption filter 'sccc' and the caption extraction 'ccsc' (the plain
-// video forms this engine reads carry no caption data, so it finds none), the video's ANC data filter 'mplm' (none
-// either: the video passes), the merge 'meta' (its inputs go on to the writer as they are) and the caption pacing
-// 'spc ' (stanza_mxf.cpp); it writes the text subtitle forms, WAV, Y4M and MCC caption files (CEA-608 captions in
-// CDP packets), EBU STL files and transport streams ('m2ts', 'ts  ': raw video and audio with CEA-608 captions and
-// DVB teletext) through stanza_ts.cpp, and MXF files ('avid', 'op1a') with the captions as ANC data through
+// converters 'cfic' and 'txfi', the subtitle-to-caption filter 'sccc' and the caption extraction 'ccsc' (the
+// CEA-608 captions that a transport stream of stanza_ts.cpp holds beside its video; the plain video forms carry
+// none), the video's ANC data filter 'mplm' (no form this engine reads carries ANC data: the video passes), the
+// merge 'meta' (its inputs go on to the writer as they are) and the caption pacing 'spc ' (stanza_mxf.cpp); it
+// writes the text subtitle forms, WAV, Y4M and MCC caption files (CEA-608 captions in CDP packets), EBU STL files
+// and transport streams ('m2ts', 'ts  ': raw video and audio with CEA-608 captions and DVB teletext) through
+// stanza_ts.cpp, and MXF files ('avid', 'op1a') with the captions as ANC data through
 // stanza_mxf.cpp; the subtitle converter's settings go with its track to the writer, a writer's settings to it.
 // The bitmap and video filters, the compressors and the 'mov ' and 'mp4 ' writers of the overlay and burn-in
 // exports are in stanza_render.cpp. Any other filter, compressor or container fails the script with its error.
@@ -670,11 +671,25 @@ struct Workflow : Obj {   // CWorkflow
     }
     const Val* of = prop(n, "OutputFormat");
     if (n.code == "ccsc") {
-      // Captions carried in the video's data: the video forms this engine reads carry none.
+      // Captions carried with the video: the CEA-608 codes its transport stream holds beside it (stanza_ts.cpp),
+      // decoded into cues; the other video forms this engine reads carry none.
       if (n.inputs[0].mk != Video) throw ScriptError{ n.label + " reads a video track" };
       st.props = Ref<Media>(new Media(Subtitle));
       st.props->timeScale = 1000;
       st.props->format = of ? fourcc(of->str()) : K(SubtitleFormat_C708);
+      std::vector<std::pair<int64_t, unsigned>> codes;
+      Reader& video = *topo->nodes[n.inputs[0].node].reader.get();
+      for (size_t i = 0; i < video.tracks[Subtitle].size(); i++)
+        if (video.tracks[Subtitle][i].props->format == K(SubtitleFormat_C608))
+          for (auto& s : output({ n.inputs[0].node, Subtitle, (int)i }).samples)
+            for (size_t k = 0; k + 1 < s->data.size(); k += 2) codes.push_back({ s->frameNumber, (unsigned)s->data[k] << 8 | s->data[k + 1] });
+      for (auto& c : captionCues(codes)) {
+        Ref<Sample> s(new Sample(Subtitle));
+        s->time = c.start;
+        s->duration = c.end - c.start;
+        s->data.assign(c.text.begin(), c.text.end());
+        st.samples.push_back(s);
+      }
       return;
     }
     if (n.code == "meta") throw ScriptError{ n.label + " feeds a container writer" };
