@@ -59,6 +59,22 @@ public class StanzaStartTests(StanzaStartTests.Server server) : IClassFixture<St
         Assert.False(File.Exists(Path.Combine(dataPath, "stanza.db")));
     }
 
+    // T1: a program added without styling or layout counts as migrated, so the next start on its data folder completes.
+    [Fact]
+    public async Task RestartsAfterAProgramWithoutStylingWasAdded()
+    {
+        var first = await StanzaHost.StartSignedInAsync();
+        var project = await first.PostJsonAsync("/api/projects/add-project", new { projectName = "plain", language = "en" });
+        var id = project.GetProperty("id").GetGuid();
+        var program = await first.PostJsonAsync($"/api/projects/{id}/add-program", new { name = "plain", ttml = """<tt xmlns="http://www.w3.org/ns/ttml"><body><div><p begin="1s" end="2s">hi</p></div></body></tt>""" });
+        first.Program.Dispose();
+
+        using var again = await StanzaHost.StartAsync(first.DataPath);
+        await again.SignInAdminAsync();
+        var ttml = await again.Client.GetStringAsync($"/api/projects/{id}/{program.GetProperty("entity").GetProperty("id").GetGuid()}/ttml");
+        Assert.Equal("hi", Assert.Single(System.Xml.Linq.XDocument.Parse(ttml).Descendants("{http://www.w3.org/ns/ttml}p")).Value);
+    }
+
     // T3: the main node starts a worker (itself with --mainUri/--workerUri); it connects and serves its manager hub.
     [Fact]
     public async Task MainStartsAWorkerNode()

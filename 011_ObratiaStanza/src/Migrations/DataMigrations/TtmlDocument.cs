@@ -13,13 +13,15 @@ namespace Obratia.Stanza.Migrations.DataMigrations;
 internal static class TtmlDocument
 {
     /// <summary>
-    /// A program counts as unmigrated when both Styling and Layout are null or empty.
+    /// A program counts as unmigrated when Styling, Layout and Body are all null or empty; FromTtml
+    /// always writes Body, so a TTML without styling or layout counts as migrated once it has been through it.
     /// </summary>
     public static bool NeedsMigration(StanzaDbContext dbContext) =>
         dbContext.Programs
                  .Include(p => p.Document)
                  .Any(p => string.IsNullOrEmpty(p.Document.Styling) &&
-                           string.IsNullOrEmpty(p.Document.Layout));
+                           string.IsNullOrEmpty(p.Document.Layout) &&
+                           string.IsNullOrEmpty(p.Document.Body));
     public static void MigrateUp(ILogger logger, StanzaDbContext dbContext)
     {
         var backupPath = Path.Combine(StanzaData.Path, "backups", "programs");
@@ -30,7 +32,7 @@ internal static class TtmlDocument
         while (true)
         {
             var program = (from p in dbContext.Programs.Include(p => p.Document)
-                           where string.IsNullOrEmpty(p.Document.Styling) && string.IsNullOrEmpty(p.Document.Layout) // only migrate not yet migrated programs
+                           where string.IsNullOrEmpty(p.Document.Styling) && string.IsNullOrEmpty(p.Document.Layout) && string.IsNullOrEmpty(p.Document.Body) // only migrate not yet migrated programs
                            select p).FirstOrDefault();
             if (program == null)
             {
@@ -42,8 +44,8 @@ internal static class TtmlDocument
 
             try
             {
-                // Setting Ttml is expected to fill Styling and Layout from the old string, which
-                // is what removes the program from the next query.
+                // Setting Ttml fills Body (and Styling and Layout where the TTML has them) from the
+                // old string, which is what removes the program from the next query.
                 program.Ttml = program.Document.Tt;
                 dbContext.SaveChanges();
                 logger.LogInformation("Migrated program {id}", program.Id);
