@@ -35,7 +35,7 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
         {
             projectName = name,
             language = "en",
-            configuration = new { mode, maxLineCount = 2, maxLineLength }
+            configuration = new { mode, maxLineCount = 2, maxLineLength, minDuration = 1, maxCPS = 15 }
         });
         return (project.GetProperty("id").GetGuid(), project.GetProperty("programs")[0].GetProperty("id").GetGuid());
     }
@@ -55,6 +55,9 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
 
         var added = await _host.PostJsonAsync($"/api/projects/{projectId}/add-program", new { name = "Program B", language = "fr" });
         Assert.Equal("Program B", added.GetProperty("entity").GetProperty("name").GetString());
+        var programBPath = $"/api/projects/{projectId}/{added.GetProperty("entity").GetProperty("id").GetGuid()}";
+        await _host.PostJsonAsync(programBPath + "/update-program", new { language = "de" });
+        Assert.Equal("de", (string?)System.Xml.Linq.XDocument.Parse(await _host.Client.GetStringAsync(programBPath + "/ttml")).Root!.Attribute(System.Xml.Linq.XNamespace.Xml + "lang"));
 
         var listed = await _host.GetJsonAsync($"/api/projects/projects-filtered?name={Uri.EscapeDataString(name)}");
         var project = Assert.Single(listed.EnumerateArray());
@@ -127,6 +130,12 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
         var plain = body.Skip(2).Select(p => p.Value).ToList();
         Assert.Equal(text.Trim(), string.Join(" ", plain));
         Assert.All(plain, line => Assert.True(line.Length <= 20, line));
+
+        // SCC with the frame rate options the converter reads, as the hub's import passes them.
+        (projectId, programId) = await NewProjectAsync("T8 scc");
+        var scc = "Scenarist_SCC V1.0\n\n00:00:01;00\t9420 9420 94ae 94ae 9452 9452 c845 4c4c 4f80 942f 942f\n\n00:00:03;00\t942c 942c\n";
+        await ImportAsync(projectId, programId, "SCC", "captions.scc", scc, ("options", """{"framerate":{"framerate":29.97,"dropframe":true}}"""), ("language", "en"));
+        Assert.Equal("DEMO HELLO", Assert.Single(await ParagraphsAsync(projectId, programId)).Text);   // no licence: demo mode
     }
 
     private static readonly System.Xml.Linq.XNamespace Tt = "http://www.w3.org/ns/ttml";
@@ -205,6 +214,11 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
         var agent = Assert.Single(ttml.Descendants(ttm + "agent"));
         Assert.Equal("Narrator", agent.Element(ttm + "name")!.Value);
         Assert.Contains(speaker.GetString(), (string?)ttml.Descendants(Tt + "p").Last().DescendantsAndSelf().Select(e => (string?)e.Attribute(ttm + "agent")).FirstOrDefault(a => a != null));
+
+        // Replacing inside a paragraph whose only child is a span adds no whitespace to it.
+        await Ok(hub.InvokeAsync<JsonElement>("AddParagraph", projectId, programId, "lineDA", P("lineDA", 7, 9, "<span xmlns=\"http://www.w3.org/ns/ttml\">Alpha beta gamma</span>")));
+        await Ok(hub.InvokeAsync<JsonElement>("ReplaceAll", projectId, programId, "beta", "delta", false, true));
+        Assert.Equal("Alpha delta gamma", (await ParagraphsAsync(projectId, programId)).Single(p => p.Id == "lineDA").Text);
     }
 
     [Fact]
@@ -212,6 +226,9 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
     {
         var (projectId, programId) = await NewProjectAsync("T9 validation", maxLineLength: 20);
         await using var hub = await _host.HubAsync("/hubs/projects");
+        // The project holds every rule add-project was given.
+        var configuration = (await hub.InvokeAsync<JsonElement>("GetProject", projectId)).GetProperty("configuration");
+        Assert.Equal((20, 1.0, 15.0), (configuration.GetProperty("maxLineLength").GetInt32(), configuration.GetProperty("minDuration").GetDouble(), configuration.GetProperty("maxCPS").GetDouble()));
         await Ok(hub.InvokeAsync<JsonElement>("AddParagraph", projectId, programId, "lineAA", P("lineAA", 1, 4, "Short enough")));
         await Ok(hub.InvokeAsync<JsonElement>("AddParagraph", projectId, programId, "lineBA", P("lineBA", 5, 8, "This single line is far too long")));
         await Ok(hub.InvokeAsync<JsonElement>("AddParagraph", projectId, programId, "lineCA", P("lineCA", 7, 9, "Overlaps")));

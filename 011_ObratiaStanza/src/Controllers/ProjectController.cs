@@ -355,7 +355,7 @@ namespace Obratia.Stanza.Controllers
                             if (importType == ImportType.SCC)
                             {
                                 dynamic configuration = JsonConvert.DeserializeObject(options ?? String.Empty);
-                                if (configuration?.framerate == DibFramerates.DF.ToString())
+                                if (configuration?.framerate == null)
                                 {
                                     dropFrame = FormatConverter.DetectSccDropFrame(content);
                                 }
@@ -639,9 +639,10 @@ namespace Obratia.Stanza.Controllers
                 var wrapper = TtmlWrapper.Create(ttml);
                 wrapper.Language = updateProgram.Language;
                 ttml = wrapper.ToString();
+                program.Ttml = ttml;
             }
 
-            var ttmlWrapper = new TtmlWrapper(program.Document, outerTtml);
+            var ttmlWrapper = new TtmlWrapper(program.Document, ttml);
             if (!string.IsNullOrEmpty(updateProgram.Ttml))
             {
                 var ttmlWrapperImported = TtmlWrapper.Create(updateProgram.Ttml);

@@ -141,11 +141,11 @@ public partial class ProjectHub : Hub<IUpdatesClient>
 
         foreach (var paragraph in ttml.ParagraphWrappers)
         {
-            var originalText = paragraph.XElement.ToString();
+            var originalText = paragraph.XElement.ToString(System.Xml.Linq.SaveOptions.DisableFormatting);
 
             TTMLFormatting.RegexReplaceNodes(paragraph.XElement, regex, replacement);
 
-            var updatedText = paragraph.XElement.ToString();
+            var updatedText = paragraph.XElement.ToString(System.Xml.Linq.SaveOptions.DisableFormatting);
 
             if (originalText != updatedText)
             {

@@ -81,9 +81,7 @@ public class AddProjectHandler : ICommandHandler<AddProject, Result>
         };
         if (command.Configuration != null)
         {
-            project.Configuration.Mode = command.Configuration.Mode;
-            project.Configuration.MaxLineCount = command.Configuration.MaxLineCount;
-            project.Configuration.MaxLineLength = command.Configuration.MaxLineLength;
+            project.Configuration = CaptionsConfigurationDto.FromCaptionsConfigurationDto(command.Configuration);
         }
 
         project.Programs.Add(new Program(Defaults.ProgramName(0), project.Id) { Ttml = ttml });
