@@ -82,6 +82,8 @@ public class StanzaOperationsTests(GlimpseFixture storage)
         var srt = await DownloadAsync(host, ids.Single());
         Assert.Contains("00:00:01,500 --> 00:00:03,000\nDEMO Hello there\nsecond line", srt.Replace("\r", ""));
         Assert.Contains("DEMO General Kenobi", srt);
+        // The player's cache database is in the data folder, not in the folder the server was started from.
+        Assert.True(File.Exists(Path.Combine(host.DataPath, "CacheDb", "cache.db")));
     }
 
     // T14 caption, TTML and MCC: each program export writes its form, with the captions of the program.

@@ -102,6 +102,7 @@ namespace Obratia.Stanza
             // it is used.
             Directory.CreateDirectory(StanzaData.Path);
             DatabasePath = Path.Combine(StanzaData.Path, "stanza.db");
+            Obratia.Glimpse.Caching.Sqlite.SqliteCache.GlimDataPath = StanzaData.Path;
         }
 
         public Startup(IConfiguration configuration)
