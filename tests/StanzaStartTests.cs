@@ -45,6 +45,16 @@ public class StanzaStartTests(StanzaStartTests.Server server) : IClassFixture<St
         Assert.Equal("Administrator", admin.GetProperty("userRole").GetProperty("name").GetString());
     }
 
+    // T1: a second start on the same data folder keeps the HTTPS certificate the first start wrote.
+    [Fact]
+    public async Task ASecondStartKeepsTheCertificate()
+    {
+        var first = await StanzaHost.StartAsync();
+        first.Program.Dispose();
+        using var second = await StanzaHost.StartAsync(first.DataPath);
+        Assert.Empty(Directory.GetFiles(first.DataPath, "*.replaced-*", SearchOption.AllDirectories));
+    }
+
     // T2: migrate-settings writes the current settings files into the data folder and exits.
     [Fact]
     public async Task MigrateSettingsWritesCurrentSettings()

@@ -170,11 +170,11 @@ public static class ServerCertificate
                 continue;
             }
 
-            // Format(false) renders the list separated by commas, each item either
-            // "DNS Name=host" or a bare value, so both are accepted.
+            // Format(false) renders the list separated by commas, each item "DNS Name=host"
+            // on Windows, "DNS:host" on Linux, or a bare value, so all three are accepted.
             foreach (var line in extension.Format(false).Split(',', StringSplitOptions.RemoveEmptyEntries))
             {
-                var value = line.Contains('=') ? line[(line.IndexOf('=') + 1)..] : line;
+                var value = line.Contains('=') ? line[(line.IndexOf('=') + 1)..] : line[(line.IndexOf(':') + 1)..];
 
                 if (!string.IsNullOrWhiteSpace(value))
                 {
