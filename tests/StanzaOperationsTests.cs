@@ -365,8 +365,13 @@ public class StanzaOperationsTests(GlimpseFixture storage)
         Assert.Equal(HttpStatusCode.OK, (await host.Client.DeleteAsync($"/api/LongRunningOperations/{dropped}")).StatusCode);
         Assert.Equal("Cancelled", (await OperationAsync(host, dropped)).GetProperty("status").GetString());
 
+        // cancelled once the runner is transcribing
+        while ((await OperationAsync(host, stt)).GetProperty("progress").GetInt32() == 0)
+            await Task.Delay(100);
         Assert.Equal(HttpStatusCode.OK, (await host.Client.DeleteAsync($"/api/LongRunningOperations/{stt}")).StatusCode);
         Assert.Equal("Cancelled", (await WaitAsync(host, project.Id, stt)).GetProperty("status").GetString());
+        // the runner answered the cancel and was let go, not killed
+        Assert.Contains("Stt Runner normal exit", host.Program.Output);
         var firstDone = await WaitAsync(host, project.Id, first);
         var secondDone = await WaitAsync(host, project.Id, second);
         Assert.True(secondDone.GetProperty("started").GetDateTime() < firstDone.GetProperty("started").GetDateTime());

@@ -221,7 +221,7 @@ namespace Obratia.Stanza.JobRunners
                     }
                     catch (OperationCanceledException)
                     {
-                        using var writer = new StreamWriter(stream);
+                        using var writer = new StreamWriter(stream, leaveOpen: true);
                         // The loop goes on reading after this, so the runner's final status and
                         // any late results still arrive.
                         await WriteJson(writer, new { cancel = true });
