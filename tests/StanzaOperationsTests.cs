@@ -314,6 +314,29 @@ public class StanzaOperationsTests(GlimpseFixture storage)
         Assert.Equal(4.0, double.Parse(((string)p.Attribute("end")!).TrimEnd('s'), System.Globalization.CultureInfo.InvariantCulture), 0.1);
     }
 
+    // T11 (selection): with one caption of two selected, only that one is timed to the audio; the other keeps its times.
+    [Fact]
+    public async Task TimesOnlyTheSelectedCaption()
+    {
+        _ = RunnerTests.Models.Value;
+        using var host = await StanzaHost.StartSignedInAsync();
+        var wav = AIRenderTests.WriteWav(Path.Combine(host.DataPath, "clip.wav"), 6, (1.0, 4.0, 220));
+        var project = await AddProjectAsync(host, wav, Ttml.Replace("begin=\"4s\" end=\"6.25s\">General Kenobi", "begin=\"0.1s\" end=\"0.5s\">hello there all"));
+        var selected = System.Xml.Linq.XDocument.Parse(await ProgramTtmlAsync(host, project)).Descendants().Single(e => e.Name.LocalName == "p" && e.Value == "hello there all");
+
+        var response = await host.Client.PostAsJsonAsync($"/api/LongRunningOperations/auto-time-stamp/{project.ProgramId}/{project.Id}", new
+        {
+            channels = Array.Empty<int>(), trackNumber = -1, captionIds = new[] { (string)selected.Attribute("id")! }, language = "en", isOffsetted = false, callerId = "",
+        });
+        var id = (await StanzaHost.ReadJsonAsync(response)).GetProperty("entity").GetProperty("id").GetGuid();
+
+        var operation = await WaitAsync(host, project.Id, id, 300);
+        Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
+        var captions = Paragraphs(await ProgramTtmlAsync(host, project));
+        Assert.Contains("1.5s-3s:Hello there", captions);
+        Assert.DoesNotContain("0.1s-0.5s:", captions);
+    }
+
     // T12: the translation runner fills the target program with the source program's captions, translated, at their
     // times, reporting its progress to the end.
     [Fact]

@@ -93,9 +93,8 @@ public class AutoTimeStampConverter : IDisposable
 
         var ttmlWrapper = new TtmlWrapper(_programDto.Ttml);
         var paragraphWrappers = ttmlWrapper.ParagraphWrappers.ToArray();
-        // This requires the paragraph count to equal the line count. If only some captions were
-        // selected, there are fewer lines than paragraphs and this throws.
-        if (paragraphWrappers.Length != lines.Length)
+        // TokenizeInput built one line per selected paragraph, so the counts must match.
+        if (paragraphWrappers.Count(p => _selectedCaptionIds == null || _selectedCaptionIds.Contains(p.Id)) != lines.Length)
         {
             throw new Exception($"ATS result count doesn't match");
         }
