@@ -583,27 +583,39 @@ public class StanzaOperationsTests(GlimpseFixture storage)
     }
 
     // Load balancing: with a worker node started by the main node, an export queued on the main node runs on the
-    // worker, which reports it back; its result downloads through the main node.
+    // worker, which reports it back; its result downloads through the main node. Of two exports of one request under
+    // one file name, one runs on the worker and one on the main node, and each keeps its own file.
     [Fact]
     public async Task RunsAnExportOnAWorkerNode()
     {
         using var host = await StanzaHost.StartSignedInAsync("--LoadBalance:Enabled", "true", "--Workers:MinCount", "1");
         var project = await AddProjectAsync(host);
+        var second = (await host.PostJsonAsync($"/api/projects/{project.Id}/add-program", new { Name = "second", Ttml = Ttml.Replace("General Kenobi", "Second program") }))
+            .GetProperty("entity").GetProperty("id").GetGuid();
         string? worker = null;
         for (var i = 0; i < 240 && worker == null; i++, await Task.Delay(500))
             worker = (await host.GetJsonAsync("/worker/stats")).GetProperty("workers").EnumerateArray()
                 .Where(w => w.GetProperty("state").GetString() == "Active").Select(w => w.GetProperty("uri").GetString()).FirstOrDefault();
         Assert.True(worker != null, host.Program.Output);
 
-        var id = (await StartAsync(host, $"/api/projects/{project.Id}/export-ttml?programIds={project.ProgramId}&profile=1&extension=ttml")).Single();
+        var ids = await StartAsync(host, $"/api/projects/{project.Id}/export-ttml?programIds={project.ProgramId}&programIds={second}&profile=1&extension=ttml&fileName=pair");
 
-        var operation = await WaitAsync(host, project.Id, id, 180);
-        Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
-        Assert.Equal(worker, operation.GetProperty("processingHost").GetString());
-        Assert.Contains("General Kenobi</p>", await DownloadAsync(host, id));
-        // the worker serves it where the main node fetches the result of a worker on another machine
-        using var client = new HttpClient();
-        Assert.Contains("General Kenobi</p>", await client.GetStringAsync($"{worker}/api/LongRunningOperations/result/{id}"));
+        var hosts = new List<string?>();
+        foreach (var id in ids)
+        {
+            var operation = await WaitAsync(host, project.Id, id, 180);
+            Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
+            var text = operation.GetProperty("programs")[0].GetString() == "second" ? "Second program</p>" : "General Kenobi</p>";
+            Assert.Contains(text, await DownloadAsync(host, id));
+            hosts.Add(operation.GetProperty("processingHost").GetString());
+            if (hosts[^1] != worker)
+                continue;
+            // the worker serves it where the main node fetches the result of a worker on another machine
+            using var client = new HttpClient();
+            Assert.Contains(text, await client.GetStringAsync($"{worker}/api/LongRunningOperations/result/{id}"));
+        }
+
+        Assert.Contains(worker, hosts);
     }
 
     /// <summary>The sample description format and the sample count of the first track of a QuickTime/MP4 file.</summary>

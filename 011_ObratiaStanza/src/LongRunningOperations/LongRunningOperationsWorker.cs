@@ -240,13 +240,19 @@ public class LongRunningOperationsWorker : BackgroundService
             }
 
             TryStartNext();
+
+            if (operation.IsExportOperation && Path.IsPathRooted(operation.FileNameFullWithoutExtension))
+            {
+                File.Delete(operation.FileNameFullWithoutExtension + ".claimed");
+            }
         }
     }
 
     /// <summary>
     /// Gives an export its file name in the export location, numbered when files of that name
     /// exist there already ("show_export", then "show_export_1"). A location that does not exist
-    /// fails the export.
+    /// fails the export. The name is held by a ".claimed" file until the export has written its
+    /// own, so an export that starts meanwhile, here or on another node, takes the next number.
     /// </summary>
     private static void PrepareExportFile(Operation operation)
     {
@@ -263,12 +269,28 @@ public class LongRunningOperationsWorker : BackgroundService
 
         var name = string.IsNullOrWhiteSpace(operation.ResolvedExportFileName) ? "export" : operation.ResolvedExportFileName;
         var candidate = name;
-        for (var n = 1; Directory.EnumerateFileSystemEntries(location.Path, candidate + ".*").Any(); n++)
+        for (var n = 1; Directory.EnumerateFileSystemEntries(location.Path, candidate + ".*").Any() || !Claim(Path.Combine(location.Path, candidate)); n++)
         {
             candidate = $"{name}_{n}";
         }
 
         operation.SetUniqueFilename(Path.Combine(location.Path, candidate));
+    }
+
+    /// <summary>
+    /// Creates the claim of an export file name; false when another export created it first.
+    /// </summary>
+    private static bool Claim(string path)
+    {
+        try
+        {
+            File.Open(path + ".claimed", FileMode.CreateNew).Dispose();
+            return true;
+        }
+        catch (IOException) when (File.Exists(path + ".claimed"))
+        {
+            return false;
+        }
     }
 
     protected override async Task ExecuteAsync(CancellationToken stoppingToken)
