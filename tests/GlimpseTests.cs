@@ -373,6 +373,7 @@ public class GlimpseTests(GlimpseFixture fixture)
         var clips = Entity(await List(hub, $"::{alias}/clips", "", 0, 10, FileBrowserHub.FileSortKey.Name, FileBrowserHub.SortOrder.Asc));
         var clip = clips["items"]!.Single(i => i["name"]!.Value<string>() == "clip.bin");
         Assert.Equal(GlimpseFixture.Clip.Length, clip["length"]!.Value<long>());
+        Assert.Equal($"::{alias}/clips/clip.bin", clip["physicalPath"]!.Value<string>());
     }
 
     [Fact]

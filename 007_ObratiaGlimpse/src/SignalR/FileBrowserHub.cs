@@ -538,9 +538,13 @@ public class FileBrowserHub : Hub<IFileBrowserClient>
                 Uri uri = new(href);
                 Uri baseUri = new(basePath);
 
+                // At the server's root the base's path is "/", the separator of the entry's path, not part of the base.
+                var basePathAndQuery = baseUri.PathAndQuery.TrimEnd('/');
                 if(!string.IsNullOrEmpty(uri.PathAndQuery))
                 {
-                    return uri.PathAndQuery.Replace(baseUri.PathAndQuery, alias);
+                    return uri.PathAndQuery.StartsWith(basePathAndQuery, StringComparison.Ordinal)
+                        ? alias + uri.PathAndQuery[basePathAndQuery.Length..]
+                        : uri.PathAndQuery;
                 }
             }
 
