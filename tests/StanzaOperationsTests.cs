@@ -324,6 +324,29 @@ public class StanzaOperationsTests(GlimpseFixture storage)
         Assert.Equal(4.0, double.Parse(((string)p.Attribute("end")!).TrimEnd('s'), System.Globalization.CultureInfo.InvariantCulture), 0.1);
     }
 
+    // T11 (selection): with one caption of two selected, only that one is timed to the audio; the other keeps its times.
+    [Fact]
+    public async Task TimesOnlyTheSelectedCaption()
+    {
+        _ = RunnerTests.Models.Value;
+        using var host = await StanzaHost.StartSignedInAsync();
+        var wav = AIRenderTests.WriteWav(Path.Combine(host.DataPath, "clip.wav"), 6, (1.0, 4.0, 220));
+        var project = await AddProjectAsync(host, wav, Ttml.Replace("begin=\"4s\" end=\"6.25s\">General Kenobi", "begin=\"0.1s\" end=\"0.5s\">hello there all"));
+        var selected = System.Xml.Linq.XDocument.Parse(await ProgramTtmlAsync(host, project)).Descendants().Single(e => e.Name.LocalName == "p" && e.Value == "hello there all");
+
+        var response = await host.Client.PostAsJsonAsync($"/api/LongRunningOperations/auto-time-stamp/{project.ProgramId}/{project.Id}", new
+        {
+            channels = Array.Empty<int>(), trackNumber = -1, captionIds = new[] { (string)selected.Attribute("id")! }, language = "en", isOffsetted = false, callerId = "",
+        });
+        var id = (await StanzaHost.ReadJsonAsync(response)).GetProperty("entity").GetProperty("id").GetGuid();
+
+        var operation = await WaitAsync(host, project.Id, id, 300);
+        Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
+        var captions = Paragraphs(await ProgramTtmlAsync(host, project));
+        Assert.Contains("1.5s-3s:Hello there", captions);
+        Assert.DoesNotContain("0.1s-0.5s:", captions);
+    }
+
     // T12: the translation runner fills the target program with the source program's captions, translated, at their
     // times, reporting its progress to the end.
     [Fact]
@@ -375,8 +398,13 @@ public class StanzaOperationsTests(GlimpseFixture storage)
         Assert.Equal(HttpStatusCode.OK, (await host.Client.DeleteAsync($"/api/LongRunningOperations/{dropped}")).StatusCode);
         Assert.Equal("Cancelled", (await OperationAsync(host, dropped)).GetProperty("status").GetString());
 
+        // cancelled once the runner is transcribing
+        while ((await OperationAsync(host, stt)).GetProperty("progress").GetInt32() == 0)
+            await Task.Delay(100);
         Assert.Equal(HttpStatusCode.OK, (await host.Client.DeleteAsync($"/api/LongRunningOperations/{stt}")).StatusCode);
         Assert.Equal("Cancelled", (await WaitAsync(host, project.Id, stt)).GetProperty("status").GetString());
+        // the runner answered the cancel and was let go, not killed
+        Assert.Contains("Stt Runner normal exit", host.Program.Output);
         var firstDone = await WaitAsync(host, project.Id, first);
         var secondDone = await WaitAsync(host, project.Id, second);
         Assert.True(secondDone.GetProperty("started").GetDateTime() < firstDone.GetProperty("started").GetDateTime());
@@ -565,27 +593,39 @@ public class StanzaOperationsTests(GlimpseFixture storage)
     }
 
     // Load balancing: with a worker node started by the main node, an export queued on the main node runs on the
-    // worker, which reports it back; its result downloads through the main node.
+    // worker, which reports it back; its result downloads through the main node. Of two exports of one request under
+    // one file name, one runs on the worker and one on the main node, and each keeps its own file.
     [Fact]
     public async Task RunsAnExportOnAWorkerNode()
     {
         using var host = await StanzaHost.StartSignedInAsync("--LoadBalance:Enabled", "true", "--Workers:MinCount", "1");
         var project = await AddProjectAsync(host);
+        var second = (await host.PostJsonAsync($"/api/projects/{project.Id}/add-program", new { Name = "second", Ttml = Ttml.Replace("General Kenobi", "Second program") }))
+            .GetProperty("entity").GetProperty("id").GetGuid();
         string? worker = null;
         for (var i = 0; i < 240 && worker == null; i++, await Task.Delay(500))
             worker = (await host.GetJsonAsync("/worker/stats")).GetProperty("workers").EnumerateArray()
                 .Where(w => w.GetProperty("state").GetString() == "Active").Select(w => w.GetProperty("uri").GetString()).FirstOrDefault();
         Assert.True(worker != null, host.Program.Output);
 
-        var id = (await StartAsync(host, $"/api/projects/{project.Id}/export-ttml?programIds={project.ProgramId}&profile=1&extension=ttml")).Single();
+        var ids = await StartAsync(host, $"/api/projects/{project.Id}/export-ttml?programIds={project.ProgramId}&programIds={second}&profile=1&extension=ttml&fileName=pair");
 
-        var operation = await WaitAsync(host, project.Id, id, 180);
-        Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
-        Assert.Equal(worker, operation.GetProperty("processingHost").GetString());
-        Assert.Contains("General Kenobi</p>", await DownloadAsync(host, id));
-        // the worker serves it where the main node fetches the result of a worker on another machine
-        using var client = new HttpClient();
-        Assert.Contains("General Kenobi</p>", await client.GetStringAsync($"{worker}/api/LongRunningOperations/result/{id}"));
+        var hosts = new List<string?>();
+        foreach (var id in ids)
+        {
+            var operation = await WaitAsync(host, project.Id, id, 180);
+            Assert.True(operation.GetProperty("status").GetString() == "Finished", operation.ToString());
+            var text = operation.GetProperty("programs")[0].GetString() == "second" ? "Second program</p>" : "General Kenobi</p>";
+            Assert.Contains(text, await DownloadAsync(host, id));
+            hosts.Add(operation.GetProperty("processingHost").GetString());
+            if (hosts[^1] != worker)
+                continue;
+            // the worker serves it where the main node fetches the result of a worker on another machine
+            using var client = new HttpClient();
+            Assert.Contains(text, await client.GetStringAsync($"{worker}/api/LongRunningOperations/result/{id}"));
+        }
+
+        Assert.Contains(worker, hosts);
     }
 
     /// <summary>The sample description format and the sample count of the first track of a QuickTime/MP4 file.</summary>
