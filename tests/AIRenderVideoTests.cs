@@ -147,6 +147,21 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
 
         var byText = await server.SearchAsync(Query(dir, new { queryText = "green checkerboard", topN = 4 }));
         Assert.Equal([10, 15], Frames(byText.GetProperty("results")).Take(2).Order());
+
+        // From a job file, which names the embeddings it reads, the search runs (the embeddings are left as they are)
+        // and its results are logged.
+        var written = File.GetLastWriteTimeUtc(Path.Combine(dir, "emb.bin"));
+        using var job = await RunJobAsync(ProgramHost.ScratchDir(), new
+        {
+            videoFile = Path.Combine(dir, "clip.y4m"),
+            modelPath = ModelDir.Value,
+            useGPU = false,
+            frameEmbeddingOutputs = new { frameOutputPath = Path.Combine(dir, "frames"), embeddingOutputFilePath = Path.Combine(dir, "emb.bin") },
+            frameSimilaritySearchRequest = new { queryText = "green checkerboard", topN = 4 },
+        });
+        var logged = Assert.Single(job.Output.Split('\n'), l => l.Contains("frame similarity results: "));
+        Assert.Equal([10, 15], Frames(JsonDocument.Parse(logged.Split("frame similarity results: ")[1]).RootElement.GetProperty("results")).Take(2).Order());
+        Assert.Equal(written, File.GetLastWriteTimeUtc(Path.Combine(dir, "emb.bin")));
     }
 
     // A10: refining a text search with a liked and a disliked frame lifts the liked one above its look-alike and drops

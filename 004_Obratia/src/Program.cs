@@ -78,12 +78,14 @@ internal class Program
             // Deserialize the JSON file to work around the max length limit of the CommandLine argument
             var configuration = Newtonsoft.Json.JsonConvert.DeserializeObject<VisionConfiguration>(File.ReadAllText(args[0]));
 
-            // Exactly one job runs, chosen in this order: embeddings, similarity search, video
-            // summary, then the general process.
-            if (configuration?.frameEmbeddingOutputs != null)
+            // Exactly one job runs, chosen in this order: similarity search (which reads the
+            // frameEmbeddingOutputs), embeddings, video summary, then the general process.
+            if (configuration?.frameSimilaritySearchRequest != null)
+                Log.Information("frame similarity results: {results}", System.Text.Json.JsonSerializer.Serialize(
+                    await runner.GetFinalFrameSimilarityResults(runner.StartFrameSimilarityTask(configuration)),
+                    System.Text.Json.JsonSerializerOptions.Web));
+            else if (configuration?.frameEmbeddingOutputs != null)
                 await runner.GetTask(runner.StartFrameEmbeddingsTask(configuration));
-            else if (configuration?.frameSimilaritySearchRequest != null)
-                await runner.GetFinalFrameSimilarityResults(runner.StartFrameSimilarityTask(configuration));
             else if (configuration?.videoSummaryModel != null)
                 await runner.GetTask(runner.StartVideoSummarizationTask(configuration));
             else
