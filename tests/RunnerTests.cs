@@ -127,6 +127,8 @@ public class RunnerTests
 
         Assert.True(run.Status == "completed", run.Output);
         Assert.Equal(8.0, run.With("duration")[0].GetProperty("duration").GetDouble(), 2);
+        // Progress is of the audio transcribed, none yet when the first chunk starts.
+        Assert.Equal(0, run.With("duration")[0].GetProperty("progress").GetInt32());
         Assert.NotEmpty(run.With("progress"));
         int Index(string field) => run.Lines.FindIndex(l => l.TryGetProperty(field, out _));
         Assert.True(Index("speakerIdentities") >= 0 && Index("released") > Index("speakerIdentities") && Index("result") > Index("released"), run.Output);

@@ -319,7 +319,7 @@ public class WhisperModel
 
                         f32BufferReadIndex = (int)chunk.StartByte;
                         mediaFileCurrentTime = chunkOffsetTime; // for the current file progress
-                        _whisperProgress?.Invoke(GetAudioProgress());
+                        _whisperProgress?.Invoke(GetProgress());
 
                         List<SttResult> resultsList = new();
                         // Per-segment word timings, keyed by the SttResult.
