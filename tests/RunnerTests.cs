@@ -90,8 +90,8 @@ public class RunnerTests
         return new Run(lines, host.Output);
     }
 
-    // U1: each subtitle comes back translated (the LLM is the ts-llm-server stand-in behind the shared router) at its
-    // own times, a ♪ line as it is, with progress up to 100.
+    // U1: each subtitle comes back translated and checked (the LLM is the ts-llm-server stand-in behind the shared
+    // router) at its own times, a ♪ line as it is, with progress up to 100.
     [Fact]
     public async Task TranslatesSubtitles()
     {
@@ -101,11 +101,17 @@ public class RunnerTests
             new { begin = 2f, end = 3f, confidence = 0f, text = "♪♪" },
             new { begin = 3f, end = 4.5f, confidence = 0f, text = "How are you?" },
         };
-        var run = await RunAsync("Ttt", Job(new { referenceScript = JsonSerializer.Serialize(subtitles), language = "en,fr", model = "trg3_fast" }));
+        var run = await RunAsync("Ttt", Job(new { referenceScript = JsonSerializer.Serialize(subtitles), language = "en,fr", model = "trg3_fast", translate = true }));
 
         Assert.True(run.Status == "completed", run.Output);
         Assert.Equal(subtitles.Select(s => (s.begin, s.end)), run.Results.Select(r => (r.GetProperty("begin").GetSingle(), r.GetProperty("end").GetSingle())));
         Assert.Equal("♪♪", run.Results[1].GetProperty("text").GetString());
+        // The translation, checked (validate is Stanza's translate flag), replaces the source at full confidence.
+        Assert.All(new[] { 0, 2 }, i =>
+        {
+            Assert.NotEqual(subtitles[i].text, run.Results[i].GetProperty("text").GetString());
+            Assert.Equal(1f, run.Results[i].GetProperty("confidence").GetSingle());
+        });
         Assert.Equal(100, run.With("progress")[^1].GetProperty("progress").GetInt32());
     }
 

@@ -7,7 +7,8 @@
 // embedding is the input's tokens hashed into a fixed number of dimensions and normalised. An image
 // in a chat turn reads as one word, its name, made from a hash of its bytes; a reply constrained by a
 // JSON schema (response_format) is an object of that schema whose string fields take the reply's
-// words in turn and whose enum fields take the first of their values among those words.
+// words in turn, whose enum fields take the first of their values among those words and whose
+// boolean fields are true only where those words hold "true".
 using System.Diagnostics;
 using System.Security.Cryptography;
 using System.Text;
@@ -217,7 +218,8 @@ static (List<string> pieces, string finish) Reply(string text, JsonNode? maxToke
 }
 
 // A value of the schema: a string takes the next word, an enum the first of its values among all the words (else its
-// first value), an object fills its properties in order, an array holds one item, a number the count of words left.
+// first value), a boolean is true only where the words hold "true", an object fills its properties in order, an array
+// holds one item, a number the count of words left.
 static JsonNode? Fill(JsonNode schema, Queue<string> words, List<string> all)
 {
     if (schema["enum"] is JsonArray values && values.Count > 0)
@@ -228,7 +230,7 @@ static JsonNode? Fill(JsonNode schema, Queue<string> words, List<string> all)
             KeyValuePair.Create(p.Key, Fill(p.Value!, words, all)))),
         "array" => new JsonArray(schema["items"] is JsonNode items ? Fill(items, words, all) : null),
         "integer" or "number" => words.Count,
-        "boolean" => words.Count > 0,
+        "boolean" => all.Contains("true", StringComparer.OrdinalIgnoreCase),
         _ => words.TryDequeue(out var word) ? word : "",
     };
 }
