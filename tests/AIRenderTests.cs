@@ -188,12 +188,12 @@ public class AIRenderTests
     }
 
     // A5: the server enrols a speaker from captioned audio, and a later transcription given the profile names the
-    // voice it finds.
+    // voice it finds, and not another voice.
     [Fact]
     public async Task EnrolsASpeakerThatALaterJobIdentifies()
     {
         var dir = ProgramHost.ScratchDir();
-        var wav = WriteWav(Path.Combine(dir, "clip.wav"), 24, (1, 9, 220), (12, 20, 220));
+        var wav = WriteWav(Path.Combine(dir, "clip.wav"), 24, (1, 9, 220), (12, 20, 1500));
         var (host, client) = await StartServerAsync();
         using (host)
         using (client)
@@ -228,6 +228,10 @@ public class AIRenderTests
             Assert.Equal("Completed", (await WaitForAsync(client, id, "Completed", "Failed")).GetProperty("status").GetString());
             var identities = await client.GetFromJsonAsync<JsonElement>($"/speaker-identities/{id}");
             Assert.Contains(identities.EnumerateArray(), i => i.GetProperty("name").GetString() == "Alice");
+            // The second voice is not: no row of it carries the label named Alice.
+            var alice = identities.EnumerateArray().Where(i => i.GetProperty("name").GetString() == "Alice").Select(i => i.GetProperty("label").GetString());
+            var rows = (await client.GetFromJsonAsync<JsonElement>($"/results/{id}")).EnumerateArray();
+            Assert.DoesNotContain(rows, r => r.GetProperty("end").GetDouble() > 12 && alice.Contains(r.GetProperty("speaker").GetString()));
         }
     }
 

@@ -120,14 +120,16 @@ public static class TestModels
 
     /// <summary>
     /// A WeSpeaker-style embedder (as dia_emb.onnx) with its metadata: feats [batch, frames, 80] →
-    /// embs [batch, dim] = time-mean of the features times a fixed [80, dim] matrix.
+    /// embs [batch, dim] = time-mean of the features' absolute values (the front end has subtracted their time-mean,
+    /// so what is left is how each bin varies, which differs by voice) times a fixed [80, dim] matrix.
     /// </summary>
     public static void WriteWeSpeakerOnnx(string path, int dim = 16)
     {
         const int feat = 80;
         var matrix = Enumerable.Range(0, feat * dim).Select(i => ((i * 7919) % 13 - 6) / 60f).ToArray();
         var graph = new Proto()
-            .Msg(1, Node(["feats"], ["m"], "ReduceMean", new Proto().Str(1, "axes").Int(20, 7).Int(8, 1), new Proto().Str(1, "keepdims").Int(20, 2).Int(3, 0)))
+            .Msg(1, Node(["feats"], ["a"], "Abs"))
+            .Msg(1, Node(["a"], ["m"], "ReduceMean", new Proto().Str(1, "axes").Int(20, 7).Int(8, 1), new Proto().Str(1, "keepdims").Int(20, 2).Int(3, 0)))
             .Msg(1, Node(["m", "w"], ["embs"], "MatMul"))
             .Str(2, "wespeaker_embedder")
             .Msg(5, FloatTensor("w", [feat, dim], matrix))
