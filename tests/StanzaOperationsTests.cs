@@ -426,6 +426,9 @@ public class StanzaOperationsTests(GlimpseFixture storage)
         Assert.True(properties.GetProperty("videoProperties").GetArrayLength() == 1, properties.ToString());
         Assert.Equal(HttpStatusCode.OK, playlist.StatusCode);
         Assert.StartsWith("#EXTM3U", await playlist.Content.ReadAsStringAsync());
+        // the engine logs that it cannot open a missing file: the worker refuses it and lives on
+        Assert.Equal(HttpStatusCode.Forbidden, (await host.Client.GetAsync("/play/segment00000.ts?path=::media/missing.y4m&width=64&bitrate=100000")).StatusCode);
+        Assert.Equal(HttpStatusCode.OK, (await host.Client.GetAsync("/play/master.m3u8?path=::media/clip.y4m&startFrame=0&frameCount=0")).StatusCode);
         await hub.DisposeAsync();
     }
 

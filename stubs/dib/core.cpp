@@ -151,13 +151,13 @@ void* notFound(const std::string& what) { return fail(K(ResultNotFound_Type), K(
 
 // ---- log
 
-typedef void (*LogCallback)(int32_t level, const char* message);
+typedef void (*LogCallback)(int32_t level, void* message);   // message: a CString handle the callback borrows
 static LogCallback logCallback = nullptr;
 static int logLevel = LogWarning;
 
 void log(int level, const std::string& message) {
   if (level == LogOff || level > logLevel) return;
-  if (logCallback) logCallback(level, message.c_str());
+  if (logCallback) { Ref<Str> s(new Str(message + "\n")); logCallback(level, handle(s.get())); }
   else fprintf(stderr, "[dib] %s\n", message.c_str());
 }
 
