@@ -562,6 +562,20 @@ public class GlimpseTests(GlimpseFixture fixture)
     }
 
     [Fact]
+    public async Task Playback_caption_segment_of_a_video_without_captions_is_empty()
+    {
+        Assert.Equal("", await PlayText("subtitle00000.vtt?path=::media/clip.y4m&format=CEA608&channel=1&startFrame=0&frameCount=0"));
+    }
+
+    [Fact]
+    public async Task Playback_sidecar_subtitle_file_as_webvtt()
+    {
+        File.WriteAllText(Path.Combine(fixture.Root, "media", "clip.srt"), "1\n00:00:00,500 --> 00:00:01,250\nHello there\n\n2\n00:00:01,500 --> 00:00:02,000\nGeneral Kenobi\n");
+        var vtt = await PlayText("sidecar-subtitle.vtt?path=::media/clip.srt&videoPath=::media/clip.y4m");
+        Assert.Equal("WEBVTT\n\n00:00:00.500 --> 00:00:01.250\nHello there\n\n00:00:01.500 --> 00:00:02.000\nGeneral Kenobi\n\n", vtt);
+    }
+
+    [Fact]
     public async Task Playback_audio_segment_carries_its_samples_and_meters()
     {
         var response = await Play("audio00000.ts?path=::media/tone.wav&track=0&soundfield=Stereo&left=0&right=1&startFrame=0&frameCount=0");

@@ -167,6 +167,7 @@ struct Media : Obj {                 // CVideoProperties, CAudioProperties, CSub
   int64_t frameDuration = 0;                                  // video, subtitle
   int64_t parNum = 1, parDen = 1;
   int sampleRate = 0, channels = 0, bitsPerSample = 0;        // audio
+  std::vector<Ref<Obj>> extensions;                           // CMediaPropertiesExtension, one of a type
   Media(int kind);
   Media(const Media& m);
   void describe(Obj& into) override;
@@ -295,6 +296,7 @@ int64_t timecodeFrame(int64_t h, int64_t m, int64_t s, int64_t f, int rate, bool
 
 // formats.cpp
 std::vector<std::string> lines(const std::string& text);   // a text's lines, without a UTF-8 BOM or the CR of a CRLF
+std::string webVtt(const std::vector<Cue>& cues, bool header);   // the cues as WebVTT, with or without the file's header
 uint8_t parity(uint8_t c);   // a 7-bit character with odd parity in its eighth bit (CEA-608, teletext)
 Reader* newReader(uint32_t format, Source* src, const std::string& name);
 Writer* newWriter(uint32_t format, const std::string& name);   // without its sink yet

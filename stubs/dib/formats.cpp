@@ -1,6 +1,7 @@
 // Stand-in engine for "DibSwig_CSharp" (see dib.h): the container forms it reads and writes, WAV (PCM) audio, Y4M
 // raw video and the text subtitle files SRT, WebVTT, TTML and SCC (CEA-608 pop-on, roll-up and paint-on captions).
-// A subtitle sample holds one cue: its time and duration (milliseconds) and its text, lines split by '\n'.
+// A subtitle sample holds one cue: its time and duration (milliseconds) and its text, lines split by '\n' (the
+// writers also take a cue as the WebVTT text the subtitle converter makes of it).
 #include "dib.h"
 #include <algorithm>
 #include <cmath>
@@ -532,10 +533,11 @@ static std::string stamp(int64_t ms, char sep) {
            (long long)(ms / 1000 % 60), sep, (long long)(ms % 1000));
   return b;
 }
+static const std::string vttHeader = "WEBVTT\n\n";
 static std::string writeSubtitles(SubForm f, const std::vector<Cue>& cues) {
   std::string out;
   if (f == Scc) return writeScc(cues);
-  if (f == Vtt) out = "WEBVTT\n\n";
+  if (f == Vtt) out = vttHeader;
   if (f == Ttml) out = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<tt xmlns=\"http://www.w3.org/ns/ttml\">\n  <body>\n    <div>\n";
   int n = 1;
   for (auto& c : cues) {
@@ -549,6 +551,11 @@ static std::string writeSubtitles(SubForm f, const std::vector<Cue>& cues) {
   }
   if (f == Ttml) out += "    </div>\n  </body>\n</tt>\n";
   return out;
+}
+
+std::string webVtt(const std::vector<Cue>& cues, bool header) {
+  std::string text = writeSubtitles(Vtt, cues);
+  return header ? text : text.substr(vttHeader.size());
 }
 
 static SubForm subForm(uint32_t format, const std::string& ext) {   // a container or subtitle format, or a file extension
@@ -605,7 +612,9 @@ struct SubReader : CueReader {
 void* CueWriter::write(int mk, int i, Sample* s) {
   if (!s) return ok();
   int64_t scale = tracks[Subtitle][0].props->timeScale > 0 ? tracks[Subtitle][0].props->timeScale : 1000;
-  cues.push_back({ s->time * 1000 / scale, (s->time + s->duration) * 1000 / scale, std::string(s->data.begin(), s->data.end()) });
+  std::string text(s->data.begin(), s->data.end());
+  auto vtt = readBlocks(text, true);   // a cue converted to WebVTT (stanza_workflow.cpp) holds its WebVTT text
+  cues.push_back({ s->time * 1000 / scale, (s->time + s->duration) * 1000 / scale, vtt.size() == 1 ? vtt[0].text : text });
   return ok();
 }
 

@@ -1,6 +1,7 @@
-// Stand-in engine for "DibSwig_CSharp" (see dib.h): media properties, samples and their data references, memory
-// streams and stream contexts, files, and the container reader and writer entry points.
+// Stand-in engine for "DibSwig_CSharp" (see dib.h): media properties and their extensions, samples and their data
+// references, memory streams and stream contexts, files, and the container reader and writer entry points.
 #include "dib.h"
+#include <algorithm>
 #include <cmath>
 #include <cstdio>
 #include <cstdlib>
@@ -18,7 +19,7 @@ Media::Media(const Media& m) : Media(m.mk) {
   props = m.props; format = m.format; timeScale = m.timeScale; duration = m.duration; sampleDuration = m.sampleDuration;
   bitRate = m.bitRate; language = m.language; width = m.width; height = m.height; bitDepth = m.bitDepth;
   fieldOrder = m.fieldOrder; frameDuration = m.frameDuration; parNum = m.parNum; parDen = m.parDen;
-  sampleRate = m.sampleRate; channels = m.channels; bitsPerSample = m.bitsPerSample;
+  sampleRate = m.sampleRate; channels = m.channels; bitsPerSample = m.bitsPerSample; extensions = m.extensions;
 }
 
 int Media::frameSize() const {
@@ -345,6 +346,33 @@ API void* CSharp_CVideoProperties_SetPixelAspectRatio(void* h, void* par) {
   m->parNum = dib_fget_i64(par, "Rational32_numerator"); m->parDen = dib_fget_i64(par, "Rational32_denominator");
   return ok();
 }
+
+// extensions: a properties object holds one of each type
+static void dropExtension(Media* m, uint32_t type) {
+  auto& x = m->extensions;
+  x.erase(std::remove_if(x.begin(), x.end(), [type](const Ref<Obj>& e) { return e->type == type; }), x.end());
+}
+API void* CSharp_CMediaProperties_GetExtension(void* h, uint32_t type) {
+  auto m = as<Media>(h);
+  if (m) for (auto& e : m->extensions) if (e->type == type) return give(e.get());
+  return nullptr;
+}
+API void* CSharp_CMediaProperties_RemoveExtension(void* h, uint32_t type) {
+  auto m = as<Media>(h);
+  if (!m) return invalid("RemoveExtension: no properties");
+  dropExtension(m, type);
+  return ok();
+}
+API void* CSharp_CMediaProperties_AddExtension(void* h, void* extension) {
+  auto m = as<Media>(h);
+  Obj* e = lookup(extension);
+  if (!m || !e) return invalid("AddExtension: no properties or extension");
+  dropExtension(m, e->type);
+  m->extensions.push_back(Ref<Obj>(e));
+  return ok();
+}
+// the caption properties of a caption track (player.cpp): its frame duration
+API int64_t CSharp_CCaptionProperties_GetFrameDuration(void* h) { Obj* c = lookup(h); return c ? c->getInt("FrameDuration", 0) : 0; }
 
 API void* CSharp_CMediaProperties_MillisecondsToTime(int64_t ms) {
   char b[32];

@@ -4,9 +4,10 @@
 // as container sources and sinks, format categories, channel labels and aspect ratio of media properties, variant
 // arrays, and the plain filters: the audio format converter (PCM between integer and float forms; the video
 // converters are in airender_video.cpp), the audio channel map, and "compressors" that pass samples on as they
-// are, since codecs can't be had here: their output keeps the input's raw format, so no data is mislabelled. Also the metadata
-// the player writes beside its media (ID3 tags of user text frames, time codes, sample hints and trims, byte queues)
-// and an MPEG-2 transport stream writer, which carries the raw samples and the ID3 tags.
+// are, since codecs can't be had here: their output keeps the input's raw format, so no data is mislabelled, and the
+// caption converter of the subtitle segments (no caption data in the video forms read: an empty caption track). Also
+// the metadata the player writes beside its media (ID3 tags of user text frames, time codes, date-time offsets, sample
+// hints and trims, byte queues) and an MPEG-2 transport stream writer, which carries the raw samples and the ID3 tags.
 #include "dib.h"
 #include <cmath>
 #include <deque>
@@ -24,6 +25,7 @@ DIB_K2(uint32_t, FilterType_AudioChannelMapConverter) DIB_K2(uint32_t, FilterTyp
 DIB_K2(uint32_t, FilterType_MainConceptAacCompressor)
 DIB_K2(uint32_t, VideoFormat_AVC) DIB_K2(uint32_t, VideoFormat_H264) DIB_K2(uint32_t, AudioFormat_AAC)
 DIB_K2(int32_t, CVideoProperties_YUV420) DIB_K2(int32_t, CVideoProperties_YUV422) DIB_K2(int32_t, CVideoProperties_YUV444)
+DIB_K2(uint32_t, FilterType_CaptionSubtitleConverter) DIB_K2(uint32_t, CCaptionProperties_Type)
 
 namespace dib {
 
@@ -224,6 +226,25 @@ struct PassOn : Filter {                 // a "compressor" of a codec that can't
   void* process(int, Sample* s) override { out.push_back(Ref<Sample>(s)); return ok(); }
 };
 
+// The captions a video carries as a caption track at the video's frame rate, with its caption properties. The video
+// forms this engine reads carry no caption data, so the track gets no samples.
+struct CaptionSubtitleConverter : Filter {
+  using Filter::Filter;
+  void* configure() override {
+    Media* v = inputs[0].get();
+    if (v->mk != Video) return invalid("CaptionSubtitleConverter: a video input");
+    output = Ref<Media>(new Media(Subtitle));
+    output->format = outputFormat(K(SubtitleFormat_C608));
+    output->timeScale = v->timeScale;
+    output->frameDuration = output->sampleDuration = v->frameDuration;
+    Ref<Obj> caption(new Obj("CCaptionProperties", K(CCaptionProperties_Type)));
+    caption->set("FrameDuration", Var::Int(Int64, v->frameDuration));
+    output->extensions.push_back(caption);
+    return ok();
+  }
+  void* process(int, Sample*) override { return ok(); }
+};
+
 static Filter* newFilter(int mk, uint32_t type) {
   if (mk == Video) if (Filter* f = newVideoConverter(type)) return f;
   if (mk == Video && type == K(FilterType_H264Compressor)) return new PassOn(Video, type);
@@ -392,6 +413,9 @@ API void* CSharp_CVideoCompressorInventory_CreateInstance(uint32_t type) { retur
 API void* CSharp_CAudioConverterInventory_CreateInstance(uint32_t type) { return createFilter(Audio, type); }
 API void* CSharp_CAudioCompressorInventory_CreateInstance(uint32_t type) { return createFilter(Audio, type); }
 API void* CSharp_CAudioFanInConverterInventory_CreateInstance(uint32_t type) { return createFilter(Audio, type); }
+API void* CSharp_CMediaFilterInventory_CreateInstance(uint32_t type) {
+  return type == K(FilterType_CaptionSubtitleConverter) ? give(new CaptionSubtitleConverter(Video, type)) : nullptr;
+}
 
 static void* setInput(void* h, void* props) {
   auto f = as<Filter>(h);
@@ -804,6 +828,22 @@ static void* dequeue(void* h, int64_t n) {
 }
 API void* CSharp_CByteQueue_Dequeue__SWIG_0(void* h) { auto q = as<ByteQueue>(h); return dequeue(h, q ? (int64_t)q->q.size() : 0); }
 API void* CSharp_CByteQueue_Dequeue__SWIG_1(void* h, int32_t n) { return dequeue(h, n); }
+
+// date-time offsets (100 ns ticks) of the metadata
+API void* CSharp_DateTimeOffset_AddTicks(void* h, int64_t ticks, int64_t timebase) {
+  Obj* t = lookup(h);
+  if (!t || timebase <= 0) return nullptr;
+  void* r = dib_new_object("DateTimeOffset", t->type);
+  lookup(r)->set("ticks", Var::Int(Int64, t->getInt("ticks", 0) + ticks * 10000000 / timebase));
+  return r;
+}
+API void* CSharp_CDateTimeOffsetMetadata_SetDateTimeOffset(void* h, void* value) {
+  Obj* m = lookup(h);
+  Obj* v = lookup(value);
+  if (!m || !v) return invalid("SetDateTimeOffset: no metadata or time");
+  m->set("DateTimeOffset", Var::Of(v));
+  return ok();
+}
 
 // time codes
 API void* CSharp_new_CTimeCode__SWIG_4(int64_t timeScale, int64_t frameDuration, int32_t rate, int32_t drop) {

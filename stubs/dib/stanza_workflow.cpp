@@ -13,7 +13,8 @@
 // stanza_mxf.cpp; the subtitle converter's settings go with its track to the writer, a writer's settings to it.
 // The bitmap and video filters, the compressors and the 'mov ' and 'mp4 ' writers of the overlay and burn-in
 // exports are in stanza_render.cpp. Any other filter, compressor or container fails the script with its error.
-// The same subtitle converter is what CSubtitleConverterInventory creates.
+// The same subtitle converter is what CSubtitleConverterInventory creates, also as the player's caption-to-WebVTT
+// converter; a cue it converts to WebVTT holds its WebVTT text.
 #include "dib.h"
 #include <algorithm>
 #include <array>
@@ -33,7 +34,7 @@
 
 DIB_K(uint32_t, FilterType_CiemConverter) DIB_K(uint32_t, CSubtitleConverter_Type) DIB_K(uint32_t, CSubtitleFilter_Type)
 DIB_K(uint32_t, CMediaFilter_Type) DIB_K(uint32_t, ContainerFormat_MCC) DIB_K(uint32_t, SubtitleFormat_MCC)
-DIB_K(uint32_t, SubtitleFormat_C708)
+DIB_K(uint32_t, SubtitleFormat_C708) DIB_K(uint32_t, FilterType_CaptionVttConverter)
 
 namespace dib {
 namespace wfl {
@@ -809,21 +810,36 @@ struct Workflow : Obj {   // CWorkflow
 
 // ---- the subtitle converter of CSubtitleConverterInventory
 
-struct Converter : Filter {   // CSubtitleConverter 'ciem'
+// CSubtitleConverter: 'ciem', and the player's caption-to-WebVTT converter. A cue it converts to WebVTT holds its
+// WebVTT text, the file's header before the first cue, which the subtitle writers (formats.cpp) read back.
+struct Converter : Filter {
   Ref<Media> in;
-  Converter() : Filter(Subtitle, K(FilterType_CiemConverter)) {
+  bool headed = false;
+  Converter(uint32_t filter) : Filter(Subtitle, filter) {
     kind = "CSubtitleConverter";
     type = K(CSubtitleConverter_Type);
     bases.push_back(K(CSubtitleFilter_Type));
     bases.push_back(K(CMediaFilter_Type));
     bases.push_back(K(CProperties_Type));
   }
-  void* configure() override { return in ? ok() : invalid("set the input properties first"); }
+  void* configure() override {
+    if (!in) return invalid("set the input properties first");
+    output->format = outputFormat(output->format);
+    return ok();
+  }
   void* process(int index, Sample* s) override {
     CueOptions o;
     if (const Var* v = get("CaptionOffsetTime")) o.offsetSeconds = v->asReal();
     if (const Var* v = get("SubtitleApplyWatermark")) o.watermark = v->asInt() != 0;
-    if (auto cue = convertCue(*s, in->timeScale, o)) out.push_back(cue);
+    auto cue = convertCue(*s, in->timeScale, o);
+    if (!cue) return ok();
+    if (output->format == K(SubtitleFormat_VTT)) {
+      int64_t scale = in->timeScale > 0 ? in->timeScale : 1000;
+      std::string text = webVtt({ { cue->time * 1000 / scale, (cue->time + cue->duration) * 1000 / scale, std::string(cue->data.begin(), cue->data.end()) } }, !headed);
+      cue->data.assign(text.begin(), text.end());
+      headed = true;
+    }
+    out.push_back(cue);
     return ok();
   }
 };
@@ -905,8 +921,8 @@ API void* CSharp_CStackTrace_Symbolicate(void* h) { return newString(""); }
 // ---- CSubtitleConverter
 
 API void* CSharp_CSubtitleConverterInventory_CreateInstance(uint32_t type) {
-  if (type != K(FilterType_CiemConverter)) { log(LogError, "no subtitle converter " + fourText(type)); return nullptr; }
-  return give(new Converter());
+  if (type != K(FilterType_CiemConverter) && type != K(FilterType_CaptionVttConverter)) { log(LogError, "no subtitle converter " + fourText(type)); return nullptr; }
+  return give(new Converter(type));
 }
 API void* CSharp_CSubtitleTransformFilterInherit_SetInputProperties(void* h, void* props) {
   auto c = as<Converter>(h);
@@ -917,6 +933,8 @@ API void* CSharp_CSubtitleTransformFilterInherit_SetInputProperties(void* h, voi
   c->inputs = { c->in };
   return ok();
 }
+API void* CSharp_CSubtitleTransformFilterInherit_AddInputMedia(void* h, void* props) { return CSharp_CSubtitleTransformFilterInherit_SetInputProperties(h, props); }
+API void* CSharp_CSubtitleFilterInherit_AddInputMedia__SWIG_0(void* h, void* props) { return CSharp_CSubtitleTransformFilterInherit_SetInputProperties(h, props); }
 API void* CSharp_CSubtitleTransformFilterInherit_SetOutputFormat(void* h, uint32_t format) {
   auto c = as<Converter>(h);
   if (!c || !c->output) return invalid("SetOutputFormat: set the input properties first");
@@ -948,5 +966,9 @@ API void* CSharp_CSubtitleTransformFilterInherit_ReadSample(void* h, void* slot)
   if (!c->out.empty()) { put(slot, c->out.front().get()); c->out.pop_front(); }
   return ok();
 }
+// the converter has one input and one output
+API void* CSharp_CSubtitleFilterInherit_WriteSample__SWIG_0(void* h, int32_t i, void* s) { return CSharp_CSubtitleTransformFilterInherit_WriteSample(h, s); }
+API void* CSharp_CSubtitleFilterInherit_WriteSample__SWIG_1(void* h, int32_t i, void* s) { return CSharp_CSubtitleTransformFilterInherit_WriteSample(h, s); }
+API void* CSharp_CSubtitleFilterInherit_ReadSample__SWIG_1(void* h, int32_t i, void* slot) { return CSharp_CSubtitleTransformFilterInherit_ReadSample(h, slot); }
 
 } // extern "C"
