@@ -371,6 +371,9 @@ public class StanzaOperationsTests(GlimpseFixture storage)
         var captions = Paragraphs(await host.Client.GetStringAsync($"/api/projects/{project.Id}/{target}/ttml"));
         Assert.Contains("1.5s-3s:", captions);
         Assert.Contains("4s-6.25s:", captions);
+        // Translated: the source text is gone (the stand-in LLM spells each word backwards).
+        Assert.DoesNotContain("Hello", captions);
+        Assert.DoesNotContain("are you", captions);
     }
 
     private static async Task<JsonElement> OperationAsync(StanzaHost host, Guid id)

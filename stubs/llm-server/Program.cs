@@ -8,7 +8,10 @@
 // in a chat turn reads as one word, its name, made from a hash of its bytes; a reply constrained by a
 // JSON schema (response_format) is an object of that schema whose string fields take the reply's
 // words in turn, whose enum fields take the first of their values among those words and whose
-// boolean fields are true only where those words hold "true".
+// boolean fields are true only where those words hold "true"; where the turn's last line is a JSON
+// object (the data a caller puts after its instruction), the string fields take that object's string
+// values in turn instead, each word spelled backwards with its capitals and punctuation kept in place
+// (the stand-in's "translation").
 using System.Diagnostics;
 using System.Security.Cryptography;
 using System.Text;
@@ -207,8 +210,13 @@ static (List<string> pieces, string finish) Reply(string text, JsonNode? maxToke
 {
     if (schema is not null)
     {
-        var words = new Queue<string>(Regex.Matches(text, @"\w+").Select(m => m.Value));
-        text = Fill(schema, words, words.ToList())?.ToJsonString() ?? "null";
+        var all = Regex.Matches(text, @"\w+").Select(m => m.Value).ToList();
+        // A JSON object as the turn's last line is the caller's data, which the string fields answer, its words backwards.
+        var line = text.Trim().Split('\n')[^1];
+        var data = line.StartsWith('{') && line.EndsWith('}') ? JsonNode.Parse(line) as JsonObject : null;
+        var words = new Queue<string>(data?.Select(p => Regex.Replace(p.Value?.ToString() ?? "", @"\w+",
+            m => Backwards(m.Value))) ?? all);
+        text = Fill(schema, words, all)?.ToJsonString() ?? "null";
     }
     var pieces = Tokens(text.Trim());
     var max = maxTokens?.GetValue<int>() ?? DefaultMaxTokens;
@@ -216,6 +224,10 @@ static (List<string> pieces, string finish) Reply(string text, JsonNode? maxToke
         return (pieces.Take(max).ToList(), "length");
     return (pieces, "stop");
 }
+
+// A word spelled backwards, its capitals kept where they were ("Hello" gives "Olleh").
+static string Backwards(string word) => string.Concat(word.Reverse().Select((c, i) =>
+    char.IsUpper(word[i]) ? char.ToUpperInvariant(c) : char.ToLowerInvariant(c)));
 
 // A value of the schema: a string takes the next word, an enum the first of its values among all the words (else its
 // first value), a boolean is true only where the words hold "true", an object fills its properties in order, an array
