@@ -155,13 +155,7 @@ public class StanzaOperationsTests(GlimpseFixture storage)
     public async Task ExtractsEmbeddedCaptions()
     {
         using var host = await StanzaHost.StartSignedInAsync();
-        var video = WriteY4m(Path.Combine(host.DataPath, "clip.y4m"), 200);
-        var source = await AddProjectAsync(host, video, Ttml.Replace("General Kenobi", "Embedded words"));
-        var export = (await StartAsync(host, $"/api/projects/{source.Id}/export-embed-cc?programIds={source.ProgramId}&video={Uri.EscapeDataString(video)}&format=m2ts&type=c608")).Single();
-        Assert.Equal("Finished", (await WaitAsync(host, source.Id, export)).GetProperty("status").GetString());
-        var ts = Path.Combine(host.DataPath, "embedded.ts");
-        await File.WriteAllBytesAsync(ts, await host.Client.GetByteArrayAsync($"/api/projects/{export}/result"));
-        var project = await AddProjectAsync(host, ts);
+        var project = await AddProjectAsync(host, await EmbedCaptionsAsync(host, Ttml.Replace("General Kenobi", "Embedded words")));
 
         var id = (await StartAsync(host, $"/api/projects/{project.Id}/{project.ProgramId}/extract-embedded-captions?channel=0")).Single();
 
@@ -171,6 +165,33 @@ public class StanzaOperationsTests(GlimpseFixture storage)
         Assert.DoesNotContain("Kenobi", ttml);
         Assert.Matches("begin=\"1.501s\" end=\"3.003s\"[^>]*>DEMO DEMO Hello there<br />second line</p>", ttml);
         Assert.Matches("begin=\"4.004s\" end=\"6.239s\"[^>]*>DEMO DEMO Embedded words</p>", ttml);
+    }
+
+    /// <summary>An embed-CC export of the program to a transport stream (an 8 s video at 25 frames a second), in the data folder.</summary>
+    private static async Task<string> EmbedCaptionsAsync(StanzaHost host, string ttml)
+    {
+        var video = WriteY4m(Path.Combine(host.DataPath, "clip.y4m"), 200);
+        var source = await AddProjectAsync(host, video, ttml);
+        var export = (await StartAsync(host, $"/api/projects/{source.Id}/export-embed-cc?programIds={source.ProgramId}&video={Uri.EscapeDataString(video)}&format=m2ts&type=c608")).Single();
+        Assert.Equal("Finished", (await WaitAsync(host, source.Id, export)).GetProperty("status").GetString());
+        var ts = Path.Combine(host.DataPath, "embedded.ts");
+        await File.WriteAllBytesAsync(ts, await host.Client.GetByteArrayAsync($"/api/projects/{export}/result"));
+        return ts;
+    }
+
+    // T16: a subtitle segment of the player (1 s, 25 frames) gives the WebVTT of the captions its video carries, those
+    // of an embed-CC export's transport stream, after the timestamp map the player sets; a caption shown past the
+    // segment's end is cut there.
+    [Fact]
+    public async Task PlaysEmbeddedCaptionsAsWebVtt()
+    {
+        using (var host = await StanzaHost.StartSignedInAsync())
+            File.Copy(await EmbedCaptionsAsync(host, Ttml), Path.Combine(storage.Root, "media", "embedded.ts"), true);
+        using var client = new HttpClient();
+
+        var vtt = await client.GetStringAsync($"{storage.Url}/play/subtitle00001.vtt?path=::media/embedded.ts&format=CEA608&channel=1&startFrame=0&frameCount=0");
+
+        Assert.Equal("WEBVTT\nX-TIMESTAMP-MAP=MPEGTS:0,LOCAL:00:00:00.000\r\n\r\n00:00:01.501 --> 00:00:02.000\nDEMO Hello there\nsecond line\n\n", vtt);
     }
 
     /// <summary>The payloads (PES packets, or sections after their pointer field) of a transport stream by PID, and

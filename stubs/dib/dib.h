@@ -299,6 +299,7 @@ std::vector<std::string> lines(const std::string& text);   // a text's lines, wi
 std::string webVtt(const std::vector<Cue>& cues, bool header);   // the cues as WebVTT, with or without the file's header
 uint8_t parity(uint8_t c);   // a 7-bit character with odd parity in its eighth bit (CEA-608, teletext)
 std::vector<Cue> captionCues(const std::vector<std::pair<int64_t, unsigned>>& codes);   // CEA-608 codes by frame at 30000/1001
+int64_t framesToMs(int64_t frames);   // a frame at 30000/1001 in milliseconds
 Reader* newReader(uint32_t format, Source* src, const std::string& name);
 Writer* newWriter(uint32_t format, const std::string& name);   // without its sink yet
 // player.cpp

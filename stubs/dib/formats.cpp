@@ -414,7 +414,7 @@ static int64_t sccFrames(const std::string& tc, bool& ok) {
   ok = sscanf(tc.c_str(), "%d:%d:%d%c%d", &h, &m, &s, &sep, &f) == 5;
   return ok ? timecodeFrame(h, m, s, f, 30, sep == ';' || sep == '.') : 0;
 }
-static int64_t framesToMs(int64_t frames) { return frames * 1001 / 30; }
+int64_t framesToMs(int64_t frames) { return frames * 1001 / 30; }
 static int64_t msToFrames(int64_t ms) { return (ms * 30 + 500) / 1001; }
 
 // The cues of CEA-608 codes (parity bits kept) by frame at 30000/1001: an SCC file's, or a transport stream's (stanza_ts.cpp)
@@ -638,6 +638,10 @@ struct SubWriter : CueWriter {
   }
   void* end() override {
     std::string text = writeSubtitles(form, cues);
+    for (auto& e : tracks[Subtitle][0].props->extensions) {   // WebVTT: the header lines after its first from the track's decoder buffer
+      const Var* v = e->get("DecoderBuffer");
+      if (auto b = v && form == Vtt ? dynamic_cast<Bytes*>(v->o.get()) : nullptr) text.replace(vttHeader.size() - 1, 1, std::string(b->b.begin(), b->b.end()));
+    }
     return sink->write(0, text.data(), text.size()) ? ok() : fail(K(ResultIOError_Type), K(RESULT_IO_ERROR), "cannot write " + name);
   }
 };

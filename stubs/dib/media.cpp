@@ -6,6 +6,8 @@
 #include <cstdio>
 #include <cstdlib>
 
+DIB_K(uint32_t, CDecoderBufferProperties_Type)
+
 namespace dib {
 
 Media::Media(int kind)
@@ -370,6 +372,12 @@ API void* CSharp_CMediaProperties_AddExtension(void* h, void* extension) {
   dropExtension(m, e->type);
   m->extensions.push_back(Ref<Obj>(e));
   return ok();
+}
+// a track's decoder buffer (a WebVTT file's header lines after its first, formats.cpp)
+API void* CSharp_new_CDecoderBufferProperties(void* buffer) {
+  Obj* o = new Obj("CDecoderBufferProperties", K(CDecoderBufferProperties_Type));
+  if (auto b = as<Bytes>(buffer)) o->set("DecoderBuffer", Var::Of(b));
+  return give(o);
 }
 // the caption properties of a caption track (player.cpp): its frame duration
 API int64_t CSharp_CCaptionProperties_GetFrameDuration(void* h) { Obj* c = lookup(h); return c ? c->getInt("FrameDuration", 0) : 0; }

@@ -5,7 +5,7 @@
 // arrays, and the plain filters: the audio format converter (PCM between integer and float forms; the video
 // converters are in airender_video.cpp), the audio channel map, and "compressors" that pass samples on as they
 // are, since codecs can't be had here: their output keeps the input's raw format, so no data is mislabelled, and the
-// caption converter of the subtitle segments (no caption data in the video forms read: an empty caption track). Also
+// caption converter of the subtitle segments (the CEA-608 captions of a transport stream's frames as cues). Also
 // the metadata the player writes beside its media (ID3 tags of user text frames, time codes, date-time offsets, sample
 // hints and trims, byte queues) and an MPEG-2 transport stream writer, which carries the raw samples and the ID3 tags.
 #include "dib.h"
@@ -25,7 +25,7 @@ DIB_K2(uint32_t, FilterType_AudioChannelMapConverter) DIB_K2(uint32_t, FilterTyp
 DIB_K2(uint32_t, FilterType_MainConceptAacCompressor)
 DIB_K2(uint32_t, VideoFormat_AVC) DIB_K2(uint32_t, VideoFormat_H264) DIB_K2(uint32_t, AudioFormat_AAC)
 DIB_K2(int32_t, CVideoProperties_YUV420) DIB_K2(int32_t, CVideoProperties_YUV422) DIB_K2(int32_t, CVideoProperties_YUV444)
-DIB_K2(uint32_t, FilterType_CaptionSubtitleConverter) DIB_K2(uint32_t, CCaptionProperties_Type)
+DIB_K2(uint32_t, FilterType_CaptionSubtitleConverter) DIB_K2(uint32_t, CCaptionProperties_Type) DIB_K2(int32_t, CMediaSample_Splice)
 
 namespace dib {
 
@@ -226,9 +226,13 @@ struct PassOn : Filter {                 // a "compressor" of a codec that can't
   void* process(int, Sample* s) override { out.push_back(Ref<Sample>(s)); return ok(); }
 };
 
-// The captions a video carries as a caption track at the video's frame rate, with its caption properties. The video
-// forms this engine reads carry no caption data, so the track gets no samples.
+// The captions a video carries as a caption track at the video's frame rate, with its caption properties: the
+// CEA-608 codes a frame holds (its "captions", which the transport stream reader of stanza_ts.cpp gives; the other
+// video forms carry none) decoded into cues (formats.cpp), each handed on once it has ended, and the one shown at a
+// frame marked as a splice cut there, its rest following as a cue of its own.
 struct CaptionSubtitleConverter : Filter {
+  std::vector<std::pair<int64_t, unsigned>> codes;   // by frame at 30000/1001
+  int64_t cut = 0;                                    // the time up to which the cues were handed on
   using Filter::Filter;
   void* configure() override {
     Media* v = inputs[0].get();
@@ -242,7 +246,29 @@ struct CaptionSubtitleConverter : Filter {
     output->extensions.push_back(caption);
     return ok();
   }
-  void* process(int, Sample*) override { return ok(); }
+  void handOn(int64_t splice) {      // the parts after the cut of the cues that ended, and at a splice time of the one shown
+    if (codes.empty()) return;
+    int64_t shownUntil = framesToMs(codes.back().first + 1), scale = output->timeScale;
+    for (auto& c : captionCues(codes)) {
+      int64_t start = std::max(cut, c.start * scale / 1000), end = c.end < shownUntil ? c.end * scale / 1000 : splice;
+      if (end <= start) continue;
+      Ref<Sample> cue(new Sample(Subtitle));
+      cue->time = start;
+      cue->duration = end - start;
+      cue->data.assign(c.text.begin(), c.text.end());
+      out.push_back(cue);
+      cut = end;
+    }
+  }
+  void* process(int, Sample* s) override {
+    if ((s->getInt("hint", 0) & K(CMediaSample_Splice)) == K(CMediaSample_Splice)) handOn(s->time);
+    const Var* v = s->get("captions");
+    auto list = v ? dynamic_cast<VarArray*>(v->o.get()) : nullptr;
+    if (!list || list->items.empty()) return ok();
+    for (auto& c : list->items) codes.push_back({ c.i >> 16, (unsigned)(c.i & 0xFFFF) });
+    handOn(-1);
+    return ok();
+  }
 };
 
 static Filter* newFilter(int mk, uint32_t type) {

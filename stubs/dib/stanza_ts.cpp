@@ -15,7 +15,8 @@
 //     English set, boxed, double height when the track asks for it) at the cue's start, and an erased header at
 //     its end; the bytes in transmission order (each reversed), data units of 46 bytes, PES padded to whole packets.
 //   The samples of all tracks go out in the order of their times. The reader gives such a stream back: its raw
-//   video (frame rate from the PTS only) and its CEA-608 captions, the field-1 codes of each frame.
+//   video (frame rate from the PTS only) and its CEA-608 captions, the field-1 codes of each frame; each video
+//   frame also holds the codes of its time, which the player's caption converter (player.cpp) reads with it.
 #include "dib.h"
 #include <algorithm>
 #include <cmath>
@@ -426,8 +427,18 @@ struct TsReader : Reader {
     Ref<Sample> s(new Sample(mk));
     s->frameNumber = (int)t.next;
     s->duration = t.props->frameDuration;
-    if (mk == Video) { s->time = frames[i][t.next].pts; s->data = payload(frames[i][t.next]); }
-    else { s->frameNumber = (int)captions[i][t.next].first; s->time = s->frameNumber * 1001LL; s->data = captions[i][t.next].second; }
+    if (mk == Video) {
+      s->time = frames[i][t.next].pts;
+      s->data = payload(frames[i][t.next]);
+      if (!captions.empty()) {   // the codes of the first caption track in the frame's time, as "captions": frame << 16 | code
+        Ref<VarArray> cc(new VarArray());
+        auto& list = captions[0];
+        auto c = std::lower_bound(list.begin(), list.end(), s->time, [](const std::pair<int64_t, std::vector<uint8_t>>& e, int64_t time) { return e.first * 3003 < time; });
+        for (; c != list.end() && c->first * 3003 < s->time + s->duration; ++c)
+          for (size_t k = 0; k + 1 < c->second.size(); k += 2) cc->items.push_back(Var::Int(Int64, c->first << 16 | c->second[k] << 8 | c->second[k + 1]));
+        s->set("captions", Var::Of(cc.get()));
+      }
+    } else { s->frameNumber = (int)captions[i][t.next].first; s->time = s->frameNumber * 1001LL; s->data = captions[i][t.next].second; }
     t.next++;
     return s;
   }

@@ -956,9 +956,10 @@ API void* CSharp_CSubtitleTransformFilterInherit_SetOutputFormat(void* h, uint32
   c->output->format = format;
   return ok();
 }
+// the converter's own output properties: an extension added to them goes with its output (the player's WebVTT header)
 API void* CSharp_CSubtitleTransformFilterInherit_GetOutputProperties(void* h) {
   auto c = as<Converter>(h);
-  return c && c->output ? give(new Media(*c->output.get())) : nullptr;
+  return c && c->output ? give(c->output.get()) : nullptr;
 }
 API void* CSharp_CSubtitleTransformFilterInherit_Begin(void* h) {
   auto c = as<Converter>(h);
