@@ -298,8 +298,18 @@ int64_t timecodeFrame(int64_t h, int64_t m, int64_t s, int64_t f, int rate, bool
 std::vector<std::string> lines(const std::string& text);   // a text's lines, without a UTF-8 BOM or the CR of a CRLF
 std::string webVtt(const std::vector<Cue>& cues, bool header);   // the cues as WebVTT, with or without the file's header
 uint8_t parity(uint8_t c);   // a 7-bit character with odd parity in its eighth bit (CEA-608, teletext)
-std::vector<Cue> captionCues(const std::vector<std::pair<int64_t, unsigned>>& codes);   // CEA-608 codes by frame at 30000/1001
-int64_t framesToMs(int64_t frames);   // a frame at 30000/1001 in milliseconds
+struct CaptionDecoder {   // CEA-608 codes (parity bits kept) by frame at 30000/1001 into cues, a code at a time
+  std::vector<Cue> cues;                    // the captions that have ended
+  void feed(int64_t frame, unsigned word);
+  void close(int64_t frame);                // the caption shown, if any, ends at the frame
+  bool current(Cue& c) const;               // the caption shown, if any: its start and text
+  std::string shown, loading;               // the decoder's state: displayed and non-displayed memory
+
+  int64_t shownAt = -1;
+  bool popOn = true;
+  unsigned prev = 0;
+};
+std::vector<Cue> captionCues(const std::vector<std::pair<int64_t, unsigned>>& codes);   // all the cues of the codes
 Reader* newReader(uint32_t format, Source* src, const std::string& name);
 Writer* newWriter(uint32_t format, const std::string& name);   // without its sink yet
 // player.cpp

@@ -414,56 +414,56 @@ static int64_t sccFrames(const std::string& tc, bool& ok) {
   ok = sscanf(tc.c_str(), "%d:%d:%d%c%d", &h, &m, &s, &sep, &f) == 5;
   return ok ? timecodeFrame(h, m, s, f, 30, sep == ';' || sep == '.') : 0;
 }
-int64_t framesToMs(int64_t frames) { return frames * 1001 / 30; }
+static int64_t framesToMs(int64_t frames) { return frames * 1001 / 30; }
 static int64_t msToFrames(int64_t ms) { return (ms * 30 + 500) / 1001; }
 
-// The cues of CEA-608 codes (parity bits kept) by frame at 30000/1001: an SCC file's, or a transport stream's (stanza_ts.cpp)
-std::vector<Cue> captionCues(const std::vector<std::pair<int64_t, unsigned>>& codes) {
-  std::vector<Cue> cues;
-  std::string shown, loading;
-  int64_t shownAt = -1, lastFrame = 0;
-  bool popOn = true;
-  unsigned prev = 0;
-  auto close = [&](int64_t frame) {
-    if (shownAt >= 0 && !trim(shown).empty()) cues.push_back({ framesToMs(shownAt), framesToMs(frame), trim(shown) });
-    shown.clear(); shownAt = -1;
-  };
-  for (auto& code : codes) {
-    int64_t frame = code.first;
-    unsigned word = code.second;
-    lastFrame = frame;
-    uint8_t a = (word >> 8) & 0x7F, b = word & 0x7F;
-    if (a >= 0x10 && a <= 0x1F) {               // control codes come twice; the repeat is skipped
-      if (word == prev) { prev = 0; continue; }
-      prev = word;
-    } else prev = 0;
-    std::string& mem = popOn ? loading : shown;
-    if ((a == 0x14 || a == 0x15) && b >= 0x20 && b <= 0x2F) {
-      switch (b) {
-        case 0x20: popOn = true; break;                                          // resume caption loading
-        case 0x25: case 0x26: case 0x27: case 0x29: popOn = false; break;        // roll-up, paint-on
-        case 0x21: if (!mem.empty()) mem.pop_back(); break;                      // backspace
-        case 0x2C: close(frame); break;                                          // erase displayed memory
-        case 0x2E: loading.clear(); break;                                       // erase non-displayed memory
-        case 0x2F: close(frame); shown = loading; loading.clear(); shownAt = frame; break;   // end of caption
-        case 0x2D: if (!popOn) { close(frame); } break;                         // carriage return
-      }
-      continue;
+void CaptionDecoder::close(int64_t frame) {
+  Cue c;
+  if (current(c)) cues.push_back({ c.start, framesToMs(frame), c.text });
+  shown.clear(); shownAt = -1;
+}
+bool CaptionDecoder::current(Cue& c) const {
+  if (shownAt < 0 || trim(shown).empty()) return false;
+  c = { framesToMs(shownAt), 0, trim(shown) };
+  return true;
+}
+void CaptionDecoder::feed(int64_t frame, unsigned word) {
+  uint8_t a = (word >> 8) & 0x7F, b = word & 0x7F;
+  if (a >= 0x10 && a <= 0x1F) {               // control codes come twice; the repeat is skipped
+    if (word == prev) { prev = 0; return; }
+    prev = word;
+  } else prev = 0;
+  std::string& mem = popOn ? loading : shown;
+  if ((a == 0x14 || a == 0x15) && b >= 0x20 && b <= 0x2F) {
+    switch (b) {
+      case 0x20: popOn = true; break;                                          // resume caption loading
+      case 0x25: case 0x26: case 0x27: case 0x29: popOn = false; break;        // roll-up, paint-on
+      case 0x21: if (!mem.empty()) mem.pop_back(); break;                      // backspace
+      case 0x2C: close(frame); break;                                          // erase displayed memory
+      case 0x2E: loading.clear(); break;                                       // erase non-displayed memory
+      case 0x2F: close(frame); shown = loading; loading.clear(); shownAt = frame; break;   // end of caption
+      case 0x2D: if (!popOn) { close(frame); } break;                         // carriage return
     }
-    if (!popOn && shownAt < 0 && b >= 0x20) shownAt = frame;
-    if (a >= 0x10 && a <= 0x17 && b >= 0x40) { if (!mem.empty() && mem.back() != '\n') mem += '\n'; continue; }  // preamble: a new row
-    if (a == 0x11 && b >= 0x30 && b <= 0x3F) { mem += c608special[b - 0x30]; continue; }
-    if (a == 0x11 && b >= 0x20 && b <= 0x2F) { mem += ' '; continue; }         // mid-row code
-    if (a < 0x20) continue;                                                    // other controls, extended sets
-    for (uint8_t ch : { a, b }) {
-      if (ch < 0x20) continue;
-      const char* mapped = nullptr;
-      for (auto& m : c608) if (m.code == ch) mapped = m.utf8;
-      if (mapped) mem += mapped; else mem += (char)ch;
-    }
+    return;
   }
-  close(lastFrame + 1);
-  return cues;
+  if (!popOn && shownAt < 0 && b >= 0x20) shownAt = frame;
+  if (a >= 0x10 && a <= 0x17 && b >= 0x40) { if (!mem.empty() && mem.back() != '\n') mem += '\n'; return; }  // preamble: a new row
+  if (a == 0x11 && b >= 0x30 && b <= 0x3F) { mem += c608special[b - 0x30]; return; }
+  if (a == 0x11 && b >= 0x20 && b <= 0x2F) { mem += ' '; return; }         // mid-row code
+  if (a < 0x20) return;                                                    // other controls, extended sets
+  for (uint8_t ch : { a, b }) {
+    if (ch < 0x20) continue;
+    const char* mapped = nullptr;
+    for (auto& m : c608) if (m.code == ch) mapped = m.utf8;
+    if (mapped) mem += mapped; else mem += (char)ch;
+  }
+}
+// The cues of CEA-608 codes by frame: an SCC file's, or a transport stream's (stanza_ts.cpp)
+std::vector<Cue> captionCues(const std::vector<std::pair<int64_t, unsigned>>& codes) {
+  CaptionDecoder d;
+  for (auto& code : codes) d.feed(code.first, code.second);
+  if (!codes.empty()) d.close(codes.back().first + 1);
+  return d.cues;
 }
 static std::vector<Cue> readScc(const std::string& text) {
   std::vector<std::pair<int64_t, unsigned>> codes;

@@ -231,7 +231,8 @@ struct PassOn : Filter {                 // a "compressor" of a codec that can't
 // video forms carry none) decoded into cues (formats.cpp), each handed on once it has ended, and the one shown at a
 // frame marked as a splice cut there, its rest following as a cue of its own.
 struct CaptionSubtitleConverter : Filter {
-  std::vector<std::pair<int64_t, unsigned>> codes;   // by frame at 30000/1001
+  CaptionDecoder decoder;
+  size_t handed = 0;                                  // the decoder's ended cues handed on
   int64_t cut = 0;                                    // the time up to which the cues were handed on
   using Filter::Filter;
   void* configure() override {
@@ -246,27 +247,24 @@ struct CaptionSubtitleConverter : Filter {
     output->extensions.push_back(caption);
     return ok();
   }
-  void handOn(int64_t splice) {      // the parts after the cut of the cues that ended, and at a splice time of the one shown
-    if (codes.empty()) return;
-    int64_t shownUntil = framesToMs(codes.back().first + 1), scale = output->timeScale;
-    for (auto& c : captionCues(codes)) {
-      int64_t start = std::max(cut, c.start * scale / 1000), end = c.end < shownUntil ? c.end * scale / 1000 : splice;
-      if (end <= start) continue;
-      Ref<Sample> cue(new Sample(Subtitle));
-      cue->time = start;
-      cue->duration = end - start;
-      cue->data.assign(c.text.begin(), c.text.end());
-      out.push_back(cue);
-      cut = end;
-    }
+  void handOn(const Cue& c, int64_t end) {   // the part after the cut of a cue ending at end (the output's time)
+    int64_t start = std::max(cut, c.start * output->timeScale / 1000);
+    if (end <= start) return;
+    Ref<Sample> cue(new Sample(Subtitle));
+    cue->time = start;
+    cue->duration = end - start;
+    cue->data.assign(c.text.begin(), c.text.end());
+    out.push_back(cue);
+    cut = end;
   }
   void* process(int, Sample* s) override {
-    if ((s->getInt("hint", 0) & K(CMediaSample_Splice)) == K(CMediaSample_Splice)) handOn(s->time);
+    Cue shown;
+    if ((s->getInt("hint", 0) & K(CMediaSample_Splice)) == K(CMediaSample_Splice) && decoder.current(shown)) handOn(shown, s->time);
     const Var* v = s->get("captions");
     auto list = v ? dynamic_cast<VarArray*>(v->o.get()) : nullptr;
     if (!list || list->items.empty()) return ok();
-    for (auto& c : list->items) codes.push_back({ c.i >> 16, (unsigned)(c.i & 0xFFFF) });
-    handOn(-1);
+    for (auto& c : list->items) decoder.feed(c.i >> 16, (unsigned)(c.i & 0xFFFF));
+    for (; handed < decoder.cues.size(); handed++) handOn(decoder.cues[handed], decoder.cues[handed].end * output->timeScale / 1000);
     return ok();
   }
 };
