@@ -563,6 +563,16 @@ public class GlimpseTests(GlimpseFixture fixture)
     }
 
     [Fact]
+    public async Task Playback_of_a_webdav_alias_clip()
+    {
+        var properties = JObject.Parse(await PlayText("media-properties?path=::dav/clips/clip.y4m"));
+        Assert.Contains("\"64\"", properties["videoProperties"]![0]!.ToString());
+        var response = await Play("segment00001.ts?path=::dav/clips/clip.y4m&width=64&bitrate=100000&startFrame=0&frameCount=0");
+        var frames = Pes(await response.Content.ReadAsByteArrayAsync()).Values.Single(p => p[0].Length == GlimpseFixture.Width * GlimpseFixture.Height * 3 / 2);
+        Assert.Equal(Enumerable.Range(25, 25).Select(n => (byte)n), frames.Select(f => f[0]));
+    }
+
+    [Fact]
     public async Task Playback_caption_segment_of_a_video_without_captions_is_empty()
     {
         Assert.Equal("", await PlayText("subtitle00000.vtt?path=::media/clip.y4m&format=CEA608&channel=1&startFrame=0&frameCount=0"));
