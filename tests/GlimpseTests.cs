@@ -33,8 +33,8 @@ namespace Obratia.Tests;
 
 /// <summary>
 /// The storage servers of the remote alias kinds (stubs/storage, installed by .ci/run) on 127.0.0.1,
-/// each holding clips/clip.bin and clips/clip.y4m, and a local folder; the Glimpse services hosted as Stanza's Startup
-/// registers them, with aliases for all of them.
+/// each holding clips/clip.bin and clips/clip.y4m (GCS and Azure also shared.y4m, with frames of their own), and a
+/// local folder; the Glimpse services hosted as Stanza's Startup registers them, with aliases for all of them.
 /// </summary>
 public sealed class GlimpseFixture : IAsyncLifetime
 {
@@ -42,10 +42,12 @@ public sealed class GlimpseFixture : IAsyncLifetime
     public const int Width = 64, Height = 36, Frames = 50, Rate = 8000;
 
     /// <summary>
-    /// Two seconds of 64x36 4:2:0 video at 25 fps; every byte of frame n is n.
+    /// Two seconds of 64x36 4:2:0 video at 25 fps; every byte of frame n is n (first + n for Y4mFrom(first)).
     /// </summary>
-    public static readonly byte[] Y4m = [.. "YUV4MPEG2 W64 H36 F25:1 Ip A1:1 C420jpeg\n"u8,
-        .. Enumerable.Range(0, Frames).SelectMany(n => "FRAME\n"u8.ToArray().Concat(Enumerable.Repeat((byte)n, Width * Height * 3 / 2)))];
+    public static readonly byte[] Y4m = Y4mFrom(0);
+
+    public static byte[] Y4mFrom(int first) => [.. "YUV4MPEG2 W64 H36 F25:1 Ip A1:1 C420jpeg\n"u8,
+        .. Enumerable.Range(first, Frames).SelectMany(n => "FRAME\n"u8.ToArray().Concat(Enumerable.Repeat((byte)n, Width * Height * 3 / 2)))];
 
     /// <summary>
     /// Two seconds of 16-bit stereo PCM at 8 kHz.
@@ -145,6 +147,7 @@ public sealed class GlimpseFixture : IAsyncLifetime
         Put("dav", "clips/clip.y4m", Y4m);
         Put("gcs/media", "clips/clip.bin", Clip);
         Put("gcs/media", "clips/clip.y4m", Y4m);
+        Put("gcs/media", "shared.y4m", Y4mFrom(100));
         Directory.CreateDirectory(Path.Combine(Root, "s3"));
 
         var s3 = await Start("node_modules/s3rver/bin/s3rver.js", "-d", Path.Combine(Root, "s3"), "-a", "127.0.0.1", "-p", "{port}", "--silent", "--configure-bucket", "media");
@@ -168,6 +171,7 @@ public sealed class GlimpseFixture : IAsyncLifetime
         await container.CreateIfNotExistsAsync();
         await container.GetBlobClient("clips/clip.bin").UploadAsync(new BinaryData(Clip), overwrite: true);
         await container.GetBlobClient("clips/clip.y4m").UploadAsync(new BinaryData(Y4m), overwrite: true);
+        await container.GetBlobClient("shared.y4m").UploadAsync(new BinaryData(Y4mFrom(150)), overwrite: true);
 
         using var rsa = RSA.Create(2048);
         var credential = Path.Combine(Root, "gcs-credential.json");
@@ -570,6 +574,19 @@ public class GlimpseTests(GlimpseFixture fixture)
         var response = await Play("segment00001.ts?path=::dav/clips/clip.y4m&width=64&bitrate=100000&startFrame=0&frameCount=0");
         var frames = Pes(await response.Content.ReadAsByteArrayAsync()).Values.Single(p => p[0].Length == GlimpseFixture.Width * GlimpseFixture.Height * 3 / 2);
         Assert.Equal(Enumerable.Range(25, 25).Select(n => (byte)n), frames.Select(f => f[0]));
+    }
+
+    [Fact]
+    public async Task Playback_tells_apart_files_of_one_key_on_two_aliases()
+    {
+        // gcs holds shared.y4m with frames from 100, azure with frames from 150
+        foreach (var (alias, first) in new[] { ("gcs", 100), ("azure", 150) })
+        {
+            var response = await Play($"clip.y4m?path=::{alias}/shared.y4m&startFrame=10&frameCount=1");
+            var clip = await response.Content.ReadAsByteArrayAsync();
+            Assert.True(response.IsSuccessStatusCode, alias + ": " + response.StatusCode);
+            Assert.Equal(first + 10, clip[^1]);
+        }
     }
 
     [Fact]

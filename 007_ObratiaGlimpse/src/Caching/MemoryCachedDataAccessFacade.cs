@@ -93,6 +93,12 @@ public sealed class MemoryCachedDataAccessFacade : IDataAccessFacade
     }
 
 
+    /// <summary>
+    /// The key of a file in the chunk caches: its path with its alias (Path is only its key inside the bucket), then
+    /// Path, which tells apart the files the engine opens beside it (they keep the opened file's OriginalPath).
+    /// </summary>
+    internal static string CacheKey(PreloadablePath path) => path.OriginalPath + "|" + path.Path;
+
     public ContainerStreamContextModel GetContextStream(PreloadablePath path)
     {
         var length = path switch
@@ -144,7 +150,7 @@ public sealed class MemoryCachedDataAccessFacade : IDataAccessFacade
     {
         var positionInFile = position / _chunkSize;
         var positionInChunk = (int)(position - positionInFile * _chunkSize);
-        var key = (path.Path, positionInFile);
+        var key = (CacheKey(path), positionInFile);
         var sliceLength = Math.Min(length, _chunkSize - positionInChunk);
 
         if (_cache.TryGetValue(key, out CachedChunk cachedChunk))
@@ -195,7 +201,7 @@ public sealed class MemoryCachedDataAccessFacade : IDataAccessFacade
 
     private CachedChunk LoadChunk(PreloadablePath path, long chunk, CancellationToken cancellationToken)
     {
-        var key = (path.Path, chunk);
+        var key = (CacheKey(path), chunk);
         // A cache hit returns the chunk even while its download is still running.
         if (_cache.TryGetValue(key, out object value))
         {
@@ -236,12 +242,12 @@ public sealed class MemoryCachedDataAccessFacade : IDataAccessFacade
                         that._logger.LogTrace("Removed chunk {Chunk} of {Path} from cache", cachedChunk, path);
                         // Keeps _pathCaches in step with the memory cache so UnloadFile only walks
                         // keys that may still be cached.
-                        that.RemoveCacheEntry(_, path);
+                        that.RemoveCacheEntry(_, preloadablePath.OriginalPath);
                     },
                     this
                 );
                 cacheEntry.Size = _chunkSize;
-                AddCacheEntry(key);
+                AddCacheEntry(key, preloadablePath.OriginalPath);
                 return new(_logger, preloadablePath, chunk, _arrayPool, length, key);
             }
         )!;
@@ -260,11 +266,11 @@ public sealed class MemoryCachedDataAccessFacade : IDataAccessFacade
         }
     }
 
-    private void AddCacheEntry(object key)
+    // Keys are listed under the path UnloadFile is given, the opened file's OriginalPath.
+    private void AddCacheEntry(object key, string path)
     {
         lock (_pathCaches)
         {
-            var (path, _) = ((string path, long chunk))key;
             if (_pathCaches.TryGetValue(path, out LinkedList<object> cachePaths))
                 cachePaths.AddLast(key);
             else
@@ -289,7 +295,7 @@ public sealed class MemoryCachedDataAccessFacade : IDataAccessFacade
             // If the buffer could not be rented, nothing is loaded here.
             if (!rented.Rented) return;
 
-            var loadedFromDiskCache = await _diskCache.TryLoadChunk(path.Path, position, rented.Buffer);
+            var loadedFromDiskCache = await _diskCache.TryLoadChunk(CacheKey(path), position, rented.Buffer);
             if (loadedFromDiskCache)
             {
                 rented.Advance((int)length);
@@ -345,7 +351,7 @@ public sealed class MemoryCachedDataAccessFacade : IDataAccessFacade
                 // The disk cache is checked again on each attempt because another load of the same
                 // chunk may have written it while this item waited in the queue.
                 var loadedFromDiskCache = await accessFacade._diskCache.TryLoadChunk(
-                    path.Path, position, rentedChunkBuffer.Buffer
+                    CacheKey(path), position, rentedChunkBuffer.Buffer
                 );
 
                 if (loadedFromDiskCache)
@@ -355,7 +361,7 @@ public sealed class MemoryCachedDataAccessFacade : IDataAccessFacade
                 }
 
                 await accessFacade.LoadCache(path, position, length, rentedChunkBuffer);
-                accessFacade.WriteChunkToDiscCache(path.Path, position, length, ref rentedChunkBuffer);
+                accessFacade.WriteChunkToDiscCache(CacheKey(path), position, length, ref rentedChunkBuffer);
                 break;
             }
             catch (Exception e)
@@ -436,13 +442,13 @@ public sealed class MemoryCachedDataAccessFacade : IDataAccessFacade
     {
         var position = chunk * _chunkSize;
         // Blocks the calling thread on the disk cache, since this method is synchronous.
-        var loaded = _diskCache.ContainsChunk(path.Path, position).Result;
+        var loaded = _diskCache.ContainsChunk(CacheKey(path), position).Result;
         if (!loaded)
         {
             return false;
         }
 
-        var key = (path.Path, chunk);
+        var key = (CacheKey(path), chunk);
         var cachedChunk = CreateCachedChunk(key, path, chunk, _chunkSize);
 
         _logger.LogTrace(
@@ -452,7 +458,7 @@ public sealed class MemoryCachedDataAccessFacade : IDataAccessFacade
         var rentedChunkBuffer = cachedChunk.RentBuffer();
         try
         {
-            if (!rentedChunkBuffer.Rented || !_diskCache.TryLoadChunk(path.Path, position, rentedChunkBuffer.Buffer).Result)
+            if (!rentedChunkBuffer.Rented || !_diskCache.TryLoadChunk(CacheKey(path), position, rentedChunkBuffer.Buffer).Result)
             {
                 return false;
             }

@@ -72,7 +72,7 @@ public class SmallChunksCache
    /// </summary>
    private CachedChunk LoadChunk(PreloadablePath path, long chunk)
    {
-      var key = (path.Path, chunk);
+      var key = (MemoryCachedDataAccessFacade.CacheKey(path), chunk);
 
       if (_cache.TryGetValue(key, out var entryValue))
       {

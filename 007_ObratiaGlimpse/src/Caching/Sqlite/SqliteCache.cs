@@ -313,7 +313,7 @@ public class SqliteCache : IDiskCache
 
     /// <summary>
     /// Removes every cached chunk of the file, both rows and files, and reduces the tracked size by
-    /// their actual lengths.
+    /// their actual lengths. The files are those the facade keys by path (its OriginalPath) and '|'.
     /// </summary>
     public Task UnloadFile(string path)
     {
@@ -321,10 +321,10 @@ public class SqliteCache : IDiskCache
             async cancellationToken =>
             {
                 await using CacheDbContext cacheDb = new CacheDbContext(DbPath);
-                var file = await cacheDb.FileArchives.AsQueryable()
+                var files = await cacheDb.FileArchives.AsQueryable()
                     .Include("Chunks")
-                    .SingleOrDefaultAsync(file => file.Path == path, cancellationToken);
-                if (file is not null)
+                    .Where(file => file.Path.StartsWith(path + "|")).ToListAsync(cancellationToken);
+                foreach (var file in files)
                 {
                     cacheDb.FileArchives.Remove(file);
                     await cacheDb.SaveChangesAsync(cancellationToken);
