@@ -136,16 +136,30 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
         var scc = "Scenarist_SCC V1.0\n\n00:00:01;00\t9420 9420 94ae 94ae 9452 9452 c845 4c4c 4f80 942f 942f\n\n00:00:03;00\t942c 942c\n";
         await ImportAsync(projectId, programId, "SCC", "captions.scc", scc, ("options", """{"framerate":{"framerate":29.97,"dropframe":true}}"""), ("language", "en"));
         Assert.Equal("DEMO HELLO", Assert.Single(await ParagraphsAsync(projectId, programId)).Text);   // no licence: demo mode
+
+        // PAC: a header, then a block for each subtitle (number, time codes in and out as hours * 100 + minutes and
+        // seconds * 100 + frames at 25 a second, vertical position, text length, rows begun by 0xFE, 0xE3 an acute accent).
+        (projectId, programId) = await NewProjectAsync("T8 pac");
+        static byte[] Block(int number, int tcIn, int tcOut, byte[] text) =>
+            [0, (byte)number, 0, 0, 0, 0, (byte)tcIn, (byte)(tcIn >> 8), 0, 0, (byte)tcOut, (byte)(tcOut >> 8), 10, 0, (byte)text.Length, 0, .. text];
+        byte[] pac = [1, .. new byte[23], .. Block(0, 112, 300, [0xFE, 2, 3, .. "Harbour lights"u8, 0xFE, 2, 3, .. "at dusk"u8]),
+            .. Block(1, 405, 610, [0xFE, 2, 3, .. "Caf"u8, 0xE3, (byte)'e', .. " open"u8]), 0xFF];
+        await ImportAsync(projectId, programId, "PAC", "captions.pac", pac, ("options", "{}"), ("language", "en"));
+        Assert.Equal(new[] { ("DEMO Harbour lights\nat dusk", "1.48s", "3s"), ("DEMO Café open", "4.2s", "6.4s") },
+            (await ParagraphsAsync(projectId, programId)).Select(p => (p.Text, p.Begin, p.End)));
     }
 
     private static readonly System.Xml.Linq.XNamespace Tt = "http://www.w3.org/ns/ttml";
 
-    private async Task<JsonElement> ImportAsync(Guid project, Guid program, string type, string fileName, string content, params (string Name, string Value)[] fields)
+    private Task<JsonElement> ImportAsync(Guid project, Guid program, string type, string fileName, string content, params (string Name, string Value)[] fields) =>
+        ImportAsync(project, program, type, fileName, System.Text.Encoding.UTF8.GetBytes(content), fields);
+
+    private async Task<JsonElement> ImportAsync(Guid project, Guid program, string type, string fileName, byte[] content, params (string Name, string Value)[] fields)
     {
         using var form = new MultipartFormDataContent
         {
             { new StringContent(type), "type" },
-            { new ByteArrayContent(System.Text.Encoding.UTF8.GetBytes(content)), "file", fileName }
+            { new ByteArrayContent(content), "file", fileName }
         };
         foreach (var (fieldName, value) in fields)
             form.Add(new StringContent(value), fieldName);

@@ -314,10 +314,11 @@ Reader* newReader(uint32_t format, Source* src, const std::string& name);
 Writer* newWriter(uint32_t format, const std::string& name);   // without its sink yet
 // player.cpp
 Writer* newTsWriter();
-// stanza_ts.cpp: EBU STL subtitle files, and the transport stream of Stanza's exports (raw video and audio beside
-// CEA-608 captions and DVB teletext), read back as its raw video and its captions' CEA-608 codes
+// stanza_ts.cpp: EBU STL subtitle files, PAC subtitle files (read), and the transport stream of Stanza's exports (raw
+// video and audio beside CEA-608 captions and DVB teletext), read back as its raw video and its captions' CEA-608 codes
 Reader* newStlReader(Source* src);
 Writer* newStlWriter();
+Reader* newPacReader(Source* src);
 Writer* newCaptionTsWriter();
 Reader* newTsReader(Source* src);
 // stanza_render.cpp: the filters, compressors and QuickTime/MP4 writer of Stanza's overlay and burn-in exports. A stream

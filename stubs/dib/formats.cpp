@@ -657,6 +657,7 @@ Reader* newReader(uint32_t format, Source* src, const std::string& name) {
   if (format == K(ContainerFormat_WAV) || (format == 0 && (ext == "wav" || !memcmp(head, "RIFF", 4)))) r = new WavReader(src);
   else if (format == K(ContainerFormat_Y4M) || (format == 0 && (ext == "y4m" || !memcmp(head, "YUV4MPEG2", 9)))) r = new Y4mReader(src);
   else if (format == K(ContainerFormat_STL) || (any && (ext == "stl" || !memcmp(head + 3, "STL", 3)))) r = newStlReader(src);
+  else if (any && (ext == "pac" || !memcmp(head, "\x01\0\0\0\0\0\0\0", 8))) r = newPacReader(src);
   else if (format == 0 && (ext == "mcc" || !memcmp(head, "File Format=", 12))) r = newMccReader(src);
   else if (format == K(ContainerFormat_MPEG2_TS) || (format == 0 && (ext == "ts" || ext == "m2ts"))) r = newTsReader(src);
   else {

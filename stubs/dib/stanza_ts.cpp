@@ -4,6 +4,10 @@
 //   text), time codes at the file's 25 or 30 frames a second, Latin text (ASCII; other letters become '?'), rows
 //   split by CR/LF (0x8A), teletext double height (0x0D) when SubtitleTeletextHeight is set. The reader gives the
 //   cues back as text, in milliseconds.
+// - PAC subtitle files, read: a 24-byte header (first byte 1), then a block for each subtitle: a 16-byte head (0, its
+//   number at 1, in and out time codes at 4 and 8, vertical position at 12, the text's length at 14) and the text,
+//   each row begun by 0xFE (and its alignment codes); 0xFF ends the blocks. Time codes at 25 frames a second;
+//   ASCII, and the letters a diacritic byte (0xE0-0xE5) marks; other bytes are passed over.
 // - The transport stream of the 'm2ts'/'ts  ' container writer: the player's transport stream writer (player.cpp)
 //   with the raw video and audio, and, in their own private PES streams, the subtitle tracks as
 //   . CEA-608 captions: the cues' 608 codes (as the SCC and MCC writers make them) as ATSC A/53 cc_data ('GA94')
@@ -23,6 +27,8 @@
 #include <cstdio>
 #include <ctime>
 #include <map>
+
+DIB_K(uint32_t, ContainerFormat_PAC) DIB_K(uint32_t, SubtitleFormat_PAC)
 
 namespace dib {
 namespace wfl {
@@ -160,6 +166,47 @@ struct StlReader : CueReader {
 
 Reader* newStlReader(Source* src) { return new StlReader(src); }
 Writer* newStlWriter() { return new StlWriter(); }
+
+// ---- PAC
+
+// The letters a diacritic byte of the Latin code page (0xE0 on: tilde, ring, circumflex, acute, grave, diaeresis)
+// marks, and the marked letters (UTF-8, two bytes each).
+static const char* const pacLetters[][2] = { { "ANOano", "ÃÑÕãñõ" }, { "Aa", "Åå" }, { "AEIOUaeiou", "ÂÊÎÔÛâêîôû" },
+  { "AEIOUYaeiouy", "ÁÉÍÓÚÝáéíóúý" }, { "AEIOUaeiou", "ÀÈÌÒÙàèìòù" }, { "AEIOUaeiouy", "ÄËÏÖÜäëïöüÿ" } };
+
+struct PacReader : CueReader {
+  explicit PacReader(Source* s) : CueReader(K(ContainerFormat_PAC), s) {}
+  bool open() override {
+    std::string all = src->readAll();
+    if (all.size() < 24 || all[0] != 1) return false;
+    const uint8_t* d = (const uint8_t*)all.data();
+    auto ms = [](const uint8_t* p) {   // (hours * 100 + minutes, seconds * 100 + frames), little-endian, at 25 a second
+      int hm = p[0] | p[1] << 8, sf = p[2] | p[3] << 8;
+      return (((int64_t)hm / 100 * 3600 + hm % 100 * 60 + sf / 100) * 25 + sf % 100) * 40;
+    };
+    for (size_t at = 24; at + 16 <= all.size() && d[at] != 0xFF; ) {
+      const uint8_t* b = d + at;
+      size_t n = std::min<size_t>(b[14] | b[15] << 8, all.size() - at - 16);
+      std::vector<uint8_t> text;
+      for (size_t i = 16; i < 16 + n; i++) {
+        uint8_t c = b[i];
+        const char* base = c >= 0xE0 && c <= 0xE5 && i + 1 < 16 + n && b[i + 1] ? strchr(pacLetters[c - 0xE0][0], b[i + 1]) : nullptr;
+        const char* marked = base ? pacLetters[c - 0xE0][1] + 2 * (base - pacLetters[c - 0xE0][0]) : nullptr;
+        if (marked) text.insert(text.end(), marked, marked + 2), i++;
+        else if (c == 0xFE) text.push_back('\n');   // a row begins (its alignment codes after it are passed over)
+        else if (c >= 0x20 && c < 0x7F) text.push_back(c);
+      }
+      std::string joined;
+      for (auto& l : textLines(text)) joined += (joined.empty() ? "" : "\n") + l;
+      cues.push_back({ ms(b + 4), ms(b + 8), joined });
+      at += 16 + n;
+    }
+    cueTrack(K(SubtitleFormat_PAC))->frameDuration = 40;
+    return true;
+  }
+};
+
+Reader* newPacReader(Source* src) { return new PacReader(src); }
 
 // ---- teletext (EN 300 706) in PES data units (EN 300 472)
 
