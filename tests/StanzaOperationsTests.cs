@@ -111,6 +111,37 @@ public class StanzaOperationsTests(GlimpseFixture storage)
         Assert.Contains(mccLines, l => l.StartsWith("00:00:00;00\t6101"));
     }
 
+    // A caption that ends shortly before the next is loaded keeps its end: an SCC export imported back gives each
+    // caption's begin and end at its frame (29.97 a second: 1.2 s is frame 36, 1.201 s).
+    [Fact]
+    public async Task ExportsSccCaptionsWithTheirEnds()
+    {
+        using var host = await StanzaHost.StartSignedInAsync();
+        var project = await AddProjectAsync(host, ttml: """
+            <tt xmlns="http://www.w3.org/ns/ttml"><body><div>
+              <p begin="0.6s" end="1.2s">Harbour lights</p>
+              <p begin="1.5s" end="2.3s">Zebra crossing</p>
+              <p begin="2.5s" end="2.95s">Last one</p>
+            </div></body></tt>
+            """);
+        var export = (await StartAsync(host, $"/api/projects/{project.Id}/export-caption-file?programIds={project.ProgramId}&format=scc&framerate=29.97&dropFrame=false")).Single();
+        Assert.Equal("Finished", (await WaitAsync(host, project.Id, export)).GetProperty("status").GetString());
+
+        var target = await AddProjectAsync(host, ttml: "");
+        using var form = new MultipartFormDataContent
+        {
+            { new StringContent("SCC"), "type" },
+            { new StringContent(await DownloadAsync(host, export)), "file", "captions.scc" }
+        };
+        var import = await host.Client.PostAsync($"/api/projects/{target.Id}/{target.ProgramId}/import-from-local", form);
+        Assert.Equal(HttpStatusCode.OK, import.StatusCode);
+
+        var ttml = await host.Client.GetStringAsync($"/api/projects/{target.Id}/{target.ProgramId}/ttml");
+        Assert.Matches("begin=\"0.6s\" end=\"1.201s\"[^>]*><span>DEMO DEMO Harbour lights</span>", ttml);
+        Assert.Matches("begin=\"1.501s\" end=\"2.302s\"[^>]*><span>DEMO DEMO Zebra crossing</span>", ttml);
+        Assert.Matches("begin=\"2.502s\" end=\"2.936s\"[^>]*><span>DEMO DEMO Last one</span>", ttml);
+    }
+
     // An export whose form the media engine does not write ends failed with the engine's error; an export to a
     // location whose folder is missing fails before it starts.
     [Fact]

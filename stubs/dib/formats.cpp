@@ -7,6 +7,7 @@
 #include <cmath>
 #include <cstdio>
 #include <cstdlib>
+#include <map>
 
 namespace dib {
 
@@ -498,10 +499,16 @@ static std::vector<uint8_t> to608(const std::string& line) {
   }
   return out;
 }
-static std::string writeScc(const std::vector<Cue>& cues) {
+static std::string writeScc(std::vector<Cue> cues) {
   static const uint8_t rows[4][2] = { { 0x13, 0x40 }, { 0x13, 0x60 }, { 0x14, 0x40 }, { 0x14, 0x60 } };   // rows 12 to 15
   struct Event { int64_t frame; std::vector<unsigned> codes; };
-  std::vector<Event> events;
+  std::stable_sort(cues.begin(), cues.end(), [](const Cue& a, const Cue& b) { return a.start < b.start; });
+  std::map<int64_t, unsigned> at;   // the codes by frame
+  for (size_t i = 0; i < cues.size(); i++) {   // each erase at its caption's end, unless the next caption's EOC replaces it there
+    int64_t end = msToFrames(cues[i].end);
+    if (i + 1 == cues.size() || end < msToFrames(cues[i + 1].start)) at[end] = at[end + 1] = parity(0x14) << 8 | parity(0x2C);
+  }
+  int64_t free = 0;
   for (auto& c : cues) {
     std::vector<std::string> ls;
     for (auto& l : lines(c.text)) if (!trim(l).empty() && ls.size() < 4) ls.push_back(trim(l));
@@ -516,24 +523,20 @@ static std::string writeScc(const std::vector<Cue>& cues) {
       for (size_t i = 0; i < chars.size(); i += 2) load.codes.push_back(parity(chars[i]) << 8 | (chars[i + 1] ? parity(chars[i + 1]) : 0x80));
     }
     pair(load.codes, 0x14, 0x2F); pair(load.codes, 0x14, 0x2F);
-    load.frame = std::max<int64_t>(0, msToFrames(c.start) - (int64_t)load.codes.size() + 2);   // the first EOC lands on the start
-    events.push_back(load);
-    Event clear;
-    clear.frame = msToFrames(c.end);
-    pair(clear.codes, 0x14, 0x2C); pair(clear.codes, 0x14, 0x2C);
-    events.push_back(clear);
+    load.frame = msToFrames(c.start) + 2;   // the loading in the frames the erases leave, its first EOC on the start
+    for (size_t n = load.codes.size(); n;) if (!at.count(--load.frame)) n--;
+    load.frame = std::max(load.frame, free);
+    for (unsigned code : load.codes) { while (at.count(load.frame)) load.frame++; at[load.frame++] = code; }
+    free = load.frame;
   }
-  std::stable_sort(events.begin(), events.end(), [](const Event& a, const Event& b) { return a.frame < b.frame; });
   std::string out = "Scenarist_SCC V1.0\n";
-  int64_t free = 0;
-  for (auto& e : events) {
-    e.frame = std::max(e.frame, free);
-    free = e.frame + (int64_t)e.codes.size();
-    out += "\n" + timecode(e.frame, 30, false, ':') + "\t";
-    for (size_t i = 0; i < e.codes.size(); i++) { char b[8]; snprintf(b, sizeof b, "%s%04x", i ? " " : "", e.codes[i]); out += b; }
-    out += "\n";
+  for (auto it = at.begin(); it != at.end(); ++it) {   // a line for each run of frames
+    char b[8];
+    snprintf(b, sizeof b, "%04x", it->second);
+    bool run = it != at.begin() && std::prev(it)->first + 1 == it->first;
+    out += run ? std::string(" ") + b : (it == at.begin() ? "\n" : "\n\n") + timecode(it->first, 30, false, ':') + "\t" + b;
   }
-  return out;
+  return out + "\n";
 }
 
 static std::string stamp(int64_t ms, char sep) {
