@@ -179,18 +179,27 @@ public class StanzaOperationsTests(GlimpseFixture storage)
         return ts;
     }
 
-    // T16: a subtitle segment of the player (1 s, 25 frames) gives the WebVTT of the captions its video carries, those
-    // of an embed-CC export's transport stream, after the timestamp map the player sets; a caption shown past the
-    // segment's end is cut there.
+    // T16: an embed-CC export's transport stream in a remote location plays: its master playlist lists the video and
+    // its captions' subtitles, its first video segment carries the frames of its first second, and a subtitle segment
+    // (1 s, 25 frames) gives the WebVTT of the captions its video carries, after the timestamp map the player sets; a
+    // caption shown past the segment's end is cut there.
     [Fact]
     public async Task PlaysEmbeddedCaptionsAsWebVtt()
     {
         using (var host = await StanzaHost.StartSignedInAsync())
-            File.Copy(await EmbedCaptionsAsync(host, Ttml), Path.Combine(storage.Root, "media", "embedded.ts"), true);
-        using var client = new HttpClient();
+            File.Copy(await EmbedCaptionsAsync(host, Ttml), Path.Combine(storage.Root, "gcs", "media", "embedded.ts"), true);
+        using var client = new HttpClient { BaseAddress = new Uri(storage.Url + "/play/") };
+        const string query = "?path=::gcs/embedded.ts&startFrame=0&frameCount=0";
 
-        var vtt = await client.GetStringAsync($"{storage.Url}/play/subtitle00001.vtt?path=::media/embedded.ts&format=CEA608&channel=1&startFrame=0&frameCount=0");
+        var master = await client.GetStringAsync("master.m3u8" + query);
+        var segment = ReadTs(await client.GetByteArrayAsync("segment00000.ts" + query + "&width=16&bitrate=100000"));
+        var vtt = await client.GetStringAsync("subtitle00001.vtt" + query + "&format=CEA608&channel=1");
 
+        Assert.Contains("#EXT-X-MEDIA:TYPE=SUBTITLES", master);
+        Assert.Contains("RESOLUTION=16x16", master);
+        // a PES of each 16x16 4:2:0 frame, every byte of frame n being 7n
+        var frames = segment.Units.Values.Single(u => u[0].Length == 9 + u[0][8] + 16 * 16 * 3 / 2);
+        Assert.Equal(Enumerable.Range(0, 25).Select(i => (byte)(i * 7)), frames.Select(f => f[^1]));
         Assert.Equal("WEBVTT\nX-TIMESTAMP-MAP=MPEGTS:0,LOCAL:00:00:00.000\r\n\r\n00:00:01.501 --> 00:00:02.000\nDEMO Hello there\nsecond line\n\n", vtt);
     }
 

@@ -648,6 +648,13 @@ struct SubWriter : CueWriter {
 
 // ---- choosing the form
 
+static bool tsSync(Source* src) {   // a transport stream's sync byte at the start of its first three packets
+  uint8_t b = 0;
+  for (int64_t at = 0; at < std::min<int64_t>(src->size(), 3 * 188); at += 188)
+    if (!src->read(at, &b, 1) || b != 0x47) return false;
+  return src->size() > 0;
+}
+
 Reader* newReader(uint32_t format, Source* src, const std::string& name) {
   std::string ext = extension(name);
   uint8_t head[12] = {};
@@ -658,7 +665,7 @@ Reader* newReader(uint32_t format, Source* src, const std::string& name) {
   else if (format == K(ContainerFormat_Y4M) || (format == 0 && (ext == "y4m" || !memcmp(head, "YUV4MPEG2", 9)))) r = new Y4mReader(src);
   else if (format == K(ContainerFormat_STL) || (any && (ext == "stl" || !memcmp(head + 3, "STL", 3)))) r = newStlReader(src);
   else if (format == 0 && (ext == "mcc" || !memcmp(head, "File Format=", 12))) r = newMccReader(src);
-  else if (format == K(ContainerFormat_MPEG2_TS) || (format == 0 && (ext == "ts" || ext == "m2ts"))) r = newTsReader(src);
+  else if (format == K(ContainerFormat_MPEG2_TS) || (format == 0 && (ext == "ts" || ext == "m2ts" || tsSync(src)))) r = newTsReader(src);
   else {
     SubForm f = subForm(format, any ? ext : "");
     std::string text;

@@ -14,15 +14,19 @@
 //     address and control bits: erase page, subtitle, suppress header) and its rows (odd parity characters of the
 //     English set, boxed, double height when the track asks for it) at the cue's start, and an erased header at
 //     its end; the bytes in transmission order (each reversed), data units of 46 bytes, PES padded to whole packets.
+//   The video's frame size and form go in the stand-in's own descriptor of its PMT entry (see VideoDescriptor).
 //   The samples of all tracks go out in the order of their times. The reader gives such a stream back: its raw
-//   video (frame rate from the PTS only) and its CEA-608 captions, the field-1 codes of each frame; each video
-//   frame also holds the codes of its time, which the player's caption converter (player.cpp) reads with it.
+//   video (frame rate from the PTS, size and form from that descriptor) and its CEA-608 captions, the field-1 codes
+//   of each frame; each video frame also holds the codes of its time, which the player's caption converter
+//   (player.cpp) reads with it, and, where the stream has captions, caption properties.
 #include "dib.h"
 #include <algorithm>
 #include <cmath>
 #include <cstdio>
 #include <ctime>
 #include <map>
+
+DIB_K(uint32_t, CCaptionProperties_Type)
 
 namespace dib {
 namespace wfl {
@@ -230,6 +234,10 @@ static std::vector<uint8_t> teletextPayload(std::vector<uint8_t> units) {
 
 // ---- the transport stream
 
+// The stand-in's own descriptor (a user private tag) of a video stream: width, height (16 bits each), the format
+// constant (32 bits), bit depth, field order (8 bits each) and the pixel aspect ratio (16 bits each), big-endian.
+static const uint8_t VideoDescriptor = 0xF0;
+
 void* HoldingWriter::write(int mk, int index, Sample* s) {
   if ((int)samples[mk].size() <= index) samples[mk].resize(index + 1);
   if (s) samples[mk][index].push_back(Ref<Sample>(s));
@@ -257,8 +265,17 @@ struct CaptionTsWriter : HoldingWriter {
     struct Out { int mk, index; Ref<Media> props; std::vector<Ref<Sample>> list; };
     std::vector<Out> outs;
     for (int mk = Video; mk <= Audio; mk++)
-      for (size_t i = 0; i < tracks[mk].size(); i++)
+      for (size_t i = 0; i < tracks[mk].size(); i++) {
+        if (mk == Video) {
+          Media* m = tracks[mk][i].props.get();
+          Ref<Bytes> d(new Bytes());
+          d->b = { VideoDescriptor, 14 };
+          auto put = [&d](int64_t v, int n) { while (n--) d->b.push_back((uint8_t)(v >> 8 * n)); };
+          put(m->width, 2); put(m->height, 2); put(m->format, 4); put(m->bitDepth, 1); put(m->fieldOrder, 1); put(m->parNum, 2); put(m->parDen, 2);
+          m->set("TsDescriptors", Var::Of(d.get()));
+        }
         outs.push_back({ mk, (int)i, tracks[mk][i].props, written(mk, i) });
+      }
     int subtitleTracks = 0;
     std::map<int64_t, std::map<int, std::pair<bool, std::vector<std::string>>>> pages;   // time, page: (rows shown, rows)
     std::vector<uint8_t> descriptor;
@@ -348,8 +365,8 @@ struct CaptionTsWriter : HoldingWriter {
 
 Writer* newCaptionTsWriter() { return new CaptionTsWriter(); }
 
-// The transport stream read back: the PES of each video stream id a raw video track (the stream tells neither the
-// frames' size nor their form, so the track gives its frame rate from the PTS alone), and each private stream of
+// The transport stream read back: the PES of each video stream id a raw video track (its frame rate from the PTS,
+// its frames' size and form from the VideoDescriptor of its PMT entry, where it has one), and each private stream of
 // ATSC cc_data ('GA94') a CEA-608 caption track, a sample for each frame at 30000/1001 holding that frame's valid
 // field-1 codes (two bytes each, parity bits kept). Audio and the other streams are passed over.
 struct TsReader : Reader {
@@ -367,14 +384,25 @@ struct TsReader : Reader {
   }
   bool open() override {
     std::map<int, std::pair<uint8_t, std::vector<Pes>>> streams;   // by PID: the stream id and its PES
+    std::map<int, std::vector<uint8_t>> descriptors;                // by PID: those of its PMT entry
     int pmt = -1;
     for (int64_t at = 0, size = src->size(); at + 188 <= size; at += 188) {
       uint8_t p[188];
       if (!src->read(at, p, 188) || p[0] != 0x47) return false;
       int pid = (p[1] & 0x1F) << 8 | p[2];
       size_t from = 4 + (p[3] & 0x20 ? 1 + p[4] : 0);
-      if (!(p[3] & 0x10) || from >= 188 || pid == pmt) continue;
+      if (!(p[3] & 0x10) || from >= 188) continue;
       const uint8_t* d = p + from;
+      if (pid == pmt) {                      // the PMT (in one packet): each stream's descriptors
+        if (!(p[1] & 0x40) || from + 1 + d[0] + 12 > 188) continue;
+        const uint8_t* s = d + 1 + d[0];
+        size_t end = std::min<size_t>(3 + ((s[1] & 0x0F) << 8 | s[2]) - 4, 188 - (s - p));
+        for (size_t i = 12 + ((s[10] & 0x0F) << 8 | s[11]), n; i + 5 <= end; i += 5 + n) {
+          n = (s[i + 3] & 0x0F) << 8 | s[i + 4];
+          descriptors[(s[i + 1] & 0x1F) << 8 | s[i + 2]].assign(s + i + 5, s + std::min(end, i + 5 + n));
+        }
+        continue;
+      }
       if (pid == 0) {                        // the PAT: the PID of the PMT
         if (p[1] & 0x40 && from + d[0] + 13 <= 188) pmt = (d[d[0] + 11] & 0x1F) << 8 | d[d[0] + 12];
         continue;
@@ -396,6 +424,14 @@ struct TsReader : Reader {
         m->timeScale = 90000;
         m->frameDuration = m->sampleDuration = list.size() > 1 ? list[1].pts - list[0].pts : 3600;
         m->duration = (int64_t)list.size() * m->frameDuration;
+        auto& ds = descriptors[st.first];
+        for (size_t k = 0; k + 2 <= ds.size(); k += 2 + ds[k + 1]) {
+          if (ds[k] != VideoDescriptor || ds[k + 1] < 14 || k + 16 > ds.size()) continue;
+          const uint8_t* v = &ds[k + 2];
+          auto get = [&v](int n) { int64_t x = 0; while (n--) x = x << 8 | *v++; return x; };
+          m->width = (int)get(2); m->height = (int)get(2); m->format = (uint32_t)get(4); m->bitDepth = (int)get(1);
+          m->fieldOrder = (int)get(1); m->parNum = get(2); m->parDen = get(2);
+        }
         frames.push_back(list);
       } else if (st.second.first == 0xBD) {
         std::vector<std::pair<int64_t, std::vector<uint8_t>>> codes;
@@ -416,6 +452,12 @@ struct TsReader : Reader {
       }
       if (m) tracks[m->mk].push_back(Track{ Ref<Media>(m) });
     }
+    if (!captions.empty())                   // the video carries captions: its caption properties, as the caption converter's
+      for (auto& t : tracks[Video]) {
+        Ref<Obj> caption(new Obj("CCaptionProperties", K(CCaptionProperties_Type)));
+        caption->set("FrameDuration", Var::Int(Int64, t.props->frameDuration));
+        t.props->extensions.push_back(caption);
+      }
     return !tracks[Video].empty() || !tracks[Subtitle].empty();
   }
   bool ready(int mk, int i) override {
