@@ -111,6 +111,27 @@ public class StanzaOperationsTests(GlimpseFixture storage)
         Assert.Contains(mccLines, l => l.StartsWith("00:00:00;00\t6101"));
     }
 
+    // T8 MCC: the program's MCC export, imported into another program, gives its captions at their caption frames
+    // (29.97 a second), marked again in demo mode.
+    [Fact]
+    public async Task ImportsItsOwnMccExport()
+    {
+        using var host = await StanzaHost.StartSignedInAsync();
+        var project = await AddProjectAsync(host, ttml: Ttml.Replace("end=\"3s\"", "end=\"2.5s\""));
+        var mcc = (await StartAsync(host, $"/api/projects/{project.Id}/export-mcc?programIds={project.ProgramId}&framerate=29.97&dropFrame=true")).Single();
+        Assert.Equal("Finished", (await WaitAsync(host, project.Id, mcc)).GetProperty("status").GetString());
+        var target = (await host.PostJsonAsync($"/api/projects/{project.Id}/add-program", new { Name = "imported", Language = "en" }))
+            .GetProperty("entity").GetProperty("id").GetGuid();
+
+        using var form = new MultipartFormDataContent { { new StringContent("MCC"), "type" },
+            { new ByteArrayContent(await host.Client.GetByteArrayAsync($"/api/projects/{mcc}/result")), "file", "captions.mcc" } };
+        await StanzaHost.ReadJsonAsync(await host.Client.PostAsync($"/api/projects/{project.Id}/{target}/import-from-local", form));
+
+        var ttml = await host.Client.GetStringAsync($"/api/projects/{project.Id}/{target}/ttml");
+        Assert.Matches("begin=\"1.501s\" end=\"2.502s\"[^>]*><span>DEMO DEMO Hello there</span><br /><span>second line</span></p>", ttml);
+        Assert.Matches("begin=\"4.004s\" end=\"6.239s\"[^>]*><span>DEMO DEMO General Kenobi</span></p>", ttml);
+    }
+
     // An export whose form the media engine does not write ends failed with the engine's error; an export to a
     // location whose folder is missing fails before it starts.
     [Fact]

@@ -36,8 +36,8 @@ using Triplet = std::array<uint8_t, 3>;
 
 // ---- CEA-708 caption data packets
 
-// The valid cc_data triplets of a CDP; false for data that is no CDP.
-static bool cdpTriplets(const Buf& d, std::vector<Triplet>& out) {
+// The valid cc_data triplets of a CDP; false for data that is no CDP (also the subtitle converter's, stanza_workflow.cpp).
+bool cdpTriplets(const Buf& d, std::vector<Triplet>& out) {
   if (d.size() < 11 || d[0] != 0x96 || d[1] != 0x69) return false;
   size_t at = 7 + ((d[4] & 0x80) ? 5 : 0);   // after the time code section
   if (at + 2 > d.size() || d[at] != 0x72) return true;

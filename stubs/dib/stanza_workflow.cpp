@@ -38,6 +38,7 @@ DIB_K(uint32_t, CMediaFilter_Type) DIB_K(uint32_t, ContainerFormat_MCC) DIB_K(ui
 DIB_K(uint32_t, SubtitleFormat_C708) DIB_K(uint32_t, FilterType_CaptionVttConverter)
 
 namespace dib {
+bool cdpTriplets(const std::vector<uint8_t>& d, std::vector<std::array<uint8_t, 3>>& out);
 namespace wfl {
 std::vector<Ref<Sample>> paceCaptions(const std::vector<Ref<Sample>>& in, int64_t fromScale, int64_t timeScale, int64_t frameDuration,
                                       std::string& error);
@@ -76,6 +77,28 @@ static Ref<Sample> convertCue(const Sample& in, int64_t timeScale, const CueOpti
     s->data.insert(s->data.begin(), mark.begin(), mark.end());
   }
   return s;
+}
+
+// A caption data track's cues: the field-1 CEA-608 codes of its packets (the MCC reader's CDPs, stanza_mxf.cpp)
+// decoded at their frames at 30000/1001 (formats.cpp), as cues at the track's time scale; a track of cues (the
+// caption extraction's) as it is.
+static std::vector<Ref<Sample>> captionDataCues(const std::vector<Ref<Sample>>& packets, int64_t timeScale) {
+  std::vector<std::pair<int64_t, unsigned>> codes;
+  for (auto& s : packets) {
+    std::vector<Triplet> cc;
+    if (!cdpTriplets(s->data, cc)) return packets;
+    for (auto& t : cc)
+      if ((t[0] & 3) == 0) codes.push_back({ s->time * 30000 / (std::max<int64_t>(timeScale, 1) * 1001), (unsigned)t[1] << 8 | t[2] });
+  }
+  std::vector<Ref<Sample>> cues;
+  for (auto& c : captionCues(codes)) {
+    Ref<Sample> s(new Sample(Subtitle));
+    s->time = c.start * timeScale / 1000;
+    s->duration = c.end * timeScale / 1000 - s->time;
+    s->data.assign(c.text.begin(), c.text.end());
+    cues.push_back(s);
+  }
+  return cues;
 }
 
 // ---- script values
@@ -707,7 +730,8 @@ struct Workflow : Obj {   // CWorkflow
       CueOptions o;
       if (const Val* v = prop(n, "CaptionOffsetTime")) o.offsetSeconds = v->num();
       if (const Val* v = prop(n, "SubtitleApplyWatermark")) o.watermark = v->truthy();
-      for (auto& s : in.samples) { check(); if (auto c = convertCue(*s.get(), in.props->timeScale, o)) st.samples.push_back(c); }
+      auto cues = in.props->format == K(SubtitleFormat_C708) ? captionDataCues(in.samples, in.props->timeScale) : in.samples;
+      for (auto& s : cues) { check(); if (auto c = convertCue(*s.get(), in.props->timeScale, o)) st.samples.push_back(c); }
       // the converter's settings go with its track to the writer (STL frame rate and teletext form, teletext page)
       setProps(*st.props.get(), n.props);
     } else if (n.code == "cfic" || n.code == "txfi") {
@@ -830,6 +854,7 @@ struct Workflow : Obj {   // CWorkflow
 struct Converter : Filter {
   Ref<Media> in;
   bool headed = false;
+  std::vector<Ref<Sample>> packets;   // a caption data track's, decoded into cues when the input ends
   Converter(uint32_t filter) : Filter(Subtitle, filter) {
     kind = "CSubtitleConverter";
     type = K(CSubtitleConverter_Type);
@@ -842,7 +867,17 @@ struct Converter : Filter {
     output->format = outputFormat(output->format);
     return ok();
   }
+  void* drain() override {
+    for (auto& c : captionDataCues(packets, in->timeScale)) convert(c.get());
+    packets.clear();
+    return ok();
+  }
   void* process(int index, Sample* s) override {
+    if (in->format != K(SubtitleFormat_C708)) return convert(s);
+    packets.push_back(Ref<Sample>(s));
+    return ok();
+  }
+  void* convert(Sample* s) {
     CueOptions o;
     if (const Var* v = get("CaptionOffsetTime")) o.offsetSeconds = v->asReal();
     if (const Var* v = get("SubtitleApplyWatermark")) o.watermark = v->asInt() != 0;
