@@ -155,7 +155,7 @@ public class StanzaOperationsTests(GlimpseFixture storage)
             .GetProperty("entity").GetProperty("id").GetGuid();
 
         using var form = new MultipartFormDataContent { { new StringContent("MCC"), "type" },
-            { new ByteArrayContent(await host.Client.GetByteArrayAsync($"/api/projects/{mcc}/result")), "file", "captions.mcc" } };
+            { new StringContent(await DownloadAsync(host, mcc)), "file", "captions.mcc" } };
         await StanzaHost.ReadJsonAsync(await host.Client.PostAsync($"/api/projects/{project.Id}/{target}/import-from-local", form));
 
         var ttml = await host.Client.GetStringAsync($"/api/projects/{project.Id}/{target}/ttml");
