@@ -112,9 +112,12 @@ public class StanzaOperationsTests(GlimpseFixture storage)
     }
 
     // A caption that ends shortly before the next is loaded keeps its end: an SCC export imported back gives each
-    // caption's begin and end at its frame (29.97 a second: 1.2 s is frame 36, 1.201 s).
-    [Fact]
-    public async Task ExportsSccCaptionsWithTheirEnds()
+    // caption's begin and end at its frame (29.97 a second: 1.2 s is frame 36, 1.201 s); a drop-frame export writes
+    // drop-frame time codes (';', 70 s is frame 2098, 00:01:10;00) that import back to the same frames.
+    [Theory]
+    [InlineData(false, ':')]
+    [InlineData(true, ';')]
+    public async Task ExportsSccCaptionsWithTheirEnds(bool dropFrame, char separator)
     {
         using var host = await StanzaHost.StartSignedInAsync();
         var project = await AddProjectAsync(host, ttml: """
@@ -122,16 +125,19 @@ public class StanzaOperationsTests(GlimpseFixture storage)
               <p begin="0.6s" end="1.2s">Harbour lights</p>
               <p begin="1.5s" end="2.3s">Zebra crossing</p>
               <p begin="2.5s" end="2.95s">Last one</p>
+              <p begin="70s" end="71s">A minute on</p>
             </div></body></tt>
             """);
-        var export = (await StartAsync(host, $"/api/projects/{project.Id}/export-caption-file?programIds={project.ProgramId}&format=scc&framerate=29.97&dropFrame=false")).Single();
+        var export = (await StartAsync(host, $"/api/projects/{project.Id}/export-caption-file?programIds={project.ProgramId}&format=scc&framerate=29.97&dropFrame={dropFrame}")).Single();
         Assert.Equal("Finished", (await WaitAsync(host, project.Id, export)).GetProperty("status").GetString());
+        var scc = await DownloadAsync(host, export);
+        Assert.Matches($"\n00:01:\\d\\d{separator}\\d\\d\t", scc);
 
         var target = await AddProjectAsync(host, ttml: "");
         using var form = new MultipartFormDataContent
         {
             { new StringContent("SCC"), "type" },
-            { new StringContent(await DownloadAsync(host, export)), "file", "captions.scc" }
+            { new StringContent(scc), "file", "captions.scc" }
         };
         var import = await host.Client.PostAsync($"/api/projects/{target.Id}/{target.ProgramId}/import-from-local", form);
         Assert.Equal(HttpStatusCode.OK, import.StatusCode);
@@ -140,6 +146,7 @@ public class StanzaOperationsTests(GlimpseFixture storage)
         Assert.Matches("begin=\"0.6s\" end=\"1.201s\"[^>]*><span>DEMO DEMO Harbour lights</span>", ttml);
         Assert.Matches("begin=\"1.501s\" end=\"2.302s\"[^>]*><span>DEMO DEMO Zebra crossing</span>", ttml);
         Assert.Matches("begin=\"2.502s\" end=\"2.936s\"[^>]*><span>DEMO DEMO Last one</span>", ttml);
+        Assert.Matches("begin=\"70.003s\" end=\"71.004s\"[^>]*><span>DEMO DEMO A minute on</span>", ttml);
     }
 
     // T8 MCC: the program's MCC export, imported into another program, gives its captions at their caption frames

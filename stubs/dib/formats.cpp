@@ -499,7 +499,7 @@ static std::vector<uint8_t> to608(const std::string& line) {
   }
   return out;
 }
-static std::string writeScc(std::vector<Cue> cues) {
+static std::string writeScc(std::vector<Cue> cues, bool drop) {
   static const uint8_t rows[4][2] = { { 0x13, 0x40 }, { 0x13, 0x60 }, { 0x14, 0x40 }, { 0x14, 0x60 } };   // rows 12 to 15
   struct Event { int64_t frame; std::vector<unsigned> codes; };
   std::stable_sort(cues.begin(), cues.end(), [](const Cue& a, const Cue& b) { return a.start < b.start; });
@@ -534,7 +534,7 @@ static std::string writeScc(std::vector<Cue> cues) {
     char b[8];
     snprintf(b, sizeof b, "%04x", it->second);
     bool run = it != at.begin() && std::prev(it)->first + 1 == it->first;
-    out += run ? std::string(" ") + b : (it == at.begin() ? "\n" : "\n\n") + timecode(it->first, 30, false, ':') + "\t" + b;
+    out += run ? std::string(" ") + b : (it == at.begin() ? "\n" : "\n\n") + timecode(it->first, 30, drop, drop ? ';' : ':') + "\t" + b;
   }
   return out + "\n";
 }
@@ -546,9 +546,9 @@ static std::string stamp(int64_t ms, char sep) {
   return b;
 }
 static const std::string vttHeader = "WEBVTT\n\n";
-static std::string writeSubtitles(SubForm f, const std::vector<Cue>& cues) {
+static std::string writeSubtitles(SubForm f, const std::vector<Cue>& cues, bool drop = false) {
   std::string out;
-  if (f == Scc) return writeScc(cues);
+  if (f == Scc) return writeScc(cues, drop);
   if (f == Vtt) out = vttHeader;
   if (f == Ttml) out = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<tt xmlns=\"http://www.w3.org/ns/ttml\">\n  <body>\n    <div>\n";
   int n = 1;
@@ -640,7 +640,7 @@ struct SubWriter : CueWriter {
     return form ? ok() : notSupported("the subtitle format of " + name);
   }
   void* end() override {
-    std::string text = writeSubtitles(form, cues);
+    std::string text = writeSubtitles(form, cues, tracks[Subtitle][0].props->getInt("CaptionOutputDropFrame", 0) != 0);   // SCC: drop frame as 'ciem' asks
     for (auto& e : tracks[Subtitle][0].props->extensions) {   // WebVTT: the header lines after its first from the track's decoder buffer
       const Var* v = e->get("DecoderBuffer");
       if (auto b = v && form == Vtt ? dynamic_cast<Bytes*>(v->o.get()) : nullptr) text.replace(vttHeader.size() - 1, 1, std::string(b->b.begin(), b->b.end()));

@@ -579,7 +579,7 @@ std::map<int64_t, std::pair<uint8_t, uint8_t>> captionCodes(const std::vector<Re
     int h, m, s, f, n = 0;
     char sep;
     if (sscanf(line.c_str(), "%d:%d:%d%c%d%n", &h, &m, &s, &sep, &f, &n) != 5) continue;
-    int64_t frame = timecodeFrame(h, m, s, f, 30, false);
+    int64_t frame = timecodeFrame(h, m, s, f, 30, sep == ';');
     for (size_t i = (size_t)n; i + 4 <= line.size();) {
       while (i < line.size() && isspace((unsigned char)line[i])) i++;
       if (i + 4 > line.size()) break;
