@@ -555,6 +555,30 @@ public class StanzaOperationsTests(GlimpseFixture storage)
         await hub.DisposeAsync();
     }
 
+    // T16: a file the main node unloads on its worker (/play/unload) plays again: the worker's removal of the file
+    // drops the main node's cached key of it, so the next request asks the worker for a new one.
+    [Fact]
+    public async Task PlaysAFileAgainAfterUnloadingIt()
+    {
+        using var host = await StanzaHost.StartSignedInAsync("--Workers:MinCount", "1");
+        // the settings file the server and its worker reload
+        File.WriteAllText(Path.Combine(host.DataPath, "appsettings.locations.json"), Newtonsoft.Json.JsonConvert.SerializeObject(
+            new { Version = "1.0", LocationAliases = new[] { Glimpse.Locations.Aliases.Alias.Wrap(storage.Aliases["gcs"]) } }));
+        const string path = "?path=::gcs/clips/clip.y4m&open=false&startFrame=0&frameCount=0";
+        async Task<HttpStatusCode> PlayAsync(string route, int seconds)
+        {
+            var until = DateTime.UtcNow.AddSeconds(seconds);
+            HttpStatusCode status;
+            while ((status = (await host.Client.GetAsync("/play/" + route + path)).StatusCode) != HttpStatusCode.OK && DateTime.UtcNow < until)
+                await Task.Delay(250);
+            return status;
+        }
+
+        Assert.Equal(HttpStatusCode.OK, await PlayAsync("master.m3u8", 60));
+        Assert.Equal(HttpStatusCode.OK, await PlayAsync("unload", 0));
+        Assert.Equal(HttpStatusCode.OK, await PlayAsync("master.m3u8", 20));
+    }
+
     // T14 to a remote location: the export is handed to the Vantage workflow of its export location (the stand-in
     // delivers the file it was given).
     [Fact]

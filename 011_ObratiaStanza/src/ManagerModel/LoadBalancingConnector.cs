@@ -353,6 +353,7 @@ public class LoadBalancingConnector: ILoadBalancingConnector
 		managerHubConnection.On<string>("RemoveMedia", (path) =>
 		{
 			_loadBalanceNodes.RemoveNodeLoadedMedia(node.RedirectUri, path, node.Host, isLocalWorker);
+			_serviceProvider.GetRequiredService<ManagerModelProvider>().DropCachedTokens(path);
 		});	
         
 		exportHubConnection.On<string, string>("UpdateNodeExportConnectionId", async (connectionId, version) =>

@@ -373,12 +373,7 @@ public class ManagerModelProvider : IManagerModelProviderWithLoadBalancing
             return false;
         }
 
-        lock (_cachedTokens)
-        {
-            // Dropping cached remote keys makes the next request ask a node again, since the
-            // worker's own tokens vanish when it unloads.
-            _cachedTokens.Remove(file.Path, out _);
-        }
+        DropCachedTokens(file.Path);
         try
         {
             // Task.Run returns at once, so the catch only sees scheduling failures. The result is
@@ -392,6 +387,16 @@ public class ManagerModelProvider : IManagerModelProviderWithLoadBalancing
         catch (Exception _)
         {
             return false;
+        }
+    }
+
+    public void DropCachedTokens(string path)
+    {
+        lock (_cachedTokens)
+        {
+            // Dropping cached remote keys makes the next request ask a node again, since the
+            // worker's own tokens vanish when it unloads.
+            _cachedTokens.Remove(path, out _);
         }
     }
 
