@@ -149,6 +149,28 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
             (await ParagraphsAsync(projectId, programId)).Select(p => (p.Text, p.Begin, p.End)));
     }
 
+    // A program added with a TTML of its own whose head has no styling or layout (stored as <head /><body>...) takes
+    // the captions of an import; the wrapper creates the styling and layout the import adds to.
+    [Fact]
+    public async Task CaptionFile_IsImportedIntoAProgramWithABodyOnlyTtml()
+    {
+        var (projectId, _) = await NewProjectAsync("T8 body only");
+        var programId = (await _host.PostJsonAsync($"/api/projects/{projectId}/add-program", new
+        {
+            name = "body only",
+            ttml = """<tt xmlns="http://www.w3.org/ns/ttml"><body><div><p begin="1.5s" end="3s">Morning tide</p></div></body></tt>"""
+        })).GetProperty("entity").GetProperty("id").GetGuid();
+
+        var srt = "1\n00:00:04,000 --> 00:00:06,000\nHarbour lights\n";
+        await ImportAsync(projectId, programId, "CAPTIONS", "captions.srt", srt, ("options", "{}"), ("language", "en"));
+
+        var ttml = System.Xml.Linq.XDocument.Parse(await TtmlAsync(projectId, programId));
+        Assert.Equal(new[] { ("Morning tide", "1.5s", "3s"), ("DEMO Harbour lights", "4s", "6s") },   // no licence: demo mode
+            (await ParagraphsAsync(projectId, programId)).Select(p => (p.Text, p.Begin, p.End)));
+        // the styling and layout the import created are stored, in TTML's order
+        Assert.Equal(new[] { "styling", "layout" }, ttml.Root!.Element(Tt + "head")!.Elements().Select(e => e.Name.LocalName).Where(n => n != "metadata"));
+    }
+
     private static readonly System.Xml.Linq.XNamespace Tt = "http://www.w3.org/ns/ttml";
 
     private Task<JsonElement> ImportAsync(Guid project, Guid program, string type, string fileName, string content, params (string Name, string Value)[] fields) =>

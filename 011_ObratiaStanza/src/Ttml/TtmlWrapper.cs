@@ -77,9 +77,9 @@ public class TtmlWrapper
 
 	private XElement? _metadata;
 
-	private readonly XElement? _styling;
+	private XElement? _styling;
 
-	private readonly XElement? _layout;
+	private XElement? _layout;
 
 	private readonly XElement? _body;
 
@@ -126,8 +126,8 @@ public class TtmlWrapper
 
 		this._tt = this._document.Element(TtmlNamespaces.Ttml + "tt")
 		           ?? throw new Exception("Ttml should contain <tt> element");
-		// Head, metadata, styling and layout may all be absent; members that use them check for
-		// null, and metadata can be created later by GetOrCreateMetadata.
+		// Head, metadata, styling and layout may all be absent; members that read them check for
+		// null, and those that add to them create them (GetOrCreateMetadata, Styling, Layout).
 		this._head = this._tt.Element(TtmlNamespaces.Ttml + "head");
 		this._metadata = this._head?.Element(TtmlNamespaces.Ttml + "metadata");
 		this._styling = this._head?.Element(TtmlNamespaces.Ttml + "styling");
@@ -581,7 +581,7 @@ public class TtmlWrapper
 
 				newRegionElement.SetAttributeValue(TtmlNamespaces.Tts + "overflow", "visible");
 				newRegionElement.SetAttributeValue(TtmlNamespaces.Tts + "wrapOption", "noWrap");
-				this._layout.Add(newRegionElement);
+				this.Layout.Add(newRegionElement);
 				updateLayout = true;
 			}
 
@@ -672,15 +672,36 @@ public class TtmlWrapper
 	private XElement GetOrCreateMetadata()
 	{
 		if (this._metadata != null) return this._metadata;
+		this._metadata = new XElement(TtmlNamespaces.Ttml + "metadata");
+		this.GetOrCreateHead().AddFirst(this._metadata);
+		return this._metadata;
+	}
+
+	private XElement GetOrCreateHead()
+	{
 		if (this._head == null)
 		{
 			this._head = new XElement(TtmlNamespaces.Ttml + "head");
 			this._tt.AddFirst(this._head);
 		}
 
-		this._metadata = new XElement(TtmlNamespaces.Ttml + "metadata");
-		this._head.AddFirst(this._metadata);
-		return this._metadata;
+		return this._head;
+	}
+
+	/// <summary>
+	/// The styling and layout elements, created when missing for the members that add to them:
+	/// styling before layout, layout last in head, so metadata stays first.
+	/// </summary>
+	private XElement Styling => this._styling ??= this.AddToHead("styling", this._layout);
+
+	private XElement Layout => this._layout ??= this.AddToHead("layout", null);
+
+	private XElement AddToHead(string name, XElement? before)
+	{
+		XElement element = new XElement(TtmlNamespaces.Ttml + name);
+		if (before != null) before.AddBeforeSelf(element);
+		else this.GetOrCreateHead().Add(element);
+		return element;
 	}
 
 	/// <summary>
@@ -1088,7 +1109,7 @@ public class TtmlWrapper
 		IEnumerable<XElement> clonedItems = clonedStyles.ToList();
 		this.MergeFeatures(existingIds, ref clonedItems, "Style");
 
-		this._styling.Add(clonedItems.Select(p => p));
+		this.Styling.Add(clonedItems.Select(p => p));
 
 		this.UpdateDbStyling();
 	}
@@ -1240,14 +1261,14 @@ public class TtmlWrapper
 		IEnumerable<XElement> clonedItems = clonedRegions.ToList();
 		if (replaceExisting)
 		{
-			this._layout.ReplaceAll(clonedItems);
+			this.Layout.ReplaceAll(clonedItems);
 			this.UpdateDbLayout();
 		}
 		else
 		{
 			this.MergeFeatures(existingIds, ref clonedItems, "Region");
 
-			this._layout.Add(clonedItems.Select(p => p));
+			this.Layout.Add(clonedItems.Select(p => p));
 
 			this.UpdateDbLayout();
 		}
@@ -1274,7 +1295,7 @@ public class TtmlWrapper
 		}
 
 		xElement.SetAttributeValue(TtmlNamespaces.Tts + "displayAlign", displayAlign);
-		this._layout.Add(xElement);
+		this.Layout.Add(xElement);
 		return xElement;
 	}
 
@@ -2898,7 +2919,7 @@ public class TtmlWrapper
 						region.Attribute(TtmlNamespaces.Tts + "displayMode")?.Value));
 				}
 
-				this._layout.Add(newRegion);
+				this.Layout.Add(newRegion);
 
 				// assign the updated region to the paragraph
 				paragraphWrapper.Region = newRegion.Attribute(TtmlNamespaces.Xml + "id")?.Value;
@@ -3094,7 +3115,7 @@ public class TtmlWrapper
 		}
 
 		newRegion.SetAttributeValue(TtmlNamespaces.Xml + "id", newName);
-		this._layout.Add(newRegion);
+		this.Layout.Add(newRegion);
 		this.UpdateDbLayout();
 		return newName;
 	}
