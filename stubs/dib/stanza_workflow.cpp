@@ -79,17 +79,8 @@ static Ref<Sample> convertCue(const Sample& in, int64_t timeScale, const CueOpti
   return s;
 }
 
-// A caption data track's cues: the field-1 CEA-608 codes of its packets (the MCC reader's CDPs, stanza_mxf.cpp)
-// decoded at their frames at 30000/1001 (formats.cpp), as cues at the track's time scale; a track of cues (the
-// caption extraction's) as it is.
-static std::vector<Ref<Sample>> captionDataCues(const std::vector<Ref<Sample>>& packets, int64_t timeScale) {
-  std::vector<std::pair<int64_t, unsigned>> codes;
-  for (auto& s : packets) {
-    std::vector<Triplet> cc;
-    if (!cdpTriplets(s->data, cc)) return packets;
-    for (auto& t : cc)
-      if ((t[0] & 3) == 0) codes.push_back({ s->time * 30000 / (std::max<int64_t>(timeScale, 1) * 1001), (unsigned)t[1] << 8 | t[2] });
-  }
+// The cues of CEA-608 codes by frame (formats.cpp) as subtitle samples at the time scale.
+static std::vector<Ref<Sample>> captionSamples(const std::vector<std::pair<int64_t, unsigned>>& codes, int64_t timeScale) {
   std::vector<Ref<Sample>> cues;
   for (auto& c : captionCues(codes)) {
     Ref<Sample> s(new Sample(Subtitle));
@@ -99,6 +90,20 @@ static std::vector<Ref<Sample>> captionDataCues(const std::vector<Ref<Sample>>& 
     cues.push_back(s);
   }
   return cues;
+}
+
+// A caption data track's cues: the field-1 CEA-608 codes of its packets (the MCC reader's CDPs, stanza_mxf.cpp)
+// decoded at their frames at 30000/1001, as cues at the track's time scale; a track of cues (the caption
+// extraction's) as it is.
+static std::vector<Ref<Sample>> captionDataCues(const std::vector<Ref<Sample>>& packets, int64_t timeScale) {
+  std::vector<std::pair<int64_t, unsigned>> codes;
+  for (auto& s : packets) {
+    std::vector<Triplet> cc;
+    if (!cdpTriplets(s->data, cc)) return packets;
+    for (auto& t : cc)
+      if ((t[0] & 3) == 0) codes.push_back({ s->time * 30000 / (std::max<int64_t>(timeScale, 1) * 1001), (unsigned)t[1] << 8 | t[2] });
+  }
+  return captionSamples(codes, timeScale);
 }
 
 // ---- script values
@@ -707,13 +712,7 @@ struct Workflow : Obj {   // CWorkflow
         if (video.tracks[Subtitle][i].props->format == K(SubtitleFormat_C608))
           for (auto& s : output({ n.inputs[0].node, Subtitle, (int)i }).samples)
             for (size_t k = 0; k + 1 < s->data.size(); k += 2) codes.push_back({ s->frameNumber, (unsigned)s->data[k] << 8 | s->data[k + 1] });
-      for (auto& c : captionCues(codes)) {
-        Ref<Sample> s(new Sample(Subtitle));
-        s->time = c.start;
-        s->duration = c.end - c.start;
-        s->data.assign(c.text.begin(), c.text.end());
-        st.samples.push_back(s);
-      }
+      st.samples = captionSamples(codes, st.props->timeScale);
       return;
     }
     if (n.code == "meta") throw ScriptError{ n.label + " feeds a container writer" };
