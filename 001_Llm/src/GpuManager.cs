@@ -108,9 +108,9 @@ public class GpuManager
         int numberGpuLayers = DefaultNumberGpuLayers;
 
         // The product is positive only when layers, context, embedding size and parameter count
-        // are all nonzero, which guards against empty manifests. The int product could overflow
-        // for very large values.
-        if ((model.LlmParams != null) && (model.LlmParams.Layers * maxContext * model.LlmParams.NEmbed * model.LlmParams.ParamsB > 0)) // context checks ensure manifests are valid
+        // are all nonzero, which guards against empty manifests. The product is computed in long
+        // so typical sizes do not overflow.
+        if ((model.LlmParams != null) && ((long)model.LlmParams.Layers * maxContext * model.LlmParams.NEmbed * model.LlmParams.ParamsB > 0)) // context checks ensure manifests are valid
         {
             // At scale 0.8 with 40 layers, (int)32.0 gives 32 layers offloaded.
             numberGpuLayers = (int)(model.LlmParams.Layers * layerScale);
@@ -418,7 +418,7 @@ public class GpuManager
     private static int ComputeSingleGpuPeakMiB(GgmlModelInfo model, int maxContext, bool multiModal)
     {
         var peakMiBRequired = model.PeakMiBRequired;
-        if ((model.LlmParams != null) && (model.LlmParams.Layers * maxContext * model.LlmParams.NEmbed * model.LlmParams.ParamsB > 0))
+        if ((model.LlmParams != null) && ((long)model.LlmParams.Layers * maxContext * model.LlmParams.NEmbed * model.LlmParams.ParamsB > 0))
         {
             var weightsSize = GgmlModelInfo.GetBytesPerWeight(model.LlmParams.Quantization);
             long computeFactor = 2;
