@@ -89,8 +89,9 @@ public class HierarchicalSummarizer
 
             var taken = TakeUpToThreshold(_inFlight[level]);
             // A batch must hold at least two nodes. If the first in-flight node alone reaches the
-            // threshold, taken is 1 and no promotion happens at this level on this call; the
-            // cascade also stops here.
+            // threshold, the next node joins it; with only that one node, no promotion happens at
+            // this level on this call and the cascade also stops here.
+            if (taken < 2) taken = Math.Min(2, _inFlight[level].Count);
             if (taken < 2) break;
 
             var batch = _inFlight[level].Take(taken).ToList();
