@@ -13,8 +13,7 @@ public class JsonResultSink : ISttResultSink
 
     public JsonResultSink(Configuration configuration)
     {
-        // Without a configured output path the file path stays empty, so the write in Close has
-        // nowhere to go.
+        // Without a configured output path the file path stays empty, and Close writes no file.
         if (configuration.outputs?.jsonOutputFilePath != null)
         {
             filePath = configuration.outputs.jsonOutputFilePath;
@@ -63,7 +62,10 @@ public class JsonResultSink : ISttResultSink
         string jsonString = JsonSerializer.Serialize(jsonResultsTrimmed);
         // Each call overwrites the whole file and then clears the list, so a second call writes
         // only the results submitted after the first.
-        File.WriteAllText(filePath, jsonString);
+        if (!string.IsNullOrEmpty(filePath))
+        {
+            File.WriteAllText(filePath, jsonString);
+        }
         jsonResultsList.Clear();
     }
 }
