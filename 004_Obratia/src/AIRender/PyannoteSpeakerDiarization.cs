@@ -854,7 +854,7 @@ public sealed class PyannoteSpeakerDiarization : IDisposable
     private List<DiarizationSegment> HandleOneChunkSpecialCase(ChunkLabels labels, int numSamples)
     {
         var meta = _segmentation.Metadata;
-        if ((numSamples - meta.WindowSize) % meta.WindowShift > 0)
+        if (numSamples < meta.WindowSize || (numSamples - meta.WindowSize) % meta.WindowShift > 0)
         {
             // The frame count is limited to the real samples, and the min stops it from going past
             // the model's own frame count.
