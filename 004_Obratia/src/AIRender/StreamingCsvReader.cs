@@ -50,12 +50,13 @@ public static async IAsyncEnumerable<CsvInterval> ReadGrowingCsvAsync(
 	}
 
 	DateTime lastDataTime = DateTime.UtcNow;
+	var pending = new StringBuilder();
 
 	while (!token.IsCancellationRequested)
 	{
-		// At the current end of file this returns null instead of blocking, and a later call picks
-		// up newly appended text.
-		string? line = await reader.ReadLineAsync(token);
+		// At the current end of file this returns null instead of blocking, keeps any unterminated
+		// text in pending, and a later call picks up newly appended text.
+		string? line = await ReadCompleteLineAsync(reader, pending, token);
 		if (line != null)
 		{
 			// An empty line still counts as data, so blank lines reset the timeout.
@@ -84,12 +85,39 @@ public static async IAsyncEnumerable<CsvInterval> ReadGrowingCsvAsync(
 			{
 				// File hasn't been modified and we haven't found new data for timeout period
 				Log.Information("StreamingCsvReader: no new data for {timeout}, assuming file complete", completionTimeout);
+				if (!string.IsNullOrWhiteSpace(pending.ToString()))
+				{
+					CsvInterval? lastInterval = ParseCsvLine(pending.ToString().TrimEnd('\r'));
+					if (lastInterval != null)
+					{
+						yield return lastInterval;
+					}
+				}
 				break;
 			}
 
 			await Task.Delay(TimeSpan.FromMilliseconds(500), token);
 		}
 	}
+}
+
+/// <summary>
+/// Reads one newline-terminated line; returns null at end of file, keeping partial text in pending.
+/// </summary>
+private static async Task<string?> ReadCompleteLineAsync(StreamReader reader, StringBuilder pending, CancellationToken token)
+{
+	var buffer = new char[1];
+	while (await reader.ReadAsync(buffer.AsMemory(), token) > 0)
+	{
+		if (buffer[0] == '\n')
+		{
+			string line = pending.ToString();
+			pending.Clear();
+			return line.EndsWith('\r') ? line.Substring(0, line.Length - 1) : line;
+		}
+		pending.Append(buffer[0]);
+	}
+	return null;
 }
 
 /// <summary>
