@@ -92,6 +92,8 @@ public static List<SubtitleChunk> ParseVtt(string content)
 	// non-empty line.
 	content = Regex.Replace(content, @"^(NOTE|REGION|STYLE)[^\r\n]*(\r?\n[^\r\n]+)*", "", RegexOptions.Multiline);
 	// VTT uses period for ms: 00:00:01.000  →  00:00:01,000 (ParseSrt expects comma)
+	// VTT may omit the hours part: 00:01.000  →  00:00:01.000
+	content = Regex.Replace(content, @"(?<![\d:])(\d{2}:\d{2}\.\d{3})", "00:$1");
 	content = Regex.Replace(content, @"(\d{2}:\d{2}:\d{2})\.(\d{3})", "$1,$2");
 	// After this conversion the text is SRT-shaped, so cue identifiers and blank-line separation
 	// go through the same block logic.
