@@ -61,7 +61,7 @@ public class TranscriptionJob : IJob
 
         // Status checks go from terminal to live, so a finished job reports Completed even if its
         // last reported progress was below 100.
-        if (Task.IsCompletedSuccessfully)
+        if (Task.IsCompletedSuccessfully && summarizeTaskObj?.IsFaulted != true)
         {
             progress = 100;
             if (summarizationProgress2.HasValue)
