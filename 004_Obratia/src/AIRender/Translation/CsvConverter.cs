@@ -161,14 +161,15 @@ public class CsvConverter : ISttResultSink
         foreach (var result in results)
         {
             var text = Render(result);
-            File.AppendAllText(filePath, text);
+            if (!string.IsNullOrEmpty(filePath))
+                File.AppendAllText(filePath, text);
             written.Add((result, text));
         }
     }
 
     private static string Render(SttResult result)
     {
-        return $"{EscapeCsvValue(result.Text)},{result.Start},{result.End},{result.Confidence},{result.StartTimeCode},{result.ProfanityDetected},{result.EndTimeCode},{EscapeCsvValue(result.Speaker)}\n";
+        return FormattableString.Invariant($"{EscapeCsvValue(result.Text)},{result.Start},{result.End},{result.Confidence},{result.StartTimeCode},{result.ProfanityDetected},{result.EndTimeCode},{EscapeCsvValue(result.Speaker)}\n");
     }
 
     /// <summary>
