@@ -85,6 +85,11 @@ public class GrowingIntervalList : IIntervalSource
             // Each Add or Complete releases one permit; a stale permit just causes one extra
             // rescan.
             _newItemSignal.Wait(token);
+            if (_isComplete)
+            {
+                // Pass the completion permit on so every other blocked reader wakes too.
+                _newItemSignal.Release();
+            }
         }
     }
 }
