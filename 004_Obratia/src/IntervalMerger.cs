@@ -212,7 +212,11 @@ public static class IntervalMerger
         Thumbnails = a.Thumbnails,
     };
 
-    private static string CombineText(string? a, string? b) => (a ?? string.Empty) + (b ?? string.Empty);
+    private static string CombineText(string? a, string? b) =>
+        string.IsNullOrEmpty(a) ? (b ?? string.Empty)
+        : string.IsNullOrEmpty(b) ? a
+        : char.IsWhiteSpace(a[a.Length - 1]) || char.IsWhiteSpace(b[0]) ? a + b
+        : a + " " + b;
 
     // Blank interval covering a gap without speech, or the tail up to the video duration.
     private static ContentInterval MakeFiller(double start, double end, string anchorTc) => new ContentInterval
