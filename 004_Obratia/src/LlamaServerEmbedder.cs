@@ -21,7 +21,7 @@ public class LlamaServerEmbedder : IMultimodalEmbedder, IDisposable
     private readonly string _modelName;
     private bool _disposed;
 
-    // Native video seq-path support: null until probed, then the probe's (or a failure's) verdict.
+    // Native video seq-path support: null until probed or after a failure, then the probe's verdict.
     private bool? _seqInputSupported;
 
     private int[] _gpuDevices = Array.Empty<int>();
@@ -236,9 +236,9 @@ public class LlamaServerEmbedder : IMultimodalEmbedder, IDisposable
             {
                 // Encode a 1×1 black JPEG for the probe.
                 byte[] probeJpeg = EmbeddingHelpers.CreateBlackJpeg(1, 1);
-                bool supported = await ProbeSeqInputAsync(probeJpeg, token);
+                bool? supported = await ProbeSeqInputAsync(probeJpeg, token);
                 _seqInputSupported = supported;
-                if (!supported)
+                if (supported != true)
                     return await FallbackVideoAsync(frameJpegBytes, fps, token);
             }
 
@@ -250,12 +250,11 @@ public class LlamaServerEmbedder : IMultimodalEmbedder, IDisposable
             var input = new VideoEmbeddingInput { PromptString = prompt, MultimodalData = data, VideoFps = (float)fps };
             return await CallEmbeddingEndpointAsync(input, token);
         }
-        catch (Exception e)
+        catch (Exception e) when (!token.IsCancellationRequested)
         {
             Log.Warning(e, "EmbedVideoAsync native path failed; falling back to EmbedVideoChunkAsync");
-            // Any native failure, including a transient one, disables the native path for the
-            // lifetime of this instance.
-            _seqInputSupported = false;
+            // A native failure clears the verdict so that the next call probes the server again.
+            _seqInputSupported = null;
             return await FallbackVideoAsync(frameJpegBytes, fps, token);
         }
     }
@@ -265,7 +264,7 @@ public class LlamaServerEmbedder : IMultimodalEmbedder, IDisposable
     /// for a success status (native seq-path supported) vs a "seq_not_supported"
     /// rejection.
     /// </summary>
-    private async Task<bool> ProbeSeqInputAsync(byte[] probeJpeg, CancellationToken token)
+    private async Task<bool?> ProbeSeqInputAsync(byte[] probeJpeg, CancellationToken token)
     {
         await _processManager.EnsureStarted(token);
         string b64 = Convert.ToBase64String(probeJpeg);
@@ -295,15 +294,13 @@ public class LlamaServerEmbedder : IMultimodalEmbedder, IDisposable
                 return false;
             }
             Log.Warning("Seq-input probe: unexpected error {status} — will retry next call", response.StatusCode);
-            // This returns false just like seq_not_supported, and the caller records that as
-            // unsupported, so there is no retry on a later call despite the log text.
-            return false;
+            return null;
         }
-        catch (Exception e)
+        catch (Exception e) when (!token.IsCancellationRequested)
         {
             Log.Warning(e, "Seq-input probe failed — will retry next call");
             // Don't stop the process on probe failure; the fallback path may still work.
-            return false;
+            return null;
         }
     }
 
@@ -404,7 +401,7 @@ public class LlamaServerEmbedder : IMultimodalEmbedder, IDisposable
             if (!await Downloader.Validate(modelPath, modelFile, token))
             {
                 // create directories if needed
-                string modelDir = Path.GetDirectoryName(basePath);
+                string modelDir = Path.GetDirectoryName(modelPath);
                 if (!string.IsNullOrEmpty(modelDir))
                 {
                     Directory.CreateDirectory(modelDir);
