@@ -1370,6 +1370,8 @@ public class LogoDetector : IDisposable
                         item.FrameNumber, score, item.SimilarityScore);
                 }
 
+                if (reranked.Count == 0)
+                    throw new InvalidOperationException("Reranker returned no results.");
                 _frameSimilaritySearchResults = reranked
                     .OrderByDescending(r => r.SimilarityScore)
                     .Take(topN)
