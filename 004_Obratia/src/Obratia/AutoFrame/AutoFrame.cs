@@ -212,7 +212,7 @@ namespace Obratia.AutoFrame
             {
                 // The cropped JPEG frames go in the same folder as the CML file and are named
                 // after it.
-                croppedFramesDir = Path.GetDirectoryName(_configuration.outputs?.cmlOutputFilePath);
+                croppedFramesDir = Path.GetDirectoryName(Path.GetFullPath(_configuration.outputs?.cmlOutputFilePath!));
                 if (croppedFramesDir == null)
                 {
                     throw new Exception($"Invalid output path {croppedFramesDir} for debug frames.");
@@ -236,7 +236,7 @@ namespace Obratia.AutoFrame
             }
 
             if (!string.IsNullOrEmpty(_configuration.outputs?.fcp7XmlOutputFilePath))
-                Directory.CreateDirectory(Path.GetDirectoryName(_configuration.outputs.fcp7XmlOutputFilePath) ?? string.Empty);
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(_configuration.outputs.fcp7XmlOutputFilePath)) ?? string.Empty);
 
             Log.Information("Processing...");
             // BGRA uses 4 bytes per pixel.
@@ -721,6 +721,7 @@ namespace Obratia.AutoFrame
                 catch (Exception ex)
                 {
                     Log.Information($"Failed to write FCP7 XML: {ex.Message}");
+                    throw;
                 }
             }
 
@@ -749,6 +750,7 @@ namespace Obratia.AutoFrame
                 catch (Exception ex)
                 {
                     Log.Information($"Failed to write CML: {ex.Message}");
+                    throw;
                 }
             }
 
