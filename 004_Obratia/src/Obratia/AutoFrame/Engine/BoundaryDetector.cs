@@ -222,6 +222,7 @@ namespace Obratia.AutoFrame.Engine
                     break;
 
                 case TransitionState.Settling:
+                    _transitionFrameCount++;
                     if (delta >= floor)
                     {
                         // Motion resumed — back to transition
@@ -241,10 +242,10 @@ namespace Obratia.AutoFrame.Engine
                             // the costly pass runs rarely.
                             var sharpness = ComputeFrameSharpness(frameData!, width, height);
                             SharpnessTime += Stopwatch.GetElapsedTime(ts);
-                            // A frame that is calm but blurry stays in Settling with no cap. Its
-                            // count keeps rising, and each later calm frame checks sharpness
-                            // again.
-                            if (sharpness >= _minFrameSharpness)
+                            // A frame that is calm but blurry stays in Settling until the
+                            // transition reaches maxTransitionFrames. Its count keeps rising, and
+                            // each later calm frame checks sharpness again.
+                            if (sharpness >= _minFrameSharpness || _transitionFrameCount >= _maxTransitionFrames)
                             {
                                 _outputQueue.Enqueue(new SceneBoundaryResult(delta, threshold, score, BoundaryType.TransitionEnd));
                                 _state = TransitionState.Stable;
