@@ -37,7 +37,7 @@ namespace Obratia.AutoFrame.Engine
 
                 var request = new
                 {
-                    prompt = $"[img-{base64.Length}]{defaultPrompt}",
+                    prompt = $"[img-0]{defaultPrompt}",
                     image_data = new[] { new { data = base64, id = 0 } },
                     n_predict = 32,
                     temperature = 0.1
