@@ -927,7 +927,7 @@ public class ReframerInferenceEngine : IDisposable
         {
             for (int x = cx1; x < cx2; x++)
             {
-                int offset = (y * width + x) * 3;
+                int offset = (y * width + x) * 4;
                 diff += Math.Abs(currentFrame[offset] - _previousFrame[offset])
                       + Math.Abs(currentFrame[offset + 1] - _previousFrame[offset + 1])
                       + Math.Abs(currentFrame[offset + 2] - _previousFrame[offset + 2]);
@@ -1264,10 +1264,10 @@ public class ReframerInferenceEngine : IDisposable
 
                 for (int y = 0; y < 8; y++)
                 {
-                    int rowOffset = ((py + y) * width + px) * 3;
+                    int rowOffset = ((py + y) * width + px) * 4;
                     for (int x = 0; x < 8; x++)
                     {
-                        int offset = rowOffset + x * 3;
+                        int offset = rowOffset + x * 4;
                         blockDiff += Math.Abs(currentFrame[offset] - _previousFrame[offset])
                                    + Math.Abs(currentFrame[offset + 1] - _previousFrame[offset + 1])
                                    + Math.Abs(currentFrame[offset + 2] - _previousFrame[offset + 2]);
