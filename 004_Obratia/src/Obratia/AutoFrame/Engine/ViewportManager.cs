@@ -31,6 +31,10 @@ public class ViewportManager
     /// </summary>
     private float _anchorX;
 
+    // Start position of the mid-scene smooth segment currently being executed.
+    private FocusSegment? _smoothSegment;
+    private float _smoothFromX;
+
     public float CurrentCropX => _currentX;
 
     // Camera operator speed constraint: max fraction of screen width per second.
@@ -338,8 +342,13 @@ public class ViewportManager
             float fromCropX;
             if (prevSegment != null)
             {
-                // Mid-scene: _currentX is naturally correct from previous frame
-                fromCropX = _currentX;
+                // Mid-scene: start from the position held when this segment began
+                if (!ReferenceEquals(_smoothSegment, segment))
+                {
+                    _smoothSegment = segment;
+                    _smoothFromX = _currentX;
+                }
+                fromCropX = _smoothFromX;
             }
             else if (previousSceneEndFocus != null)
             {
