@@ -88,6 +88,6 @@ public static class CmlExporter
         var minutes = (int)((totalSeconds % 3600) / 60);
         // Seconds keep their fraction, e.g. 3725.5 seconds becomes "01:02:05.500".
         var seconds = totalSeconds % 60;
-        return $"{hours:D2}:{minutes:D2}:{seconds:00.000}";
+        return FormattableString.Invariant($"{hours:D2}:{minutes:D2}:{seconds:00.000}");
     }
 }
