@@ -701,10 +701,10 @@ public static class Fcp7XmlExporter
     {
         int icf = (int)Math.Round(fps);
         if (icf <= 0) return false;
-        // A rate is NTSC if it lies within 0.05 of the rounded rate times 1000/1001. For example,
-        // 23.976 is near 24*1000/1001=23.976, while 25.0 is 0.025 from 24.975 and so also counts
-        // as NTSC. Zero or negative rates return false.
+        // A rate is NTSC if it lies closer to the rounded rate times 1000/1001 than to the rounded
+        // rate itself. For example, 23.976 is near 24*1000/1001=23.976, while 25.0 is exactly 25
+        // and so is not NTSC. Zero or negative rates return false.
         double nominalNtsc = icf * 1000.0 / 1001.0;
-        return Math.Abs(fps - nominalNtsc) < 0.05;
+        return Math.Abs(fps - nominalNtsc) < Math.Abs(fps - icf);
     }
 }
