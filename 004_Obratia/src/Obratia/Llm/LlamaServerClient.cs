@@ -50,7 +50,16 @@ public class LlamaServerClient : ILlmClient
         // After a failed claim, gpu is empty and layers is 0, so the manager launches on CPU even
         // though useGpu is true.
         var client = new LlamaServerProcessManager(useGpu == true, fullModelPath, mmprojPath, gpu, layers, maxContext, ggmlModel, parallelSlots);
-        await client.EnsureStarted(token);
+        try
+        {
+            await client.EnsureStarted(token);
+        }
+        catch
+        {
+            // Disposing the model disposes the process manager and releases the claimed GPUs.
+            new LlamaServerModel(client, model, gpu).Dispose();
+            throw;
+        }
 
         // The GPUs claimed here are released when the returned model is disposed.
         return new LlamaServerModel(client, model, gpu);
