@@ -386,6 +386,8 @@ public class LlamaServerProcessManager : ILlamaServerEndpoint, IDisposable
                 }
                 else if (result?.StatusCode == HttpStatusCode.ServiceUnavailable) // still starting
                     await Task.Delay(1000, token);
+                else
+                    await HandleFailure(new HttpRequestException("ts-llm-server health check returned status " + (int?)result?.StatusCode), token);
 
             }
             catch (Exception e)
