@@ -65,8 +65,8 @@ public class OpenAIRemoteModel : ILlmModel, IDisposable
                 JsonContent.Create(request),
                 token);
 
-            // The status code is not checked; an error body that lacks input_tokens deserializes
-            // to 0 rather than throwing.
+            // A non-success status throws, so the heuristic estimate is used instead.
+            response.EnsureSuccessStatusCode();
             var json = await response.Content.ReadFromJsonAsync<TokenCountResponse>(cancellationToken: token);
             return json?.input_tokens ?? 0;
         }
