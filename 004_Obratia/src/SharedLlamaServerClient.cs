@@ -237,6 +237,14 @@ public class SharedLlamaServerModel : ILlmModel, IDisposable
             {
                 // Best-effort: a failed heartbeat is logged and probing continues.
                 Log.Debug("heartbeat for {alias} failed (continuing): {message}", _alias, ex.Message);
+                try
+                {
+                    await Task.Delay(TimeSpan.FromSeconds(HeartbeatCheckIntervalSeconds), token);
+                }
+                catch (OperationCanceledException)
+                {
+                    break;
+                }
             }
         }
     }
