@@ -153,7 +153,7 @@ public class SileroVadDetector : IDisposable
             }
         }
 
-        if (lastSilenceOffset > 0)
+        if (lastSilenceOffset > 0 || isSpeech)
         {
             // The end lies on the window grid, so it can exceed the audio length by part of a
             // window.
@@ -250,6 +250,7 @@ public class SileroVadDetector : IDisposable
         }
 
         int left, right;
+        SileroSpeechSegment head = original[0];
         left = original[0].StartOffset.Value;
         right = original[0].EndOffset.Value;
 
@@ -268,8 +269,9 @@ public class SileroVadDetector : IDisposable
                         right,
                         CalculateSecondByOffset(left, samplingRate),
                         CalculateSecondByOffset(right, samplingRate),
-                        cur.SpeechProb,
-                        cur.IsSpeech));
+                        head.SpeechProb,
+                        head.IsSpeech));
+                    head = cur;
                     left = cur.StartOffset.Value;
                     right = cur.EndOffset.Value;
                 }
@@ -283,8 +285,8 @@ public class SileroVadDetector : IDisposable
                 right,
                 CalculateSecondByOffset(left, samplingRate),
                 CalculateSecondByOffset(right, samplingRate),
-                original[0].SpeechProb,
-                original[0].IsSpeech));
+                head.SpeechProb,
+                head.IsSpeech));
         }
         else
         {
