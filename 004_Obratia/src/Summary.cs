@@ -22,8 +22,8 @@ public class Summary
     public string StartTimeCodeString {
         // A missing timecode serializes as an empty string, never null.
         get => StartTimeCode?.ToString() ?? string.Empty;
-        // Only null clears the timecode; any other text, including empty, goes to TimeCode.Parse.
-        set => StartTimeCode = value != null ? TimeCode.Parse(value) : null;
+        // Null or empty clears the timecode; any other text goes to TimeCode.Parse.
+        set => StartTimeCode = !string.IsNullOrEmpty(value) ? TimeCode.Parse(value) : null;
     }
 
     [JsonIgnore]
@@ -34,6 +34,6 @@ public class Summary
     [XmlElement(nameof(EndTimeCode))]
     public string EndTimeCodeString {
         get => EndTimeCode?.ToString() ?? string.Empty;
-        set => EndTimeCode = value != null ? TimeCode.Parse(value) : null;
+        set => EndTimeCode = !string.IsNullOrEmpty(value) ? TimeCode.Parse(value) : null;
     }
 }
