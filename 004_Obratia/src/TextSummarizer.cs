@@ -17,6 +17,7 @@ public class TextSummarizer : ISttResultSink
     private Configuration configuration;
     private SummaryLengths summaryLength;
     private int modelContextTokenSize = 8000;
+    private const int ResponseTokens = 2048; // Maximum tokens to generate in response
     private double desiredSummaryDuration;
     private List<SttResult> resultsToBeSummarizedList;
     private List<Summary> finalSummariesList;
@@ -419,8 +420,8 @@ public class TextSummarizer : ISttResultSink
 
             var summariesToCompress = textToSummarize.ToString();
 
-            // shorten chat history until it does not exceed context window size
-            while (chatHistoryTokenLimit > modelContextTokenSize)
+            // shorten chat history until it plus the requested output tokens fits the context window
+            while (chatHistoryTokenLimit + ResponseTokens > modelContextTokenSize)
             {
                 Log.Information($"Context token limit of {modelContextTokenSize} tokens exceeded");
 
@@ -519,7 +520,7 @@ public class TextSummarizer : ISttResultSink
 
             // This uses the same drop-oldest-then-compress budget as the summary, applied to the
             // separate sentiment history.
-            while (chatHistoryTokenLimitForSummarySentiments > modelContextTokenSize)
+            while (chatHistoryTokenLimitForSummarySentiments + ResponseTokens > modelContextTokenSize)
             {
                 Log.Information(
                     $"Sentiment Context token limit of {modelContextTokenSize} tokens exceeded");
@@ -663,7 +664,7 @@ public class TextSummarizer : ISttResultSink
 
         // This uses the same budget rule as the chunk summaries: drop the oldest history first,
         // then compress the joined summary text.
-        while (chatHistoryTokenLimit > modelContextTokenSize)
+        while (chatHistoryTokenLimit + ResponseTokens > modelContextTokenSize)
         {
             Log.Information($"Context token limit of {modelContextTokenSize} tokens exceeded");
 
@@ -746,7 +747,7 @@ public class TextSummarizer : ISttResultSink
 
         var summarySentimentsToCompress = summariesText.ToString();
 
-        while (chatHistoryTokenLimitForSummarySentiments > modelContextTokenSize)
+        while (chatHistoryTokenLimitForSummarySentiments + ResponseTokens > modelContextTokenSize)
         {
             Log.Information(
                 $"Sentiment Context token limit of {modelContextTokenSize} tokens exceeded");
@@ -885,7 +886,7 @@ public class TextSummarizer : ISttResultSink
         return new ChatCompletionRequest
         {
             messages = messages,
-            max_tokens = 2048,
+            max_tokens = ResponseTokens,
             stream = true
         };
     }
