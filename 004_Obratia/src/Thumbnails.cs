@@ -121,13 +121,13 @@ public class TrimmableStream
   /// Starts at absolute byte index 0 (i.e. the first byte ever written), but
   /// reads zeros for bytes that have already been trimmed through. Use <see cref="TrimmedThrough"/>
   /// to determine if this is the case.
-  /// Length defaults to the current Position.
+  /// Length defaults to the bytes from start through the current Position.
   /// </summary>
   public byte[] GetBuffer( long start = 0, long length = -1 )
   {
     if ( length == -1 )
     {
-      length = Position;
+      length = Math.Max( Position - start, 0 );
     }
 
     lock ( _chunks )
@@ -136,7 +136,7 @@ public class TrimmableStream
 
       // Count of leading zero bytes for the part of the request before the trim point. For
       // example, with _start 100 and start 60, the first 40 output bytes stay zero.
-      var runLength = Math.Max( _start - start, 0 );
+      var runLength = Math.Min( Math.Max( _start - start, 0 ), length );
 
       // run length of zeros from beyond the trim range
       var potentialRemaining = length - runLength;
