@@ -98,7 +98,10 @@ public class TxtConverter : ISttResultSink
         var line = Render(result);
         // The line is written on every Submit, with no buffering. When no output path is
         // configured, filePath stays empty.
-        File.AppendAllText(filePath, line);
+        if (!string.IsNullOrEmpty(filePath))
+        {
+          File.AppendAllText(filePath, line);
+        }
         written.Add((result, line));
       }
     }
