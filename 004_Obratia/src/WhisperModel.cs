@@ -701,7 +701,7 @@ public class WhisperModel
                         // A row must not start before the end of what was already emitted.
                         if (piece.Start < _lastEmittedEnd)
                         {
-                            TimeCode adjusted = dibModules.VideoTimeCodeAt(_lastEmittedEnd);
+                            TimeCode adjusted = dibModules.VideoTimeCodeAt(_lastEmittedEnd - offset);
                             Log.Debug("overlap adjust result start from {start} to {adjusted}, tc from {oldTc} to {adjustedTc}",
                                 piece.Start, _lastEmittedEnd, piece.StartTimeCode, adjusted);
                             piece.Start = _lastEmittedEnd;
