@@ -76,6 +76,10 @@ public class WhisperProcessClient(Configuration configuration, string fullModelP
 
         _isLoaded = false;
 
+        if (_process is not null && !_process.HasExited)
+        {
+            _process.Kill();
+        }
         _process?.Dispose();
 
         TcpListener listener = CreateListener();
@@ -175,6 +179,10 @@ public class WhisperProcessClient(Configuration configuration, string fullModelP
                 return;
             }
             configureFailureReason = $"configure POST returned HTTP {(int)startResponse.StatusCode}";
+        }
+        catch (OperationCanceledException) when (token.IsCancellationRequested)
+        {
+            throw;
         }
         catch (Exception ex)
         {
