@@ -29,7 +29,14 @@ public class ZoidbergRunner : IDisposable
     public void Dispose()
     {
         // Wait for all tasks to finish
-        Task.WaitAll(_jobs.Values.Select(j => j.Task).ToArray());
+        try
+        {
+            Task.WaitAll(_jobs.Values.Select(j => j.Task).ToArray());
+        }
+        catch (AggregateException)
+        {
+            // Failed jobs are already logged by the continuation added in RegisterJob.
+        }
     }
 
     /// <summary>
@@ -136,6 +143,7 @@ public class ZoidbergRunner : IDisposable
     public async Task<Guid> RunZoidbergProcess(Configuration configuration, CancellationToken token)
     {
         CancellationTokenSource cancellationTokenSource = new();
+        using var registration = token.Register(() => cancellationTokenSource.Cancel());
         Guid id = StartTask(configuration, cancellationTokenSource);    
         // This awaits the job's completion, so the id is returned only after the transcription has
         // finished.
