@@ -175,12 +175,12 @@ public sealed class CachedChunk : IDisposable
                 // no timeout: it waits until enough data arrives or the chunk fails.
                 while (start + length > _available)
                 {
-                    Monitor.Wait(_lockObject);
-                
                     if (_isFailed)
                     {
                         return ChunkSlice.FailedSlice(disposable);
                     }
+
+                    Monitor.Wait(_lockObject);
                 }
                 
                 if (timestamp.Elapsed > OneSecond)
@@ -197,6 +197,12 @@ public sealed class CachedChunk : IDisposable
     public void Dispose()
     {
         _refCountDisposable.Dispose();
+
+        lock (_lockObject)
+        {
+            _isFailed = true;
+            Monitor.PulseAll(_lockObject);
+        }
     }
     
     private void FailAndReturnBuffer()
