@@ -152,6 +152,7 @@ public class SmallChunksCache
             // Logged before rethrowing because nothing observes the task's exception.
             _logger.LogError(e, "An error occured while loading {Path}, position: {Position}, length: {Length}",
                path.Path, position, length);
+            _cache.Remove(cachedChunk.Key);
             throw;
          }
       });
