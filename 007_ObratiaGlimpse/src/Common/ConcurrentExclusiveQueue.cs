@@ -70,9 +70,10 @@ namespace Obratia.Glimpse.Common
 					});
 		}
 
-		private static Task Invoke(IOperation operation)
+		private static void Invoke(IOperation operation)
 		{
-			return operation.Do();
+			// Hold the scheduler slot for the whole operation, including its awaits
+			Task.Run(() => operation.Do()).GetAwaiter().GetResult();
 		}
 
 		public Task<TResult> EnqueueExclusive<TResult>(Func<CancellationToken, Task<TResult>> todo, CancellationToken cancellationToken = default)
