@@ -166,7 +166,7 @@ namespace Obratia.Glimpse.Controllers
 				if (!Response.HasStarted)
 				{
 					Response.StatusCode = 500;
-					await Response.WriteAsync(x.ToString());
+					await Response.WriteAsync("An error occurred while writing sidecar subtitle");
 				}
 			}
 		}
