@@ -140,21 +140,23 @@ public class DirectoryIndexerService : IDirectoryIndexerService, IDisposable
             return (IEnumerable<FileInfoDto>)value!;
         }
 
+        SemaphoreSlim semaphore;
         lock (_busySources)
         {
             if (!_busySources.ContainsKey(source))
             {
                 _busySources[source] = new SemaphoreSlim(1, 1);
             }
+            semaphore = _busySources[source];
         }
 
         // This only logs contention. The wait below does the actual serialization.
-        if (_busySources[source].CurrentCount == 0)
+        if (semaphore.CurrentCount == 0)
         {
             _logger.LogDebug("{source} busy on another indexing thread", source);
         }
 
-        await _busySources[source].WaitAsync();
+        await semaphore.WaitAsync();
 
         // Another caller may have filled the cache while this one waited on the semaphore, so
         // check again before indexing the source a second time. This early return must release the
@@ -162,7 +164,7 @@ public class DirectoryIndexerService : IDirectoryIndexerService, IDisposable
         if (!forceRefresh && _pathCache.TryGetValue(key, out value))
         {
             _logger.LogDebug("using cached entry for {alias} {path}", alias, path);
-            _busySources[source].Release();
+            semaphore.Release();
             return (IEnumerable<FileInfoDto>)value!;
         }
 
@@ -187,8 +189,8 @@ public class DirectoryIndexerService : IDirectoryIndexerService, IDisposable
             {
                 PhysicalAlias => await IndexPhysicalOrNetwork(location, path),
                 NetworkAlias => await IndexPhysicalOrNetwork(location, path),
-                S3BucketAlias => await IndexS3(location, path),
-                GenericS3Alias => await IndexS3(location, path),
+                S3BucketAlias => await IndexS3(location, nakedPath),
+                GenericS3Alias => await IndexS3(location, nakedPath),
                 null => await IndexPhysicalOrNetwork(location, path),
                 _ => throw new NotSupportedException($"unsupported alias type {location.Type}"),
             };
@@ -200,7 +202,7 @@ public class DirectoryIndexerService : IDirectoryIndexerService, IDisposable
         }
         finally
         {
-            _busySources[source].Release();
+            semaphore.Release();
         }
     }
 
