@@ -46,7 +46,7 @@ public class AzureLoader : IExternalResourceLoader<AzurePath>
 
         // Capacity from the reported length avoids regrowing; the cast is in range because of the
         // cap above.
-        var memStream = new MemoryStream((int) response.Value.Content.Length);
+        var memStream = new MemoryStream((int) response.Value.ContentLength);
         await response.Value.Content.CopyToAsync(memStream);
 
         return memStream.ToArray();
