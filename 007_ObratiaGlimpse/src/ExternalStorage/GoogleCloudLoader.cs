@@ -111,11 +111,12 @@ public class GoogleCloudLoader : IExternalResourceLoader<GoogleCloudPath>
     {
         var client = GetClient(path.ConnectionString);
 
-        // Delimiter "/" keeps the listing from descending below the next slash. Any returned page
-        // that contains an item counts as a match, including keys that only begin with the name.
+        // Delimiter "/" keeps the listing from descending below the next slash. Only an item whose
+        // name equals the requested name counts as a match.
         // The call blocks on .Result.
-        return client.ListObjectsAsync(path.Bucket, path.Path.Substring(1), new ListObjectsOptions
-        { Delimiter = "/" }).AsRawResponses().AnyAsync(o => o.Items.Count > 0).Result;
+        var name = path.Path.Substring(1);
+        return client.ListObjectsAsync(path.Bucket, name, new ListObjectsOptions
+        { Delimiter = "/" }).AsRawResponses().AnyAsync(o => o.Items != null && o.Items.Any(i => i.Name == name)).Result;
     }
 
     private GCloud.StorageClient GetClient(string connectionString)
