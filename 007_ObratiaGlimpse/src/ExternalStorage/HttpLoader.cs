@@ -60,6 +60,8 @@ public class HttpLoader : IExternalResourceLoader<HttpPath>
         request.Headers.Range = new RangeHeaderValue(position, position + length - 1);
         using var response = await httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead);
         response.EnsureSuccessStatusCode();
+        if (position != 0 && response.StatusCode != System.Net.HttpStatusCode.PartialContent)
+            throw new Exception($"Server did not honour the requested range (status {(int)response.StatusCode})");
 
         _logger.LogTrace("Loading HTTP resource: {Path}, position: {Position}, length: {Length}", httpPath.Path, position, length);
 
