@@ -89,8 +89,19 @@ public class S3Loader : IExternalResourceLoader<S3Path>
 
         await Task.WhenAll(tasks);
         // Fragments that fail return the byte count read before the error instead of throwing. The
-        // total can therefore be short, and the buffer advances only by what actually arrived.
-        var totalBytesRead = tasks.Sum(t => t.GetResultOrDefault());
+        // total can therefore be short, and the buffer advances only over the bytes that arrived
+        // contiguously from the start, stopping at the first fragment that came back short.
+        var totalBytesRead = 0L;
+        var fragmentSize = length / num_streams;
+        for (var i = 0; i < num_streams; ++i)
+        {
+            var fragmentBytesRead = tasks[i].GetResultOrDefault();
+            totalBytesRead += fragmentBytesRead;
+            if (fragmentBytesRead < (i == num_streams - 1 ? length - fragmentSize * i : fragmentSize))
+            {
+                break;
+            }
+        }
         rentedChunkBuffer.Advance((int)totalBytesRead);
 
         _logger.LogTrace($"Finished S3 bytes {{Start:N0}} - {{End:N0}}, {{DownloadSpeed:F2}} Mb/s, {{Elapsed}}",
