@@ -186,7 +186,7 @@ public sealed class LocationProvider : ILocationProvider {
         }
 
         // Reaching here means the file was absent or failed validation and no S3 alias matched.
-        return Either<bool, LocationResult>.CreateLeft(file.Exists);
+        return Either<bool, LocationResult>.CreateLeft(false);
     }
 
     public async Task<IEither<Stream, LocationResult>> GetStreamAsync(string path) {
