@@ -453,9 +453,9 @@ internal sealed class CudaGraphThread : IDisposable
         // A worker tearing its own rung down cannot join itself - CompleteAdding above
         // lets it wind down once the work in hand (this one) returns.
         if (Thread.CurrentThread != _thread) _thread.Join();
-        // When called from the worker itself, the queue is disposed while its enumeration is still
-        // in progress.
-        _work.Dispose();
+        // When called from the worker itself, the queue is left undisposed, since its enumeration is
+        // still in progress.
+        if (Thread.CurrentThread != _thread) _work.Dispose();
     }
 }
 
