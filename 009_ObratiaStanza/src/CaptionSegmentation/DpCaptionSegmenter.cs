@@ -190,9 +190,9 @@ namespace Obratia.Stanza.CaptionSegmentation
 
             _maxLines = Math.Max(1, constraints.MaxLineCount);
             _minLines = Math.Min(_maxLines, Math.Max(1, constraints.MinLineCount));
-            // Each atom after the first takes at least a one-character separator plus one
-            // character, so a line of width L holds at most (L+1)/2 atoms: L = 42 gives 21.
-            _maxAtomsPerLine = Math.Max(1, (Math.Max(1, constraints.MaxLineLength) + 1) / 2);
+            // Each atom takes at least one character, and separators may be empty, so a line of
+            // width L holds at most L atoms: L = 42 gives 42.
+            _maxAtomsPerLine = Math.Max(1, constraints.MaxLineLength);
             _window = windowOverride > 0
                 ? Math.Min(_n, windowOverride)
                 : Math.Min(Math.Min(_n, constraints.EffectiveMaxAtomsPerBlock), WindowCeiling);
