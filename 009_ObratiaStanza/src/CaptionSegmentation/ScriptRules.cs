@@ -289,6 +289,10 @@ public static class ScriptRules
 				continue;
 			}
 
+			// An apostrophe between letters joins a contraction or elision and is not a closer.
+			if (IsApostrophe(c) && i > 0 && i < text.Length - 1 && char.IsLetter(text[i - 1]) && char.IsLetter(text[i + 1]))
+				continue;
+
 			if (BracketPairs.Values.Contains(c))
 			{
 				net--;
