@@ -65,7 +65,7 @@ public static class PlainTextParser
             // The comparison leaves room for the space that joins the new word, so a full line is
             // closed before adding it. A word longer than the whole line still starts a fresh line
             // of its own and is never split.
-            if (remainingWidth < tokenValue.Length)
+            if (remainingWidth < tokenValue.Length && lineWords.Count > 0)
             {
                 paragraphLines.Add(lineWords);
                 lineWords = new();
