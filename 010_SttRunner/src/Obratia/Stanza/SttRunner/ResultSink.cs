@@ -32,16 +32,19 @@ public class ResultSink(StreamWriter writer, System.Timers.Timer timer, bool buf
     /// when buffering is disabled, and idempotent otherwise.</summary>
     public void Drain()
     {
-        // After the first drain, Submit writes directly, so a later Drain call has nothing left to
-        // release.
-        if (!_bufferForRelabel || _drained) return;
-        _drained = true;
-        // The playback clock must not include the identification wait, or the
-        // whole burst of completions lands at once and the last label is rejected
-        // as arriving mid-utterance.
-        StanzaRpc.WriteJson(_writer, new { released = true });
-        foreach (SttResult result in _deferred) Write(result);
-        _deferred.Clear();
+        lock (_deferred)
+        {
+            // After the first drain, Submit writes directly, so a later Drain call has nothing left to
+            // release.
+            if (!_bufferForRelabel || _drained) return;
+            _drained = true;
+            // The playback clock must not include the identification wait, or the
+            // whole burst of completions lands at once and the last label is rejected
+            // as arriving mid-utterance.
+            StanzaRpc.WriteJson(_writer, new { released = true });
+            foreach (SttResult result in _deferred) Write(result);
+            _deferred.Clear();
+        }
     }
 
     /// <summary>Publishes speaker identifications to Stanza, so the
@@ -62,12 +65,15 @@ public class ResultSink(StreamWriter writer, System.Timers.Timer timer, bool buf
         // A null result only keeps the connection alive and is never buffered or written.
         if (sttResult is null) return;
         // Results are withheld only while buffering is enabled and Drain has not yet run.
-        if (_bufferForRelabel && !_drained)
+        lock (_deferred)
         {
-            _deferred.Add(sttResult);
-            return;
+            if (_bufferForRelabel && !_drained)
+            {
+                _deferred.Add(sttResult);
+                return;
+            }
+            Write(sttResult);
         }
-        Write(sttResult);
     }
 
     private void Write(SttResult sttResult)
