@@ -12,6 +12,12 @@ public class WhisperLibrarySelector
     [DllImport("kernel32", SetLastError = true, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
     static extern IntPtr AddDllDirectory([MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPTStr)] string lpDirectory);
 
+    [DllImport("kernel32", SetLastError = true, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
+    static extern IntPtr LoadLibraryEx([MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPTStr)] string lpFileName, IntPtr hFile, uint dwFlags);
+
+    // Searches the loaded library's own folder first, then the standard order, PATH included.
+    private const uint LOAD_WITH_ALTERED_SEARCH_PATH = 0x00000008;
+
     /// <summary>
     /// Returns the full path of the native library that loaded, or null when not on Windows. Throws
     /// if no build loads, or if the GPU build fails while requireGpu is set.
@@ -34,7 +40,7 @@ public class WhisperLibrarySelector
             // on can be found there.
             AddDllDirectory(Path.Combine(whisperDir, "cuda11"));
 
-            if (LoadLibrary(cuda) != IntPtr.Zero)
+            if (LoadLibraryEx(cuda, IntPtr.Zero, LOAD_WITH_ALTERED_SEARCH_PATH) != IntPtr.Zero)
             {
                 Console.WriteLine("Using CUDA11");
                 return cuda;
