@@ -102,7 +102,7 @@ namespace Obratia.Stanza.Authentication
                 Log.Error(
                     "Cannot re-check the session of {Login} against the identity provider: the sign-in saved no refresh token. Session revalidation is not protecting this installation. Check that the Keycloak client is a confidential client with Standard Flow enabled.",
                     principal.Identity?.Name ?? "(unnamed)");
-                return Defer(properties, now, _settings.Retry);
+                return this.Unavailable(principal, properties, FederatedRefresh.Unavailable("the sign-in saved no refresh token"), now, confirmedAt);
             }
 
             FederatedRefresh refreshed;
@@ -215,9 +215,12 @@ namespace Obratia.Stanza.Authentication
 
             try
             {
-                if (synchronize != null)
+                if (synchronize != null && !synchronize(refreshedPrincipal))
                 {
-                    synchronize(refreshedPrincipal);
+                    Log.Information(
+                        "Ending the session of {Login}: Stanza's records no longer permit it.",
+                        principal.Identity?.Name ?? "(unnamed)");
+                    return SessionRevalidationOutcome.Reject("Stanza's records no longer permit the session");
                 }
             }
             catch (FederatedRoleNotAssignedException refused)
@@ -255,7 +258,8 @@ namespace Obratia.Stanza.Authentication
         {
             // Every raw role form is stripped, not just "role", so the provider's old realm and
             // client role statements cannot outlive the refresh.
-            List<Claim> kept = identity.Claims.Where(claim => !IsRoleStatement(claim.Type)).ToList();
+            List<Claim> kept = identity.Claims.Where(claim => !IsRoleStatement(claim.Type)
+                && !string.Equals(claim.Type, identity.RoleClaimType, StringComparison.OrdinalIgnoreCase)).ToList();
 
             ClaimsIdentity rebuilt = new ClaimsIdentity(
                 kept,
@@ -265,7 +269,7 @@ namespace Obratia.Stanza.Authentication
 
             foreach (string name in names)
             {
-                rebuilt.AddClaim(new Claim("role", name));
+                rebuilt.AddClaim(new Claim(rebuilt.RoleClaimType, name));
             }
 
             ClaimsPrincipal refreshed = new ClaimsPrincipal(rebuilt);
