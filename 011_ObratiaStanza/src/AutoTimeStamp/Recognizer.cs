@@ -100,8 +100,9 @@ namespace Obratia.Stanza.AutoTimeStamp
         static async Task<dynamic> ReadJson(StreamReader reader)
         {
             var line = await reader.ReadLineAsync();
-            // At end of stream the line is null and becomes an empty object, so no result, status
-            // or duration is acted on.
+            // At end of stream the line is null and an exception is thrown, so the caller stops
+            // reading.
+            if (line == null) throw new EndOfStreamException();
             return JsonConvert.DeserializeObject(line ?? "{}");
         }
 
