@@ -203,8 +203,8 @@ namespace Obratia.Stanza
                     // Extract root by removing suffix
                     string root = word.Substring(0, word.Length - kvp.Key.Length);
 
-                    // Only transform if root is in the allowlist
-                    if (suffixWhitelist.Contains(root))
+                    // Only transform if the word is in the allowlist
+                    if (suffixWhitelist.Contains(word))
                     {
                         string newSuffix = suffixReplacements[kvp.Key];
                         return PreserveCase(word, root + newSuffix);
