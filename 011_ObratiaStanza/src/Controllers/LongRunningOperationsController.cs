@@ -532,90 +532,94 @@ public record AutoTimeStampDto(
 );
 
 /// <summary>
-/// Every field except profanityWordList is JsonRequired, so System.Text.Json rejects a body that
-/// leaves any of them out.
+/// Every field except profanityWordList is required, so the request body's JSON reader (Newtonsoft.Json)
+/// rejects a body that leaves any of them out.
 /// </summary>
+[Newtonsoft.Json.JsonObject(ItemRequired = Newtonsoft.Json.Required.AllowNull)]
 public record LocalTranslatorDto(
-    [field: JsonPropertyName("captionIds"), JsonRequired]
+    [property: JsonPropertyName("captionIds"), JsonRequired]
     List<ParagraphId> CaptionIds,
 
-    [field: JsonPropertyName("sourceProgram"), JsonRequired]
+    [property: JsonPropertyName("sourceProgram"), JsonRequired]
     Guid SourceProgram,
 
-    [field: JsonPropertyName("srcLanguage"), JsonRequired]
+    [property: JsonPropertyName("srcLanguage"), JsonRequired]
     string SrcLanguage,
 
-    [field: JsonPropertyName("trgLanguage"), JsonRequired]
+    [property: JsonPropertyName("trgLanguage"), JsonRequired]
     string TrgLanguage,
 
-    [field: JsonPropertyName("model"), JsonRequired]
+    [property: JsonPropertyName("model"), JsonRequired]
     LlmModels Model,
 
-    [field: JsonPropertyName("validate"), JsonRequired]
+    [property: JsonPropertyName("validate"), JsonRequired]
     bool Validate,
 
-    [field: JsonPropertyName("think"), JsonRequired]
+    [property: JsonPropertyName("think"), JsonRequired]
     bool Think,
 
-    [field: JsonPropertyName("prompt"), JsonRequired]
+    [property: JsonPropertyName("prompt"), JsonRequired]
     string Prompt,
 
-    [field: JsonPropertyName("profanityWordList")]
+    [property: JsonPropertyName("profanityWordList"), Newtonsoft.Json.JsonProperty(Required = Newtonsoft.Json.Required.Default)]
     ProfanityWordList ProfanityWordList,
 
-    [field: JsonPropertyName("callerId"), JsonRequired]
+    [property: JsonPropertyName("callerId"), JsonRequired]
     string CallerId
 );
 #pragma warning restore SA1402
 
 /// <summary>
-/// MarkInTime and MarkOutTime must be present but may be null. ProfanityWordList and CallerId have
-/// no JSON attributes, so they are optional.
+/// MarkInTime and MarkOutTime must be present but may be null. ProfanityWordList and CallerId are
+/// optional.
 /// </summary>
+[Newtonsoft.Json.JsonObject(ItemRequired = Newtonsoft.Json.Required.AllowNull)]
 public record AutoTextSyncLocalDto(
-    [field: JsonPropertyName("channels"), JsonRequired]
+    [property: JsonPropertyName("channels"), JsonRequired]
     int[] Channels,
 
-    [field: JsonPropertyName("trackNumber"), JsonRequired]
+    [property: JsonPropertyName("trackNumber"), JsonRequired]
     int TrackNumber,
 
-    [field: JsonPropertyName("captionIds"), JsonRequired]
+    [property: JsonPropertyName("captionIds"), JsonRequired]
     List<ParagraphId> CaptionIds,
 
-    [field: JsonPropertyName("language"), JsonRequired]
+    [property: JsonPropertyName("language"), JsonRequired]
     string Language,
 
-    [field: JsonPropertyName("model"), JsonRequired]
+    [property: JsonPropertyName("model"), JsonRequired]
     TranslationModels Model,
 
-    [field: JsonPropertyName("translate"), JsonRequired]
+    [property: JsonPropertyName("translate"), JsonRequired]
     bool Translate,
 
-    [field: JsonPropertyName("prompt"), JsonRequired]
+    [property: JsonPropertyName("prompt"), JsonRequired]
     string Prompt,
 
-    [field: JsonPropertyName("refineTiming"), JsonRequired]
+    [property: JsonPropertyName("refineTiming"), JsonRequired]
     bool RefineTiming,
 
-    [field: JsonPropertyName("isOffsetted"), JsonRequired]
+    [property: JsonPropertyName("isOffsetted"), JsonRequired]
     bool IsOffsetted,
 
-    [field: JsonPropertyName("markInTime"), JsonRequired]
+    [property: JsonPropertyName("markInTime"), JsonRequired]
     double? MarkInTime,
 
-    [field: JsonPropertyName("markOutTime"), JsonRequired]
+    [property: JsonPropertyName("markOutTime"), JsonRequired]
     double? MarkOutTime,
     
-    [field: JsonPropertyName("normalizeMusic"), JsonRequired]
+    [property: JsonPropertyName("normalizeMusic"), JsonRequired]
     string NormalizeMusic,
 
-    [field: JsonPropertyName("normalizeNonVerbal"), JsonRequired]
+    [property: JsonPropertyName("normalizeNonVerbal"), JsonRequired]
     NormalizeNonVerbal? NormalizeNonVerbal,
 
-    [field: JsonPropertyName("diarization"), JsonRequired]
+    [property: JsonPropertyName("diarization"), JsonRequired]
     DiarizationOptions Diarization,
     
+    [property: Newtonsoft.Json.JsonProperty(Required = Newtonsoft.Json.Required.Default)]
     ProfanityWordList ProfanityWordList,
+    [property: Newtonsoft.Json.JsonProperty(Required = Newtonsoft.Json.Required.Default)]
     string CallerId
 );
 
