@@ -191,6 +191,10 @@ namespace Obratia.Stanza.Controllers
         [HttpPost("clear")]
         public async Task<IActionResult> Clear()
         {
+            if (!_userAuthenticator.CanPerformAction(ActionType.DeleteProjects))
+            {
+                return StatusCode(403);
+            }
             var projects = await _dbContext.Projects.ToListAsync();
             _dbContext.Projects.RemoveRange(projects);
             await _dbContext.SaveChangesRetryAsync();
@@ -418,7 +422,7 @@ namespace Obratia.Stanza.Controllers
             var ttmlContent = await reader.ReadToEndAsync();
             
             var wfs = await _dbContext.ProjectStatuses.OrderBy(ps => ps.StepNumber).FirstOrDefaultAsync();
-            var project = new Persistence.Project(formFile.Name, wfs );
+            var project = new Persistence.Project(formFile.FileName, wfs );
             project.Programs.Add(new Persistence.Program { Name = Defaults.ProgramName(), Ttml = ttmlContent });
             await _dbContext.Projects.AddAsync(project);
             await _dbContext.SaveChangesRetryAsync();
@@ -450,7 +454,8 @@ namespace Obratia.Stanza.Controllers
             try
             {
                 using var request = new HttpRequestMessage(HttpMethod.Get, uri);
-                using var response = await HttpAnyCertificate.Client.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
+                var response = await HttpAnyCertificate.Client.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
+                HttpContext.Response.RegisterForDispose(response);
 
                 if (!response.IsSuccessStatusCode)
                 {
