@@ -339,11 +339,13 @@ public class SettingsController : Controller
 
         try
         {
-            // The previous trusted copy is renamed before the new one is written. A failed write
-            // therefore leaves no file at trustPath, but the old certificate survives under its
-            // .replaced name.
+            // The new copy is written beside trustPath first, and the previous trusted copy is only
+            // renamed once that write has succeeded. A failed write therefore leaves the old file at
+            // trustPath; a replaced certificate survives under its .replaced name.
+            string pendingPath = trustPath + ".new";
+            System.IO.File.WriteAllText(pendingPath, pair.CertificatePem);
             KeepPrevious(trustPath);
-            System.IO.File.WriteAllText(trustPath, pair.CertificatePem);
+            System.IO.File.Move(pendingPath, trustPath, true);
         }
         catch (System.Exception ex)
         {
