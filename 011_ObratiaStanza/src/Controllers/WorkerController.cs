@@ -93,7 +93,8 @@ public class WorkerController : Controller
         {
             // Only allow connection to active node
             var nodes = _loadBalanceSettings.WorkersNodes;
-            if (nodes.Any(node => node.RedirectUri == workerUri.ToString()))
+            if (remoteAddress != null && nodes.Any(node => node.RedirectUri == workerUri.ToString())
+                && IsFromHost(remoteAddress, workerUri.DnsSafeHost))
             {
                 _logger.LogDebug("Authorize known remote node {node}", name);
                 authorized = true;
@@ -109,6 +110,12 @@ public class WorkerController : Controller
 
         var token = GenerateJsonWebToken(name);
         return Ok(token);
+    }
+
+    private static bool IsFromHost(IPAddress remote, string host)
+    {
+        var caller = remote.IsIPv4MappedToIPv6 ? remote.MapToIPv4() : remote;
+        return Dns.GetHostAddresses(host).Any(a => (a.IsIPv4MappedToIPv6 ? a.MapToIPv4() : a).Equals(caller));
     }
 
     private string GenerateJsonWebToken(string workerName)
