@@ -155,8 +155,8 @@ public class MccExporter
         }
         else if (Math.Abs(_framerate - 59.94) < delta) {
             micros = 60000;
-            // 59.94 is written as 60000/1001 only with drop frame, otherwise as a plain 60.
-            denominator = _dropFrame ? 1001 : 1000;
+            // 59.94 is written as 60000/1001 whether or not drop frame is used.
+            denominator = 1001;
         }
         else if (Math.Abs(_framerate - 60) < delta) {
             micros = 60000;
