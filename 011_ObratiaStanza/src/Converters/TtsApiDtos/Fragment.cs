@@ -28,7 +28,7 @@ public class Fragment
         if (EndTime != other.EndTime) return false;
         if (WordType != other.WordType) return false;
         if (Variants?.Count != other.Variants?.Count) return false;
-        for (int i = 0; i < Variants.Count; i++)
+        for (int i = 0; i < (Variants?.Count ?? 0); i++)
         {
             if (!Variants[i].Equals(other.Variants[i])) return false;
         }
@@ -38,7 +38,7 @@ public class Fragment
     public override int GetHashCode()
     {
         var hash = StartTime.GetHashCode() + EndTime.GetHashCode();
-        foreach (var v in Variants)
+        foreach (var v in Variants ?? new List<Variant>())
         {
             hash += v.GetHashCode();
         }
