@@ -51,6 +51,7 @@ namespace Obratia.Stanza.Converters
         private StreamingCaptionSegmenter _stream;
         private readonly List<Atom> _pendingAtoms = new List<Atom>();   // atoms laid out since the last emitted block
         private int _atomsLaidOutInTurn;                                 // atoms emitted in the current speaker turn — positions the speaker marker
+        private bool _turnOpenedByChange;                                // whether the current turn began with a speaker change
         // Speaker labels mark the line a turn begins, so the marker width is chargeable only while the
         // turn is opening: the label line itself, which nothing has been laid out into yet.
         private string _turnSpeaker;
@@ -608,8 +609,8 @@ namespace Obratia.Stanza.Converters
             if (line.LineIndexInBlock != 0 || line.FirstAtomIndex != 0 || _atomsLaidOutInTurn != 0)
                 return 0;
             // A configured marker takes priority over the plain indicator, and its width depends
-            // on the turn's speaker.
-            return _speakerChangeMarker?.Width(_turnSpeaker) ?? _speakerChangeIndicator?.Length ?? 0;
+            // on the turn's speaker. The indicator is charged only on a turn a speaker change opened.
+            return _speakerChangeMarker?.Width(_turnSpeaker) ?? (_turnOpenedByChange ? _speakerChangeIndicator?.Length : null) ?? 0;
         }
 
         private void AddWordSegmenting(float? startTime, float? endTime, string fragment,
@@ -625,6 +626,7 @@ namespace Obratia.Stanza.Converters
                 FlushSegmenting();
                 _turnSpeaker = speaker;
                 _atomsLaidOutInTurn = 0;
+                _turnOpenedByChange = true;
             }
             else if (_turnSpeaker == null)
             {
@@ -680,7 +682,7 @@ namespace Obratia.Stanza.Converters
                 string text = block.Text;
                 // The indicator is prepended only while the turn has emitted nothing yet. Because
                 // the counter grows below, only the first block of a turn receives it.
-                if (_atomsLaidOutInTurn == 0 && _speakerChangeMarker == null
+                if (_atomsLaidOutInTurn == 0 && _turnOpenedByChange && _speakerChangeMarker == null
                     && !string.IsNullOrEmpty(_speakerChangeIndicator))
                     text = _speakerChangeIndicator + text;
 
