@@ -362,7 +362,7 @@ namespace Obratia.Stanza.Converters
 
         /// <summary>
         /// Packs the unfinished last line of the formatter's buffer together with the new text, then feeds
-        /// only the words that are not in the buffer yet and breaks the line after each packed line.
+        /// only the words that are not in the buffer yet and breaks the line between packed lines.
         /// </summary>
         private void FeedGreedily(string text, float start, float charDuration, float confidence, string speaker)
         {
@@ -379,8 +379,9 @@ namespace Obratia.Stanza.Converters
             var candidate = buffer + (buffer.Length > 0 && !buffer.EndsWith("\n") ? " " : "") + text;
             var packed = PackWordsIntoLines(candidate, _formatter.MaxLineLength, _language);
 
-            foreach (var packedLine in packed)
+            for (var i = 0; i < packed.Length; i++)
             {
+                var packedLine = packed[i];
                 foreach (var word in Tokenize(packedLine, _language))
                 {
                     if (unconsumed.Count > 0)
@@ -393,9 +394,12 @@ namespace Obratia.Stanza.Converters
                     }
                 }
 
-                // A break follows every packed line, including the last, so the next call starts
-                // from an empty last line.
-                _formatter.LineBreak();
+                // A break follows every packed line but the last, so the next call can keep
+                // packing onto the unfinished last line.
+                if (i < packed.Length - 1)
+                {
+                    _formatter.LineBreak();
+                }
             }
         }
 
