@@ -44,14 +44,14 @@ namespace Obratia.Stanza.ManagerModel
         }
 
         /// <summary>
-        /// The lock only covers reading the field. Callers get the live dictionary and touch it
+        /// The lock covers copying the dictionary. Callers get a copy and may touch it
         /// outside the lock.
         /// </summary>
         public Dictionary<string, ActiveNode> GetActiveNodes()
         {
             lock (_activeNodes)
             {
-                return _activeNodes;
+                return new Dictionary<string, ActiveNode>(_activeNodes);
             }
         }
 
