@@ -61,7 +61,7 @@ public class ManagerModelProvider : IManagerModelProviderWithLoadBalancing
     private readonly System.Timers.Timer _cleanupTimer;
     /// <summary>
     /// Tokens this process issued itself, keyed by file path and then one entry per user. Lock the
-    /// dictionary to reach a path's list and the list itself to change it.
+    /// dictionary both to reach a path's list and to change it.
     /// </summary>
     private readonly Dictionary<string, List<Token>> _tokens = new();
     /// <summary>
@@ -444,9 +444,8 @@ public class ManagerModelProvider : IManagerModelProviderWithLoadBalancing
                 _cachedTokens.Add(filePath, userTokens);
             }
         }
-        // The list is changed under its own lock, while CleanUpCache holds the dictionary lock.
-        // The two locks do not exclude each other.
-        lock (userTokens)
+        // The list is changed under the dictionary lock, the same one CleanUpCache holds.
+        lock (_cachedTokens)
         {
             userTokens.Add(new Token(remoteToken, user, DateTime.Now.Add(TokenLifetime)));
         }
@@ -783,7 +782,7 @@ public class ManagerModelProvider : IManagerModelProviderWithLoadBalancing
             }
         }
 
-        lock (userTokens)
+        lock (_tokens)
         {
             return userTokens.Any(token => token.Key == key && DateTime.Now <= token.Expiration);
         }
@@ -820,7 +819,7 @@ public class ManagerModelProvider : IManagerModelProviderWithLoadBalancing
         }
 
         var token = builder.ToString();
-        lock (userTokens)
+        lock (_tokens)
         {
             // Each insert also prunes expired keys from this path's list.
             userTokens.RemoveAll(token => DateTime.Now > token.Expiration);
