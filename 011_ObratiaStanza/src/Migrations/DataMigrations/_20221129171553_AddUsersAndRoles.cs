@@ -158,14 +158,15 @@ internal static class _20221129171553_AddUsersAndRoles
         }
         catch (Exception ex)
         {
-            // Errors are logged and rolled back but not rethrown, so the caller cannot tell from
-            // this method that seeding failed.
+            // Errors are logged, rolled back and rethrown, so the caller can tell from this
+            // method that seeding failed.
             logger.LogError(
                 ex,
                 "An exception occurred while adding user roles and administrator user, " +
                 "rolling transaction back");
 
             transaction.Rollback();
+            throw;
         }
     }
 }
