@@ -117,14 +117,14 @@ CREATE TABLE ""ProjectStatuses"" (
         }
         catch (Exception ex)
         {
-            // Logged and rolled back without rethrowing, so a failed migration leaves no statuses
-            // and reports nothing to the caller.
+            // Logged, rolled back and rethrown, so a failed migration is reported to the caller.
             logger.LogError(
                 ex,
                 "An exception occurred while adding project statuses, " +
                 "rolling transaction back");
 
             transaction.Rollback();
+            throw;
         }
     }
 }
