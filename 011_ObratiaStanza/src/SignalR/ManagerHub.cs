@@ -66,7 +66,14 @@ namespace Obratia.Stanza.SignalR
         }
 
         public void UnloadFromWorkers(string filePath)
-            => Clients.All.UnloadFileFromWorker(filePath);
+        {
+            using var scope = _serviceProvider.CreateScope();
+            var userAuthenticator = scope.ServiceProvider.GetRequiredService<IUserAuthenticator>();
+            if (!userAuthenticator.CanPerformAction(ActionType.ManageSystem))
+                return;
+
+            Clients.All.UnloadFileFromWorker(filePath);
+        }
 
         public async Task<string> GetToken(string filePath, string? user = null) =>
             await _managerModelProvider.GetToken(
