@@ -137,7 +137,8 @@ public partial class ProjectHub : Hub<IUpdatesClient>
         (Project project, Program program, TtmlWrapper ttml, string oldTtml) = await BeginEdit(projectId, programId);
 
         List<ParagraphUpdate> updates = [ ];
-        var regex = new Regex(matchWholeWord ? $@"\b{original}\b" : original, RegexOptions.None | (caseSensitive ? RegexOptions.None : RegexOptions.IgnoreCase));
+        var escapedOriginal = Regex.Escape(original);
+        var regex = new Regex(matchWholeWord ? $@"\b{escapedOriginal}\b" : escapedOriginal, RegexOptions.None | (caseSensitive ? RegexOptions.None : RegexOptions.IgnoreCase));
 
         foreach (var paragraph in ttml.ParagraphWrappers)
         {
