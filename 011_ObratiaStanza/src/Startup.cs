@@ -1154,7 +1154,6 @@ namespace Obratia.Stanza
                 }
 
                 app.UseAuthentication();
-                app.UseAuthorization();
 
                 // Only in the main node: child processes are spawned by this one and reached through
                 // its own routes, and authentication is already switched off for them above.
@@ -1169,7 +1168,7 @@ namespace Obratia.Stanza
                         var viaApiToken = ApiTokenDefaults.BearerCredential(ctx.Request) != null;
 
                         // A signed-in cookie session whose name has no Users row is signed out,
-                        // but the request still goes on to the next middleware. Bearer requests
+                        // and the request goes on to the next middleware as anonymous. Bearer requests
                         // are exempt, since API tokens are checked by their own scheme. The
                         // sign-in, sign-out and error pages are exempt too, so a federated user
                         // whose row is created on those pages is not thrown out before it exists.
@@ -1185,11 +1184,15 @@ namespace Obratia.Stanza
                             catch (Exception)
                             {
                             }
+
+                            ctx.User = new ClaimsPrincipal(new ClaimsIdentity());
                         }
 
                         await next.Invoke();
                     });                    
                 }
+
+                app.UseAuthorization();
             }
 
             if (loadBalanceSettings is {Enabled: true})
