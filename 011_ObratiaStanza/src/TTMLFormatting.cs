@@ -1118,7 +1118,7 @@ namespace Obratia.Stanza
                 {
                     if (!res.Value.EndsWith(WORD_SEPARATOR) && !right.Value.StartsWith(WORD_SEPARATOR))
                     {
-                        if (right.FirstNode.NodeType != System.Xml.XmlNodeType.Element || ((XElement)right.FirstNode).Name != TtmlNamespaces.Ttml + "br")
+                        if (right.FirstNode != null && (right.FirstNode.NodeType != System.Xml.XmlNodeType.Element || ((XElement)right.FirstNode).Name != TtmlNamespaces.Ttml + "br"))
                         {
                             AppendSpace(res);
                         }
