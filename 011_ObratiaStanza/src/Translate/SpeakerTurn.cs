@@ -33,6 +33,7 @@ public sealed class SpeakerTurn(string key, string speaker, XElement? marker, st
   /// </summary>
   public XElement? MarkerSpan(string text)
   {
+    if (Marker == null) return null;
     var copy = new XElement(Marker);
     copy.ReplaceNodes(new XText(text));
     return copy;
