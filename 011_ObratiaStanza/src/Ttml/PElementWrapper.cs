@@ -64,6 +64,8 @@ public class PElementWrapper : IComparable<PElementWrapper>
             Region = "Bottom";
 
         _textAlign = _pElement.Attribute(TtmlNamespaces.Tts + "textAlign")?.Value;
+
+        _confidence = (double?)_pElement.Attribute("confidence") ?? 0;
     }
 
     public PElementWrapper(XElement pElement, ParagraphId id) : this(pElement)
