@@ -532,9 +532,9 @@ namespace Obratia.Stanza.Ttml {
 
         /// <summary>A null scope means "every paragraph", matching the endpoint's contract.</summary>
         private HashSet<ParagraphId> Scope( IReadOnlyCollection<ParagraphId>? paragraphIds ) {
-            // Both a null list and an empty list widen the scope to every paragraph in the
-            // document.
-            return paragraphIds is { Count: > 0 }
+            // A null list widens the scope to every paragraph in the document; an empty list
+            // selects none.
+            return paragraphIds is not null
                 ? new HashSet<ParagraphId>( paragraphIds )
                 : new HashSet<ParagraphId>( _ttml.ParagraphWrappers.Select( pw => pw.Id ) );
         }
