@@ -222,8 +222,8 @@ namespace Obratia.Stanza.Ttml {
 
     public static class StringExt {
         public static float ToFloat( this string floatString ) {
-            // Parsing uses the current culture and throws on malformed input.
-            return float.Parse( floatString );
+            // Parsing uses the invariant culture and throws on malformed input.
+            return float.Parse( floatString, System.Globalization.CultureInfo.InvariantCulture );
         }
 
         public static Guid ToGuid( this string guidString ) {
