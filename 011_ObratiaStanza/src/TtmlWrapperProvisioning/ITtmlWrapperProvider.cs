@@ -81,10 +81,10 @@ public sealed class TtmlWrapperAccessor : IDisposable
   }
 
   /// <summary>
-  /// While the wrapper is held it reports the time it was taken. While free it reports now, so a
-  /// free accessor never looks expired.
+  /// While the wrapper is held it reports now, so a held accessor never looks expired. While free
+  /// it reports the time it was last acquired or released.
   /// </summary>
-  public DateTime LastAccessedTime => _sem.CurrentCount == 0 ? _lastAccessed : DateTime.Now;
+  public DateTime LastAccessedTime => _sem.CurrentCount == 0 ? DateTime.Now : _lastAccessed;
 
   /// <summary>Release ownership of TtmlWrapper and unblock its usage from other threads.</summary>
   public void Dispose()
@@ -121,7 +121,7 @@ public class TtmlWrapperProvider(ILogger<ITtmlWrapperProvider> logger) : ITtmlWr
     // than once under contention, but only one result is stored.
     var accessor = _ttmlWrappers.GetOrAdd(programId, (_, t) => new(new TtmlWrapper(t)), ttml);
     accessor.Acquire();
-    // Runs after acquiring, so the accessor just rented reports its own access time and is not
+    // Runs after acquiring, so the accessor just rented reports the current time and is not
     // removed by this sweep.
     RemoveOldWrappers();
     return accessor;
