@@ -44,7 +44,7 @@ namespace Obratia.Stanza.AppSettingsMigrator.Migrators
                     Name = lo.Name,
                     Path = lo.Path,
                     UpdateInterval = lo.UpdateInterval,
-                    DefaultFilename = "{ProgramName}_export",
+                    DefaultFilename = lo.DefaultFilename ?? "{ProgramName}_export",
                     IsUncPath = false,
                     Username = string.Empty,
                     Password = string.Empty
