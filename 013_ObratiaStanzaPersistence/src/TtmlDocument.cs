@@ -181,10 +181,12 @@ public class TtmlDocument
                     {
                         // recompute / re-sequence!
                         // we're going to need the ORDERED list again for this...
-                        List<Paragraph> orep = ordered.ToList();
+                        List<Paragraph> orep = ordered.Concat(inserts).OrderBy(p => p.Seq).ToList();
                         // Resequence changes Seq on existing objects; oe still points to the same
                         // object, so its new Seq is read straight after.
-                        Resequence(orep, orep.IndexOf(oe.Current));
+                        int idx = orep.IndexOf(oe.Current);
+                        Resequence(orep, idx);
+                        if (idx > 0) seq = orep[idx - 1].Seq;
                         s = (oe.Current!.Seq + seq) / 2;
                     }
                     inserts.Add(new Paragraph(s, pe.Current!));
