@@ -70,10 +70,14 @@ public class CParser : CObject, IDisposable {
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Portability", "CA1901:PInvokeDeclarationsShouldBePortable")]
   public delegate void LogCallback(IntPtr message);
 
+  // Holds the registered callback so it stays alive while native code may still invoke it.
+  private static CParser.LogCallback logCallback;
+
   /// <summary>
   /// Static and takes no parser instance, so the callback is not tied to any one CParser.
   /// </summary>
   public static void SetLogCallback(CParser.LogCallback callback) {
+    logCallback = callback;
     ModulePINVOKE.CParser_SetLogCallback(callback);
     // Native errors are recorded during the call and rethrown here once it returns.
     if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
