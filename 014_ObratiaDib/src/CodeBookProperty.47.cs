@@ -119,7 +119,7 @@ public partial class CodeBookProperty : IDisposable {
     }
   }
 
-  public class HapDecompressor : CodeBookProperty.VideoCompressor {
+  public class HapDecompressor : CodeBookProperty.VideoDecompressor {
     private HandleRef swigCPtr;
 
     /// <summary>
