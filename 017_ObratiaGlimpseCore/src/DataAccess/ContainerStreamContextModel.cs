@@ -185,9 +185,9 @@ namespace Obratia.Glimpse.Core.DataAccess
         private IntPtr GetDirectoryPathCallback(IntPtr context)
         {
             // For example, "a/b/c.mxf" gives "a/b". A path without '/' makes LastIndexOf return
-            // -1, and Substring then throws ArgumentOutOfRangeException.
+            // -1, and the directory is then empty.
             int separatorPos = Path.Path.LastIndexOf('/');
-            var directoryPath = new CString(Path.Path.Substring(0, separatorPos));
+            var directoryPath = new CString(Path.Path.Substring(0, Math.Max(separatorPos, 0)));
             directoryPath.Acquire();
             return CString.getCPtr(directoryPath).Handle;
         }
