@@ -235,11 +235,10 @@ namespace Obratia.Glimpse.Core
 
         private static OverlayInfo GetBitmap(string overlayContent, string userName, int width, OverlaySettings.OverlayType overlayType, double videoPixelAspectRatio)
         {
-            // The cache key holds the user name (null becomes "None"), not the overlay content, so
-            // two overlays for the same user, type, width and ratio share one entry. The content
-            // and the raw user name are taken from this call's arguments when the entry is first
-            // built. ClearCache is the only way to drop entries.
-            return _overlayCache.GetOrAdd((userName ?? "None", overlayType, width, videoPixelAspectRatio), key => CreateOverlayInfo(overlayContent, key.OverlayContent, key.OverlayType, key.Width, key.VideoPixelAspectRatio));
+            // The cache key holds the overlay content and the user name (null becomes "None"), so
+            // different overlays for the same user, type, width and ratio get separate entries.
+            // ClearCache is the only way to drop entries.
+            return _overlayCache.GetOrAdd((overlayContent + "|" + (userName ?? "None"), overlayType, width, videoPixelAspectRatio), key => CreateOverlayInfo(overlayContent, userName ?? "None", key.OverlayType, key.Width, key.VideoPixelAspectRatio));
         }
 
         private static OverlayInfo CreateOverlayInfo(string overlayContent, string userName, OverlaySettings.OverlayType overlayType, int width = 0, double videoPixelAspectRatio = 1)
