@@ -86,6 +86,7 @@ namespace Obratia.Glimpse.Core
                     // the frame index.
                     var originalFrameDescriptor = new CTiqOriginalFrameDescriptor((byte)pictureType, codedPictureSize, sampleIndex);
                     AddTiqDescriptor(sample, originalFrameDescriptor);
+                    originalFrameDescriptor.Dispose();
                 }
             }
         }
