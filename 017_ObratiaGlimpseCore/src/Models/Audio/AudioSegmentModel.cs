@@ -311,7 +311,8 @@ namespace Obratia.Glimpse.Core.Models.Audio
 
                             if (_fanIn == null)
                             {
-                                traverser?.ReadAudioSample(_track, out sample);
+                                if (traverser != null)
+                                    ResultEx.Check(traverser.ReadAudioSample(_track, out sample));
                                 // A missing sample is only a real end of input once indexing has
                                 // finished; earlier, the reader has got ahead of the index.
                                 if (sample == null && !_indexer.IndexingCompleted)
