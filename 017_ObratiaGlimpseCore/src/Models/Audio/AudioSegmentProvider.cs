@@ -192,7 +192,8 @@ namespace Obratia.Glimpse.Core.Models.Audio
             {
                 _awaitingSegmentModels.Remove(audioSegmentModel);
 
-                if (semaphoreAcquired)
+                // A release that landed just after the wait timed out is still honoured here.
+                if (semaphoreAcquired || audioSegmentModel.SegmentSemaphore.Wait(0))
                 {
                     // The request may have been cancelled between the release and now, so a null
                     // result is still possible here.
