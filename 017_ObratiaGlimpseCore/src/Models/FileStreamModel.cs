@@ -118,6 +118,13 @@ public class FileStreamModel : Stream
 
         lock(this)
         {
+            if(_data == -1)
+            {
+                if (bytesWritten != IntPtr.Zero)
+                    Marshal.WriteInt32(bytesWritten, length);
+                return ResultOK.Type;
+            }
+
             _consumed = 0;
             _data = data;
             _dataLength = length;
