@@ -42,6 +42,8 @@ public class HighResolutionPngVideoMediaModel : VideoMediaModel
 
     public override void Dispose()
     {
+        _compressor.Dispose();
+
         _converter?.Dispose();
 
         base.Dispose();
