@@ -114,9 +114,10 @@ public class MetadataSegmentModel
 
             // idea here is to have a opportunity to shift what's being sent, maybe there 
             // _is_ a more appropriate frame buffered that we can provide
-            if (!Monitor.Wait(_segments, 5000))
+            if (!Monitor.Wait(_segments, 5000) && _segmentToAdd == segment)
             {
-               // On timeout the pending segment stays set; the reader clears it on its next check.
+               // On timeout a still-pending segment is withdrawn so the reader cannot latch it later.
+               _segmentToAdd = null;
                return false;
             }
 
