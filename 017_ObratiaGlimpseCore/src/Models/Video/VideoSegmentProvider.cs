@@ -215,8 +215,12 @@ namespace Obratia.Glimpse.Core.Models.Video
 			{
 				_awaitingSegmentModels.Remove(videoSegmentModel);
 
-				if (semaphoreLatched)
+				if (semaphoreLatched || _pendingSegmentRequests.Exists(ps => ps.Identifier.Equals(identifier)))
 				{
+					if (!semaphoreLatched)
+					{
+						videoSegmentModel.SegmentSemaphore.Wait(0);
+					}
 					// The semaphore can be released by a request that was cancelled in the
 					// meantime, so the lookup may still find nothing.
 					var found = _pendingSegmentRequests.Find(ps => ps.Identifier.Equals(identifier));
