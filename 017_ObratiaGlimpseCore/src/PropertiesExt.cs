@@ -29,13 +29,14 @@ namespace Obratia.Glimpse.Core
                 case CVariant.VariantType.Boolean:
                     return value.ToBoolean();
 
-                // All signed widths, Int64 included, are read through ToInt32, so an Int64 value
-                // outside the Int32 range cannot come out unchanged.
+                // Signed widths up to Int32 are read through ToInt32; Int64 is read through ToInt64.
                 case CVariant.VariantType.Int8:
                 case CVariant.VariantType.Int16:
                 case CVariant.VariantType.Int32:
-                case CVariant.VariantType.Int64:
                     return value.ToInt32();
+
+                case CVariant.VariantType.Int64:
+                    return value.ToInt64();
 
                 case CVariant.VariantType.UInt8:
                 case CVariant.VariantType.UInt16:
@@ -106,11 +107,11 @@ namespace Obratia.Glimpse.Core
 
         private static Dto.Item CreateItemFromObject(object o)
         {
-            // An array of items is wrapped under the name of its first element, so an empty array
-            // would throw on items[0].
+            // An array of items is wrapped under the name of its first element; an empty array
+            // gets an empty name.
             if (o is Dto.Item[] items)
             {
-                return new Dto.Item(items[0].Name, null, null, items);
+                return new Dto.Item(items.Length > 0 ? items[0].Name : string.Empty, null, null, items);
             }
 
             return o == null ? null : new Dto.Item(o.ToString(), null, null, null);
