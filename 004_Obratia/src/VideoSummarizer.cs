@@ -1429,7 +1429,7 @@ public partial class VideoSummarizer
                 // Columns follow the header written in TryCreateOutputFile. DetectedContent is
                 // stored as a JSON string inside one escaped CSV field.
                 await File.AppendAllTextAsync(_interimOutputFile,
-                    $"{CsvConverter.EscapeCsvValue(interval.Text)},{interval.Start:F3},{interval.End:F3},{interval.Confidence:F3},{interval.StartTimeCode},{interval.ProfanityDetected},{interval.EndTimeCode},{CsvConverter.EscapeCsvValue(interval.Summary?.Trim() ?? string.Empty)},{CsvConverter.EscapeCsvValue(JsonSerializer.Serialize(interval.DetectedContent))},{CsvConverter.EscapeCsvValue(interval.OCR?.Trim() ?? string.Empty)},{CsvConverter.EscapeCsvValue(string.Join(' ', interval.Keywords ?? new List<string>()))},{CsvConverter.EscapeCsvValue(interval.Speaker)}\n");
+                    FormattableString.Invariant($"{CsvConverter.EscapeCsvValue(interval.Text)},{interval.Start:F3},{interval.End:F3},{interval.Confidence:F3},{interval.StartTimeCode},{interval.ProfanityDetected},{interval.EndTimeCode},{CsvConverter.EscapeCsvValue(interval.Summary?.Trim() ?? string.Empty)},{CsvConverter.EscapeCsvValue(JsonSerializer.Serialize(interval.DetectedContent))},{CsvConverter.EscapeCsvValue(interval.OCR?.Trim() ?? string.Empty)},{CsvConverter.EscapeCsvValue(string.Join(' ', interval.Keywords ?? new List<string>()))},{CsvConverter.EscapeCsvValue(interval.Speaker)}\n"));
             }
         }
 
