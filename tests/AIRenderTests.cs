@@ -97,13 +97,16 @@ public class AIRenderTests
     }
 
     // A1: a transcription job file writes the same rows to the txt, json, csv and xml outputs, the video argument
-    // replacing the job's file, each row's timecodes those of its times.
+    // replacing the job's file, each row's timecodes those of its times; under a comma-decimal locale too.
     [Fact]
     public async Task TranscribesIntoEveryOutput()
     {
         var dir = ProgramHost.ScratchDir();
         var wav = SpeechWav(dir);
-        using var host = await RunJobAsync(dir, Job(dir, new
+        // The program takes the locale as it starts, before the run's first await.
+        var locale = Environment.GetEnvironmentVariable("LC_ALL");
+        Environment.SetEnvironmentVariable("LC_ALL", "de_DE.UTF-8");
+        var run = RunJobAsync(dir, Job(dir, new
         {
             videoFile = "not-this-one.wav",
             outputs = new
@@ -114,6 +117,8 @@ public class AIRenderTests
                 xmlOutputFilePath = Path.Combine(dir, "out.xml"),
             },
         }), wav);
+        Environment.SetEnvironmentVariable("LC_ALL", locale);
+        using var host = await run;
 
         var rows = Rows(Path.Combine(dir, "out.json"));
         Assert.NotEmpty(rows);
@@ -127,6 +132,8 @@ public class AIRenderTests
         Assert.Equal(texts, File.ReadAllLines(Path.Combine(dir, "out.txt")).Select(l => l.Split('\t')[0].Trim()));
         Assert.Equal(texts, XDocument.Load(Path.Combine(dir, "out.xml")).Root!.Elements("SttResult").Select(e => e.Element("Text")!.Value.Trim()));
         Assert.Equal(rows.Count + 1, File.ReadAllLines(Path.Combine(dir, "out.csv")).Length);
+        // Each row keeps the header's eight columns: no decimal comma splits a number.
+        Assert.All(File.ReadAllLines(Path.Combine(dir, "out.csv")).Skip(1), l => Assert.Equal(8, l.Split(',').Length));
     }
 
     // A2: translate reaches the STT server and turns timing refinement off (refinement in French would fail for lack
