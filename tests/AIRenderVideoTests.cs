@@ -92,16 +92,20 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         modelPath = ModelDir.Value,
         useGPU = false,
         frameIndexInterval = 5,
+        embedSubtitles = true,
         frameEmbeddingOutputs = new { frameOutputPath = Path.Combine(dir, "frames"), embeddingOutputFilePath = Path.Combine(dir, "emb.bin") },
     };
 
     // A8: a job file with frameEmbeddingOutputs writes every fifth frame as a JPEG (long side 448) and the embeddings
-    // of each, the full frame then its four crops, through the stand-in embedder.
+    // of each, the full frame then its four crops, through the stand-in embedder; and those of the cues of the WebVTT
+    // subtitle beside the video, whose times leave out the hours.
     [Fact]
     public async Task EmbedsEveryNthFrame()
     {
         var dir = ProgramHost.ScratchDir();
         var video = TwoScenes(dir);
+        File.WriteAllText(Path.ChangeExtension(video, ".vtt"),
+            "WEBVTT\n\n00:00.000 --> 00:00.370\nred stripes\n\n00:00.380 --> 00:00.800\ngreen checkerboard\n");
         using var host = await RunJobAsync(dir, EmbeddingJob(dir, video));
 
         var frames = Directory.GetFiles(Path.Combine(dir, "frames"), "*.jpg").Select(Path.GetFileName).Order().ToList();
@@ -110,6 +114,7 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         var records = ReadEmbeddings(Path.Combine(dir, "emb.bin"));
         Assert.Equal([0, 0, 0, 0, 0, 5, 5, 5, 5, 5, 10, 10, 10, 10, 10, 15, 15, 15, 15, 15], records.Select(r => r.Frame));
         Assert.All(records, r => Assert.Equal(256, r.Vector.Length));
+        Assert.Equal(2, BitConverter.ToInt32(File.ReadAllBytes(Path.Combine(dir, "emb.txt-bin")), 4));
     }
 
     private static object Query(string dir, object extra)
