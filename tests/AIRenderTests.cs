@@ -307,7 +307,7 @@ public class AIRenderTests
     }
 
     // A13 error paths: a job without a video file is refused, an unknown job id is an error, and a running job is
-    // cancelled.
+    // cancelled, as is one cancelled while it starts.
     [Fact]
     public async Task ServerRefusesBadJobsAndCancelsARunningOne()
     {
@@ -326,6 +326,12 @@ public class AIRenderTests
             var start = await client.PostAsJsonAsync("/start", Job(dir));
             var id = (await start.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("jobId").GetGuid();
             await WaitForAsync(client, id, "Running");
+            Assert.Equal(HttpStatusCode.OK, (await client.DeleteAsync($"/cancel/{id}")).StatusCode);
+            Assert.Equal("Cancelled", (await WaitForAsync(client, id, "Cancelled", "Completed", "Failed")).GetProperty("status").GetString());
+
+            // A job cancelled at once, while its Whisper server is still starting, ends cancelled too.
+            start = await client.PostAsJsonAsync("/start", Job(dir));
+            id = (await start.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("jobId").GetGuid();
             Assert.Equal(HttpStatusCode.OK, (await client.DeleteAsync($"/cancel/{id}")).StatusCode);
             Assert.Equal("Cancelled", (await WaitForAsync(client, id, "Cancelled", "Completed", "Failed")).GetProperty("status").GetString());
         }
