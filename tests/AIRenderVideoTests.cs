@@ -274,8 +274,9 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
 
     // A12: the server's reframe to 9:16 follows the face (the generated detector's orange patch, right) in the first
     // scene and the text (black, left) in the second: in the FCP7 XML the motion centre, which shifts the picture against
-    // the crop, lies further left before the cut than after it; the CML names the cropped frames, and each frame is
-    // written cropped (the MP4 preview needs an H.264 encoder the media engine stand-in lacks, so it is skipped).
+    // the crop, lies further left before the cut than after it, and its 25 fps rates are not NTSC; the CML names the
+    // cropped frames, and each frame is written cropped (the MP4 preview needs an H.264 encoder the media engine
+    // stand-in lacks, so it is skipped).
     [Fact]
     public async Task ReframesOntoTheFaceThenTheText()
     {
@@ -313,6 +314,7 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         Assert.Contains(centre, k => k.Frame >= 25);
         Assert.True(centre.Where(k => k.Frame < 25).Max(k => k.Horiz) < centre.Where(k => k.Frame >= 25).Min(k => k.Horiz),
             string.Join(" ", centre));
+        Assert.All(XDocument.Load(Path.Combine(dir, "out", "talk.xml")).Descendants("ntsc"), n => Assert.Equal("FALSE", n.Value));
         Assert.Contains("talk_*.jpg", XDocument.Load(Path.Combine(dir, "out", "talk.cml")).Descendants().First(e => e.Name.LocalName == "Image").Attribute("location")!.Value);
         var frames = Directory.GetFiles(Path.Combine(dir, "out"), "talk_*.jpg");
         Assert.Equal(50, frames.Length);
