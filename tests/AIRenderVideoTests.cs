@@ -276,7 +276,7 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
     // scene and the text (black, left) in the second: in the FCP7 XML the motion centre, which shifts the picture against
     // the crop, lies further left before the cut than after it, and its 25 fps rates are not NTSC; the CML names the
     // cropped frames, and each frame is written cropped (the MP4 preview needs an H.264 encoder the media engine
-    // stand-in lacks, so it is skipped).
+    // stand-in lacks, so it is skipped); bare output file names are written to the server's working folder.
     [Fact]
     public async Task ReframesOntoTheFaceThenTheText()
     {
@@ -319,6 +319,11 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         var frames = Directory.GetFiles(Path.Combine(dir, "out"), "talk_*.jpg");
         Assert.Equal(50, frames.Length);
         Assert.All(frames, f => Assert.Equal((40, 72), JpegSize(f)));
+
+        // Output paths given as bare file names land in the server's working folder.
+        start = await server.Http.PostAsJsonAsync("/reframe", new { videoFilePath = video, useGPU = false, outputs = new { cmlOutputFilePath = "bare.cml", fcp7XmlOutputFilePath = "bare.xml" } });
+        Assert.Equal("Completed", (await server.WaitAsync(await Server.JobId(start))).GetProperty("status").GetString());
+        Assert.True(File.Exists(Path.Combine(server.Host.WorkDir, "bare.cml")) && File.Exists(Path.Combine(server.Host.WorkDir, "bare.xml")));
     }
 
     // The video routes refuse a search with neither image nor text, a reframe with no CML or FCP7 output, and a
