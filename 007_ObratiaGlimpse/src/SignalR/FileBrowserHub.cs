@@ -666,6 +666,7 @@ public class FileBrowserHub : Hub<IFileBrowserClient>
 
     private static string GetCloudPrefix(string path)
     {
+        path = path.TrimEnd('\\', '/');
         return string.IsNullOrEmpty(path) ? null : path[1..] + "/";
     }
 
