@@ -374,10 +374,14 @@ public class GlimpseTests(GlimpseFixture fixture)
     public async Task File_browser_lists_a_remote_alias_folder(string alias)
     {
         await using var hub = await fixture.FileBrowser();
-        var clips = Entity(await List(hub, $"::{alias}/clips", "", 0, 10, FileBrowserHub.FileSortKey.Name, FileBrowserHub.SortOrder.Asc));
-        var clip = clips["items"]!.Single(i => i["name"]!.Value<string>() == "clip.bin");
-        Assert.Equal(GlimpseFixture.Clip.Length, clip["length"]!.Value<long>());
-        Assert.Equal($"::{alias}/clips/clip.bin", clip["physicalPath"]!.Value<string>());
+        // with a trailing slash first: its listing must not be empty, nor stand for the plain path's
+        foreach (var path in new[] { $"::{alias}/clips/", $"::{alias}/clips" })
+        {
+            var clips = Entity(await List(hub, path, "", 0, 10, FileBrowserHub.FileSortKey.Name, FileBrowserHub.SortOrder.Asc));
+            var clip = clips["items"]!.Single(i => i["name"]!.Value<string>() == "clip.bin");
+            Assert.Equal(GlimpseFixture.Clip.Length, clip["length"]!.Value<long>());
+            Assert.Equal($"::{alias}/clips/clip.bin", clip["physicalPath"]!.Value<string>());
+        }
     }
 
     [Fact]
