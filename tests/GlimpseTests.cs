@@ -429,6 +429,8 @@ public class GlimpseTests(GlimpseFixture fixture)
         var path = (PreloadablePath)services.GetRequiredService<IPhysicalPathResolver>().ResolvePath("::generics3/clips/clip.bin");
         var dataAccess = services.GetRequiredService<IDataAccessFacade>();
         Assert.True(dataAccess.Exists(path));
+        // an object whose name only begins another's (clips/clip.bin) is not there
+        Assert.False(dataAccess.Exists((PreloadablePath)services.GetRequiredService<IPhysicalPathResolver>().ResolvePath("::gcs/clips/clip")));
 
         // 64 KiB chunks: the reads cross chunk borders and each chunk is fetched once.
         var read = new byte[GlimpseFixture.Clip.Length];
