@@ -423,7 +423,7 @@ public class GlimpseTests(GlimpseFixture fixture)
     }
 
     [Fact]
-    public void Data_access_cache_reads_a_remote_file_in_chunks()
+    public async Task Data_access_cache_reads_a_remote_file_in_chunks()
     {
         var services = fixture.Host.Services;
         var path = (PreloadablePath)services.GetRequiredService<IPhysicalPathResolver>().ResolvePath("::generics3/clips/clip.bin");
@@ -448,6 +448,20 @@ public class GlimpseTests(GlimpseFixture fixture)
         }
 
         Assert.Equal(GlimpseFixture.Clip, read);
+
+        // A read whose load fails gets a failed slice, and the read after it loads the chunk again.
+        var late = (PreloadablePath)services.GetRequiredService<IPhysicalPathResolver>().ResolvePath("::dav/clips/late.bin");
+        byte[]? ReadLate()
+        {
+            using var slice = dataAccess.RequestUncachedData(late, 0, 10);
+            var bytes = new byte[slice.Length];
+            slice.CopyTo(bytes);
+            return slice.Success ? bytes : null;
+        }
+
+        Assert.Null(await Task.Run(ReadLate).WaitAsync(TimeSpan.FromSeconds(20)));
+        File.WriteAllBytes(Path.Combine(fixture.Root, "dav", "clips", "late.bin"), GlimpseFixture.Clip);
+        Assert.Equal(GlimpseFixture.Clip[..10], await Task.Run(ReadLate).WaitAsync(TimeSpan.FromSeconds(20)));
     }
 
     private async Task<HttpResponseMessage> Play(string route)
