@@ -621,6 +621,11 @@ public class GlimpseTests(GlimpseFixture fixture)
         File.WriteAllText(Path.Combine(fixture.Root, "media", "clip.srt"), "1\n00:00:00,500 --> 00:00:01,250\nHello there\n\n2\n00:00:01,500 --> 00:00:02,000\nGeneral Kenobi\n");
         var vtt = await PlayText("sidecar-subtitle.vtt?path=::media/clip.srt&videoPath=::media/clip.y4m");
         Assert.Equal("WEBVTT\n\n00:00:00.500 --> 00:00:01.250\nHello there\n\n00:00:01.500 --> 00:00:02.000\nGeneral Kenobi\n\n", vtt);
+
+        // a missing sidecar file fails without the error's details (its stack trace) in the answer
+        var missing = await Play("sidecar-subtitle.vtt?path=::media/missing.srt&videoPath=::media/clip.y4m");
+        Assert.Equal(HttpStatusCode.InternalServerError, missing.StatusCode);
+        Assert.DoesNotContain(" at ", await missing.Content.ReadAsStringAsync());
     }
 
     [Fact]
