@@ -373,7 +373,8 @@ public class MetadataSegmentModel
          CVideoSample videoSample = null;
          // A null sample means the traverser is exhausted; one more loop iteration still flushes
          // the converters before exiting.
-         traverser?.ReadVideoSample(0, out videoSample);
+         if (traverser != null)
+            ResultEx.Check(traverser.ReadVideoSample(0, out videoSample));
          if (videoSample is null)
          {
             done = true;
