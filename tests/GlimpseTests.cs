@@ -489,6 +489,16 @@ public class GlimpseTests(GlimpseFixture fixture)
 
         var audio = JObject.Parse(await PlayText("media-properties?path=::media/tone.wav"));
         Assert.Equal(new[] { "L", "R" }, audio["audioInformation"]![0]!["channelLabels"]!.Values<string>());
+
+        // a 64-bit value past the 32-bit range, such as a byte count, is shown whole
+        using var bag = new Obratia.Dib.CProperties();
+        using (var name = Obratia.Dib.PropertyName.Create("bytes"))
+        using (var value = new Obratia.Dib.CVariant(3_000_000_000L))
+        {
+            bag.SetProperty(name, value).Check();
+        }
+
+        Assert.Equal("3000000000", PropertiesExt.GetProperties(null, bag).Single().Value);
     }
 
     [Fact]
