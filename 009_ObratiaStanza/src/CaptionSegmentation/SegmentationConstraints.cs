@@ -68,7 +68,7 @@ public sealed record SegmentationConstraints
 	/// <summary>
 	/// Hard cap on atoms merged into one block — bounds the state space and real-time cost of
 	/// <see cref="DpCaptionSegmenter"/>. Zero lets the engine derive a cap from
-	/// MaxLineCount × half of MaxLineLength.
+	/// MaxLineCount × MaxLineLength.
 	/// </summary>
 	public int MaxAtomsPerBlock { get; init; }
 
@@ -79,14 +79,14 @@ public sealed record SegmentationConstraints
 		PrefixWidthForLine?.Invoke(new LinePrefix(lineIndexInBlock, firstAtomIndex, firstAtom)) ?? 0;
 
 	/// <summary>
-	/// The derived cap allows about one atom per two characters, rounding up. Defaults give 2 ×
-	/// ((32 + 1) / 2) = 2 × 16 = 32 atoms. A zero or negative MaxAtomsPerBlock falls through to
-	/// this formula. Max keeps the cap at 1 or more when the line limits are zero or negative.
+	/// The derived cap allows one atom per character, as separators may be empty. Defaults give 2 ×
+	/// 32 = 64 atoms. A zero or negative MaxAtomsPerBlock falls through to this formula. Max keeps
+	/// the cap at 1 or more when the line limits are zero or negative.
 	/// </summary>
 	internal int EffectiveMaxAtomsPerBlock =>
 		MaxAtomsPerBlock > 0
 			? MaxAtomsPerBlock
-			: Math.Max(1, MaxLineCount * ((MaxLineLength + 1) / 2));
+			: Math.Max(1, MaxLineCount * MaxLineLength);
 
 	/// <summary>A500 label ceilings: 32 characters × 2 lines, no CPS or duration limit.</summary>
 	public static readonly SegmentationConstraints Default = new SegmentationConstraints();
