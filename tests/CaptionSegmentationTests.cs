@@ -24,6 +24,12 @@ public class CaptionSegmentationTests
         Assert.Equal(Text, string.Join(" ", blocks.Select(b => b.Text.Replace('\n', ' '))));
         // Sentence ends close blocks: no block holds the end of one sentence and the start of the next.
         Assert.EndsWith("evening.", blocks[0].Text);
+
+        // Atoms without separators (a script written without spaces) fill whole lines: twenty
+        // one-character atoms make one block of two full 10-character lines.
+        var unspaced = "今日はとても良い天気ですね明日も晴れます".Select(c => new Atom(c.ToString()) { Separator = "" }).ToList();
+        var block = Assert.Single(DpCaptionSegmenter.For("ja").Segment(unspaced, constraints with { MaxLineLength = 10 }, CostWeights.Default));
+        Assert.Equal(new[] { 10, 10 }, block.Lines.Select(l => l.Width));
     }
 
     // L1: plain text is imported as caption paragraphs, lines separated by "\n", within the limits.
