@@ -60,6 +60,18 @@ public class AppSettingsMigratorTests : IDisposable
             Assert.NotNull(general[section]);
     }
 
+    // A version-1.5_0 export location keeps the file name pattern the user set.
+    [Fact]
+    public void KeepsTheExportFilenameOfAVersion1_5_0File()
+    {
+        File.WriteAllText(SettingsFiles.GeneralSettings,
+            "{\"Version\":\"1.5_0\",\"Export\":[{\"Name\":\"Default\",\"Path\":\"/srv/export\",\"UpdateInterval\":30,\"DefaultFilename\":\"{ProgramName}_final\"}]}");
+
+        AppSettingsMigrator.Migrate();
+
+        Assert.Equal("{ProgramName}_final", (string?)Read(SettingsFiles.GeneralSettings)["Export"]![0]!["DefaultFilename"]);
+    }
+
     // A settings file already at the current version is left as it is, user values and layout included.
     [Fact]
     public void LeavesACurrentSettingsFileAlone()
