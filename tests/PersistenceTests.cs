@@ -61,6 +61,21 @@ public class PersistenceTests
         }
     }
 
+    // Paragraphs inserted one after another before the same stored paragraph keep their order, also
+    // once their midpoints run out of room.
+    [Fact]
+    public void ManyInsertedParagraphsKeepTheirOrder()
+    {
+        var document = new TtmlDocument(Ttml);
+        var texts = Enumerable.Range(1, 30).Select(i => $"Inserted {i}.").ToList();
+        document.FromTtml(Ttml.Replace("<p begin=\"00:00:03", string.Concat(texts.Select(t => $"<p>{t}</p>")) + "<p begin=\"00:00:03"));
+
+        var ttml = document.ToTtml();
+        var positions = texts.Prepend("Hello there.").Append("Second line.").Select(t => ttml.IndexOf(t)).ToList();
+        Assert.DoesNotContain(-1, positions);
+        Assert.Equal(positions.Order(), positions);
+    }
+
     // A program stored before the TtmlDocument migration keeps its TTML: the migration carries it into
     // the program's document row, where the server's data migration picks it up.
     [Fact]
