@@ -161,7 +161,7 @@ public class AvidExporter
         }
         else if (Math.Abs(_framerate - 30.0) < 0.01)
         {
-            // At 30 and 59.94, the drop-frame flag picks the 1001 or 1000 denominator. At 29.97
+            // At 30, the drop-frame flag picks the 1001 or 1000 denominator. At 29.97 and 59.94
             // the denominator is always 1001.
             frame2 = (_dropFrame ? 1001 : 1000);
         }
@@ -172,7 +172,7 @@ public class AvidExporter
         else if (Math.Abs(_framerate - 59.94) < 0.01)
         {
             frame1 = 60000;
-            frame2 = (_dropFrame ? 1001 : 1000);
+            frame2 = 1001;
         }
         else if (Math.Abs(_framerate - 60.0) < 0.01)
         {
