@@ -132,7 +132,8 @@ public class StanzaStartTests(StanzaStartTests.Server server) : IClassFixture<St
         Assert.Equal(StanzaHost.AdminName, (await Host.GetJsonAsync("/api/users/me", client)).GetProperty("name").GetString());
     }
 
-    // T5: a role and a user in it; the user signs in and, lacking ManageUsers, may not create users.
+    // T5: a role and a user in it; the user signs in and, lacking ManageUsers and DeleteProjects, may not create users
+    // or clear the projects.
     [Fact]
     public async Task UsersAndRolesLimitWhatAUserMayDo()
     {
@@ -147,6 +148,7 @@ public class StanzaStartTests(StanzaStartTests.Server server) : IClassFixture<St
         Assert.Equal(HttpStatusCode.Redirect, (await StanzaHost.SignInAsync(carol, "carol", "carol-password")).StatusCode);
         var created = await Host.PostJsonAsync("/api/users", new { name = "dave", password = "dave-password", roleId }, carol);
         Assert.Equal("Forbidden", ResultType(created));
+        Assert.Equal(HttpStatusCode.Forbidden, (await carol.PostAsync("/api/projects/clear", null)).StatusCode);
         Assert.DoesNotContain(await Host.GetJsonAsync("/api/users") is var all ? all.EnumerateArray() : default,
             u => u.GetProperty("name").GetString() == "dave");
     }
