@@ -447,6 +447,14 @@ public class StanzaOperationsTests(GlimpseFixture storage)
         var target = (await host.PostJsonAsync($"/api/projects/{project.Id}/add-program", new { Name = "french", Language = "fr" }))
             .GetProperty("entity").GetProperty("id").GetGuid();
 
+        // a body without its model is refused
+        var noModel = await host.Client.PostAsJsonAsync($"/api/LongRunningOperations/local-translator/{target}/{project.Id}", new
+        {
+            captionIds = Array.Empty<string>(), sourceProgram = project.ProgramId, srcLanguage = "en", trgLanguage = "fr",
+            validate = false, think = false, prompt = "", callerId = "", profanityWordList = new { name = "none" },
+        });
+        Assert.Equal(HttpStatusCode.BadRequest, noModel.StatusCode);
+
         var response = await host.Client.PostAsJsonAsync($"/api/LongRunningOperations/local-translator/{target}/{project.Id}", new
         {
             captionIds = Array.Empty<string>(), sourceProgram = project.ProgramId, srcLanguage = "en", trgLanguage = "fr",
