@@ -151,6 +151,10 @@ public class StanzaStartTests(StanzaStartTests.Server server) : IClassFixture<St
         Assert.Equal(HttpStatusCode.Forbidden, (await carol.PostAsync("/api/projects/clear", null)).StatusCode);
         Assert.DoesNotContain(await Host.GetJsonAsync("/api/users") is var all ? all.EnumerateArray() : default,
             u => u.GetProperty("name").GetString() == "dave");
+
+        var carolId = (await Host.GetJsonAsync("/api/users")).EnumerateArray().Single(u => u.GetProperty("name").GetString() == "carol").GetProperty("id").GetString();
+        Assert.Equal("Success", ResultType(await StanzaHost.ReadJsonAsync(await Host.Client.DeleteAsync($"/api/users/{carolId}"))));
+        Assert.Equal(HttpStatusCode.Unauthorized, (await carol.GetAsync("/api/users")).StatusCode);
     }
 
     // T6: an API token works as a bearer credential until it is revoked.
