@@ -237,6 +237,8 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
         await Ok(hub.InvokeAsync<JsonElement>("Legalize", projectId, programId, new[] { "lineAA" }));
         var speaker = await Ok(hub.InvokeAsync<JsonElement>("AddSpeaker", projectId, programId, "Narrator", "#ff0000"));
         await Ok(hub.InvokeAsync<JsonElement>("SetParagraphSpeaker", projectId, programId, new[] { "lineBA" }, speaker.GetString(), false));
+        // No paragraph selected: no speaker changes.
+        await Ok(hub.InvokeAsync<JsonElement>("SetParagraphSpeaker", projectId, programId, Array.Empty<string>(), null, false));
 
         var paragraphs = await ParagraphsAsync(projectId, programId);
         // Legalized for CEA-608: the ellipsis spelled out, the caption split into lines of at most 20
@@ -255,6 +257,11 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
         await Ok(hub.InvokeAsync<JsonElement>("AddParagraph", projectId, programId, "lineDA", P("lineDA", 7, 9, "<span xmlns=\"http://www.w3.org/ns/ttml\">Alpha beta gamma</span>")));
         await Ok(hub.InvokeAsync<JsonElement>("ReplaceAll", projectId, programId, "beta", "delta", false, true));
         Assert.Equal("Alpha delta gamma", (await ParagraphsAsync(projectId, programId)).Single(p => p.Id == "lineDA").Text);
+
+        // The search text is plain text: its dot matches only a dot.
+        await Ok(hub.InvokeAsync<JsonElement>("AddParagraph", projectId, programId, "lineEA", P("lineEA", 10, 12, "3.5 or 305")));
+        await Ok(hub.InvokeAsync<JsonElement>("ReplaceAll", projectId, programId, "3.5", "three", false, false));
+        Assert.Equal("three or 305", (await ParagraphsAsync(projectId, programId)).Single(p => p.Id == "lineEA").Text);
     }
 
     [Fact]
