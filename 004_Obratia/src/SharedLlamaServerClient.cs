@@ -69,7 +69,7 @@ public class SharedLlamaServerClient : ILlmClient
             // missing or fail validation.
             if (!await Downloader.Validate(modelPath, modelFile, token))
             {
-                string dir = Path.GetDirectoryName(basePath);
+                string dir = Path.GetDirectoryName(modelPath);
                 if (!string.IsNullOrEmpty(dir))
                 {
                     Directory.CreateDirectory(dir);

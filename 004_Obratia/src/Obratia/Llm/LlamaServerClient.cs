@@ -77,7 +77,7 @@ public class LlamaServerClient : ILlmClient
             var valid = await Downloader.Validate(modelPath, modelFile, token);
             if (valid == false)
             {
-                var directory = Path.GetDirectoryName(basePath);
+                var directory = Path.GetDirectoryName(modelPath);
                 if (string.IsNullOrEmpty(directory) == false)
                     Directory.CreateDirectory(directory);
                 // Reset for each file, so progress logging starts again from 0%.
