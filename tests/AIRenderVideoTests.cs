@@ -92,16 +92,20 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         modelPath = ModelDir.Value,
         useGPU = false,
         frameIndexInterval = 5,
+        embedSubtitles = true,
         frameEmbeddingOutputs = new { frameOutputPath = Path.Combine(dir, "frames"), embeddingOutputFilePath = Path.Combine(dir, "emb.bin") },
     };
 
     // A8: a job file with frameEmbeddingOutputs writes every fifth frame as a JPEG (long side 448) and the embeddings
-    // of each, the full frame then its four crops, through the stand-in embedder.
+    // of each, the full frame then its four crops, through the stand-in embedder; and those of the cues of the WebVTT
+    // subtitle beside the video, whose times leave out the hours.
     [Fact]
     public async Task EmbedsEveryNthFrame()
     {
         var dir = ProgramHost.ScratchDir();
         var video = TwoScenes(dir);
+        File.WriteAllText(Path.ChangeExtension(video, ".vtt"),
+            "WEBVTT\n\n00:00.000 --> 00:00.370\nred stripes\n\n00:00.380 --> 00:00.800\ngreen checkerboard\n");
         using var host = await RunJobAsync(dir, EmbeddingJob(dir, video));
 
         var frames = Directory.GetFiles(Path.Combine(dir, "frames"), "*.jpg").Select(Path.GetFileName).Order().ToList();
@@ -110,6 +114,7 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         var records = ReadEmbeddings(Path.Combine(dir, "emb.bin"));
         Assert.Equal([0, 0, 0, 0, 0, 5, 5, 5, 5, 5, 10, 10, 10, 10, 10, 15, 15, 15, 15, 15], records.Select(r => r.Frame));
         Assert.All(records, r => Assert.Equal(256, r.Vector.Length));
+        Assert.Equal(2, BitConverter.ToInt32(File.ReadAllBytes(Path.Combine(dir, "emb.txt-bin")), 4));
     }
 
     private static object Query(string dir, object extra)
@@ -235,10 +240,43 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         Assert.Contains("# Short", File.ReadAllText(Path.Combine(dir, "final.txt")));
     }
 
+    // A video analysis job given the audio transcript as a csv joins its caption lines into sentences, a space between
+    // the words of two lines.
+    [Fact]
+    public async Task AnalysesTheVideoWithItsAudioTranscript()
+    {
+        var dir = ProgramHost.ScratchDir();
+        var video = TwoScenes(dir);
+        var csv = Path.Combine(dir, "audio.csv");
+        File.WriteAllText(csv, "Text,Start,End,Confidence,StartTimeCode,ProfanityDetected,EndTimeCode,Speaker\n" +
+            "red,0,0.2,1,00:00:00:00,False,00:00:00:05,\nstripes.,0.2,0.4,1,00:00:00:05,False,00:00:00:10,\n" +
+            "green,0.4,0.6,1,00:00:00:10,False,00:00:00:15,\ncheckerboard.,0.6,0.8,1,00:00:00:15,False,00:00:00:20,\n");
+        var port = ProgramHost.FreePort();
+        using var llm = ProgramHost.Start(Path.Combine("runtimes", System.Runtime.InteropServices.RuntimeInformation.RuntimeIdentifier,
+            "native", "ts-llm-server"), "-m", Path.Combine(ModelDir.Value, "ggml-embnl3_1b_q4.bin"), "--port", $"{port}", "--api-key", "key");
+        await llm.WaitHealthyAsync($"http://127.0.0.1:{port}/health");
+        using var host = await RunJobAsync(dir, new
+        {
+            videoFile = video,
+            videoSummaryModel = "Phi_4_multimodal_instruct_Q4_K_S",
+            modelPath = $"http://127.0.0.1:{port}",
+            apiKey = "key",
+            frameSampleInterval = 0.2,
+            minOutputInterval = 0.2,
+            readTimeout = 1,
+            audioSummaryCsvInputFilePath = csv,
+            analysisOutputs = new { jsonOutputFilePath = Path.Combine(dir, "out.json") },
+        });
+
+        var results = JsonDocument.Parse(File.ReadAllText(Path.Combine(dir, "out.json"))).RootElement.GetProperty("Results").EnumerateArray();
+        Assert.Equal(["red stripes.", "green checkerboard."], results.Select(r => r.GetProperty("Text").GetString()));
+    }
+
     // A12: the server's reframe to 9:16 follows the face (the generated detector's orange patch, right) in the first
     // scene and the text (black, left) in the second: in the FCP7 XML the motion centre, which shifts the picture against
-    // the crop, lies further left before the cut than after it; the CML names the cropped frames, and each frame is
-    // written cropped (the MP4 preview needs an H.264 encoder the media engine stand-in lacks, so it is skipped).
+    // the crop, lies further left before the cut than after it, and its 25 fps rates are not NTSC; the CML names the
+    // cropped frames, and each frame is written cropped (the MP4 preview needs an H.264 encoder the media engine
+    // stand-in lacks, so it is skipped); bare output file names are written to the server's working folder.
     [Fact]
     public async Task ReframesOntoTheFaceThenTheText()
     {
@@ -276,10 +314,16 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         Assert.Contains(centre, k => k.Frame >= 25);
         Assert.True(centre.Where(k => k.Frame < 25).Max(k => k.Horiz) < centre.Where(k => k.Frame >= 25).Min(k => k.Horiz),
             string.Join(" ", centre));
+        Assert.All(XDocument.Load(Path.Combine(dir, "out", "talk.xml")).Descendants("ntsc"), n => Assert.Equal("FALSE", n.Value));
         Assert.Contains("talk_*.jpg", XDocument.Load(Path.Combine(dir, "out", "talk.cml")).Descendants().First(e => e.Name.LocalName == "Image").Attribute("location")!.Value);
         var frames = Directory.GetFiles(Path.Combine(dir, "out"), "talk_*.jpg");
         Assert.Equal(50, frames.Length);
         Assert.All(frames, f => Assert.Equal((40, 72), JpegSize(f)));
+
+        // Output paths given as bare file names land in the server's working folder.
+        start = await server.Http.PostAsJsonAsync("/reframe", new { videoFilePath = video, useGPU = false, outputs = new { cmlOutputFilePath = "bare.cml", fcp7XmlOutputFilePath = "bare.xml" } });
+        Assert.Equal("Completed", (await server.WaitAsync(await Server.JobId(start))).GetProperty("status").GetString());
+        Assert.True(File.Exists(Path.Combine(server.Host.WorkDir, "bare.cml")) && File.Exists(Path.Combine(server.Host.WorkDir, "bare.xml")));
     }
 
     // The video routes refuse a search with neither image nor text, a reframe with no CML or FCP7 output, and a

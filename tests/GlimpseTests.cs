@@ -374,10 +374,14 @@ public class GlimpseTests(GlimpseFixture fixture)
     public async Task File_browser_lists_a_remote_alias_folder(string alias)
     {
         await using var hub = await fixture.FileBrowser();
-        var clips = Entity(await List(hub, $"::{alias}/clips", "", 0, 10, FileBrowserHub.FileSortKey.Name, FileBrowserHub.SortOrder.Asc));
-        var clip = clips["items"]!.Single(i => i["name"]!.Value<string>() == "clip.bin");
-        Assert.Equal(GlimpseFixture.Clip.Length, clip["length"]!.Value<long>());
-        Assert.Equal($"::{alias}/clips/clip.bin", clip["physicalPath"]!.Value<string>());
+        // with a trailing slash first: its listing must not be empty, nor stand for the plain path's
+        foreach (var path in new[] { $"::{alias}/clips/", $"::{alias}/clips" })
+        {
+            var clips = Entity(await List(hub, path, "", 0, 10, FileBrowserHub.FileSortKey.Name, FileBrowserHub.SortOrder.Asc));
+            var clip = clips["items"]!.Single(i => i["name"]!.Value<string>() == "clip.bin");
+            Assert.Equal(GlimpseFixture.Clip.Length, clip["length"]!.Value<long>());
+            Assert.Equal($"::{alias}/clips/clip.bin", clip["physicalPath"]!.Value<string>());
+        }
     }
 
     [Fact]
@@ -419,12 +423,14 @@ public class GlimpseTests(GlimpseFixture fixture)
     }
 
     [Fact]
-    public void Data_access_cache_reads_a_remote_file_in_chunks()
+    public async Task Data_access_cache_reads_a_remote_file_in_chunks()
     {
         var services = fixture.Host.Services;
         var path = (PreloadablePath)services.GetRequiredService<IPhysicalPathResolver>().ResolvePath("::generics3/clips/clip.bin");
         var dataAccess = services.GetRequiredService<IDataAccessFacade>();
         Assert.True(dataAccess.Exists(path));
+        // an object whose name only begins another's (clips/clip.bin) is not there
+        Assert.False(dataAccess.Exists((PreloadablePath)services.GetRequiredService<IPhysicalPathResolver>().ResolvePath("::gcs/clips/clip")));
 
         // 64 KiB chunks: the reads cross chunk borders and each chunk is fetched once.
         var read = new byte[GlimpseFixture.Clip.Length];
@@ -442,6 +448,20 @@ public class GlimpseTests(GlimpseFixture fixture)
         }
 
         Assert.Equal(GlimpseFixture.Clip, read);
+
+        // A read whose load fails gets a failed slice, and the read after it loads the chunk again.
+        var late = (PreloadablePath)services.GetRequiredService<IPhysicalPathResolver>().ResolvePath("::dav/clips/late.bin");
+        byte[]? ReadLate()
+        {
+            using var slice = dataAccess.RequestUncachedData(late, 0, 10);
+            var bytes = new byte[slice.Length];
+            slice.CopyTo(bytes);
+            return slice.Success ? bytes : null;
+        }
+
+        Assert.Null(await Task.Run(ReadLate).WaitAsync(TimeSpan.FromSeconds(20)));
+        File.WriteAllBytes(Path.Combine(fixture.Root, "dav", "clips", "late.bin"), GlimpseFixture.Clip);
+        Assert.Equal(GlimpseFixture.Clip[..10], await Task.Run(ReadLate).WaitAsync(TimeSpan.FromSeconds(20)));
     }
 
     private async Task<HttpResponseMessage> Play(string route)
@@ -469,6 +489,16 @@ public class GlimpseTests(GlimpseFixture fixture)
 
         var audio = JObject.Parse(await PlayText("media-properties?path=::media/tone.wav"));
         Assert.Equal(new[] { "L", "R" }, audio["audioInformation"]![0]!["channelLabels"]!.Values<string>());
+
+        // a 64-bit value past the 32-bit range, such as a byte count, is shown whole
+        using var bag = new Obratia.Dib.CProperties();
+        using (var name = Obratia.Dib.PropertyName.Create("bytes"))
+        using (var value = new Obratia.Dib.CVariant(3_000_000_000L))
+        {
+            bag.SetProperty(name, value).Check();
+        }
+
+        Assert.Equal("3000000000", PropertiesExt.GetProperties(null, bag).Single().Value);
     }
 
     [Fact]
@@ -601,6 +631,11 @@ public class GlimpseTests(GlimpseFixture fixture)
         File.WriteAllText(Path.Combine(fixture.Root, "media", "clip.srt"), "1\n00:00:00,500 --> 00:00:01,250\nHello there\n\n2\n00:00:01,500 --> 00:00:02,000\nGeneral Kenobi\n");
         var vtt = await PlayText("sidecar-subtitle.vtt?path=::media/clip.srt&videoPath=::media/clip.y4m");
         Assert.Equal("WEBVTT\n\n00:00:00.500 --> 00:00:01.250\nHello there\n\n00:00:01.500 --> 00:00:02.000\nGeneral Kenobi\n\n", vtt);
+
+        // a missing sidecar file fails without the error's details (its stack trace) in the answer
+        var missing = await Play("sidecar-subtitle.vtt?path=::media/missing.srt&videoPath=::media/clip.y4m");
+        Assert.Equal(HttpStatusCode.InternalServerError, missing.StatusCode);
+        Assert.DoesNotContain(" at ", await missing.Content.ReadAsStringAsync());
     }
 
     [Fact]

@@ -132,7 +132,8 @@ public class StanzaStartTests(StanzaStartTests.Server server) : IClassFixture<St
         Assert.Equal(StanzaHost.AdminName, (await Host.GetJsonAsync("/api/users/me", client)).GetProperty("name").GetString());
     }
 
-    // T5: a role and a user in it; the user signs in and, lacking ManageUsers, may not create users.
+    // T5: a role and a user in it; the user signs in and, lacking ManageUsers and DeleteProjects, may not create users
+    // or clear the projects.
     [Fact]
     public async Task UsersAndRolesLimitWhatAUserMayDo()
     {
@@ -147,8 +148,13 @@ public class StanzaStartTests(StanzaStartTests.Server server) : IClassFixture<St
         Assert.Equal(HttpStatusCode.Redirect, (await StanzaHost.SignInAsync(carol, "carol", "carol-password")).StatusCode);
         var created = await Host.PostJsonAsync("/api/users", new { name = "dave", password = "dave-password", roleId }, carol);
         Assert.Equal("Forbidden", ResultType(created));
+        Assert.Equal(HttpStatusCode.Forbidden, (await carol.PostAsync("/api/projects/clear", null)).StatusCode);
         Assert.DoesNotContain(await Host.GetJsonAsync("/api/users") is var all ? all.EnumerateArray() : default,
             u => u.GetProperty("name").GetString() == "dave");
+
+        var carolId = (await Host.GetJsonAsync("/api/users")).EnumerateArray().Single(u => u.GetProperty("name").GetString() == "carol").GetProperty("id").GetString();
+        Assert.Equal("Success", ResultType(await StanzaHost.ReadJsonAsync(await Host.Client.DeleteAsync($"/api/users/{carolId}"))));
+        Assert.Equal(HttpStatusCode.Unauthorized, (await carol.GetAsync("/api/users")).StatusCode);
     }
 
     // T6: an API token works as a bearer credential until it is revoked.
