@@ -195,12 +195,17 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
 
     // A11: a video analysis job naming a remote OpenAI-compatible server (the stand-in, behind an API key) cuts the video
     // at its scene change and writes for each interval a summary of its frames (which the stand-in names), OCR and
-    // keywords to the json, csv and xml outputs, and a final summary.
+    // keywords to the json, csv and xml outputs, and a final summary. Given the audio transcript as a csv, it joins its
+    // caption lines into sentences, a space between the words of two lines.
     [Fact]
     public async Task AnalysesTheVideoThroughARemoteServer()
     {
         var dir = ProgramHost.ScratchDir();
         var video = TwoScenes(dir);
+        var audioCsv = Path.Combine(dir, "audio.csv");
+        File.WriteAllText(audioCsv, "Text,Start,End,Confidence,StartTimeCode,ProfanityDetected,EndTimeCode,Speaker\n" +
+            "red,0,0.2,1,00:00:00:00,False,00:00:00:05,\nstripes.,0.2,0.4,1,00:00:00:05,False,00:00:00:10,\n" +
+            "green,0.4,0.6,1,00:00:00:10,False,00:00:00:15,\ncheckerboard.,0.6,0.8,1,00:00:00:15,False,00:00:00:20,\n");
         var port = ProgramHost.FreePort();
         using var llm = ProgramHost.Start(Path.Combine("runtimes", System.Runtime.InteropServices.RuntimeInformation.RuntimeIdentifier,
             "native", "ts-llm-server"), "-m", Path.Combine(ModelDir.Value, "ggml-embnl3_1b_q4.bin"), "--port", $"{port}", "--api-key", "key");
@@ -215,6 +220,8 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
             generateKeywords = true,
             frameSampleInterval = 0.2,
             minOutputInterval = 0.2,
+            readTimeout = 1,
+            audioSummaryCsvInputFilePath = audioCsv,
             analysisOutputs = new
             {
                 jsonOutputFilePath = Path.Combine(dir, "out.json"),
@@ -231,6 +238,7 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         var images = results.Select(r => System.Text.RegularExpressions.Regex.Matches(r.GetProperty("Summary").GetString()!, @"\bimg[0-9a-f]{12}\b")
             .Select(m => m.Value).Distinct().Count()).ToList();
         Assert.Equal([2, 2], images);
+        Assert.Equal(["red stripes.", "green checkerboard."], results.Select(r => r.GetProperty("Text").GetString()));
         Assert.All(results, r => Assert.False(string.IsNullOrWhiteSpace(r.GetProperty("OCR").GetString())));
         Assert.All(results, r => Assert.NotEmpty(r.GetProperty("Keywords").EnumerateArray()));
         var csv = File.ReadAllText(Path.Combine(dir, "out.csv"));
@@ -238,38 +246,6 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         Assert.Contains(",0.400,0.800,0.000,00:00:00:10,False,00:00:00:20,", csv);
         Assert.Equal(2, XDocument.Load(Path.Combine(dir, "out.xml")).Descendants("Summary").Count());
         Assert.Contains("# Short", File.ReadAllText(Path.Combine(dir, "final.txt")));
-    }
-
-    // A video analysis job given the audio transcript as a csv joins its caption lines into sentences, a space between
-    // the words of two lines.
-    [Fact]
-    public async Task AnalysesTheVideoWithItsAudioTranscript()
-    {
-        var dir = ProgramHost.ScratchDir();
-        var video = TwoScenes(dir);
-        var csv = Path.Combine(dir, "audio.csv");
-        File.WriteAllText(csv, "Text,Start,End,Confidence,StartTimeCode,ProfanityDetected,EndTimeCode,Speaker\n" +
-            "red,0,0.2,1,00:00:00:00,False,00:00:00:05,\nstripes.,0.2,0.4,1,00:00:00:05,False,00:00:00:10,\n" +
-            "green,0.4,0.6,1,00:00:00:10,False,00:00:00:15,\ncheckerboard.,0.6,0.8,1,00:00:00:15,False,00:00:00:20,\n");
-        var port = ProgramHost.FreePort();
-        using var llm = ProgramHost.Start(Path.Combine("runtimes", System.Runtime.InteropServices.RuntimeInformation.RuntimeIdentifier,
-            "native", "ts-llm-server"), "-m", Path.Combine(ModelDir.Value, "ggml-embnl3_1b_q4.bin"), "--port", $"{port}", "--api-key", "key");
-        await llm.WaitHealthyAsync($"http://127.0.0.1:{port}/health");
-        using var host = await RunJobAsync(dir, new
-        {
-            videoFile = video,
-            videoSummaryModel = "Phi_4_multimodal_instruct_Q4_K_S",
-            modelPath = $"http://127.0.0.1:{port}",
-            apiKey = "key",
-            frameSampleInterval = 0.2,
-            minOutputInterval = 0.2,
-            readTimeout = 1,
-            audioSummaryCsvInputFilePath = csv,
-            analysisOutputs = new { jsonOutputFilePath = Path.Combine(dir, "out.json") },
-        });
-
-        var results = JsonDocument.Parse(File.ReadAllText(Path.Combine(dir, "out.json"))).RootElement.GetProperty("Results").EnumerateArray();
-        Assert.Equal(["red stripes.", "green checkerboard."], results.Select(r => r.GetProperty("Text").GetString()));
     }
 
     // A12: the server's reframe to 9:16 follows the face (the generated detector's orange patch, right) in the first
