@@ -242,17 +242,17 @@ namespace Obratia.Stanza.CaptionSegmentation
         public IEnumerable<BlockChoice> Solve()
         {
             const double inf = Infinity;
-            // follows[i] = the cheapest total cost of the blocks covering the first i
+            // prefixCost[i] = the cheapest total cost of the blocks covering the first i
             // atoms of the run; prev/choice reconstruct the chosen split.
-            var follows = new double[_n + 1];
+            var prefixCost = new double[_n + 1];
             var prev = new int[_n + 1];
             var choice = new int[_n + 1][];
-            Array.Fill(follows, inf);
-            follows[0] = 0d;
+            Array.Fill(prefixCost, inf);
+            prefixCost[0] = 0d;
 
             for (var start = 0; start < _n; start++)
             {
-                if (double.IsPositiveInfinity(follows[start])) continue; // unreachable prefix
+                if (double.IsPositiveInfinity(prefixCost[start])) continue; // unreachable prefix
                 RunInnerDp(start);
                 var reach = Math.Min(start + _window, _n);
                 for (var end = start + 1; end <= reach; end++)
@@ -262,10 +262,10 @@ namespace Obratia.Stanza.CaptionSegmentation
                     // No break cost at the run's end: the run boundary is forced, so it is not a
                     // choice the DP makes.
                     var breakCost = end == _n ? 0d : BreakCostAt(end) * _weights.BlockBreakMultiplier;
-                    var candidate = follows[start] + cost + breakCost + _weights.BlockCost;
+                    var candidate = prefixCost[start] + cost + breakCost + _weights.BlockCost;
                     // Strictly lower only, so the earlier start found first survives a tie.
-                    if (candidate >= follows[end]) continue;
-                    follows[end] = candidate;
+                    if (candidate >= prefixCost[end]) continue;
+                    prefixCost[end] = candidate;
                     prev[end] = start;
                     choice[end] = lineStarts;
                 }
