@@ -241,13 +241,12 @@ namespace Obratia.Stanza.CaptionSegmentation
         /// </summary>
         public IEnumerable<BlockChoice> Solve()
         {
-            const double inf = Infinity;
             // prefixCost[i] = the cheapest total cost of the blocks covering the first i
             // atoms of the run; prev/choice reconstruct the chosen split.
             var prefixCost = new double[_n + 1];
             var prev = new int[_n + 1];
             var choice = new int[_n + 1][];
-            Array.Fill(prefixCost, inf);
+            Array.Fill(prefixCost, Infinity);
             prefixCost[0] = 0d;
 
             for (var start = 0; start < _n; start++)
