@@ -426,11 +426,11 @@ namespace Obratia.Stanza.CaptionSegmentation
             if (_weights.CaptionFill == 0d) return 0d;
             // True when the block ends mid-sentence before the run's last atom; such blocks are
             // never charged.
-            var captionEnd = j - 1 < _n - 1 && _nextSentenceEnd[j - 1] != j - 1;
+            var endsMidSentence = j - 1 < _n - 1 && _nextSentenceEnd[j - 1] != j - 1;
             // True when the block starts after the run start but not right after a sentence end,
             // that is, inside a sentence.
-            var sentenceStart = i > 0 && _previousSentenceEnd[i] != i - 1;
-            if (captionEnd || !sentenceStart) return 0d;
+            var startsMidSentence = i > 0 && _previousSentenceEnd[i] != i - 1;
+            if (endsMidSentence || !startsMidSentence) return 0d;
 
             var capacity = 0;
             for (var line = 0; line < _maxLines; line++) capacity += Available(line, i);
@@ -441,10 +441,10 @@ namespace Obratia.Stanza.CaptionSegmentation
             if (deficit <= 0d) return 0d;
 
             // Enough preceding text to fill past that floor.
-            var runStart = Math.Max(0, _previousSentenceEnd[i] + 1);
+            var sentenceStart = Math.Max(0, _previousSentenceEnd[i] + 1);
             // Example: capacity 84, floor 0.5 × 84 = 42; the sentence from its start to j must be
             // at least 126 wide before a narrow closing block pays.
-            if (Width(runStart, j) < capacity + floor) return 0d;
+            if (Width(sentenceStart, j) < capacity + floor) return 0d;
 
             return _weights.CaptionFill * deficit * deficit;
         }
