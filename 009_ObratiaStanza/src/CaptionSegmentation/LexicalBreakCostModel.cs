@@ -97,19 +97,19 @@ public sealed class LexicalBreakCostModel : IBreakCostModel
         }
 
         // A sentence opens at the start of the track and after each sentence end.
-        var pairOpen = new bool[count];
+        var opensSentence = new bool[count];
         for (var k = 0; k < count; k++)
         {
-            // pairOpen is read after the trailing-punctuation pass, so a sentence opens after the
+            // opensSentence is read after the trailing-punctuation pass, so a sentence opens after the
             // closer that took the end, not after the period.
-            pairOpen[k] = k == 0 || profile.SentenceEndsAfter[k - 1];
+            opensSentence[k] = k == 0 || profile.SentenceEndsAfter[k - 1];
         }
         for (var k = 0; k < count; k++)
         {
             var token = atoms[k].Text ?? string.Empty;
             var next = k + 1 < count ? atoms[k + 1].Text : null;
             profile.LineBreakCost[k] = CostAfter(atoms, k, token, next, depthAfter[k],
-                opensQuotation, profile.SentenceEndsAfter, weights, pairOpen, caseInformative);
+                opensQuotation, profile.SentenceEndsAfter, weights, opensSentence, caseInformative);
         }
 
         if (ambiguous != null)
