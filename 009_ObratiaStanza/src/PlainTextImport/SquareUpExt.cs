@@ -32,7 +32,7 @@ public static class SquareUpExt
         // Target length per line: total characters plus inter-word spaces, divided by the line
         // count. The spaces are estimated as word count minus line count. Example: lengths 3, 4, 5
         // on 2 lines give (12 + 3 - 2) / 2 = 6.5.
-        float avgWordsPerLine =
+        float avgLineLength =
             (float)(wordLengths.Sum() + wordLengths.Length - lines) / (float)lines;
 
         float minDiffSquared = Single.MaxValue;
@@ -53,7 +53,7 @@ public static class SquareUpExt
                 }
                 totalLength += layout[i] - 1;
 
-                float diff = (float)(totalLength - avgWordsPerLine);
+                float diff = (float)(totalLength - avgLineLength);
                 float diffSquared = diff * diff;
                 totalDiffSquared += diffSquared;
                 wordsLeft += layout[i];
