@@ -33,7 +33,7 @@ public static class SquareUpExt
         // count. The spaces are estimated as word count minus line count. Example: lengths 3, 4, 5
         // on 2 lines give (12 + 3 - 2) / 2 = 6.5.
         float avgLineLength =
-            (float)(wordLengths.Sum() + wordLengths.Length - lines) / (float)lines;
+            (float)(wordLengths.Sum() + wordLengths.Length - lines) / lines;
 
         float minDiffSquared = Single.MaxValue;
         int[]? layoutBestMatchingAverage = null;
@@ -53,7 +53,7 @@ public static class SquareUpExt
                 }
                 totalLength += layout[i] - 1;
 
-                float diff = (float)(totalLength - avgLineLength);
+                float diff = totalLength - avgLineLength;
                 float diffSquared = diff * diff;
                 totalDiffSquared += diffSquared;
                 wordsLeft += layout[i];
