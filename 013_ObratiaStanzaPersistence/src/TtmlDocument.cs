@@ -109,7 +109,7 @@ public class TtmlDocument
         if (Paragraphs.Count == 0)
         {
             // easy case, no paragraphs exist in the system yet
-            Paragraphs.AddRange(paragraphs.Select((p, i) => new Paragraph((float)i * Increment, p)));
+            Paragraphs.AddRange(paragraphs.Select((p, i) => new Paragraph(i * Increment, p)));
 
             return;
         }
