@@ -340,7 +340,7 @@ public class LlmTranslator : IDisposable
 				var translateHistory = stablePrefix.Concat(blockHistory).ToList();
 				// Validation sees only the stable prefix plus this sentence's failed checks, never
 				// the earlier sentences of the block.
-				var validateHistory = (IEnumerable<LlmChatHistory>)stablePrefix;
+				IEnumerable<LlmChatHistory> validateHistory = stablePrefix;
 
 				// The sessions are created on the first sentence that is not music, so their sizes
 				// come from that sentence's stable prefix. The translate estimate is at least 12 ×
