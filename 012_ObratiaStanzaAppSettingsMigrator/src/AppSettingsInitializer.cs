@@ -78,13 +78,11 @@ internal static class AppSettingsInitializer
     {
         get
         {
-            var locationsSetting = new SettingsLocations
+            return new SettingsLocations
             {
                 Version = VersionTo,
                 LocationAliases = Array.Empty<V1_0.AliasWrapper>()
             };
-
-            return locationsSetting;
         }
     }
 
@@ -96,7 +94,7 @@ internal static class AppSettingsInitializer
     {
         get
         {
-            var generalSettings = new SettingsGeneral
+            return new SettingsGeneral
             {
                 Version = VersionTo,
                 TtsCredentials = new V1_0.TtsCredentials(),
@@ -105,8 +103,6 @@ internal static class AppSettingsInitializer
                 LongRunningOperations = new V1_0.LongRunningOperationsSettings(),
                 UserPreferences = new V1_0.UserPreferences()
             };
-
-            return generalSettings;
         }
     }
     
@@ -116,7 +112,7 @@ internal static class AppSettingsInitializer
         {
             // Only one encode level is created here; the 1.5_1 to 1.8_0 step later replaces it
             // with the three-level list.
-            var glimSettings = new SettingsGlim
+            return new SettingsGlim
             {
                 Version = VersionTo,
                 FileBrowser = new V1_0.FileBrowser(),
@@ -136,8 +132,6 @@ internal static class AppSettingsInitializer
                     ]
                 }
             };
-
-            return glimSettings;
         }
     }
 }
