@@ -241,18 +241,17 @@ namespace Obratia.Stanza.CaptionSegmentation
         /// </summary>
         public IEnumerable<BlockChoice> Solve()
         {
-            const double inf = Infinity;
-            // follows[i] = the cheapest total cost of the blocks covering the first i
+            // prefixCost[i] = the cheapest total cost of the blocks covering the first i
             // atoms of the run; prev/choice reconstruct the chosen split.
-            var follows = new double[_n + 1];
+            var prefixCost = new double[_n + 1];
             var prev = new int[_n + 1];
             var choice = new int[_n + 1][];
-            Array.Fill(follows, inf);
-            follows[0] = 0d;
+            Array.Fill(prefixCost, Infinity);
+            prefixCost[0] = 0d;
 
             for (var start = 0; start < _n; start++)
             {
-                if (double.IsPositiveInfinity(follows[start])) continue; // unreachable prefix
+                if (double.IsPositiveInfinity(prefixCost[start])) continue; // unreachable prefix
                 RunInnerDp(start);
                 var reach = Math.Min(start + _window, _n);
                 for (var end = start + 1; end <= reach; end++)
@@ -262,10 +261,10 @@ namespace Obratia.Stanza.CaptionSegmentation
                     // No break cost at the run's end: the run boundary is forced, so it is not a
                     // choice the DP makes.
                     var breakCost = end == _n ? 0d : BreakCostAt(end) * _weights.BlockBreakMultiplier;
-                    var candidate = follows[start] + cost + breakCost + _weights.BlockCost;
+                    var candidate = prefixCost[start] + cost + breakCost + _weights.BlockCost;
                     // Strictly lower only, so the earlier start found first survives a tie.
-                    if (candidate >= follows[end]) continue;
-                    follows[end] = candidate;
+                    if (candidate >= prefixCost[end]) continue;
+                    prefixCost[end] = candidate;
                     prev[end] = start;
                     choice[end] = lineStarts;
                 }
@@ -427,11 +426,11 @@ namespace Obratia.Stanza.CaptionSegmentation
             if (_weights.CaptionFill == 0d) return 0d;
             // True when the block ends mid-sentence before the run's last atom; such blocks are
             // never charged.
-            var captionEnd = j - 1 < _n - 1 && _nextSentenceEnd[j - 1] != j - 1;
+            var endsMidSentence = j - 1 < _n - 1 && _nextSentenceEnd[j - 1] != j - 1;
             // True when the block starts after the run start but not right after a sentence end,
             // that is, inside a sentence.
-            var sentenceStart = i > 0 && _previousSentenceEnd[i] != i - 1;
-            if (captionEnd || !sentenceStart) return 0d;
+            var startsMidSentence = i > 0 && _previousSentenceEnd[i] != i - 1;
+            if (endsMidSentence || !startsMidSentence) return 0d;
 
             var capacity = 0;
             for (var line = 0; line < _maxLines; line++) capacity += Available(line, i);
@@ -442,10 +441,10 @@ namespace Obratia.Stanza.CaptionSegmentation
             if (deficit <= 0d) return 0d;
 
             // Enough preceding text to fill past that floor.
-            var runStart = Math.Max(0, _previousSentenceEnd[i] + 1);
+            var sentenceStart = Math.Max(0, _previousSentenceEnd[i] + 1);
             // Example: capacity 84, floor 0.5 × 84 = 42; the sentence from its start to j must be
             // at least 126 wide before a narrow closing block pays.
-            if (Width(runStart, j) < capacity + floor) return 0d;
+            if (Width(sentenceStart, j) < capacity + floor) return 0d;
 
             return _weights.CaptionFill * deficit * deficit;
         }
