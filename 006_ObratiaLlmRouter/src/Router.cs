@@ -267,11 +267,11 @@ public sealed class RouterOptions
   /// <summary>
   /// For example, 8192 per slot × 4 slots gives the child a total context of 32768.
   /// </summary>
-  public int ParallelSlots { get; init; } = 4;
+  public int ParallelSlots { get; init; } = DefaultParallelSlots;
 
-  public int WhisperMaxConcurrency { get; init; } = 4;
+  public int WhisperMaxConcurrency { get; init; } = DefaultWhisperMaxConcurrency;
 
-  public int OnnxMaxConcurrency { get; init; } = 8;
+  public int OnnxMaxConcurrency { get; init; } = DefaultOnnxMaxConcurrency;
 
   /// <summary>Root directory of the ONNX models.</summary>
   public string OnnxModelDir { get; init; } = string.Empty;
@@ -303,10 +303,10 @@ public sealed class RouterOptions
       ApiKey = Opt("--api-key", args) ?? DeriveApiKey(port),
       BasePath = Opt("--base-path", args) ?? string.Empty,
       PerSlotContext = int.TryParse(Opt("--per-slot-context", args), out int ctx) ? ctx : 8192,
-      ParallelSlots = int.TryParse(Opt("--parallel-slots", args), out int slots) ? slots : 4,
-      WhisperMaxConcurrency = int.TryParse(Opt("--whisper-max-concurrency", args), out int whisper) ? whisper : 4,
+      ParallelSlots = int.TryParse(Opt("--parallel-slots", args), out int slots) ? slots : DefaultParallelSlots,
+      WhisperMaxConcurrency = int.TryParse(Opt("--whisper-max-concurrency", args), out int whisper) ? whisper : DefaultWhisperMaxConcurrency,
       OnnxMaxConcurrency =
-        int.TryParse(Opt("--onnx-max-concurrency", args), out int onnxConcurrency) ? onnxConcurrency : 8,
+        int.TryParse(Opt("--onnx-max-concurrency", args), out int onnxConcurrency) ? onnxConcurrency : DefaultOnnxMaxConcurrency,
       OnnxModelDir = Opt("--onnx-model-dir", args) ?? string.Empty,
       WarmGrace = Sec("--warm-grace-seconds", args) ?? TimeSpan.FromSeconds(20),
       LeaseTtl = Sec("--lease-ttl-seconds", args) ?? TimeSpan.FromSeconds(60),
