@@ -180,7 +180,7 @@ namespace Obratia.Llm.Router
                 ReconcileDeadLocked();
                 // A job that re-acquires the same model, kind and variant keeps its instance and
                 // slot instead of taking a second one.
-                if (_leases.TryGetValue(jobId, out var rleaseexist) && _instances.TryGetValue(rleaseexist.InstanceId, out var keepInst) && !keepInst.Dead && keepInst.Kind == kind && keepInst.Model == model && keepInst.Variant == variant)
+                if (_leases.TryGetValue(jobId, out var existingLease) && _instances.TryGetValue(existingLease.InstanceId, out var keepInst) && !keepInst.Dead && keepInst.Kind == kind && keepInst.Model == model && keepInst.Variant == variant)
                 {
                     RefreshLeaseLocked(jobId, keepInst.Id);
                     keepInst.IdleSince = null;
