@@ -257,7 +257,7 @@ namespace Obratia.Llm.Router
                         {
                             throw new InvalidOperationException($"no GPU has {peak} MiB free for {kind} model {model} (GPU required)");
                         }
-                        var gpuList = gpus.Length > 0;
+                        var useGpu = gpus.Length > 0;
                         var reservation = ReservationFor(gpus, peak);
                         var id = Guid.NewGuid().ToString("N");
                         var (modelPath, mmprojPath) = this.ResolveModelFiles(kind, model, info, multiModal);
@@ -282,7 +282,7 @@ namespace Obratia.Llm.Router
                         // The job is bound before launch; other jobs may bind to this instance and
                         // will wait on its Ready task.
                         BindLocked(jobId, newInst);
-                        spec = new LaunchSpec(id, kind, model, info, modelPath, mmprojPath, gpuList, gpus, perSlot, _options.ParallelSlots,
+                        spec = new LaunchSpec(id, kind, model, info, modelPath, mmprojPath, useGpu, gpus, perSlot, _options.ParallelSlots,
                                               opts.Dtw, opts.Onnx);
                         target = newInst;
                     }
