@@ -51,8 +51,7 @@ namespace Obratia.Llm.Router
             var now = _clock();
             if (null == _freeCache || now - _freeCacheAt > FreeCacheTtl)
             {
-                var observed = await _gpu.ObservedFreeMiBAsync(token);
-                _freeCache = observed;
+                _freeCache = await _gpu.ObservedFreeMiBAsync(token);
                 _freeCacheAt = now;
             }
             var reserved = _ledger.ReservedByGpu();
@@ -142,8 +141,7 @@ namespace Obratia.Llm.Router
             // than one instance running; evicting it converts its GPU back to free.
             var byModel = _instances.Values.Where(i => !i.Dead && i.Model != model).GroupBy(i => i.Model).Where(g => g.Count() > 1);
             var evictable = byModel.SelectMany(g => g.Where(i => i.RefCount == 0 && i.GpuDevices.Length == 1));
-            (int[] gpus, LlmInstance victim)? candidate =
-                evictable
+            return evictable
                 .Select(i =>
                 {
                     var dev = i.GpuDevices[0];
@@ -154,7 +152,6 @@ namespace Obratia.Llm.Router
                     return freeMib + reservedMib >= peak ? ((int[], LlmInstance)?)(new[] { dev }, i) : null;
                 })
                 .FirstOrDefault(x => x != null);
-            return candidate;
         }
 
         private static LlmInstance LeastLoaded(List<LlmInstance> candidates) =>
