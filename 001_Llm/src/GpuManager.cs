@@ -125,9 +125,9 @@ public class GpuManager
             weightsMiB = (int)(model.LlmParams.ParamsB * layerScale * 1.0e9 * weightsSize * 1.05 / 1e6);
             // The KV cache is layers times context times half the embedding size times 2, divided
             // by 2^20. For example, 32 layers, 8192 context and 4096 embed give
-            // 32*8192*2048*2/1048576, which is 1024 MiB. The casts to long keep the product from
+            // 32*8192*2048*2/1048576, which is 1024 MiB. The cast to long keeps the product from
             // overflowing int.
-            kvCacheMiB =  (int)(((long)(model.LlmParams.kvCacheLayers ?? model.LlmParams.Layers) * (long)maxContext * (model.LlmParams.NEmbed / 2) * computeFactor / (1024 * 1024)));
+            kvCacheMiB =  (int)(((long)(model.LlmParams.kvCacheLayers ?? model.LlmParams.Layers) * maxContext * (model.LlmParams.NEmbed / 2) * computeFactor / (1024 * 1024)));
             var mmprojMiB = multiModal ? model.LlmParams.ProjectorSizeMiB : 0;
             Log.Information("Estimated VRAM for weights: {weightsMiB} MiB, KV cache: {kvCacheMiB} MiB, mmproj: {mmprojMiB} MiB", weightsMiB, kvCacheMiB, mmprojMiB);
             var heuristic = weightsMiB + kvCacheMiB + mmprojMiB;
@@ -423,7 +423,7 @@ public class GpuManager
             var weightsSize = GgmlModelInfo.GetBytesPerWeight(model.LlmParams.Quantization);
             long computeFactor = 2;
             var weightsMiB = (int)(model.LlmParams.ParamsB * 1.0e9 * weightsSize * 1.05 / 1e6);
-            var kvCacheMiB = (int)(((long)(model.LlmParams.kvCacheLayers ?? model.LlmParams.Layers) * (long)maxContext * (model.LlmParams.NEmbed / 2) * computeFactor / (1024 * 1024)));
+            var kvCacheMiB = (int)(((long)(model.LlmParams.kvCacheLayers ?? model.LlmParams.Layers) * maxContext * (model.LlmParams.NEmbed / 2) * computeFactor / (1024 * 1024)));
             var mmprojMiB = multiModal ? model.LlmParams.ProjectorSizeMiB : 0;
             var heuristic = weightsMiB + kvCacheMiB + mmprojMiB;
             // Either the model card size or the heuristic may fail to account for some things,
