@@ -461,8 +461,7 @@ public class GpuManager
             {
                 try
                 {
-                    var ret = GetBestGpusWithLayers(model, maxContext, layerScale, allowSplit, multiModal);
-                    return (ret);
+                    return GetBestGpusWithLayers(model, maxContext, layerScale, allowSplit, multiModal);
                 }
                 catch (Exception ex)
                 {
