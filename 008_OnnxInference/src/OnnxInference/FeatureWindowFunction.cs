@@ -9,9 +9,9 @@ namespace OnnxInference;
 public static class FeatureWindowFunction
 {
     /// <summary>
-    /// This is 2π written out at double precision.
+    /// This is 2π at double precision.
     /// </summary>
-    const double M2Pi = 6.283185307179586;
+    const double M2Pi = Math.Tau;
 
     /// <summary>
     /// <returns>
