@@ -27,12 +27,12 @@ public static class FeatureWindowFunction
         int n = windowSize;
         // Symmetric windows divide by n-1, so both end samples take the same value. A window of
         // size 1 divides by zero here.
-        double da = M2Pi / (double)(n - 1);
+        double da = M2Pi / (n - 1);
         if (windowType == "hann")
         {
             // Hann divides by n instead, which gives a periodic window whose last sample does not
             // repeat the first.
-            da = M2Pi / (double)n;
+            da = M2Pi / n;
         }
         for (int m = 0; m < n; m++)
         {
