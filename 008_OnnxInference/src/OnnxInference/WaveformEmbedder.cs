@@ -206,13 +206,13 @@ public sealed class WaveformEmbedder : ISpeakerEmbedder
         if (_coreMlOn)
         {
             // 0 is the over-length bucket: its lengths vary, so they are counted together.
-            var missed = _rungMisses.ContainsKey(samples.Length);
+            var isRung = _rungMisses.ContainsKey(samples.Length);
             // Rung lengths are counted by length; anything else is counted under 0.
-            _rungCalls.AddOrUpdate(missed ? samples.Length : 0, 1, (_, c) => c + 1);
+            _rungCalls.AddOrUpdate(isRung ? samples.Length : 0, 1, (_, c) => c + 1);
             var hit = _coreMl.TryGetValue(samples.Length, out var rung);
             // Only real rung lengths with no rung entry are misses; these steer the background
             // build order.
-            if (!hit && missed)
+            if (!hit && isRung)
                 _rungMisses.AddOrUpdate(samples.Length, 1, (_, c) => c + 1);
             if (rung != null)
             {
