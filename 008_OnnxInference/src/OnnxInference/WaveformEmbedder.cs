@@ -135,7 +135,7 @@ public sealed class WaveformEmbedder : ISpeakerEmbedder
                     if (_rungMisses[n] == 0) n = rungs.Min();
                     rungs.Remove(n);
                     // Each rung gets two tries.
-                    for (var workAt = 1; workAt <= 2; workAt++)
+                    for (var tryNumber = 1; tryNumber <= 2; tryNumber++)
                     {
                         CoreMlRung? rung = null;
                         try
@@ -152,7 +152,7 @@ public sealed class WaveformEmbedder : ISpeakerEmbedder
                             // rung is null when the constructor itself threw, hence the null
                             // check.
                             rung?.Dispose();
-                            if (workAt == 2)
+                            if (tryNumber == 2)
                                 Log.Warning("embedder: CoreML rung for {s:F1}s unavailable, using the cpu ({message})", n / (double)SampleRate, ex.Message);
                         }
                     }
