@@ -111,8 +111,6 @@ public sealed class WaveformEmbedder : ISpeakerEmbedder
             // Seeding every rung length with 0 misses also marks which lengths count as rungs in
             // Compute.
             foreach (var n in rungs) _rungMisses[n] = 0;
-            var inputName = _input;
-            var outputName = _output;
             var token = _coreMlCancel.Token;
             _coreMlBuild = Task.Run(() =>
             {
@@ -140,7 +138,7 @@ public sealed class WaveformEmbedder : ISpeakerEmbedder
                         CoreMlRung? rung = null;
                         try
                         {
-                            rung = new(modelPath, numThreads, inputName, outputName, symbolic, n);
+                            rung = new(modelPath, numThreads, _input, _output, symbolic, n);
                             rung.Warm();
                             // Published only after Warm succeeds, so Compute never picks up a cold
                             // or half-built session.
