@@ -144,11 +144,11 @@ public sealed class WeSpeakerEmbedder : ISpeakerEmbedder, IDisposable
         // Front-end time covers the fbank and the mean subtraction, and it is recorded even when
         // no frames result.
         long t0 = System.Diagnostics.Stopwatch.GetTimestamp();
-        float[] wave;
+        float[] feats;
         int frames;
-        wave = ComputeFeatures(samples, out frames);
+        feats = ComputeFeatures(samples, out frames);
         if (frames > 0 && _subtractMean)
-            KaldiFbank.SubtractGlobalMean(wave.AsSpan(), frames, Fbank.FeatureDim);
+            KaldiFbank.SubtractGlobalMean(feats.AsSpan(), frames, Fbank.FeatureDim);
         System.Threading.Interlocked.Add(ref _frontendTicks, System.Diagnostics.Stopwatch.GetTimestamp() - t0);
         // With no frames there is nothing to normalize or run; the result is null and the call is
         // not counted.
@@ -157,7 +157,7 @@ public sealed class WeSpeakerEmbedder : ISpeakerEmbedder, IDisposable
         // Only calls that reach inference are counted. Direct ComputeFromNormalizedFeatures calls
         // add inference time but do not change ComputeCalls.
         System.Threading.Interlocked.Increment(ref _calls);
-        return ComputeFromNormalizedFeatures(wave, frames);
+        return ComputeFromNormalizedFeatures(feats, frames);
     }
 
     /// <summary>Fbank stage only: the (optionally kaldi-scaled) fbank without the per-utterance
