@@ -86,9 +86,8 @@ public sealed class WeSpeakerEmbedder : ISpeakerEmbedder, IDisposable
         // 3D-Speaker checkpoints take unscaled [-1,1] samples and their own fbank options.
         var speaker3D = Metadata.Framework == "3d-speaker";
         // The mean subtraction always runs in Reference mode; otherwise only for "global-mean".
-        bool globalMean = frontend == WeSpeakerFrontend.Reference ||
-                          Metadata.FeatureNormalizeType == "global-mean";
-        _subtractMean = globalMean;
+        _subtractMean = frontend == WeSpeakerFrontend.Reference ||
+                        Metadata.FeatureNormalizeType == "global-mean";
         // Reference mode scales by 2^15 unless the framework is "3d-speaker". Otherwise samples
         // are scaled only when normalize_samples is "0". For example, 0.5 becomes 16384.
         _scaleSamples = frontend == WeSpeakerFrontend.Reference
