@@ -34,13 +34,13 @@ internal sealed class SharedEmbedderHost : IDisposable
 
         var clock = Stopwatch.StartNew();
         _embedder = SpeakerEmbedder.Open(o.ModelPath, p.Threads, provider, frontend, bucketing,
-            p.GraphSeconds, o.DeviceId, out var attemptedProvider);
+            p.GraphSeconds, o.DeviceId, out var effectiveProvider);
         // A configured concurrency of zero or less still admits one request, so the gate never
         // blocks every request.
         _gate = new SemaphoreSlim(Math.Max(1, o.MaxConcurrency));
 
         // A waveform embedder serving CoreML rungs reports the CoreML provider; otherwise the provider the
-        // loader attempted is reported.
+        // session's options resolved to is reported.
         var accelerated = _embedder is WaveformEmbedder { CoreMlRungs: true };
 
         Info = new OnnxEmbedderInfo
@@ -49,7 +49,7 @@ internal sealed class SharedEmbedderHost : IDisposable
             Name = _embedder.Name,
             Dim = _embedder.Dim,
             SampleRate = _embedder.SampleRate,
-            Provider = accelerated ? "coreml" : attemptedProvider,
+            Provider = accelerated ? "coreml" : effectiveProvider,
             Bucketing = (_embedder as WaveformEmbedder)?.Bucketing.ToString() ?? "n/a",
             GraphSeconds = (_embedder as WaveformEmbedder)?.GraphSeconds ?? 0,
         };
