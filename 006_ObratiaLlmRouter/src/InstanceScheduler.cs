@@ -51,8 +51,7 @@ namespace Obratia.Llm.Router
             var now = _clock();
             if (null == _freeCache || now - _freeCacheAt > FreeCacheTtl)
             {
-                var observed = await _gpu.ObservedFreeMiBAsync(token);
-                _freeCache = observed;
+                _freeCache = await _gpu.ObservedFreeMiBAsync(token);
                 _freeCacheAt = now;
             }
             var reserved = _ledger.ReservedByGpu();
@@ -142,8 +141,7 @@ namespace Obratia.Llm.Router
             // than one instance running; evicting it converts its GPU back to free.
             var byModel = _instances.Values.Where(i => !i.Dead && i.Model != model).GroupBy(i => i.Model).Where(g => g.Count() > 1);
             var evictable = byModel.SelectMany(g => g.Where(i => i.RefCount == 0 && i.GpuDevices.Length == 1));
-            (int[] gpus, LlmInstance victim)? candidate =
-                evictable
+            return evictable
                 .Select(i =>
                 {
                     var dev = i.GpuDevices[0];
@@ -154,7 +152,6 @@ namespace Obratia.Llm.Router
                     return freeMib + reservedMib >= peak ? ((int[], LlmInstance)?)(new[] { dev }, i) : null;
                 })
                 .FirstOrDefault(x => x != null);
-            return candidate;
         }
 
         private static LlmInstance LeastLoaded(List<LlmInstance> candidates) =>
@@ -180,7 +177,7 @@ namespace Obratia.Llm.Router
                 ReconcileDeadLocked();
                 // A job that re-acquires the same model, kind and variant keeps its instance and
                 // slot instead of taking a second one.
-                if (_leases.TryGetValue(jobId, out var rleaseexist) && _instances.TryGetValue(rleaseexist.InstanceId, out var keepInst) && !keepInst.Dead && keepInst.Kind == kind && keepInst.Model == model && keepInst.Variant == variant)
+                if (_leases.TryGetValue(jobId, out var existingLease) && _instances.TryGetValue(existingLease.InstanceId, out var keepInst) && !keepInst.Dead && keepInst.Kind == kind && keepInst.Model == model && keepInst.Variant == variant)
                 {
                     RefreshLeaseLocked(jobId, keepInst.Id);
                     keepInst.IdleSince = null;
@@ -257,7 +254,7 @@ namespace Obratia.Llm.Router
                         {
                             throw new InvalidOperationException($"no GPU has {peak} MiB free for {kind} model {model} (GPU required)");
                         }
-                        var gpuList = gpus.Length > 0;
+                        var useGpu = gpus.Length > 0;
                         var reservation = ReservationFor(gpus, peak);
                         var id = Guid.NewGuid().ToString("N");
                         var (modelPath, mmprojPath) = this.ResolveModelFiles(kind, model, info, multiModal);
@@ -282,7 +279,7 @@ namespace Obratia.Llm.Router
                         // The job is bound before launch; other jobs may bind to this instance and
                         // will wait on its Ready task.
                         BindLocked(jobId, newInst);
-                        spec = new LaunchSpec(id, kind, model, info, modelPath, mmprojPath, gpuList, gpus, perSlot, _options.ParallelSlots,
+                        spec = new LaunchSpec(id, kind, model, info, modelPath, mmprojPath, useGpu, gpus, perSlot, _options.ParallelSlots,
                                               opts.Dtw, opts.Onnx);
                         target = newInst;
                     }

@@ -111,8 +111,6 @@ public sealed class WaveformEmbedder : ISpeakerEmbedder
             // Seeding every rung length with 0 misses also marks which lengths count as rungs in
             // Compute.
             foreach (var n in rungs) _rungMisses[n] = 0;
-            var inputName = _input;
-            var outputName = _output;
             var token = _coreMlCancel.Token;
             _coreMlBuild = Task.Run(() =>
             {
@@ -135,12 +133,12 @@ public sealed class WaveformEmbedder : ISpeakerEmbedder
                     if (_rungMisses[n] == 0) n = rungs.Min();
                     rungs.Remove(n);
                     // Each rung gets two tries.
-                    for (var workAt = 1; workAt <= 2; workAt++)
+                    for (var tryNumber = 1; tryNumber <= 2; tryNumber++)
                     {
                         CoreMlRung? rung = null;
                         try
                         {
-                            rung = new(modelPath, numThreads, inputName, outputName, symbolic, n);
+                            rung = new(modelPath, numThreads, _input, _output, symbolic, n);
                             rung.Warm();
                             // Published only after Warm succeeds, so Compute never picks up a cold
                             // or half-built session.
@@ -152,7 +150,7 @@ public sealed class WaveformEmbedder : ISpeakerEmbedder
                             // rung is null when the constructor itself threw, hence the null
                             // check.
                             rung?.Dispose();
-                            if (workAt == 2)
+                            if (tryNumber == 2)
                                 Log.Warning("embedder: CoreML rung for {s:F1}s unavailable, using the cpu ({message})", n / (double)SampleRate, ex.Message);
                         }
                     }
@@ -206,13 +204,13 @@ public sealed class WaveformEmbedder : ISpeakerEmbedder
         if (_coreMlOn)
         {
             // 0 is the over-length bucket: its lengths vary, so they are counted together.
-            var missed = _rungMisses.ContainsKey(samples.Length);
+            var isRung = _rungMisses.ContainsKey(samples.Length);
             // Rung lengths are counted by length; anything else is counted under 0.
-            _rungCalls.AddOrUpdate(missed ? samples.Length : 0, 1, (_, c) => c + 1);
+            _rungCalls.AddOrUpdate(isRung ? samples.Length : 0, 1, (_, c) => c + 1);
             var hit = _coreMl.TryGetValue(samples.Length, out var rung);
             // Only real rung lengths with no rung entry are misses; these steer the background
             // build order.
-            if (!hit && missed)
+            if (!hit && isRung)
                 _rungMisses.AddOrUpdate(samples.Length, 1, (_, c) => c + 1);
             if (rung != null)
             {
