@@ -1,6 +1,0 @@
-using System;
-namespace Obratia.Dib {
-public partial class CodeBookProperty : global::System.IDisposable {
-}
-
-}
