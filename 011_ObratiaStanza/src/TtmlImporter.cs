@@ -47,7 +47,7 @@ public class TtmlImporter
         ttml.UpdateElements(imported);
 
         string newTtml = program.Ttml;
-        await _undoRedoProvider.Update2(UndoRedoOperationKind.ImportTtml, program, oldTtml, newTtml);
+        await _undoRedoProvider.Update(UndoRedoOperationKind.ImportTtml, program, oldTtml, newTtml);
         project.Updated = DateTime.UtcNow;
         await _dbContext.SaveChangesRetryAsync();
 

@@ -656,7 +656,7 @@ namespace Obratia.Stanza.Controllers
 
                 ttml = program.Ttml;
 
-                await _undoRedoProvider.Update2(UndoRedoOperationKind.UpdateProgram, program, outerTtml, ttml);
+                await _undoRedoProvider.Update(UndoRedoOperationKind.UpdateProgram, program, outerTtml, ttml);
             }
 
             var result = ProgramDto.FromProgramAndTtml(program, ttml);

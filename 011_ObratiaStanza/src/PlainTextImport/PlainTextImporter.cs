@@ -104,7 +104,7 @@ namespace Obratia.Stanza.PlainTextImport
 
             // Runs once after all paragraphs are added, so undo reverts the whole import rather
             // than one paragraph at a time.
-            undoRedoProvider.Update2(UndoRedoOperationKind.ImportPlainText, program, oldTtml, program.Ttml);
+            undoRedoProvider.Update(UndoRedoOperationKind.ImportPlainText, program, oldTtml, program.Ttml);
 
             project.Updated = DateTime.UtcNow;
         }

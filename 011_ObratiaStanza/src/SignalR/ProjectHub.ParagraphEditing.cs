@@ -178,7 +178,7 @@ namespace Obratia.Stanza.SignalR
         public async Task CompleteEdit(UndoRedoOperationKind kind, Project project, Program program, string oldTtml)
         {
             var newTtml = program.Ttml;
-            var undoRedoOperation = await undoRedoProvider.Update2(kind, program, oldTtml, newTtml);
+            var undoRedoOperation = await undoRedoProvider.Update(kind, program, oldTtml, newTtml);
             await this.Update(project, program, undoRedoOperation, newTtml);
         }
 

@@ -36,7 +36,7 @@ public partial class ProjectHub : Hub<IUpdatesClient>
 
         var updatedTtml = programToUpdate.Ttml;
 
-        await undoRedoProvider.Update2(UndoRedoOperationKind.UpdateProgram, programToUpdate, oldTtml, updatedTtml);
+        await undoRedoProvider.Update(UndoRedoOperationKind.UpdateProgram, programToUpdate, oldTtml, updatedTtml);
 
         var updatedProgramDto = ProgramDto.FromProgramAndTtml(programToUpdate, updatedTtml);
 

@@ -49,13 +49,13 @@ public enum UndoRedoOperationKind
 public interface IUndoRedoProvider
 {
     /// <summary>
-    /// Returns a string built from the program's current state and the new content b.
+    /// Returns a string built from the program's current state and the new content newTtml.
     /// </summary>
-    Task<string> Update(UndoRedoOperationKind operationKind, Program program, string b);
+    Task<string> Update(UndoRedoOperationKind operationKind, Program program, string newTtml);
     /// <summary>
     /// Takes both the old and the new TTML instead of only the new one.
     /// </summary>
-    Task<string> Update2(UndoRedoOperationKind operationKind, Program program, string oldTtml, string newTtml);
+    Task<string> Update(UndoRedoOperationKind operationKind, Program program, string oldTtml, string newTtml);
 
     Task Undo(Program program);
     Task Redo(Program program);

@@ -29,13 +29,13 @@ public class UndoRedoProvider : IUndoRedoProvider
 
     private static UndoRedoStack StackFor(Guid programId) => Stacks.GetOrAdd(programId, _ => new UndoRedoStack());
 
-    public Task<string> Update(UndoRedoOperationKind operationKind, Program program, string b)
+    public Task<string> Update(UndoRedoOperationKind operationKind, Program program, string newTtml)
     {
-        return Update2(operationKind, program, program.Ttml, b);
+        return Update(operationKind, program, program.Ttml, newTtml);
     }
 
     /// <summary>Records the edit and returns the patch that turns the old TTML into the new one.</summary>
-    public async Task<string> Update2(UndoRedoOperationKind operationKind, Program program, string oldTtml, string newTtml)
+    public async Task<string> Update(UndoRedoOperationKind operationKind, Program program, string oldTtml, string newTtml)
     {
         // The step is stored backwards: applied to the new TTML it gives the old one.
         StackFor(program.Id).Update(operationKind, newTtml, oldTtml);
@@ -97,7 +97,7 @@ public class UndoRedoProvider : IUndoRedoProvider
             start = program.Ttml;
         }
 
-        return Update2(kind, program, start, ttml);
+        return Update(kind, program, start, ttml);
     }
 
     public string MakeForwardPatch(string oldText, string newText)
