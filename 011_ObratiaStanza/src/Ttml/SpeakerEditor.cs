@@ -16,7 +16,7 @@ namespace Obratia.Stanza.Ttml {
         private readonly TtmlWrapper _ttml;
         // Paragraph wrappers rebuild their element on every save, so the identity of every
         // paragraph downstream of an edit changes too. Remember which ones we re-wrote - a
-        // caller keeps core identity maps and remaps them once, at the end (#3477).
+        // caller keeps core identity maps and remaps them once, at the end.
         private readonly List<ParagraphId> _changed = new();
         private readonly HashSet<ParagraphId> _changedSet = new();
 
@@ -89,7 +89,7 @@ namespace Obratia.Stanza.Ttml {
             updated |= Rewrite( pw => References( pw.XElement, id ), p => {
                 // Re-skin only this speaker's own spans, identified from the source: a
                 // foreach that assigned through an ElementAt index would write into the set
-                // it is enumerating (#3405).
+                // it is enumerating.
                 foreach( var span in AttributedSpans( p, id ) ) {
                     if( repaint ) {
                         SpeakerAgents.ApplyColor( span, oldColor, color );
@@ -156,7 +156,7 @@ namespace Obratia.Stanza.Ttml {
         /// chained so that a speaker merged into two targets ends up in one rather than one of
         /// its merges being silently dropped. Merged into a speaker, which is merged into the
         /// first speaker, which is merged into the second means that speaker is merged into the
-        /// second - composing `spk2->spk3` after `spk1->spk2` used to lose it (#3470).
+        /// second - composing `spk2->spk3` after `spk1->spk2` used to lose it.
         /// </summary>
         public bool ApplyEdits( IReadOnlyCollection<SpeakerEdit> edits ) {
             if( edits is null || edits.Count == 0 ) {
@@ -185,7 +185,7 @@ namespace Obratia.Stanza.Ttml {
         /// The final target of every merge: each speaker maps to the speaker it would
         /// ultimately be merged into. Chains are followed, and cyclic ones dropped entirely -
         /// A into B and B back into A is a request to do nothing, and merging one into the
-        /// other on arrival order would be a mapping nobody asked for (#3470).
+        /// other on arrival order would be a mapping nobody asked for.
         /// </summary>
         private static Dictionary<string, string> ResolveMerges( IEnumerable<SpeakerEdit> edits ) {
             var requested = new Dictionary<string, string>();
@@ -225,7 +225,7 @@ namespace Obratia.Stanza.Ttml {
         /// <summary>
         /// Assign a speaker to the given paragraphs. A null/empty <paramref name="speakerId"/>
         /// clears the speaker. The only analysis call site passes none, so every paragraph is
-        /// in scope and the span work below stays linear in the file, not quadratic (#3257).
+        /// in scope and the span work below stays linear in the file, not quadratic.
         /// </summary>
         public bool SetParagraphSpeaker( IReadOnlyCollection<ParagraphId> paragraphIds, string? speakerId ) {
             // An empty speaker id is allowed and clears the assignment; a non-empty id must name
@@ -237,14 +237,14 @@ namespace Obratia.Stanza.Ttml {
             var newColor = _ttml.AgentColor( speakerId );  // null when clearing the assignment
             var newName = string.IsNullOrEmpty( speakerId ) ? null : _ttml.AgentName( speakerId );
             return Rewrite( pw => scope.Contains( pw.Id ), p => {
-                // Wrap inline bare text first so it gets a B.5 status span on the last pass (#3256).
+                // Wrap inline bare text first so it gets a speaker span on the last pass.
                 SpeakerAgents.WrapBareText( p );
                 // Snapshot before mutating: the paragraph's body is a child.
                 var spans = p.Descendants( TtmlNamespaces.Ttml + "span" ).ToList();
                 foreach( var span in spans ) {
                     // Every directed span's colour is its speaker's; there is no separate
                     // footnote class. A paragraph assigned a speaker takes that speaker's
-                    // B.5 span and colour; unassigned text reverts to the default.
+                    // span and colour; unassigned text reverts to the default.
                     var oldAgent = SpeakerAgents.AgentOf( span );
                     if( SpeakerAgents.IsSpeakerChangeMarker( span ) ) {
                         // Marker text swaps the old speaker's name for the new one; when clearing,
@@ -362,7 +362,7 @@ namespace Obratia.Stanza.Ttml {
         /// paragraph. Now every paragraph keeps its serialized text from the first pass and is
         /// re-written on the second only when something actually changed - which is all of them
         /// for the markers maintenance, and the scoped ones for a marker toggle, preserving the
-        /// "the rest of the file is left alone" guarantee (#3257). A paragraph caches its updated
+        /// "the rest of the file is left alone" guarantee. A paragraph caches its updated
         /// XML only when its DOM changed, so a merely re-pointed one costs nothing on the second
         /// pass.
         /// </summary>
@@ -452,7 +452,7 @@ namespace Obratia.Stanza.Ttml {
             return updated;
         }
 
-        /// <summary>Save a rewritten paragraph and remember its new identity (#3477).</summary>
+        /// <summary>Save a rewritten paragraph and remember its new identity.</summary>
         private void Save( ParagraphId id, XElement p ) {
             _ttml.SaveParagraph( id, p );
             // The set keeps each id once while the list keeps first-change document order for
@@ -476,7 +476,7 @@ namespace Obratia.Stanza.Ttml {
         }
 
         /// <summary>
-        /// Re-flow every paragraph this instance re-wrote (#3256, #3257). Markers force a
+        /// Re-flow every paragraph this instance re-wrote. Markers force a
         /// paragraph onto its own lines (<see cref="SpeakerAgents.StartsNewLine"/>), so an edit
         /// that introduces one into a long paragraph - an assignment, a merge, toggling markers -
         /// must re-wrap or the writer's fitting rule splits that speaker's words across two.
@@ -519,7 +519,7 @@ namespace Obratia.Stanza.Ttml {
                 // Every speaker's marker must be where it was. A break the wrap replaces is
                 // gone - and the marker on it with it. A count against the serialized text
                 // cannot tell which break disappeared, and silently deleting a paragraph's
-                // speaker is exactly what this guard exists to prevent (#3256).
+                // speaker is exactly what this guard exists to prevent.
                 if( SpeakerAgents.SpeakerChangeMarkers( rewrapped ).Count()
                         != SpeakerAgents.SpeakerChangeMarkers( p ).Count() ) {
                     continue;

@@ -5,10 +5,10 @@ namespace Obratia.Stanza.Ttml {
     /// Assigns ttml2 speaker ids to recognition's stable per-file labels.
     ///
     /// <para>
-    /// A label that matched an enrolled profile (#3399) takes that profile's
+    /// A label that matched an enrolled profile takes that profile's
     /// agent id, so the same person is the same speaker in every document.
     /// Labels without a profile keep the <c>speakerN</c> spelling the file
-    /// has always used (#3364); an id already handed out is skipped when
+    /// has always used; an id already handed out is skipped when
     /// minting those rather than merging two speakers.
     /// </para>
     /// </summary>

@@ -46,7 +46,7 @@ namespace Obratia.Stanza.Ttml {
 
     /// <summary>
     /// One person's identity as a distribution rather than a point - the persisted
-    /// form of the same-source constraint (#3318), which assigns a person's segments
+    /// form of the same-source constraint, which assigns a person's segments
     /// jointly instead of each on its own nearest centroid.
     /// </summary>
     public class SpeakerProfileDto {
@@ -66,7 +66,7 @@ namespace Obratia.Stanza.Ttml {
 
     /// <summary>
     /// The transferable file a studio's speakers are saved as, so the same voices are
-    /// recognised in every meeting instead of being re-enrolled per file (#3399).
+    /// recognised in every meeting instead of being re-enrolled per file.
     /// </summary>
     public class SpeakerProfileFileDto {
         /// <summary>The marker a file imports by, so an unrelated or truncated export is refused.</summary>
@@ -89,7 +89,7 @@ namespace Obratia.Stanza.Ttml {
     }
 
     /// <summary>
-    /// What recognition believes one assigned speaker is, and how sure it is (#3399).
+    /// What recognition believes one assigned speaker is, and how sure it is.
     /// The editor uses it to show a confident team member's name and colour under
     /// their role instead of a meaningless "SPEAKER_02", and to say how sure it is.
     /// </summary>
@@ -132,7 +132,7 @@ namespace Obratia.Stanza.Ttml {
 
     /// <summary>
     /// One turn of a document's speakers' voice, addressed to the offline engine -
-    /// the <c>segments</c> entry shape of <c>diarization.json</c> (#3397).
+    /// the <c>segments</c> entry shape of <c>diarization.json</c>.
     /// </summary>
     public class SpeakerEnrolSegmentDto {
         [JsonProperty( "start" )] public double Start { get; set; }
