@@ -144,7 +144,7 @@ public class DibProperties
             }
             catch (Exception)
             {
-                return (string?)null;
+                return null;
             }
         });
     }

@@ -1188,9 +1188,9 @@ namespace Obratia.Stanza
         private static bool EndsInWhitespace(XNode node)
         {
             string t = node is XText text
-                ? ((XText)node).Value
+                ? text.Value
                 : node is XElement element
-                    ? ((XElement)node).Value
+                    ? element.Value
                     : "";
 
             return t.Length > 0 && char.IsWhiteSpace(t[^1]);

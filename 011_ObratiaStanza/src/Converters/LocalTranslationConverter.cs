@@ -273,7 +273,7 @@ public class LocalTranslationConverter : IDisposable
         // from being zero, and with no begin or end every word lasts zero.
         var charDuration = start != null && end != null
             ? ((float)end - (float)start) / Math.Max(words.Sum(word => word.Length), 1)
-            : (float)0;
+            : 0;
 
         // The segmenter is handed the words one at a time and lays out lines itself;
         // otherwise the lines are packed here.

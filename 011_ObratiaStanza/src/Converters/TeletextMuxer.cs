@@ -138,7 +138,7 @@ namespace Obratia.Stanza.Converters
             ResultEx.Check(converter.SetProperty(CodeBookProperty.CiemConverter.SubtitleLanguageTag, characterSet));
             const string fourccString = "stl ";
             // Packs the four characters big-endian, first character in the high byte.
-            uint fourcc = ((uint)fourccString[0]) << 24 | ((uint)fourccString[1]) << 16 | ((uint)fourccString[2]) << 8 | (uint)fourccString[3];
+            uint fourcc = ((uint)fourccString[0]) << 24 | ((uint)fourccString[1]) << 16 | ((uint)fourccString[2]) << 8 | fourccString[3];
             ResultEx.Check(converter.SetOutputFormat(fourcc));
             ResultEx.Check(converter.Begin());
 

@@ -20,7 +20,7 @@ public partial class ProjectHub
         var filter = Obratia.Stanza.Profanity.ProfanityFilter.Compile(list, out errors);
         if (errors.Count > 0)
         {
-            return new Failure((IReadOnlyCollection<string>)errors.Select(e => e.ToString()).ToList());
+            return new Failure(errors.Select(e => e.ToString()).ToList());
         }
         if (!filter.HasSubstitutions)
         {

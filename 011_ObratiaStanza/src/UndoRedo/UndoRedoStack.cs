@@ -87,8 +87,8 @@ public class UndoRedoStack
             var canUndo = undo.TryPeek(out var undoRedoOperation);
             var canRedo = redo.TryPeek(out var redoRedoOperation);
 
-            // The nullable casts make an empty stack report a null kind.
-            return new CanUndoRedo(canUndo, (UndoRedoOperationKind?)undoRedoOperation?.Kind, canRedo, (UndoRedoOperationKind?)redoRedoOperation?.Kind);
+            // An empty stack reports a null kind.
+            return new CanUndoRedo(canUndo, undoRedoOperation?.Kind, canRedo, redoRedoOperation?.Kind);
         }
     }
 }

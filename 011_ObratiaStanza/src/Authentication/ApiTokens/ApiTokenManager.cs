@@ -109,7 +109,7 @@ namespace Obratia.Stanza.Authentication.ApiTokens
             // Zero means no ceiling is configured. With a null request the token never expires.
             if (ceiling <= 0)
             {
-                return requestedLifetimeDays is int days ? now.AddDays(days) : (DateTime?)null;
+                return requestedLifetimeDays is int days ? now.AddDays(days) : null;
             }
 
             // With a ceiling of 90, a null request gives 90 days, a request of 30 gives 30, and a
