@@ -1248,7 +1248,7 @@ public class LongRunningOperationsGateway : ILongRunningOperationsGateway
     /// </summary>
     public void ResourceGranted(Operation operation)
     {
-        var result = _worker.ProcessOperationNow(operation);
+        _worker.ProcessOperationNow(operation);
     }
 
     /// <summary>
