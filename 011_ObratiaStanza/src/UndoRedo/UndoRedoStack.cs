@@ -23,11 +23,11 @@ public class UndoRedoStack
         }
     }
 
-    public void Update(UndoRedoOperationKind operationKind, string a, string b)
+    public void Update(UndoRedoOperationKind operationKind, string newText, string oldText)
     {
         lock (_lockObject)
         {
-            var patches = Dmp.patch_make(a, b);
+            var patches = Dmp.patch_make(newText, oldText);
             // An edit that changes nothing yields no patches and adds no undo step.
             if (patches.Count == 0) return;
 
@@ -84,11 +84,11 @@ public class UndoRedoStack
     {
         lock (_lockObject)
         {
-            var canUndo = undo.TryPeek(out var undoRedoOperation);
-            var canRedo = redo.TryPeek(out var redoRedoOperation);
+            var canUndo = undo.TryPeek(out var undoOperation);
+            var canRedo = redo.TryPeek(out var redoOperation);
 
             // An empty stack reports a null kind.
-            return new CanUndoRedo(canUndo, undoRedoOperation?.Kind, canRedo, redoRedoOperation?.Kind);
+            return new CanUndoRedo(canUndo, undoOperation?.Kind, canRedo, redoOperation?.Kind);
         }
     }
 }
