@@ -184,11 +184,11 @@ public partial class LocalSpeechToTextConverter : IDisposable
         }
 
         // Only the base language goes to the engine: "en-US" and "en_GB" both become "en".
-        var plang = _language.Split(new[] { '-', '_' })[0];
+        var baseLanguage = _language.Split(new[] { '-', '_' })[0];
         try
         {
             await _recognizer.Start(ProcessRecognizerResult, UpdateProgress, UpdateDuration, UpdateDownloadProgress, _videoFile, _track, _selectedChannels, "",
-                _cancellationToken, plang, _model, _translate, _prompt, _refineTiming, _useGpu, _markInTime, _markOutTime,
+                _cancellationToken, baseLanguage, _model, _translate, _prompt, _refineTiming, _useGpu, _markInTime, _markOutTime,
                 null, true, true, _diarize, ResetForFinalPass, _speakerProfiles, OnSpeakerIdentities);
             await _recognizer.GetFinalResult(_cancellationToken);
 
