@@ -181,11 +181,11 @@ public partial class DibModules
             using var decoders = CAudioDecompressorFilterInventory.GetValidComponents(source);
             CAudioDecompressor? first = decoders?.GetFirst()
                 ?? throw new CreationException($"no decompressor for the audio of '{_configuration.videoFile}'");
-            ((CAudioTransformFilterInherit)first).SetInputProperties(source);
-            ((CMediaFilter)first).Begin().Check();
+            first.SetInputProperties(source);
+            first.Begin().Check();
             decoder = new DibFilterChain();
             decoder.AddFilter(first);
-            pcm = new CAudioProperties(((CAudioTransformFilterInherit)first).GetOutputMedia());
+            pcm = new CAudioProperties(first.GetOutputMedia());
         }
 
         try

@@ -73,7 +73,7 @@ namespace Obratia.AutoFrame.Pipeline {
                 CVideoConverterInventory.CreateInstance(FilterType.VideoFormatConverter)
                 ?? throw new CreationException("couldn't create video format converter");
             ResultEx.Check(convert.AddInputMedia(_inputProperties));
-            ResultEx.Check(((IProperties)convert).SetProperty(
+            ResultEx.Check(convert.SetProperty(
                 CodeBookProperty.MediaFilter.OutputFormat, VideoFormat.Planar420YUV));
             ResultEx.Check(convert.Begin());
             _videoChain.AddFilter(convert);
@@ -83,10 +83,10 @@ namespace Obratia.AutoFrame.Pipeline {
                 CVideoCompressorInventory.CreateInstance(FilterType.H264Compressor)
                 ?? throw new CreationException("couldn't create h264 compressor");
             ResultEx.Check(h264.AddInputMedia(toYuv));
-            ResultEx.Check(((IProperties)h264).SetProperty(CodeBookProperty.H264Compressor.Preset, Preset));
-            ResultEx.Check(((IProperties)h264).SetProperty(
+            ResultEx.Check(h264.SetProperty(CodeBookProperty.H264Compressor.Preset, Preset));
+            ResultEx.Check(h264.SetProperty(
                 CodeBookProperty.H264Compressor.RateControlMethod, RateControlCrf));
-            ResultEx.Check(((IProperties)h264).SetProperty(CodeBookProperty.H264Compressor.RateFactor, RateFactor));
+            ResultEx.Check(h264.SetProperty(CodeBookProperty.H264Compressor.RateFactor, RateFactor));
             ResultEx.Check(h264.Begin());
             _videoChain.AddFilter(h264);
 
@@ -180,70 +180,70 @@ namespace Obratia.AutoFrame.Pipeline {
                     // Without a matching decoder the source is fed to the format converter as is.
                     CAudioDecompressor decoder = decoders?.GetFirst();
                     if (decoder != null) {
-                        ((CAudioTransformFilterInherit)decoder).SetInputProperties(sourceProperties);
-                        ResultEx.Check(((CMediaFilter)decoder).Begin());
+                        decoder.SetInputProperties(sourceProperties);
+                        ResultEx.Check(decoder.Begin());
                         chain.AddFilter(decoder);
                     }
 
                     using CAudioProperties decoded = new CAudioProperties(
-                        decoder == null ? sourceProperties : ((CAudioTransformFilterInherit)decoder).GetOutputMedia());
+                        decoder == null ? sourceProperties : decoder.GetOutputMedia());
 
                     CAudioConverter toFloat =
                         CAudioConverterInventory.CreateInstance(FilterType.AudioFormatConverter)
                         ?? throw new CreationException();
-                    ResultEx.Check(((CAudioFilterInherit)toFloat).AddInputMedia(decoded));
-                    ResultEx.Check(((IProperties)toFloat).SetProperty(
+                    ResultEx.Check(toFloat.AddInputMedia(decoded));
+                    ResultEx.Check(toFloat.SetProperty(
                         CodeBookProperty.MediaFilter.OutputFormat, AudioFormat.Float32L));
-                    ResultEx.Check(((CMediaFilter)toFloat).Begin());
+                    ResultEx.Check(toFloat.Begin());
                     chain.AddFilter(toFloat);
-                    using CAudioProperties floatOut = ((CAudioTransformFilterInherit)toFloat).GetOutputProperties();
+                    using CAudioProperties floatOut = toFloat.GetOutputProperties();
 
                     // The mix works on floating-point samples; this is where the
                     // source's channels are mixed down to stereo.
                     CAudioConverter mix =
                         CAudioConverterInventory.CreateInstance(FilterType.AudioMixConverter)
                         ?? throw new CreationException();
-                    ResultEx.Check(((CAudioFilterInherit)mix).AddInputMedia(floatOut));
-                    ResultEx.Check(((IProperties)mix).SetProperty(
+                    ResultEx.Check(mix.AddInputMedia(floatOut));
+                    ResultEx.Check(mix.SetProperty(
                         CodeBookProperty.AudioMixConverter.ChannelLayout, Stereo));
-                    ResultEx.Check(((IProperties)mix).SetProperty(
+                    ResultEx.Check(mix.SetProperty(
                         CodeBookProperty.AudioMixConverter.NormalizeMatrix, true));
-                    ResultEx.Check(((IProperties)mix).SetProperty(
+                    ResultEx.Check(mix.SetProperty(
                         CodeBookProperty.MediaFilter.OutputFormat, AudioFormat.Float32L));
-                    ResultEx.Check(((CMediaFilter)mix).Begin());
+                    ResultEx.Check(mix.Begin());
                     chain.AddFilter(mix);
-                    using CAudioProperties mixOut = ((CAudioTransformFilterInherit)mix).GetOutputProperties();
+                    using CAudioProperties mixOut = mix.GetOutputProperties();
 
                     CAudioConverter logRatio =
                         CAudioConverterInventory.CreateInstance(FilterType.SampleRateConverter)
                         ?? throw new CreationException();
-                    ResultEx.Check(((CAudioFilterInherit)logRatio).AddInputMedia(mixOut));
+                    ResultEx.Check(logRatio.AddInputMedia(mixOut));
                     // Resampling to 48 kHz runs after the mix so fewer channels are resampled.
-                    ResultEx.Check(((IProperties)logRatio).SetProperty(
+                    ResultEx.Check(logRatio.SetProperty(
                         CodeBookProperty.SampleRateConverter.SampleRate, AudioSampleRate));
-                    ResultEx.Check(((CMediaFilter)logRatio).Begin());
+                    ResultEx.Check(logRatio.Begin());
                     chain.AddFilter(logRatio);
-                    using CAudioProperties logRatioOut = ((CAudioTransformFilterInherit)logRatio).GetOutputProperties();
+                    using CAudioProperties logRatioOut = logRatio.GetOutputProperties();
 
                     CAudioConverter toInt16 =
                         CAudioConverterInventory.CreateInstance(FilterType.AudioFormatConverter)
                         ?? throw new CreationException();
-                    ResultEx.Check(((CAudioFilterInherit)toInt16).AddInputMedia(logRatioOut));
-                    ResultEx.Check(((IProperties)toInt16).SetProperty(
+                    ResultEx.Check(toInt16.AddInputMedia(logRatioOut));
+                    ResultEx.Check(toInt16.SetProperty(
                         CodeBookProperty.MediaFilter.OutputFormat, AudioFormat.Int16L));
-                    ResultEx.Check(((CMediaFilter)toInt16).Begin());
+                    ResultEx.Check(toInt16.Begin());
                     chain.AddFilter(toInt16);
-                    using CAudioProperties int16Out = ((CAudioTransformFilterInherit)toInt16).GetOutputProperties();
+                    using CAudioProperties int16Out = toInt16.GetOutputProperties();
 
                     CAudioCompressor aac =
                         CAudioCompressorInventory.CreateInstance(FilterType.MainConceptAacCompressor)
                         ?? throw new CreationException("couldn't create aac compressor");
-                    ResultEx.Check(((CAudioFilterInherit)aac).AddInputMedia(int16Out));
-                    ResultEx.Check(((IProperties)aac).SetProperty(
+                    ResultEx.Check(aac.AddInputMedia(int16Out));
+                    ResultEx.Check(aac.SetProperty(
                         CodeBookProperty.MainConceptAacCompressor.BitRate, AudioBitRate));
-                    ResultEx.Check(((CMediaFilter)aac).Begin());
+                    ResultEx.Check(aac.Begin());
                     chain.AddFilter(aac);
-                    aacProperties = ((CAudioTransformFilterInherit)aac).GetOutputProperties();
+                    aacProperties = aac.GetOutputProperties();
                     return chain;
                 }
             } catch {
@@ -387,10 +387,10 @@ namespace Obratia.AutoFrame.Pipeline {
                     ResultEx.Check(sample.SetPictureType(CVideoSample.I));
                     // Timestamps come from seq, not arrival order, so reordered submission still
                     // yields evenly spaced presentation times.
-                    ResultEx.Check(((CMediaSample)sample).SetTime(seq * _frameDuration));
-                    ResultEx.Check(((CMediaSample)sample).SetDuration(_frameDuration));
+                    ResultEx.Check(sample.SetTime(seq * _frameDuration));
+                    ResultEx.Check(sample.SetDuration(_frameDuration));
                     ResultEx.Check(sample.SetCompositionOffset(0));
-                    ResultEx.Check(((CMediaSample)sample).SetDataReference(reference));
+                    ResultEx.Check(sample.SetDataReference(reference));
                     _videoChain.WriteSample(sample);
                 }
             }
@@ -467,7 +467,7 @@ namespace Obratia.AutoFrame.Pipeline {
                 _audioChain.WriteSample(null);
                 WriteEncodedAudio();
             }
-            ResultEx.Check(_writer.WriteAudioSample(0, (CAudioSample)null));
+            ResultEx.Check(_writer.WriteAudioSample(0, null));
             _audioEnded = true;
         }
 
@@ -510,7 +510,7 @@ namespace Obratia.AutoFrame.Pipeline {
                 if (!_audioEnded) EndAudio();
             }
             // Null samples end each track; EndIndex is called only after both are ended.
-            ResultEx.Check(_writer.WriteVideoSample(0, (CVideoSample)null));
+            ResultEx.Check(_writer.WriteVideoSample(0, null));
             ResultEx.Check(_writer.EndIndex());
             Log.Information("[DibVideoWriter] wrote {frames} frames to {path}", _nextSeq, _outputPath);
         }
