@@ -118,7 +118,7 @@ public partial class VideoSummarizer
     /// Worked value: (6 + 1) * 576 + 2048 + 2048 = 8128, which is raised to the 8192 floor. This
     /// covers one batch of images plus the previous-scene image, the prompt and the response.
     /// </summary>
-    private static int ContextSize => Math.Max((ImageBatchSize + PreviousContextImages) * (int)MaxTokensPerImage + MaxPromptLength + ResponseTokens, 8192);
+    private static int ContextSize => Math.Max((ImageBatchSize + PreviousContextImages) * MaxTokensPerImage + MaxPromptLength + ResponseTokens, 8192);
     private int ShortTermMemoryTokens => _shortTermMemoryTokens;
 
     private static int LongTermMemoryTokens = 1536;
@@ -692,7 +692,7 @@ public partial class VideoSummarizer
         // Append classifier prompt and output token cap to the user content message
         classifierRequest.messages.Last()?.content?.Add(new TextContent() { type = "text", text = GetClassifierPrompt(category) });
         // The response is capped at a quarter of ResponseTokens: 2048 / 4 = 512 tokens.
-        classifierRequest.max_tokens = (int)ResponseTokens / 4;
+        classifierRequest.max_tokens = ResponseTokens / 4;
 
         var classifierBuilder = new StringBuilder();
         await foreach (var word in session.ChatCompletion(classifierRequest, token))

@@ -1748,7 +1748,7 @@ public class WhisperModel
         }
 
         // 320,000 bytes are 80,000 float samples, the 5 s coarse stride.
-        long coarseBytes = Align4((long)320000); // MusicProbeCoarseSeconds == 5 s
+        long coarseBytes = Align4(320000); // MusicProbeCoarseSeconds == 5 s
         if (coarseBytes < fineBytes)
         {
             coarseBytes = fineBytes;

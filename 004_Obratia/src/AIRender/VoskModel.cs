@@ -32,7 +32,7 @@ public class VoskModel
         if (dibModules.refineTiming) {
             // Init runs on the thread pool to keep the caller free; language falls back to en when
             // unset.
-            await Task.Run(() => recognizer!.Init((float)SampleRate, "", configuration!.language?.ToString() ?? "en"));
+            await Task.Run(() => recognizer!.Init(SampleRate, "", configuration!.language?.ToString() ?? "en"));
         }
     }
 }

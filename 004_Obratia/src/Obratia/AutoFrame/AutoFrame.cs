@@ -577,14 +577,14 @@ namespace Obratia.AutoFrame
                         }
                         if (di.MotionCenter != null)
                         {
-                            var motionScaleX = (float)dib.Width / (float)detectionWidth;
-                            var motionScaleY = (float)dib.Height / (float)detectionHeight;
+                            var motionScaleX = (float)dib.Width / detectionWidth;
+                            var motionScaleY = (float)dib.Height / detectionHeight;
                             bufferedFrame.ScaledMotionCenter = (di.MotionCenter.Value.Item1 * motionScaleX, di.MotionCenter.Value.Item2 * motionScaleY);
                         }
                         if (di.Faces != null && di.Faces.Count > 0)
                         {
-                            var fScaleX = (float)dib.Width / (float)detectionWidth;
-                            var fScaleY = (float)dib.Height / (float)detectionHeight;
+                            var fScaleX = (float)dib.Width / detectionWidth;
+                            var fScaleY = (float)dib.Height / detectionHeight;
                             bufferedFrame.ScaledFaces = di.Faces
                                 .Select(face => (face.CenterX * fScaleX, face.CenterY * fScaleY, (face.X2 - face.X1) / 2f * fScaleX))
                                 .ToList();

@@ -948,7 +948,7 @@ public sealed partial class SpeakerDiarizer : IDisposable
             // BuildSpanRowIndex can match them to timeline spans exactly.
             if ((_globalRecluster || _calibratedRelink) && r.emb is not null)
                 _reclusterRows.Add(new ReclusterRow(r.emb, r.norm,
-                    r.spans.Select(s => ((double)s.Start + chunkOffset, (double)s.End + chunkOffset)).ToList()));
+                    r.spans.Select(s => (s.Start + chunkOffset, s.End + chunkOffset)).ToList()));
             // Known-same pairs for the calibration come from the speaker's own extraction buffer.
             if (_calibratedRelink && r.speech >= _minSpeechForLink) Calibrate(r.buf);
             // Runs after the pooled decision for this speaker so _lastShown already reflects it.

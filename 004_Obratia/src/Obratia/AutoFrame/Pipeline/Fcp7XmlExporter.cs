@@ -88,7 +88,7 @@ public static class Fcp7XmlExporter
         double fixedVert = centerKeyframes.Count > 0 ? centerKeyframes[0].Vert : 0.0;
 
         // Total duration in Premiere ticks
-        long totalPproTicks = (long)Math.Round((double)durationFrames / sourceFps * 254016000000L);
+        long totalPproTicks = (long)Math.Round(durationFrames / sourceFps * 254016000000L);
 
         var settings = new XmlWriterSettings
         {
