@@ -77,7 +77,7 @@ public class SharedLlamaServerClient : ILlmClient
 
                 // A caller-supplied callback replaces the logging one entirely. A false result
                 // aborts with the failing file's name.
-                if (!await Downloader.Download(modelFile, modelPath, token, downloadProgress ?? (Action<int?>)(p =>
+                if (!await Downloader.Download(modelFile, modelPath, token, downloadProgress ?? (p =>
                 {
                     // Null or non-increasing reports are ignored, so repeats do not flood the log.
                     if (p.HasValue && p > progressPct)

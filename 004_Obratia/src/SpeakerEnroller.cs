@@ -189,7 +189,7 @@ public static class SpeakerEnroller
             // claimed GPU released.
             foreach (var (_, embedder, _, gpu) in embedders)
             {
-                ((IDisposable)embedder).Dispose();
+                embedder.Dispose();
                 // Embedders run on the CPU carry -1 and hold no GPU.
                 if (gpu >= 0)
                     GpuManager.ReleaseGpus([gpu]);
