@@ -218,7 +218,7 @@ public class WhisperModel
         await _client.EnsureLoaded(token);
 
         // The VAD model is owned by this instance
-        _sileroVadDetector = new SileroVadDetector(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) ?? Directory.GetCurrentDirectory(), "models/silero_vad.onnx"), (float)VADScoreThreshold, 16_000, (int)(MinDuration * 1_000), 30f, 500, 250);
+        _sileroVadDetector = new SileroVadDetector(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) ?? Directory.GetCurrentDirectory(), "models/silero_vad.onnx"), (float)VADScoreThreshold, SampleRate, (int)(MinDuration * 1_000), 30f, 500, 250);
     }
 
     public async Task ExecuteWhisperProcess(CancellationToken token)

@@ -717,7 +717,7 @@ public class ReframerInferenceEngine : IDisposable
         float maxArea = objects.Max(o => o.Area);
         // Example: with a largest area of 10000 px², anything under 1500 px² is dropped. The
         // largest object itself is always kept.
-        float minAreaThreshold = maxArea * 0.15f;
+        float minAreaThreshold = maxArea * RelativeSizeRatio;
 
         var kept = new List<Detection>();
         foreach (var t in objects)
@@ -969,8 +969,8 @@ public class ReframerInferenceEngine : IDisposable
             _faceMarHistory.Clear();
 
             // Only priority if face is not in an edge margin
-            float margin = width * 0.15f;
-            float marginY = height * 0.15f;
+            float margin = width * EdgeMarginFraction;
+            float marginY = height * EdgeMarginFraction;
             // A face near any edge, or shorter than 10% of the frame height, is returned without
             // priority. Example: on 1920x1080, the center must be within 288..1632 horizontally
             // and 162..918 vertically.
@@ -986,7 +986,7 @@ public class ReframerInferenceEngine : IDisposable
         // This eliminates head-turn false positives since we look at face-relative geometry, not pixel diff.
         bool useLandmarks = _landmarkService?.IsAvailable == true;
         // Use 15% of width as matching radius — faces can shift between frames.
-        float matchRadius = width * 0.15f;
+        float matchRadius = width * FaceMatchRadiusFraction;
         var newTalkingScores = new List<(float X, float Y, float Score)>();
 
         // --- Extract MAR from landmarks ---
@@ -1025,7 +1025,7 @@ public class ReframerInferenceEngine : IDisposable
                 updatedMarHistory.Add(marScores[i]);
 
                 // Keep MAR history sized to 8 frames
-                while (updatedMarHistory.Count > 8) updatedMarHistory.RemoveAt(0);
+                while (updatedMarHistory.Count > MarHistoryLength) updatedMarHistory.RemoveAt(0);
 
                 // Compute activity = mean absolute MAR change between consecutive frames
                 // Lip flap creates larger MAR changes than head motion/turn
@@ -1277,7 +1277,7 @@ public class ReframerInferenceEngine : IDisposable
                 // The block difference is normalized to 0..1, and blocks under 5% change are
                 // ignored as noise.
                 blockDiff /= (8 * 8 * 3 * 255f);
-                if (blockDiff > 0.05f)  // noise floor
+                if (blockDiff > MarNoiseFloor)  // noise floor
                 {
                     totalMotion += blockDiff;
                     // Each block is weighted at its center pixel, 4 px in from its corner.
