@@ -256,9 +256,8 @@ public class SharedLlamaServerModel : ILlmModel, IDisposable
 
     public bool IsThinkingModel()
     {
-        LlmModels modelEnum = _model;
         // Unknown models, or models with no parameters, count as non-thinking.
-        return GgmlModelInfo.GetModel(modelEnum.ToString())?.LlmParams?.IsThinkingModel ?? false;
+        return GgmlModelInfo.GetModel(_model.ToString())?.LlmParams?.IsThinkingModel ?? false;
     }
 
     public int EstimateTokens(string text)

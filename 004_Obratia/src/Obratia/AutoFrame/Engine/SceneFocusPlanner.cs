@@ -1114,11 +1114,10 @@ public class SceneFocusPlanner
             // threshold, and the first jump ends all following.
             if (d.FrameIndex > lastDomFrame)
             {
-                float espX = d.FocusX;
-                if (MathF.Abs(espX - lastKnownX) <= followThreshold)
+                if (MathF.Abs(d.FocusX - lastKnownX) <= followThreshold)
                 {
-                    talkerPts.Add((d.FrameIndex, new FocusRegion(espX, d.FocusY, d.Confidence, d.HalfWidth, d.SnapPriority)));
-                    lastKnownX = espX;
+                    talkerPts.Add((d.FrameIndex, new FocusRegion(d.FocusX, d.FocusY, d.Confidence, d.HalfWidth, d.SnapPriority)));
+                    lastKnownX = d.FocusX;
                 }
                 else
                 {
