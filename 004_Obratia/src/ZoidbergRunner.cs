@@ -156,10 +156,10 @@ public class ZoidbergRunner : IDisposable
         Guid id = Guid.NewGuid();
         Log.Information("videoFile: " + visionConfiguration.videoFile);
 
-        VideoSummarizer videoSummarier = new VideoSummarizer();
+        VideoSummarizer videoSummarizer = new VideoSummarizer();
 
         CancellationTokenSource cancellationTokenSource = new();
-        VideoSummarizationJob job = new VideoSummarizationJob(id, videoSummarier, visionConfiguration, cancellationTokenSource);
+        VideoSummarizationJob job = new VideoSummarizationJob(id, videoSummarizer, visionConfiguration, cancellationTokenSource);
         RegisterJob(id, job);
         return id;
     }
