@@ -45,17 +45,17 @@ public class TranscriptionJob : IJob
         // query delays the whole progress report.
         int modelDownloadProgress = await _whisperModel.GetDownloadProgress();
         int progress = _whisperModel.GetProgress();
-        int? summarizationProgress = _textSummarizer != null
+        int? summarizerDownloadProgress = _textSummarizer != null
             ? await _textSummarizer.GetDownloadProgress()
             : null;
-        int? summarizationProgress2 = _textSummarizer?.GetProgress();
+        int? summarizationProgress = _textSummarizer?.GetProgress();
         double transcriptionRate = _whisperModel.GetTranscriptionRate();
         double? summarizationRate = _textSummarizer?.GetSummarizationRate();
         Task? summarizeTaskObj = _textSummarizer?.GetSummarizeTask();
         double duration = _whisperModel.GetDuration();
         // Reports the slower of the two model downloads; with Whisper at 80 and the summarizer at
         // 40 the value is 40, and with no summarizer it is Whisper's value.
-        int modelDownload = Math.Min(modelDownloadProgress, summarizationProgress ?? modelDownloadProgress);
+        int modelDownload = Math.Min(modelDownloadProgress, summarizerDownloadProgress ?? modelDownloadProgress);
 
         int[] gpuDevices = _whisperModel.GpuDevices;
 
@@ -64,14 +64,14 @@ public class TranscriptionJob : IJob
         if (Task.IsCompletedSuccessfully && summarizeTaskObj?.IsFaulted != true)
         {
             progress = 100;
-            if (summarizationProgress2.HasValue)
+            if (summarizationProgress.HasValue)
             {
-                summarizationProgress2 = 100;
+                summarizationProgress = 100;
             }
             return new JobProgress(
                 duration,
                 progress,
-                summarizationProgress2,
+                summarizationProgress,
                 transcriptionRate,
                 summarizationRate,
                 JobStatuses.Completed,
@@ -95,7 +95,7 @@ public class TranscriptionJob : IJob
             return new JobProgress(
                 duration,
                 progress,
-                summarizationProgress2,
+                summarizationProgress,
                 transcriptionRate,
                 summarizationRate,
                 JobStatuses.Cancelled,
@@ -108,7 +108,7 @@ public class TranscriptionJob : IJob
             return new JobProgress(
                 duration,
                 progress,
-                summarizationProgress2,
+                summarizationProgress,
                 transcriptionRate,
                 summarizationRate,
                 JobStatuses.Starting,
@@ -119,7 +119,7 @@ public class TranscriptionJob : IJob
         return new JobProgress(
             duration,
             progress,
-            summarizationProgress2,
+            summarizationProgress,
             transcriptionRate,
             summarizationRate,
             JobStatuses.Running,
