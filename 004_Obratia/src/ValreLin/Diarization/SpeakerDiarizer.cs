@@ -544,20 +544,20 @@ public sealed partial class SpeakerDiarizer : IDisposable
             Log.Information("calibrated relink: skipped — {n} known-same pair(s), need {need}", _sameCos.Count, _calibrationMinPairs);
             return folded;
         }
-        double eg = CalibratedThreshold(_sameCos, _calibrationFrac, _calibrationMin,
+        double calibratedLink = CalibratedThreshold(_sameCos, _calibrationFrac, _calibrationMin,
                                           _calibrationMax, out double medSame);
-        CalibrationMedian = medSame; CalibrationLink = eg;
+        CalibrationMedian = medSame; CalibrationLink = calibratedLink;
         // A calibrated gate equal to or above the shipped link would only split more, so the
         // re-link is declined rather than run; the 1e-9 tolerance absorbs rounding when the
         // ceiling defaults to the link threshold.
-        if (eg >= _linkThreshold - 1e-9)
+        if (calibratedLink >= _linkThreshold - 1e-9)
         {
             Log.Information("calibrated relink: declined — known-same median {med:F3} over {n} pair(s) asks for {link:F3}, which is the shipped {shipped:F3}",
-                medSame, _sameCos.Count, eg, _linkThreshold);
+                medSame, _sameCos.Count, calibratedLink, _linkThreshold);
             return folded;
         }
         // Same linking rules as the online pass, only with the calibrated threshold.
-        var bank = new CentroidBank(eg);
+        var bank = new CentroidBank(calibratedLink);
         int[] rowLabel = new int[_reclusterRows.Count];
         for (int v = 0; v < _reclusterRows.Count; v++)
         {
@@ -576,12 +576,12 @@ public sealed partial class SpeakerDiarizer : IDisposable
         if (_calibrationRequireFewer && labels >= before)
         {
             Log.Information("calibrated relink: discarded — link {link:F3} re-partitioned {rows} row(s) but the inventory did not shrink ({before} -> {after} speaker(s)), so the fold's answer stands",
-                eg, _reclusterRows.Count, before, labels);
+                calibratedLink, _reclusterRows.Count, before, labels);
             return folded;
         }
         RelinkedSpans = changed;
         Log.Information("calibrated relink: known-same median {med:F3} over {n} pair(s) in {sec:F2}s -> link {link:F3} (shipped {shipped:F3}); {rows} row(s), {before} -> {after} speaker(s), {moved} of {total} span(s) moved",
-            medSame, _sameCos.Count, CalibrationSeconds, eg, _linkThreshold, _reclusterRows.Count, before, labels, changed, folded.Count);
+            medSame, _sameCos.Count, CalibrationSeconds, calibratedLink, _linkThreshold, _reclusterRows.Count, before, labels, changed, folded.Count);
         return output;
     }
 
@@ -1121,11 +1121,11 @@ public sealed partial class SpeakerDiarizer : IDisposable
             // same voice, so their cosine is a sample of how similar same-speaker embeddings look
             // in this recording.
             int half = buf.Length / 2;
-            var ea = Embed(buf, 0, half); var empB = Embed(buf, half, buf.Length - half);
+            var ea = Embed(buf, 0, half); var eb = Embed(buf, half, buf.Length - half);
             // Each half must reach the 0.35-second embedding minimum, so a buffer shorter than
             // about 0.7 s yields no pair.
-            if (ea is null || empB is null || ea.Length != empB.Length) return;
-            double c = 0; for (int i = 0; i < ea.Length; i++) c += (double)ea[i] * empB[i];
+            if (ea is null || eb is null || ea.Length != eb.Length) return;
+            double c = 0; for (int i = 0; i < ea.Length; i++) c += (double)ea[i] * eb[i];
             _sameCos.Add(c);
             _sameCosRow.Add(e);
             // At capacity: halve the collection and double the stride.
