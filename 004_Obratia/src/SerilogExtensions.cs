@@ -5,18 +5,18 @@ using System.Reflection;
 
 public static class SerilogExtensions
 {
-    private static string? logDirectory;
+    private static string? givenLogFilePath;
     public static string GetCurrentLogFileName(this ILogger log)
     {
         // surely there's a better way...
 
-        if (logDirectory != null) return logDirectory;
+        if (givenLogFilePath != null) return givenLogFilePath;
 
         // Reads private Serilog fields by name through reflection; if any field is missing, the
         // null-conditional chain yields null and the method returns an empty string.
         var logger = (ILogEventSink?)log.GetType().GetField("_sink", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(log);
-        var logger2 = logger?.GetType().GetField("_sinks", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(logger) as ILogEventSink[];
-        foreach (var item in logger2 ?? Array.Empty<ILogEventSink>())
+        var sinks = logger?.GetType().GetField("_sinks", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(logger) as ILogEventSink[];
+        foreach (var item in sinks ?? Array.Empty<ILogEventSink>())
         {
             // Only a rolling file sink is inspected, matched by its full type name.
             if (item.GetType().FullName == "Serilog.Sinks.File.RollingFileSink")
@@ -35,6 +35,6 @@ public static class SerilogExtensions
     /// </summary>
     public static void SetLogFilePath(string logFilePath)
     {
-        logDirectory = logFilePath;
+        givenLogFilePath = logFilePath;
     }
 }
