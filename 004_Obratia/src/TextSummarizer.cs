@@ -403,34 +403,34 @@ public class TextSummarizer : ISttResultSink
 
             var model = await _loadModelTask;
 
-            // Despite the name, this holds the running token count of the history plus the new
+            // This holds the running token count of the history plus the new
             // prompt, and it is compared against modelContextTokenSize.
-            var chatHistoryTokenLimit = 0;
+            var chatHistoryTokenCount = 0;
             foreach (var previous in summaryChatHistory)
             {
-                chatHistoryTokenLimit +=
+                chatHistoryTokenCount +=
                     await model.GetTokenCount(previous.Prompt, CancellationToken.None);
-                chatHistoryTokenLimit +=
+                chatHistoryTokenCount +=
                     await model.GetTokenCount(previous.Response, CancellationToken.None);
             }
 
-            chatHistoryTokenLimit +=
+            chatHistoryTokenCount +=
                 await model.GetTokenCount(summaryPrompt, CancellationToken.None);
-            Log.Information($"Summary Context token count: {chatHistoryTokenLimit}");
+            Log.Information($"Summary Context token count: {chatHistoryTokenCount}");
 
             var summariesToCompress = textToSummarize.ToString();
 
             // shorten chat history until it plus the requested output tokens fits the context window
-            while (chatHistoryTokenLimit + ResponseTokens > modelContextTokenSize)
+            while (chatHistoryTokenCount + ResponseTokens > modelContextTokenSize)
             {
                 Log.Information($"Context token limit of {modelContextTokenSize} tokens exceeded");
 
                 if (summaryChatHistory.Count > 0)
                 {
                     var previous = summaryChatHistory[0];
-                    chatHistoryTokenLimit -=
+                    chatHistoryTokenCount -=
                         await model.GetTokenCount(previous.Prompt, CancellationToken.None);
-                    chatHistoryTokenLimit -=
+                    chatHistoryTokenCount -=
                         await model.GetTokenCount(previous.Response, CancellationToken.None);
 
                     summaryChatHistory.RemoveAt(0);
@@ -446,12 +446,12 @@ public class TextSummarizer : ISttResultSink
 
                     // The count is recomputed from the prompt alone because this branch is reached
                     // only when the history is empty.
-                    chatHistoryTokenLimit = await model.GetTokenCount(summaryPrompt, CancellationToken.None);
+                    chatHistoryTokenCount = await model.GetTokenCount(summaryPrompt, CancellationToken.None);
 
                     Log.Information("Reduced summary context token count using prompt compression");
                 }
 
-                Log.Information($"Reduced summary context token count: {chatHistoryTokenLimit}");
+                Log.Information($"Reduced summary context token count: {chatHistoryTokenCount}");
             }
 
             // Create a fresh chat session for this summary (session holds per-turn state)
@@ -500,27 +500,27 @@ public class TextSummarizer : ISttResultSink
                 $"Respond with just one word that best captures the sentiment for this text: {textToSummarize} \n\n Do not include anything else in your response. \n\n Never output a blank response.";
 
             var sentimentTextResponse = new StringBuilder();
-            var chatHistoryTokenLimitForSummarySentiments = 0;
+            var chatHistoryTokenCountForSummarySentiments = 0;
 
             foreach (var previous in textSentimentChatHistory)
             {
-                chatHistoryTokenLimitForSummarySentiments +=
+                chatHistoryTokenCountForSummarySentiments +=
                     await model.GetTokenCount(previous.Prompt, CancellationToken.None);
-                chatHistoryTokenLimitForSummarySentiments +=
+                chatHistoryTokenCountForSummarySentiments +=
                     await model.GetTokenCount(previous.Response, CancellationToken.None);
             }
 
-            chatHistoryTokenLimitForSummarySentiments +=
+            chatHistoryTokenCountForSummarySentiments +=
                 await model.GetTokenCount(textSentimentPrompt, CancellationToken.None);
             Log.Information(
-                $"Sentiment Context token count: {chatHistoryTokenLimitForSummarySentiments}");
+                $"Sentiment Context token count: {chatHistoryTokenCountForSummarySentiments}");
 
             // The sentiment prompt uses the raw chunk transcript, not the summary just produced.
             var summarySentimentsToCompress = textToSummarize.ToString();
 
             // This uses the same drop-oldest-then-compress budget as the summary, applied to the
             // separate sentiment history.
-            while (chatHistoryTokenLimitForSummarySentiments + ResponseTokens > modelContextTokenSize)
+            while (chatHistoryTokenCountForSummarySentiments + ResponseTokens > modelContextTokenSize)
             {
                 Log.Information(
                     $"Sentiment Context token limit of {modelContextTokenSize} tokens exceeded");
@@ -528,9 +528,9 @@ public class TextSummarizer : ISttResultSink
                 if (textSentimentChatHistory.Count > 0)
                 {
                     var previous = textSentimentChatHistory[0];
-                    chatHistoryTokenLimitForSummarySentiments -=
+                    chatHistoryTokenCountForSummarySentiments -=
                         await model.GetTokenCount(previous.Prompt, CancellationToken.None);
-                    chatHistoryTokenLimitForSummarySentiments -=
+                    chatHistoryTokenCountForSummarySentiments -=
                         await model.GetTokenCount(previous.Response, CancellationToken.None);
 
                     textSentimentChatHistory.RemoveAt(0);
@@ -543,13 +543,13 @@ public class TextSummarizer : ISttResultSink
                     textSentimentPrompt =
                         $"Respond with just one word that best captures the sentiment for this text: {summarySentimentsToCompress} \n\n Do not include anything else in your response. \n\n Never output a blank response.";
 
-                    chatHistoryTokenLimitForSummarySentiments = await model.GetTokenCount(textSentimentPrompt, CancellationToken.None);
+                    chatHistoryTokenCountForSummarySentiments = await model.GetTokenCount(textSentimentPrompt, CancellationToken.None);
 
                     Log.Information("Reduced sentiment context token count using prompt compression");
                 }
 
                 Log.Information(
-                    $"Reduced sentiment context token count: {chatHistoryTokenLimitForSummarySentiments}");
+                    $"Reduced sentiment context token count: {chatHistoryTokenCountForSummarySentiments}");
             }
 
             // Create a fresh chat session for sentiment (separate from summary session)
@@ -648,31 +648,31 @@ public class TextSummarizer : ISttResultSink
 
         var model = await _loadModelTask;
 
-        var chatHistoryTokenLimit = 0;
+        var chatHistoryTokenCount = 0;
         // The summary-of-summaries prompt reuses the chunk summary history, and its own
         // prompt/response pair is appended to it afterwards.
         foreach (var previous in summaryChatHistory)
         {
-            chatHistoryTokenLimit += await model.GetTokenCount(previous.Prompt, CancellationToken.None);
-            chatHistoryTokenLimit += await model.GetTokenCount(previous.Response, CancellationToken.None);
+            chatHistoryTokenCount += await model.GetTokenCount(previous.Prompt, CancellationToken.None);
+            chatHistoryTokenCount += await model.GetTokenCount(previous.Response, CancellationToken.None);
         }
 
-        chatHistoryTokenLimit += await model.GetTokenCount(summaryOfSummariesPrompt, CancellationToken.None);
-        Log.Information($"Summary of Summaries Context token count: {chatHistoryTokenLimit}");
+        chatHistoryTokenCount += await model.GetTokenCount(summaryOfSummariesPrompt, CancellationToken.None);
+        Log.Information($"Summary of Summaries Context token count: {chatHistoryTokenCount}");
 
         var summariesToCompress = summariesText.ToString();
 
         // This uses the same budget rule as the chunk summaries: drop the oldest history first,
         // then compress the joined summary text.
-        while (chatHistoryTokenLimit + ResponseTokens > modelContextTokenSize)
+        while (chatHistoryTokenCount + ResponseTokens > modelContextTokenSize)
         {
             Log.Information($"Context token limit of {modelContextTokenSize} tokens exceeded");
 
             if (summaryChatHistory.Count > 0)
             {
                 var previous = summaryChatHistory[0];
-                chatHistoryTokenLimit -= await model.GetTokenCount(previous.Prompt, CancellationToken.None);
-                chatHistoryTokenLimit -= await model.GetTokenCount(previous.Response, CancellationToken.None);
+                chatHistoryTokenCount -= await model.GetTokenCount(previous.Prompt, CancellationToken.None);
+                chatHistoryTokenCount -= await model.GetTokenCount(previous.Response, CancellationToken.None);
 
                 summaryChatHistory.RemoveAt(0);
                 Log.Information("Removed oldest entry in chat history");
@@ -692,12 +692,12 @@ public class TextSummarizer : ISttResultSink
                         $"You are a media production expert in charge of summarizing the content in a media file. The length of the summary needs to be {GetSummaryLengthPrompt(summaryLength)}. \n\n Here is the text enclosed in single quotes: '{summariesToCompress}'. \n\n Only include the summary in your response. Do not include any headers in your response. Do not start sentences with phrases like \"The audio transcript reports\" or \"The transcript also mentions\" or \"Here is a five-paragraph summary of the media file:\". \n\n Never output a blank response.";
                 }
 
-                chatHistoryTokenLimit = await model.GetTokenCount(summaryOfSummariesPrompt, CancellationToken.None);
+                chatHistoryTokenCount = await model.GetTokenCount(summaryOfSummariesPrompt, CancellationToken.None);
 
                 Log.Information("Reduced summary context token count using prompt compression");
             }
 
-            Log.Information($"Reduced summary context token count: {chatHistoryTokenLimit}");
+            Log.Information($"Reduced summary context token count: {chatHistoryTokenCount}");
         }
 
         // Create a fresh chat session for summary of summaries
@@ -731,23 +731,23 @@ public class TextSummarizer : ISttResultSink
             $"Summarize the sentiment of this summary in just one word: {summariesText} \n\n Do not include anything else in your response. \n\n Never output a blank response.";
 
         var sentimentTextResponse = new StringBuilder();
-        var chatHistoryTokenLimitForSummarySentiments = 0;
+        var chatHistoryTokenCountForSummarySentiments = 0;
         foreach (var previous in textSentimentChatHistory)
         {
-            chatHistoryTokenLimitForSummarySentiments +=
+            chatHistoryTokenCountForSummarySentiments +=
                 await model.GetTokenCount(previous.Prompt, CancellationToken.None);
-            chatHistoryTokenLimitForSummarySentiments +=
+            chatHistoryTokenCountForSummarySentiments +=
                 await model.GetTokenCount(previous.Response, CancellationToken.None);
         }
 
-        chatHistoryTokenLimitForSummarySentiments +=
+        chatHistoryTokenCountForSummarySentiments +=
             await model.GetTokenCount(textSentimentPrompt, CancellationToken.None);
         Log.Information(
-            $"Sentiment Context token count: {chatHistoryTokenLimitForSummarySentiments}");
+            $"Sentiment Context token count: {chatHistoryTokenCountForSummarySentiments}");
 
         var summarySentimentsToCompress = summariesText.ToString();
 
-        while (chatHistoryTokenLimitForSummarySentiments + ResponseTokens > modelContextTokenSize)
+        while (chatHistoryTokenCountForSummarySentiments + ResponseTokens > modelContextTokenSize)
         {
             Log.Information(
                 $"Sentiment Context token limit of {modelContextTokenSize} tokens exceeded");
@@ -755,9 +755,9 @@ public class TextSummarizer : ISttResultSink
             if (textSentimentChatHistory.Count > 0)
             {
                 var previous = textSentimentChatHistory[0];
-                chatHistoryTokenLimitForSummarySentiments -=
+                chatHistoryTokenCountForSummarySentiments -=
                     await model.GetTokenCount(previous.Prompt, CancellationToken.None);
-                chatHistoryTokenLimitForSummarySentiments -=
+                chatHistoryTokenCountForSummarySentiments -=
                     await model.GetTokenCount(previous.Response, CancellationToken.None);
 
                 textSentimentChatHistory.RemoveAt(0);
@@ -770,13 +770,13 @@ public class TextSummarizer : ISttResultSink
                 textSentimentPrompt =
                     $"Respond with just one word that best captures the sentiment for this text: {summarySentimentsToCompress} \n\n Do not include anything else in your response. \n\n Never output a blank response.";
 
-                chatHistoryTokenLimitForSummarySentiments = await model.GetTokenCount(textSentimentPrompt, CancellationToken.None);
+                chatHistoryTokenCountForSummarySentiments = await model.GetTokenCount(textSentimentPrompt, CancellationToken.None);
 
                 Log.Information("Reduced sentiment context token count using prompt compression");
             }
 
             Log.Information(
-                $"Reduced sentiment context token count: {chatHistoryTokenLimitForSummarySentiments}");
+                $"Reduced sentiment context token count: {chatHistoryTokenCountForSummarySentiments}");
         }
 
         // Create a fresh chat session for sentiment of summary of summaries
