@@ -92,9 +92,9 @@ namespace Obratia.AutoFrame.Pipeline
             long vadReadPos = 0;
             int vadChunkIdx = 0;
 
-            // Despite its name, this becomes true once any chunk has been read. It tells a clean
+            // This becomes true once any chunk has been read. It tells a clean
             // end of stream apart from a source that has no audio.
-            bool firstChunk = false;
+            bool anyChunkRead = false;
             while (true)
             {
                 token.ThrowIfCancellationRequested();
@@ -110,7 +110,7 @@ namespace Obratia.AutoFrame.Pipeline
                 {
                     if (!producing)
                     {
-                        if (firstChunk) break; // clean EOF after processing
+                        if (anyChunkRead) break; // clean EOF after processing
                         // No audio data ever arrived — source has no audio track
                         Log.Warning("  (no audio track — VAD disabled)");
                         // The array is nulled under the wait lock, after which IsSpeechActive
@@ -128,7 +128,7 @@ namespace Obratia.AutoFrame.Pipeline
                     continue;
                 }
 
-                firstChunk = true;
+                anyChunkRead = true;
 
                 // Read one or more 512-sample chunks
                 int chunksAvail = (int)(available / ChunkBytes);
