@@ -547,7 +547,7 @@ internal class ZoidbergServer
         }
         finally
         {
-            (runner as IDisposable)?.Dispose();
+            runner?.Dispose();
         }
     }
 
