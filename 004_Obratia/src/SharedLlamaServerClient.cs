@@ -77,7 +77,7 @@ public class SharedLlamaServerClient : ILlmClient
 
                 // A caller-supplied callback replaces the logging one entirely. A false result
                 // aborts with the failing file's name.
-                if (!await Downloader.Download(modelFile, modelPath, token, downloadProgress ?? (Action<int?>)(p =>
+                if (!await Downloader.Download(modelFile, modelPath, token, downloadProgress ?? (p =>
                 {
                     // Null or non-increasing reports are ignored, so repeats do not flood the log.
                     if (p.HasValue && p > progressPct)
@@ -256,9 +256,8 @@ public class SharedLlamaServerModel : ILlmModel, IDisposable
 
     public bool IsThinkingModel()
     {
-        LlmModels modelEnum = _model;
         // Unknown models, or models with no parameters, count as non-thinking.
-        return GgmlModelInfo.GetModel(modelEnum.ToString())?.LlmParams?.IsThinkingModel ?? false;
+        return GgmlModelInfo.GetModel(_model.ToString())?.LlmParams?.IsThinkingModel ?? false;
     }
 
     public int EstimateTokens(string text)

@@ -218,7 +218,7 @@ public class WhisperModel
         await _client.EnsureLoaded(token);
 
         // The VAD model is owned by this instance
-        _sileroVadDetector = new SileroVadDetector(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) ?? Directory.GetCurrentDirectory(), "models/silero_vad.onnx"), (float)VADScoreThreshold, 16_000, (int)(MinDuration * 1_000), 30f, 500, 250);
+        _sileroVadDetector = new SileroVadDetector(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) ?? Directory.GetCurrentDirectory(), "models/silero_vad.onnx"), (float)VADScoreThreshold, SampleRate, (int)(MinDuration * 1_000), 30f, 500, 250);
     }
 
     public async Task ExecuteWhisperProcess(CancellationToken token)
@@ -1748,7 +1748,7 @@ public class WhisperModel
         }
 
         // 320,000 bytes are 80,000 float samples, the 5 s coarse stride.
-        long coarseBytes = Align4((long)320000); // MusicProbeCoarseSeconds == 5 s
+        long coarseBytes = Align4(320000); // MusicProbeCoarseSeconds == 5 s
         if (coarseBytes < fineBytes)
         {
             coarseBytes = fineBytes;
