@@ -90,22 +90,22 @@ public class AudioLoudnessAnalyzer : AudioAnalyzer
             using var byteArray = _queue.Dequeue(desiredBytes);
             // The span points into the dequeued native buffer and is only read before that buffer
             // is disposed.
-            var bytes = dc(byteArray, desiredSegments * _channels);
+            var samples = AsFloatSpan(byteArray, desiredSegments * _channels);
 
             _meterFrame.Nielsen = null;
             Array.Fill(_meterFrame.Rms, 0f);
             Array.Fill(_meterFrame.Max, float.MinValue);
             Array.Fill(_meterFrame.Min, float.MaxValue);
 
-            for (var s = 0; s < bytes.Length; s++)
+            for (var s = 0; s < samples.Length; s++)
             {
                 // The samples are interleaved, so the channel is the index modulo the channel
                 // count.
                 var c = s % _channels;
 
-                _meterFrame.Rms[c] += bytes[s] * bytes[s];
-                _meterFrame.Max[c] = Math.Max(bytes[s], _meterFrame.Max[c]);
-                _meterFrame.Min[c] = Math.Min(bytes[s], _meterFrame.Min[c]);
+                _meterFrame.Rms[c] += samples[s] * samples[s];
+                _meterFrame.Max[c] = Math.Max(samples[s], _meterFrame.Max[c]);
+                _meterFrame.Min[c] = Math.Min(samples[s], _meterFrame.Min[c]);
             }
 
             for (var ch = 0; ch < _channels; ch++)
@@ -122,7 +122,7 @@ public class AudioLoudnessAnalyzer : AudioAnalyzer
         }
     }
 
-    internal static unsafe ReadOnlySpan<float> dc(CByteArray byteArray, int length)
+    internal static unsafe ReadOnlySpan<float> AsFloatSpan(CByteArray byteArray, int length)
     {
         return new ReadOnlySpan<float>(byteArray.GetData().ToPointer(), length);
     }
