@@ -56,11 +56,11 @@ internal static class Id3Extensions
     {
         using var id3UserTextFrame = new CId3UserTextFrame();
 
-        using var id3Text1 = new CId3Text(identifier);
-        id3UserTextFrame.SetDescription(id3Text1).Check();
+        using var id3Identifier = new CId3Text(identifier);
+        id3UserTextFrame.SetDescription(id3Identifier).Check();
 
-        using var id3Text2 = new CId3Text(value);
-        id3UserTextFrame.SetValue(id3Text2).Check();
+        using var id3Value = new CId3Text(value);
+        id3UserTextFrame.SetValue(id3Value).Check();
 
         id3Tag.AddFrame(id3UserTextFrame).Check();
     }
