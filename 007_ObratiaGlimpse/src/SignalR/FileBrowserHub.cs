@@ -610,8 +610,8 @@ public class FileBrowserHub : Hub<IFileBrowserClient>
             case WebDAVAlias web:
                 await TestWebDavConnection(web);
                 break;
-            case GoogleCloudBucketAlias caliasDefinition:
-                await TestGoogleCloudConnection(caliasDefinition);
+            case GoogleCloudBucketAlias google:
+                await TestGoogleCloudConnection(google);
                 break;
             case AzureContainerAlias azure:
                 await TestAzureContainerConnection(azure);
