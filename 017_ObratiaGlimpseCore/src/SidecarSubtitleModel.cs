@@ -96,16 +96,16 @@ public class SidecarSubtitleModel : IDisposable
     /// </summary>
     private unsafe void Read()
     {
-        bool readFn;
+        bool didRead;
         do
         {
-            readFn = false;
+            didRead = false;
 
             _ciemConverter.ReadSample(0, out var subtitleSample).Check();
 
             if (subtitleSample != null)
             {
-                readFn = true;
+                didRead = true;
                 using (var lockedDataRef = subtitleSample.GetLockedDataReference())
                 {
                     var ptr = lockedDataRef.GetData();
@@ -122,10 +122,10 @@ public class SidecarSubtitleModel : IDisposable
             if (subtitleSample != null)
             {
                 _ciemConverter.WriteSample(0, subtitleSample).Check();
-                readFn = true;
+                didRead = true;
                 subtitleSample.Dispose();
             }
-        } while (readFn && !_cancellationToken.IsCancellationRequested);
+        } while (didRead && !_cancellationToken.IsCancellationRequested);
     }
 
     private static CSubtitleConverter CreateCiemConverter(CSubtitleProperties subtitleProperties)
