@@ -393,13 +393,13 @@ namespace Obratia.Glimpse.Core
 
         private static CContainerReader CreateOverlayContainerReader(byte[] imageBytes)
         {
-            var pinnedSvg = GCHandle.Alloc(imageBytes, GCHandleType.Pinned);
-            using (var data = new CByteArray(pinnedSvg.AddrOfPinnedObject(), imageBytes.Length))
+            var pinnedImage = GCHandle.Alloc(imageBytes, GCHandleType.Pinned);
+            using (var data = new CByteArray(pinnedImage.AddrOfPinnedObject(), imageBytes.Length))
             using (var memoryStream = new CMemoryStream(data))
             {
                 // The handle is freed while the CByteArray and CMemoryStream still refer to the
                 // pinned address, and the reader is created and indexed after this point.
-                pinnedSvg.Free();
+                pinnedImage.Free();
                 using (var contextStream = new CContainerStreamContext(memoryStream))
                 {
                     var containerReader = CContainerReader.Create(contextStream);
@@ -449,26 +449,26 @@ namespace Obratia.Glimpse.Core
         {
             // The overlay width is a fraction of the frame width, rounded by Convert.ToInt32 with
             // banker's rounding. For example, 0.25 * 1920 = 480.
-            var widthRatio = Convert.ToInt32(overlay.WidthRatio * width);
+            var overlayWidth = Convert.ToInt32(overlay.WidthRatio * width);
 
             using (var videoProperties = compressor.GetOutputProperties())
             using (var pixelAspectRatio = videoProperties?.GetPixelAspectRatio() ?? new Rational32(1, 1))
             {
                 double videoPixelAspectRatio = ((double)pixelAspectRatio.numerator) / ((double)pixelAspectRatio.denominator);
-                var overlayInfo = GetBitmap(overlay.FileContent, userName, widthRatio, overlay.Type, videoPixelAspectRatio);
+                var overlayInfo = GetBitmap(overlay.FileContent, userName, overlayWidth, overlay.Type, videoPixelAspectRatio);
                 using (var videoOverlays = new CVariantArray(1))
                 using (var properties = new CProperties())
                 {
 
-                    var topRatio = Convert.ToInt32(overlay.TopRatio * height);
-                    var leftRatio = Convert.ToInt32(overlay.LeftRatio * width);
+                    var overlayTop = Convert.ToInt32(overlay.TopRatio * height);
+                    var overlayLeft = Convert.ToInt32(overlay.LeftRatio * width);
 
-                    properties.SetProperty(VideoOverlayConverter.Top, topRatio).Check();
+                    properties.SetProperty(VideoOverlayConverter.Top, overlayTop).Check();
                     // The bottom and right edges come from the cached bitmap's real size, not from
                     // the ratios, so the rectangle always matches the buffer.
-                    properties.SetProperty(VideoOverlayConverter.Bottom, topRatio + overlayInfo.Height).Check();
-                    properties.SetProperty(VideoOverlayConverter.Left, leftRatio).Check();
-                    properties.SetProperty(VideoOverlayConverter.Right, leftRatio + overlayInfo.Width).Check();
+                    properties.SetProperty(VideoOverlayConverter.Bottom, overlayTop + overlayInfo.Height).Check();
+                    properties.SetProperty(VideoOverlayConverter.Left, overlayLeft).Check();
+                    properties.SetProperty(VideoOverlayConverter.Right, overlayLeft + overlayInfo.Width).Check();
                     properties.SetProperty(VideoOverlayConverter.Bitmap, overlayInfo.Buffer).Check();
 
                     using (var cVariant = new CVariant(properties))
