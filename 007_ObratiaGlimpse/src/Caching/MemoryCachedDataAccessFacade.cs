@@ -132,12 +132,12 @@ public sealed class MemoryCachedDataAccessFacade : IDataAccessFacade
     {
         // This is the chunk index, not a byte offset; for example, with 1 MiB chunks, position
         // 3,145,829 gives chunk 3 and offset 101 within it.
-        var positionInFile = position / _chunkSize;
-        var positionInChunk = (int)(position - positionInFile * _chunkSize);
+        var chunk = position / _chunkSize;
+        var positionInChunk = (int)(position - chunk * _chunkSize);
         // A slice never crosses a chunk boundary, so callers may get fewer bytes than requested
         // and must ask again for the rest.
         length = Math.Min(length, _chunkSize - positionInChunk);
-        var cachedChunk = LoadChunk(path, (int)positionInFile, CancellationToken.None);
+        var cachedChunk = LoadChunk(path, (int)chunk, CancellationToken.None);
 
         return cachedChunk.GetSlice(positionInChunk, (int)length);
     }
@@ -148,9 +148,9 @@ public sealed class MemoryCachedDataAccessFacade : IDataAccessFacade
     /// </summary>
     public ChunkSlice RequestUncachedData(PreloadablePath path, long position, long length)
     {
-        var positionInFile = position / _chunkSize;
-        var positionInChunk = (int)(position - positionInFile * _chunkSize);
-        var key = (CacheKey(path), positionInFile);
+        var chunk = position / _chunkSize;
+        var positionInChunk = (int)(position - chunk * _chunkSize);
+        var key = (CacheKey(path), chunk);
         var sliceLength = Math.Min(length, _chunkSize - positionInChunk);
 
         if (_cache.TryGetValue(key, out CachedChunk cachedChunk))
@@ -160,7 +160,7 @@ public sealed class MemoryCachedDataAccessFacade : IDataAccessFacade
 
         // The memory cache is checked again because the entry may be evicted between the disk load
         // and this lookup.
-        if (TryLoadChunkFromDiskCache(path, positionInFile) && _cache.TryGetValue(key, out cachedChunk))
+        if (TryLoadChunkFromDiskCache(path, chunk) && _cache.TryGetValue(key, out cachedChunk))
         {
             return cachedChunk.GetSlice(positionInChunk, (int)sliceLength);
         }
@@ -231,18 +231,18 @@ public sealed class MemoryCachedDataAccessFacade : IDataAccessFacade
             cacheEntry =>
             {
                 cacheEntry.RegisterPostEvictionCallback(
-                    (object _, object value, EvictionReason reason, object state) =>
+                    (object evictedKey, object value, EvictionReason reason, object state) =>
                     {
                         ((CachedChunk)value).Dispose();
                         // The eviction key is the (path, chunk) tuple made by callers, which is
                         // what this cast relies on; the facade comes in through state so it can be
                         // reached from the callback.
-                        var (path, cachedChunk) = ((string path, long chunk))_;
+                        var (path, evictedChunk) = ((string path, long chunk))evictedKey;
                         var that = (MemoryCachedDataAccessFacade)state;
-                        that._logger.LogTrace("Removed chunk {Chunk} of {Path} from cache", cachedChunk, path);
+                        that._logger.LogTrace("Removed chunk {Chunk} of {Path} from cache", evictedChunk, path);
                         // Keeps _pathCaches in step with the memory cache so UnloadFile only walks
                         // keys that may still be cached.
-                        that.RemoveCacheEntry(_, preloadablePath.OriginalPath);
+                        that.RemoveCacheEntry(evictedKey, preloadablePath.OriginalPath);
                     },
                     this
                 );
