@@ -198,17 +198,17 @@ public class SqliteCache : IDiskCache
     public Task WriteChunk(string path, long position, byte[] buffer,
         CancellationToken cancellationToken = default) =>
         Exclusive(
-            async (CancellationToken _) =>
+            async (CancellationToken cancellationToken) =>
             {
                 await using CacheDbContext cacheDb = new CacheDbContext(DbPath);
                 var startTimestamp = Core.Diagnostics.Timestamp.Current;
 
-                var file = await GetOrAddFileArchive(path, cacheDb, _);
+                var file = await GetOrAddFileArchive(path, cacheDb, cancellationToken);
 
                 int currentLength = buffer.Length;
                 var chunkExists = await cacheDb.Chunks.AsQueryable()
                     .AnyAsync(chunk => chunk.FileArchiveId == file.Id && chunk.Position == position,
-                        _);
+                        cancellationToken);
                 // A chunk that is already cached is not rewritten, and the size is left unchanged.
                 if (!chunkExists)
                 {
@@ -218,11 +218,11 @@ public class SqliteCache : IDiskCache
                         // First frees just enough room for this chunk. A further background
                         // compaction is then queued, and it only runs after this exclusive write
                         // finishes.
-                        await Compact(newSize - SizeLimit, cacheDb, _);
+                        await Compact(newSize - SizeLimit, cacheDb, cancellationToken);
                         OvercapacityCompaction();
                     }
 
-                    await SaveChunk(position, buffer, cacheDb, file, _);
+                    await SaveChunk(position, buffer, cacheDb, file, cancellationToken);
 
                     _currentSize += currentLength;
                     var elapsed = startTimestamp.Elapsed;
