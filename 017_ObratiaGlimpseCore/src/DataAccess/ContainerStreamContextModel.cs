@@ -177,9 +177,9 @@ namespace Obratia.Glimpse.Core.DataAccess
             var fileName = fileNameProxy.GetChars();
             fileName = fileName.Replace('\\', '/');
 
-            var previousSegmentPath = System.IO.Path.IsPathRooted(fileName) ? Path.WithAbsolutePath(fileName) : Path.WithRelativePath(fileName);
+            var relativePath = System.IO.Path.IsPathRooted(fileName) ? Path.WithAbsolutePath(fileName) : Path.WithRelativePath(fileName);
             // Answers 1 for present and 0 for absent.
-            return _dataAccessFacade.Exists(previousSegmentPath) ? new IntPtr(1) : IntPtr.Zero;
+            return _dataAccessFacade.Exists(relativePath) ? new IntPtr(1) : IntPtr.Zero;
         }
 
         private IntPtr GetDirectoryPathCallback(IntPtr context)
