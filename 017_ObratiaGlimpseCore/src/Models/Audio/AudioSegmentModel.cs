@@ -218,11 +218,11 @@ namespace Obratia.Glimpse.Core.Models.Audio
                                 int remainingSize = (int)(sampleNumber + sample.GetDuration() - requestSample);
                                 if (remainingSize > 0)
                                 {
-                                    int byteDuration = _properties.GetBytesPerFrame();
+                                    int bytesPerFrame = _properties.GetBytesPerFrame();
                                     // Drops the leading queued frames so exactly remainingSize
                                     // frames stay, converting the frame count to bytes with the
                                     // bytes-per-frame size.
-                                    int sizeToDelete = (_queue.GetLength() / byteDuration - remainingSize) * byteDuration;
+                                    int sizeToDelete = (_queue.GetLength() / bytesPerFrame - remainingSize) * bytesPerFrame;
                                     if (sizeToDelete > 0)
                                         using (_queue.Dequeue(sizeToDelete))
                                         {
