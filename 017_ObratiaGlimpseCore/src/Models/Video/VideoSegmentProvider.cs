@@ -74,8 +74,8 @@ namespace Obratia.Glimpse.Core.Models.Video
 					// A delay applies when more than two requests are queued, more than two models
 					// are running, or a model is already on the previous segment. That model will
 					// likely reach this segment itself and take the request first.
-					var previousVideoSegmentModel = _pendingSegmentRequests.Count > 2 || _activeSegmentModels.Count > 2 || _activeSegmentModels.Exists(vsm => vsm.SegmentIdentifier.Equals(previousSegmentIdentifier));
-					var creationDelay = previousVideoSegmentModel ? SegmentModelCreationDelay : TimeSpan.Zero;
+					var delayCreation = _pendingSegmentRequests.Count > 2 || _activeSegmentModels.Count > 2 || _activeSegmentModels.Exists(vsm => vsm.SegmentIdentifier.Equals(previousSegmentIdentifier));
+					var creationDelay = delayCreation ? SegmentModelCreationDelay : TimeSpan.Zero;
 
 					videoSegmentCreation = Task.Run(async () =>
 					{
