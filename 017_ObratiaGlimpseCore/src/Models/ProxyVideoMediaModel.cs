@@ -9,7 +9,7 @@ using Obratia.Dib;
 using Obratia.Glimpse.Core.Hls;
 using Obratia.Glimpse.Core.Models;
 using Obratia.Glimpse.Core.Settings;
-using CodeBookItem = Obratia.Dib.CodeBookProperty.DeinterlaceConverter.DeinterlaceModes;
+using DeinterlaceModes = Obratia.Dib.CodeBookProperty.DeinterlaceConverter.DeinterlaceModes;
 
 namespace Obratia.Glimpse.Core.Models;
 
@@ -96,7 +96,7 @@ public class ProxyVideoMediaModel : VideoMediaModel
             // Interlace deinterlace mode.
             if (deinterlaceMode is null && device >= Device.SmallHeight)
             {
-                deinterlaceMode = CodeBookItem.Field1_HalfHeight;
+                deinterlaceMode = DeinterlaceModes.Field1_HalfHeight;
             }
             // Deinterlacing takes the resizer slot only when no resize is needed, since the width
             // already matches the variant.
