@@ -67,8 +67,7 @@ namespace Obratia.Glimpse.Core.Dto
                 // Native wrappers are disposed each iteration. Only the converted Item[] is kept.
                 using var cVideoProperties = reader.GetVideoProperties(i);
                 using var properties = cVideoProperties.GetDescriptiveRepresentation();
-                var properties1 = PropertiesExt.GetProperties("video", properties);
-                videoProperties.Add(properties1);
+                videoProperties.Add(PropertiesExt.GetProperties("video", properties));
             }
 
             var audioProperties = new List<Item[]>();
@@ -78,8 +77,7 @@ namespace Obratia.Glimpse.Core.Dto
             {
                 using var cAudioProperties = reader.GetAudioProperties(i);
                 using var properties = cAudioProperties.GetDescriptiveRepresentation();
-                var properties1 = PropertiesExt.GetProperties("audio", properties);
-                audioProperties.Add(properties1);
+                audioProperties.Add(PropertiesExt.GetProperties("audio", properties));
 
                 // Only the out labels are used from this call.
                 surroundChannelMapper.IsMappableToSurround(cAudioProperties, out var mappedChannelLabels);
@@ -88,25 +86,24 @@ namespace Obratia.Glimpse.Core.Dto
 
             // A combined multi-track PCM entry is appended after the per-track ones. In that case
             // audioInformation has one more entry than audioProperties.
-            if (IndexerModel.IsMultiTrackPcm(reader, out var properties2))
+            if (IndexerModel.IsMultiTrackPcm(reader, out var multiTrackPcmProperties))
             {
-                surroundChannelMapper.IsMappableToSurround(properties2, out var mappedChannelLabels);
-                var cAudioInformation = Dto.AudioInformation.FromCAudioProperties(properties2, mappedChannelLabels);
-                cAudioInformation.Description = "All Channels";
-                audioInformation.Add(cAudioInformation);
+                surroundChannelMapper.IsMappableToSurround(multiTrackPcmProperties, out var mappedChannelLabels);
+                var allChannelsInformation = Dto.AudioInformation.FromCAudioProperties(multiTrackPcmProperties, mappedChannelLabels);
+                allChannelsInformation.Description = "All Channels";
+                audioInformation.Add(allChannelsInformation);
             }
 
             // The ?. is there because the out value can be null. Disposal happens whether or not
             // the branch ran.
-            properties2?.Dispose();
+            multiTrackPcmProperties?.Dispose();
 
             var subtitleProperties = new List<Item[]>();
             for (int i = 0; i < subtitleCount; i++)
             {
                 using var cSubtitleProperties = reader.GetSubtitleProperties(i);
                 using var properties = cSubtitleProperties.GetDescriptiveRepresentation();
-                var properties1 = PropertiesExt.GetProperties("subtitle", properties);
-                subtitleProperties.Add(properties1);
+                subtitleProperties.Add(PropertiesExt.GetProperties("subtitle", properties));
             }
 
             using var cContainerProperties = reader.GetDescriptiveRepresentation();
