@@ -176,12 +176,12 @@ public class MetadataSegmentModel
       using CMediaPropertiesExtension extension = outputProperties.GetExtension(CDecoderBufferProperties.Type);
       // Each segment starts with a timestamp map header, attached as decoder buffer data in place
       // of any existing one.
-      byte[] array = Encoding.ASCII.GetBytes("X-TIMESTAMP-MAP=MPEGTS:0,LOCAL:00:00:00.000\r\n\r\n");
-      GCHandle gCHandle = GCHandle.Alloc(array, GCHandleType.Pinned);
-      using CByteArray data = new CByteArray(gCHandle.AddrOfPinnedObject(), array.Length);
+      byte[] timestampMapHeader = Encoding.ASCII.GetBytes("X-TIMESTAMP-MAP=MPEGTS:0,LOCAL:00:00:00.000\r\n\r\n");
+      GCHandle pinnedHeader = GCHandle.Alloc(timestampMapHeader, GCHandleType.Pinned);
+      using CByteArray data = new CByteArray(pinnedHeader.AddrOfPinnedObject(), timestampMapHeader.Length);
       // Freed right after CByteArray is built, so that wrapper must not be relied on to keep the
       // bytes pinned.
-      gCHandle.Free();
+      pinnedHeader.Free();
       using CDecoderBufferProperties prop = new CDecoderBufferProperties(data);
       ResultEx.Check(outputProperties.AddExtension(prop));
       return Task.Run(delegate
