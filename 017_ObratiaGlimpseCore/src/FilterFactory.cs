@@ -454,7 +454,7 @@ namespace Obratia.Glimpse.Core
             using (var videoProperties = compressor.GetOutputProperties())
             using (var pixelAspectRatio = videoProperties?.GetPixelAspectRatio() ?? new Rational32(1, 1))
             {
-                double videoPixelAspectRatio = ((double)pixelAspectRatio.numerator) / ((double)pixelAspectRatio.denominator);
+                double videoPixelAspectRatio = ((double)pixelAspectRatio.numerator) / pixelAspectRatio.denominator;
                 var overlayInfo = GetBitmap(overlay.FileContent, userName, overlayWidth, overlay.Type, videoPixelAspectRatio);
                 using (var videoOverlays = new CVariantArray(1))
                 using (var properties = new CProperties())

@@ -147,7 +147,7 @@ public class MetadataSegmentModel
    {
       _vttConverter = CSubtitleConverterInventory.CreateInstance(FilterType.CaptionVttConverter);
       using var subtitleMedia = _subtitleConverter.GetOutputMedia(0);
-      ResultEx.Check(_vttConverter.SetProperty(CodeBookProperty.CaptionVttConverter.StartingTime, (long)GetPrerollTime(requestFrame)));
+      ResultEx.Check(_vttConverter.SetProperty(CodeBookProperty.CaptionVttConverter.StartingTime, GetPrerollTime(requestFrame)));
       int channelOffset = Format switch
       {
          SubtitlePlaylist.CaptionFormat.CEA608 => -1,

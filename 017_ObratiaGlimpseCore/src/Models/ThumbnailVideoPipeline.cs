@@ -13,8 +13,8 @@ namespace Obratia.Glimpse.Core.Models
         private readonly bool _resizerFirst;
         private readonly CVideoConverter _resizer;
         private readonly CVideoCompressor _compressor;
-        public CVideoFilter First => _resizerFirst ? _resizer : (CVideoConverter)_converter;
-        public CVideoFilter Second => _resizerFirst ? (CVideoConverter)_converter : _resizer;
+        public CVideoFilter First => _resizerFirst ? _resizer : _converter;
+        public CVideoFilter Second => _resizerFirst ? _converter : _resizer;
         public CVideoCompressor Compressor => _compressor;
 
         private readonly Action<CVideoSample> _writeVideoSample;
