@@ -224,44 +224,38 @@ public class ProxyVideoMediaModel : VideoMediaModel
         _checkerboardSample?.Dispose();
         // Each filter is ended before it is disposed. The compressor goes last so upstream filters
         // are torn down first.
-        var compositor = _compositor;
-        if (compositor != null)
+        if (_compositor != null)
         {
-            ResultEx.Check(compositor.End());
+            ResultEx.Check(_compositor.End());
         }
         _compositor?.Dispose();
-        var alphaConverter = _alphaConverter;
-        if (alphaConverter != null)
+        if (_alphaConverter != null)
         {
-            ResultEx.Check(alphaConverter.End());
+            ResultEx.Check(_alphaConverter.End());
         }
         _alphaConverter?.Dispose();
-        var converter = _converter;
-        if (converter != null)
+        if (_converter != null)
         {
-            ResultEx.Check(converter.End());
+            ResultEx.Check(_converter.End());
         }
         _converter?.Dispose();
-        var resizer = _resizer;
-        if (resizer != null)
+        if (_resizer != null)
         {
-            ResultEx.Check(resizer.End());
+            ResultEx.Check(_resizer.End());
         }
         _resizer?.Dispose();
         // Unsubscribing before the overlay is ended stops a settings change from creating a new
         // overlay during teardown.
         _overlayChange?.Dispose();
-        var overlay = _overlay.Value;
-        if (overlay != null)
+        if (_overlay.Value != null)
         {
-            ResultEx.Check(overlay.End());
+            ResultEx.Check(_overlay.Value.End());
         }
         _overlay.Value?.Dispose();
         _overlay.Dispose();
-        var compressor = _compressor;
-        if (compressor != null)
+        if (_compressor != null)
         {
-            ResultEx.Check(compressor.End());
+            ResultEx.Check(_compressor.End());
         }
         _compressor?.Dispose();
         base.Dispose();
