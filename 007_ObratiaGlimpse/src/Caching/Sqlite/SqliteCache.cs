@@ -73,8 +73,7 @@ public class SqliteCache : IDiskCache
                 await RemoveChunksNotInDb(cacheDb, cancellationToken);
 
                 // Summed as long, because the total of the int lengths can exceed int range.
-                long sum = await cacheDb.Chunks.AsQueryable().SumAsync(chunk => (long)chunk.Length, cancellationToken);
-                _currentSize = sum;
+                _currentSize = await cacheDb.Chunks.AsQueryable().SumAsync(chunk => (long)chunk.Length, cancellationToken);
 
                 // Enforces a size limit that was lowered since the last run.
                 await EnsureInSizeLimit(cacheDb, cancellationToken);
@@ -295,8 +294,7 @@ public class SqliteCache : IDiskCache
             .Take((int)requiredChunksToCompact)
             .ToListAsync(cancellationToken);
 
-        var toRemove = chunksToCompact;
-        cacheDb.Chunks.RemoveRange(toRemove);
+        cacheDb.Chunks.RemoveRange(chunksToCompact);
         await cacheDb.SaveChangesAsync(cancellationToken);
         await RemoveEmptyFileArchives(cacheDb, cancellationToken);
 
@@ -388,9 +386,7 @@ public class SqliteCache : IDiskCache
         {
             await using CacheDbContext cacheDb = new CacheDbContext(DbPath);
 
-            var chunk = await cacheDb.Chunks.AsQueryable().AnyAsync(ChunkMatch(path, position), cancellationToken);
-
-            return chunk;
+            return await cacheDb.Chunks.AsQueryable().AnyAsync(ChunkMatch(path, position), cancellationToken);
         }, cancellationToken);
 
     private static async Task<FileArchive> GetOrAddFileArchive(string path, CacheDbContext cacheDb,
