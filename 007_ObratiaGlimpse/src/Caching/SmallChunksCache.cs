@@ -114,7 +114,7 @@ public class SmallChunksCache
 
    private Task Load(CachedChunk cachedChunk, PreloadablePath path, long position, long length)
    {
-      var task = Task.Run(async () =>
+      return Task.Run(async () =>
       {
          try
          {
@@ -156,7 +156,5 @@ public class SmallChunksCache
             throw;
          }
       });
-
-      return task;
    }
 }
