@@ -108,6 +108,6 @@ public class IndexerProgressNotificationBackgroundService : BackgroundService
     {
         // Group name is the prefix plus the raw path; clients must join exactly this name to
         // receive updates.
-        return _hubContext.Clients.Group("indexer-progress:" + path);
+        return _hubContext.Clients.Group(IndexerHub.IndexerProgressPrefix + path);
     }
 }
