@@ -47,10 +47,10 @@ public class GoogleCloudLoader : IExternalResourceLoader<GoogleCloudPath>
         // any bytes are downloaded.
         var objectInfo = await client.GetObjectAsync(path.Bucket, path.Path.Substring(1));
         // The cap is 16 MiB (16,777,216 bytes). An object of exactly that size is still allowed.
-        if (objectInfo.Size > 16 * 1024 * 1024)
+        if (objectInfo.Size > IExternalResourceLoader.LoadLimit)
         {
             throw new Exception($"Returned content length ({((long)objectInfo.Size).ToFileSizeString()}) " +
-                                $"exceeds the limit ({ (16L * 1024 * 1024).ToFileSizeString() })");
+                                $"exceeds the limit ({ ((long)IExternalResourceLoader.LoadLimit).ToFileSizeString() })");
         }
 
         using var memStream = new MemoryStream();

@@ -40,10 +40,10 @@ public class HttpLoader : IExternalResourceLoader<HttpPath>
 
         // The cap is skipped when the server sends no Content-Length, because comparing against a
         // null length is false.
-        if (response.Content.Headers.ContentLength > 16 * 1024 * 1024)
+        if (response.Content.Headers.ContentLength > IExternalResourceLoader.LoadLimit)
         {
             throw new Exception($"Returned content length ({response.Content.Headers.ContentLength.Value.ToFileSizeString()}) " +
-                                $"exceeds the limit ({ (16L * 1024 * 1024).ToFileSizeString() })");
+                                $"exceeds the limit ({ ((long)IExternalResourceLoader.LoadLimit).ToFileSizeString() })");
         }
 
         return await response.Content.ReadAsByteArrayAsync();

@@ -43,10 +43,10 @@ public class S3Loader : IExternalResourceLoader<S3Path>
         _logger.LogTrace($"Loading S3 resource: {{Path}}", s3Path.Path);
         using var response = await client.GetObjectAsync(objectRequest);
 
-        if (response.ContentLength > 16 * 1024 * 1024)
+        if (response.ContentLength > IExternalResourceLoader.LoadLimit)
         {
             throw new Exception($"Returned content length ({response.ContentLength.ToFileSizeString()}) " +
-                                $"exceeds the limit ({ (16L * 1024 * 1024).ToFileSizeString() })");
+                                $"exceeds the limit ({ ((long)IExternalResourceLoader.LoadLimit).ToFileSizeString() })");
         }
 
         // The stream is presized to the reported length, which is at most 16 MiB after the check
