@@ -73,8 +73,7 @@ public class SqliteCache : IDiskCache
                 await RemoveChunksNotInDb(cacheDb, cancellationToken);
 
                 // Summed as long, because the total of the int lengths can exceed int range.
-                long sum = await cacheDb.Chunks.AsQueryable().SumAsync(chunk => (long)chunk.Length, cancellationToken);
-                _currentSize = sum;
+                _currentSize = await cacheDb.Chunks.AsQueryable().SumAsync(chunk => (long)chunk.Length, cancellationToken);
 
                 // Enforces a size limit that was lowered since the last run.
                 await EnsureInSizeLimit(cacheDb, cancellationToken);
@@ -198,17 +197,17 @@ public class SqliteCache : IDiskCache
     public Task WriteChunk(string path, long position, byte[] buffer,
         CancellationToken cancellationToken = default) =>
         Exclusive(
-            async (CancellationToken _) =>
+            async (CancellationToken cancellationToken) =>
             {
                 await using CacheDbContext cacheDb = new CacheDbContext(DbPath);
                 var startTimestamp = Core.Diagnostics.Timestamp.Current;
 
-                var file = await GetOrAddFileArchive(path, cacheDb, _);
+                var file = await GetOrAddFileArchive(path, cacheDb, cancellationToken);
 
                 int currentLength = buffer.Length;
                 var chunkExists = await cacheDb.Chunks.AsQueryable()
                     .AnyAsync(chunk => chunk.FileArchiveId == file.Id && chunk.Position == position,
-                        _);
+                        cancellationToken);
                 // A chunk that is already cached is not rewritten, and the size is left unchanged.
                 if (!chunkExists)
                 {
@@ -218,11 +217,11 @@ public class SqliteCache : IDiskCache
                         // First frees just enough room for this chunk. A further background
                         // compaction is then queued, and it only runs after this exclusive write
                         // finishes.
-                        await Compact(newSize - SizeLimit, cacheDb, _);
+                        await Compact(newSize - SizeLimit, cacheDb, cancellationToken);
                         OvercapacityCompaction();
                     }
 
-                    await SaveChunk(position, buffer, cacheDb, file, _);
+                    await SaveChunk(position, buffer, cacheDb, file, cancellationToken);
 
                     _currentSize += currentLength;
                     var elapsed = startTimestamp.Elapsed;
@@ -295,8 +294,7 @@ public class SqliteCache : IDiskCache
             .Take((int)requiredChunksToCompact)
             .ToListAsync(cancellationToken);
 
-        var toRemove = chunksToCompact;
-        cacheDb.Chunks.RemoveRange(toRemove);
+        cacheDb.Chunks.RemoveRange(chunksToCompact);
         await cacheDb.SaveChangesAsync(cancellationToken);
         await RemoveEmptyFileArchives(cacheDb, cancellationToken);
 
@@ -388,9 +386,7 @@ public class SqliteCache : IDiskCache
         {
             await using CacheDbContext cacheDb = new CacheDbContext(DbPath);
 
-            var chunk = await cacheDb.Chunks.AsQueryable().AnyAsync(ChunkMatch(path, position), cancellationToken);
-
-            return chunk;
+            return await cacheDb.Chunks.AsQueryable().AnyAsync(ChunkMatch(path, position), cancellationToken);
         }, cancellationToken);
 
     private static async Task<FileArchive> GetOrAddFileArchive(string path, CacheDbContext cacheDb,
