@@ -1,4 +1,4 @@
-// Stand-in for the native media engine "DibSwig_CSharp", the SWIG module that the wrappers of 014_ObratiaDib
+// Stand-in for the native media engine "DibSwig_CSharp", the SWIG module that the wrappers of Obratia.Dib
 // (Obratia.Dib, ModulePINVOKE) call. The engine itself can't be had; this is a plain one, built by the build with
 // the machine's g++ into libDibSwig_CSharp.so (DibStandIn.targets). It keeps its objects in a handle table with
 // reference counts, answers every constant getter with a stable distinct value, registers the SWIG exception

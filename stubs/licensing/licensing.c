@@ -1,10 +1,10 @@
-/* Stand-in for the native licensing library "LicensingSWIG" under 016_ObratiaLicensing (Obratia.Licensing), which can't be had.
+/* Stand-in for the native licensing library "LicensingSWIG" under Obratia.Licensing (Obratia.Licensing), which can't be had.
  * It is a licence-server stand-in that always refuses: no licence is stored (loading reports LicenseNotFound), online and
  * offline activation are refused, the activation server is unreachable, a licence object holds no entitlements, and no call,
  * setting, date or start makes a licence Valid, so the suite stays in demo mode. Key validation does the plain format checks
  * only: KEY_LENGTH letters or digits, optionally grouped with '-' (it knows no checksum, and a key that passes is still refused).
  * It exports the CSharp_* entry points and SWIG registration calls that LicensingSWIGPINVOKE declares, written from their
- * callers in 016. Built with gcc into libLicensingSWIG.so by 016_ObratiaLicensing/Obratia.Licensing.csproj.
+ * callers in 016. Built with gcc into libLicensingSWIG.so by Obratia.Licensing/Obratia.Licensing.csproj.
  * Marshalling: a C# bool is a 4-byte int; a returned string is malloc'd here and freed by the .NET marshaller. */
 #include <ctype.h>
 #include <stdarg.h>
