@@ -392,6 +392,22 @@ public class GlimpseTests(GlimpseFixture fixture)
         Assert.Equal((int)ResultKind.Failure, result["resultKind"]!.Value<int>());
         var missingAlias = await List(hub, "::nowhere/x", "", 0, 10, FileBrowserHub.FileSortKey.Name, FileBrowserHub.SortOrder.Asc);
         Assert.Equal((int)ResultKind.Failure, missingAlias["resultKind"]!.Value<int>());
+
+        // In Stanza, a signed-in user without ManageAliases lists the aliases but not the machine's own folders,
+        // which the administrator lists.
+        using var stanza = await StanzaHost.StartSignedInAsync(new[] { "local", "media" }.SelectMany((name, i) => GlimpseFixture.AliasSettings(Alias.Wrap(fixture.Aliases[name]))
+            .SelectMany(setting => new[] { $"--LocationAliases:{i}:{setting.Item1}", setting.Item2! })).ToArray());
+        await stanza.PostJsonAsync("/api/users/roles", new { name = "Editors", selectedFields = new[] { "EditCaptions" } });
+        var roleId = (await stanza.GetJsonAsync("/api/users/roles")).EnumerateArray().Single(r => r.GetProperty("name").GetString() == "Editors").GetProperty("id").GetString();
+        await stanza.PostJsonAsync("/api/users", new { name = "carol", password = "carol-password", roleId });
+        var carol = new CookieContainer();
+        using (var client = stanza.NewClient(carol)) await StanzaHost.SignInAsync(client, "carol", "carol-password");
+        foreach (var (cookies, path, listed) in new[] { (carol, "::local", true), (carol, fixture.Root, false), (stanza.Cookies, fixture.Root, true) })
+        {
+            await using var user = await stanza.HubAsync("/hubs/file-browser", cookies);
+            var listing = await user.InvokeAsync<System.Text.Json.JsonElement>("GetFilteredContents", path, "", 0, 10, 0, 0);
+            Assert.True(listing.GetProperty("resultKind").GetString() == (listed ? "Success" : "Failure"), path + ": " + listing);
+        }
     }
 
     [Fact]

@@ -122,6 +122,14 @@ public class FileBrowserHub : Hub<IFileBrowserClient>
         FileSortKey sortKey = FileSortKey.Name,
         SortOrder sortOrder = SortOrder.Asc)
     {
+        // As in GetDrives: once there are aliases, a user lists only the locations and local paths allowed to them.
+        if (_locationProvider.LocationAliasesExist && !(_locationProvider.TryGetAlias(path, out var alias)
+                ? _userAuthorizer.HasAccess(CurrentUser, alias.BaseName)
+                : _userAuthorizer.HasAccessToLocalFilePath(CurrentUser, path.StartsWith(NetworkAlias.NetworkStart))))
+        {
+            return new Failure("Access to this location is not allowed.");
+        }
+
         await Groups.AddToGroupAsync(Context.ConnectionId, path);
 
         var result = await Command.FromAsync(async () =>
