@@ -382,6 +382,11 @@ public class GlimpseTests(GlimpseFixture fixture)
             Assert.Equal(GlimpseFixture.Clip.Length, clip["length"]!.Value<long>());
             Assert.Equal($"::{alias}/clips/clip.bin", clip["physicalPath"]!.Value<string>());
         }
+
+        // a search picks the page out of its matches, and the total counts them
+        var found = Entity(await List(hub, $"::{alias}/clips", "*.y4m", 0, 1, FileBrowserHub.FileSortKey.Name, FileBrowserHub.SortOrder.Asc));
+        Assert.Equal(new[] { "clip.y4m" }, Names(found));
+        Assert.Equal(1, found["total"]!.Value<int>());
     }
 
     [Fact]

@@ -481,7 +481,8 @@ public class FileBrowserHub : Hub<IFileBrowserClient>
     {
         var list = await GetWebDavContents(path).ToListAsync();
         
-        var files = list.Where(e => IsNotExcluded(e.Element(Dav + "propstat")?.Element(Dav + "prop")?.Element(Dav + "displayname")?.Value)).ToList();
+        var files = list.Where(e => IsNotExcluded(e.Element(Dav + "propstat")?.Element(Dav + "prop")?.Element(Dav + "displayname")?.Value)
+            && (searchRegex == null || searchRegex.IsMatch(e.Element(Dav + "propstat").Element(Dav + "prop").Element(Dav + "displayname").Value))).ToList();
 
         IOrderedEnumerable<XElement> sortedFiles = sortOrder switch
         {
@@ -519,7 +520,7 @@ public class FileBrowserHub : Hub<IFileBrowserClient>
         }
 
         return new PaginatedContents(files.Count,
-            sortedFiles.Skip(skip).Take(take).Where(e => searchRegex == null || searchRegex.IsMatch(e.Element(Dav + "propstat").Element(Dav + "prop").Element(Dav + "displayname").Value))
+            sortedFiles.Skip(skip).Take(take)
                 .Select(e => new FileInfoDto(ContentLength(e),
                     MakeAlias(e.Element(Dav + "href").Value, alias, basePath),
                     e.Element(Dav + "propstat").Element(Dav + "prop").Element(Dav + "displayname").Value,
