@@ -657,6 +657,12 @@ public class GlimpseTests(GlimpseFixture fixture)
         var missing = await Play("sidecar-subtitle.vtt?path=::media/missing.srt&videoPath=::media/clip.y4m");
         Assert.Equal(HttpStatusCode.InternalServerError, missing.StatusCode);
         Assert.DoesNotContain(" at ", await missing.Content.ReadAsStringAsync());
+
+        // a sidecar file without a subtitle track fails too, and its reader lets go of the file
+        var sound = Path.Combine(fixture.Root, "media", "sound.wav");
+        File.WriteAllBytes(sound, GlimpseFixture.Wav);
+        Assert.Equal(HttpStatusCode.InternalServerError, (await Play("sidecar-subtitle.vtt?path=::media/sound.wav&videoPath=::media/clip.y4m")).StatusCode);
+        Assert.DoesNotContain(sound, Directory.GetFiles("/proc/self/fd").Select(fd => new FileInfo(fd).LinkTarget));
     }
 
     [Fact]

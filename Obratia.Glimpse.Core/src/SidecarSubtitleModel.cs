@@ -35,45 +35,54 @@ public class SidecarSubtitleModel : IDisposable
         _mediaWriter = mediaWriter;
         _cancellationToken = cancellationToken;
 
-        // Preloadable paths read from a stream context held by the model, which must stay alive
-        // until Dispose.
-        if (path is PreloadablePath preloadablePath)
+        try
         {
-            _containerStreamContextModel = dataAccessFacade.GetContextStream(preloadablePath);
-            using var containerContext = _containerStreamContextModel.GetStreamContext();
-            _reader = CContainerReader.Create(containerContext);
+            // Preloadable paths read from a stream context held by the model, which must stay alive
+            // until Dispose.
+            if (path is PreloadablePath preloadablePath)
+            {
+                _containerStreamContextModel = dataAccessFacade.GetContextStream(preloadablePath);
+                using var containerContext = _containerStreamContextModel.GetStreamContext();
+                _reader = CContainerReader.Create(containerContext);
+            }
+            else
+            {
+                _reader = CContainerReader.Create(path.Path);
+            }
+
+            if (_reader == null) throw new CreationException();
+
+            var timeScale = videoProperties.GetTimeScale();
+            var frameDuration = videoProperties.GetFrameDuration();
+            var frameRateAsDouble = videoProperties.GetFrameRate().ToDouble();
+            // The rate counts as drop-frame when it is not a whole number, e.g. 29.97 gives true and
+            // 25 gives false.
+            var dropFrame = (int)Math.Floor(frameRateAsDouble) != (int)Math.Ceiling(frameRateAsDouble);
+
+            // Reader properties are set before BeginIndex so that indexing uses the video's timing.
+            _reader.SetProperty(SccContainerReader.TimeScale, timeScale).Check();
+            _reader.SetProperty(SccContainerReader.FrameDuration, frameDuration).Check();
+            _reader.SetProperty(SccContainerReader.DropFrame, dropFrame).Check();
+            _reader.SetProperty(SccContainerReader.IgnoreDropFrameSeparators, true).Check();
+            _reader.SetProperty(ContainerProperty.TtmlContainerReader.SubtitleSegmentation, false).Check();
+
+            _reader.BeginIndex().Check();
+
+            if (_reader.GetSubtitleMediaCount() < 1)
+            {
+                throw new CreationException();
+            }
+
+            // Only the first subtitle track is converted; further tracks are ignored.
+            using var subtitleProperties = _reader.GetSubtitleProperties(0) ?? throw new CreationException();
+            _ciemConverter = CreateCiemConverter(subtitleProperties);
         }
-        else
+        catch
         {
-            _reader = CContainerReader.Create(path.Path);
+            // The caller gets no model to dispose, so what was created before the failure is released here.
+            Dispose();
+            throw;
         }
-
-        if (_reader == null) throw new CreationException();
-
-        var timeScale = videoProperties.GetTimeScale();
-        var frameDuration = videoProperties.GetFrameDuration();
-        var frameRateAsDouble = videoProperties.GetFrameRate().ToDouble();
-        // The rate counts as drop-frame when it is not a whole number, e.g. 29.97 gives true and
-        // 25 gives false.
-        var dropFrame = (int)Math.Floor(frameRateAsDouble) != (int)Math.Ceiling(frameRateAsDouble);
-
-        // Reader properties are set before BeginIndex so that indexing uses the video's timing.
-        _reader.SetProperty(SccContainerReader.TimeScale, timeScale).Check();
-        _reader.SetProperty(SccContainerReader.FrameDuration, frameDuration).Check();
-        _reader.SetProperty(SccContainerReader.DropFrame, dropFrame).Check();
-        _reader.SetProperty(SccContainerReader.IgnoreDropFrameSeparators, true).Check();
-        _reader.SetProperty(ContainerProperty.TtmlContainerReader.SubtitleSegmentation, false).Check();
-
-        _reader.BeginIndex().Check();
-
-        if (_reader.GetSubtitleMediaCount() < 1)
-        {
-            throw new CreationException();
-        }
-
-        // Only the first subtitle track is converted; further tracks are ignored.
-        using var subtitleProperties = _reader.GetSubtitleProperties(0) ?? throw new CreationException();
-        _ciemConverter = CreateCiemConverter(subtitleProperties);
     }
 
     /// <summary>
