@@ -382,6 +382,11 @@ public class GlimpseTests(GlimpseFixture fixture)
             Assert.Equal(GlimpseFixture.Clip.Length, clip["length"]!.Value<long>());
             Assert.Equal($"::{alias}/clips/clip.bin", clip["physicalPath"]!.Value<string>());
         }
+
+        // a search picks the page out of its matches, and the total counts them
+        var found = Entity(await List(hub, $"::{alias}/clips", "*.y4m", 0, 1, FileBrowserHub.FileSortKey.Name, FileBrowserHub.SortOrder.Asc));
+        Assert.Equal(new[] { "clip.y4m" }, Names(found));
+        Assert.Equal(1, found["total"]!.Value<int>());
     }
 
     [Fact]
@@ -392,6 +397,22 @@ public class GlimpseTests(GlimpseFixture fixture)
         Assert.Equal((int)ResultKind.Failure, result["resultKind"]!.Value<int>());
         var missingAlias = await List(hub, "::nowhere/x", "", 0, 10, FileBrowserHub.FileSortKey.Name, FileBrowserHub.SortOrder.Asc);
         Assert.Equal((int)ResultKind.Failure, missingAlias["resultKind"]!.Value<int>());
+
+        // In Stanza, a signed-in user without ManageAliases lists the aliases but not the machine's own folders,
+        // which the administrator lists.
+        using var stanza = await StanzaHost.StartSignedInAsync(new[] { "local", "media" }.SelectMany((name, i) => GlimpseFixture.AliasSettings(Alias.Wrap(fixture.Aliases[name]))
+            .SelectMany(setting => new[] { $"--LocationAliases:{i}:{setting.Item1}", setting.Item2! })).ToArray());
+        await stanza.PostJsonAsync("/api/users/roles", new { name = "Editors", selectedFields = new[] { "EditCaptions" } });
+        var roleId = (await stanza.GetJsonAsync("/api/users/roles")).EnumerateArray().Single(r => r.GetProperty("name").GetString() == "Editors").GetProperty("id").GetString();
+        await stanza.PostJsonAsync("/api/users", new { name = "carol", password = "carol-password", roleId });
+        var carol = new CookieContainer();
+        using (var client = stanza.NewClient(carol)) await StanzaHost.SignInAsync(client, "carol", "carol-password");
+        foreach (var (cookies, path, listed) in new[] { (carol, "::local", true), (carol, fixture.Root, false), (stanza.Cookies, fixture.Root, true) })
+        {
+            await using var user = await stanza.HubAsync("/hubs/file-browser", cookies);
+            var listing = await user.InvokeAsync<System.Text.Json.JsonElement>("GetFilteredContents", path, "", 0, 10, 0, 0);
+            Assert.True(listing.GetProperty("resultKind").GetString() == (listed ? "Success" : "Failure"), path + ": " + listing);
+        }
     }
 
     [Fact]
@@ -636,6 +657,12 @@ public class GlimpseTests(GlimpseFixture fixture)
         var missing = await Play("sidecar-subtitle.vtt?path=::media/missing.srt&videoPath=::media/clip.y4m");
         Assert.Equal(HttpStatusCode.InternalServerError, missing.StatusCode);
         Assert.DoesNotContain(" at ", await missing.Content.ReadAsStringAsync());
+
+        // a sidecar file without a subtitle track fails too, and its reader lets go of the file
+        var sound = Path.Combine(fixture.Root, "media", "sound.wav");
+        File.WriteAllBytes(sound, GlimpseFixture.Wav);
+        Assert.Equal(HttpStatusCode.InternalServerError, (await Play("sidecar-subtitle.vtt?path=::media/sound.wav&videoPath=::media/clip.y4m")).StatusCode);
+        Assert.DoesNotContain(sound, Directory.GetFiles("/proc/self/fd").Select(fd => new FileInfo(fd).LinkTarget));
     }
 
     [Fact]

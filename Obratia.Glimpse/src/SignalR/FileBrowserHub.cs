@@ -122,6 +122,14 @@ public class FileBrowserHub : Hub<IFileBrowserClient>
         FileSortKey sortKey = FileSortKey.Name,
         SortOrder sortOrder = SortOrder.Asc)
     {
+        // As in GetDrives: once there are aliases, a user lists only the locations and local paths allowed to them.
+        if (_locationProvider.LocationAliasesExist && !(_locationProvider.TryGetAlias(path, out var alias)
+                ? _userAuthorizer.HasAccess(CurrentUser, alias.BaseName)
+                : _userAuthorizer.HasAccessToLocalFilePath(CurrentUser, path.StartsWith(NetworkAlias.NetworkStart))))
+        {
+            return new Failure("Access to this location is not allowed.");
+        }
+
         await Groups.AddToGroupAsync(Context.ConnectionId, path);
 
         var result = await Command.FromAsync(async () =>
@@ -473,7 +481,8 @@ public class FileBrowserHub : Hub<IFileBrowserClient>
     {
         var list = await GetWebDavContents(path).ToListAsync();
         
-        var files = list.Where(e => IsNotExcluded(e.Element(Dav + "propstat")?.Element(Dav + "prop")?.Element(Dav + "displayname")?.Value)).ToList();
+        var files = list.Where(e => IsNotExcluded(e.Element(Dav + "propstat")?.Element(Dav + "prop")?.Element(Dav + "displayname")?.Value)
+            && (searchRegex == null || searchRegex.IsMatch(e.Element(Dav + "propstat").Element(Dav + "prop").Element(Dav + "displayname").Value))).ToList();
 
         IOrderedEnumerable<XElement> sortedFiles = sortOrder switch
         {
@@ -511,7 +520,7 @@ public class FileBrowserHub : Hub<IFileBrowserClient>
         }
 
         return new PaginatedContents(files.Count,
-            sortedFiles.Skip(skip).Take(take).Where(e => searchRegex == null || searchRegex.IsMatch(e.Element(Dav + "propstat").Element(Dav + "prop").Element(Dav + "displayname").Value))
+            sortedFiles.Skip(skip).Take(take)
                 .Select(e => new FileInfoDto(ContentLength(e),
                     MakeAlias(e.Element(Dav + "href").Value, alias, basePath),
                     e.Element(Dav + "propstat").Element(Dav + "prop").Element(Dav + "displayname").Value,
