@@ -111,8 +111,8 @@ using System.Runtime.InteropServices;
   /// Sets the current list value.
   /// </summary>
   /// <param name="value">The value to set the current item to.</param>
-  public Result SetCurrentValue(out uint value) {
-    Result ret = new Result(ModulePINVOKE.CFourList_SetCurrentValue(swigCPtr, out value), true);
+  public Result SetCurrentValue(uint value) {
+    Result ret = new Result(ModulePINVOKE.CFourList_SetCurrentValue(swigCPtr, ref value), true);
     if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
