@@ -76,8 +76,8 @@ public class CInt32List : CInt32ListInherit {
     return ret;
   }
 
-  public Result SetCurrentValue(out int value) {
-    Result ret = new Result(ModulePINVOKE.CInt32List_SetCurrentValue(swigCPtr, out value), true);
+  public Result SetCurrentValue(int value) {
+    Result ret = new Result(ModulePINVOKE.CInt32List_SetCurrentValue(swigCPtr, ref value), true);
     if (ModulePINVOKE.SWIGPendingException.Pending) throw ModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
