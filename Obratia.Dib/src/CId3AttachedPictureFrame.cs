@@ -66,8 +66,8 @@ public class CId3AttachedPictureFrame : CId3Frame {
     }
 
   /// <summary>
-  /// Explicit values run from 0x00 to 0x13, twenty kinds. Casting a stored number to this type
-  /// depends on them staying as they are.
+  /// Explicit values are the ID3v2 picture-type bytes 0x00 to 0x14 (0x11 has no member), twenty
+  /// kinds. Casting a stored number to this type depends on them staying as they are.
   /// </summary>
   public enum PictureType {
     Other = 0x00,
@@ -87,9 +87,9 @@ public class CId3AttachedPictureFrame : CId3Frame {
     DuringRecording = 0x0E,
     DuringPerformance = 0x0F,
     ScreenCapture = 0x10,
-    Illustration = 0x11,
-    ArtistLogo = 0x12,
-    PublisherLogo = 0x13
+    Illustration = 0x12,
+    ArtistLogo = 0x13,
+    PublisherLogo = 0x14
   }
 
   /// <summary>
