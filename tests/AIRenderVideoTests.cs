@@ -245,7 +245,11 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         Assert.Contains(",0.000,0.400,0.000,00:00:00:00,False,00:00:00:10,", csv);
         Assert.Contains(",0.400,0.800,0.000,00:00:00:10,False,00:00:00:20,", csv);
         Assert.Equal(2, XDocument.Load(Path.Combine(dir, "out.xml")).Descendants("Summary").Count());
-        Assert.Contains("# Short", File.ReadAllText(Path.Combine(dir, "final.txt")));
+        var final = File.ReadAllText(Path.Combine(dir, "final.txt"));
+        Assert.Contains("# Short", final);
+        // The short final summary keeps to its own budget (the stand-in's reply is its prompt cut at max_tokens), so it
+        // is shorter than the long one.
+        Assert.True(final.IndexOf("# Medium") < final.Length - final.IndexOf("# Long"), final);
     }
 
     // A12: the server's reframe to 9:16 follows the face (the generated detector's orange patch, right) in the first
