@@ -149,6 +149,15 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         var debug = byImage.GetProperty("verifierDebug").EnumerateArray().ToList();
         Assert.Equal(4, debug.Count);
         Assert.All(debug, d => Assert.Equal(d.GetProperty("frameNumber").GetInt32() == 10, d.GetProperty("kept").GetBoolean()));
+        // A verification that fails (the request names a folder without the frames) still stops the verifier's model server.
+        var failed = await server.Http.PostAsJsonAsync("/frame-similarity-search", Query(dir, new { searchImageFilePath = query, topN = 4, verifyResults = true, frameInputPath = ProgramHost.ScratchDir() }));
+        Assert.Equal(HttpStatusCode.BadRequest, (await server.Http.GetAsync($"/frame-similarity-search-results/{await Server.JobId(failed)}")).StatusCode);
+        await Task.Delay(1000);
+        Assert.DoesNotContain(Directory.GetDirectories("/proc"), p =>
+        {
+            try { return File.ReadAllText(Path.Combine(p, "cmdline")).Contains(ProgramHost.OutPath(Path.Combine("models", "ggml-vllmclawg4nvfp426b"))); }
+            catch (IOException) { return false; }
+        });
 
         var byText = await server.SearchAsync(Query(dir, new { queryText = "green checkerboard", topN = 4 }));
         Assert.Equal([10, 15], Frames(byText.GetProperty("results")).Take(2).Order());

@@ -183,76 +183,82 @@ public LogoVerifier()
         // EndMonitorTask call at the end.
         GpuManager.StartMonitorTask(token);
 
-        var candidateCount = similaritySearchResultList.Count;
-        // Ask for a modest fanout; the backend reports how many slots it grants.
-        var requested = Math.Min(VerifierParallelSlotsRequested, candidateCount);
-        var model = await client.LoadModel(modelPath.ModelPath, configuration.summarizationModel ?? LlmModels.vllmClawG4NVFP426B_GemmaForConditionalGeneration, (int)contextSize, configuration.useGPU, null, token, multiModal: true, parallelSlots: requested);
-        // The backend may grant more or fewer slots than were requested. The clamp keeps the
-        // fanout at least 1 and never larger than the number of candidates.
-        var fanout = Math.Clamp(model.ParallelSlots, 1, candidateCount);
-        Log.Information("Logo verifier: {count} candidate frame(s), fanning out {fanout}-wide (backend slots={slots}).",
-            candidateCount, fanout, model.ParallelSlots);
-
-        // Resize every VLM input to a patchSize-aligned dimension pair at the
-        // middle entry of the model's supported image token sizes.
-        var ggmlModel = GgmlModelInfo.GetModel((configuration.summarizationModel ?? LlmModels.vllmClawG4NVFP426B_GemmaForConditionalGeneration).ToString());
-        var vlmPatchSize = ggmlModel.PatchSize;
-        var imageTokenSizes = ggmlModel.SupportedImageTokenSizes;
-        // This picks the middle entry of the supported sizes. With sizes [256, 512, 1024], for
-        // example, Length/2 = 1 selects 512.
-        var vlmTargetTokens = imageTokenSizes[imageTokenSizes.Length / 2];
-        Log.Information("Logo verifier: resizing VLM inputs to a {patch}px-multiple at ~{tokens} tokens (model {model}).",
-            vlmPatchSize, vlmTargetTokens, ggmlModel.Model);
-
-        // Per-candidate results land by index; all candidates run on one shared chat session.
-        var keepFlags = new bool[candidateCount];
-        // Each parallel worker writes only its own slot, so these arrays need no lock and results
-        // keep the candidate order.
-        var frameDebug = new VerifierFrameDebug[candidateCount];
-        TotalCandidates = candidateCount;
-        // The counter is reset before the fan-out starts, so progress polling begins at 0 for this
-        // run.
-        Interlocked.Exchange(ref _verifiedCount, 0);
-        var session = await model.GetChatSession("", token, (int)contextSize);
+        ILlmModel? model = null;
         try
         {
-            await Parallel.ForEachAsync(Enumerable.Range(0, candidateCount),
-                new ParallelOptions { MaxDegreeOfParallelism = fanout, CancellationToken = token },
-                async (i, ct) =>
-                {
-                    var (keep, debug) = await VerifyOneFrameAsync(session, queryImagePath,
-                        similaritySearchResultList[i], tempFrameDirectoryPath, cropScheme, vlmPatchSize, vlmTargetTokens, ct);
-                    keepFlags[i] = keep;
-                    frameDebug[i] = debug;
-                    // The count is incremented only after a frame's results are stored, so
-                    // VerifiedCount never runs ahead of the stored data.
-                    Interlocked.Increment(ref _verifiedCount);
-                });
+            var candidateCount = similaritySearchResultList.Count;
+            // Ask for a modest fanout; the backend reports how many slots it grants.
+            var requested = Math.Min(VerifierParallelSlotsRequested, candidateCount);
+            model = await client.LoadModel(modelPath.ModelPath, configuration.summarizationModel ?? LlmModels.vllmClawG4NVFP426B_GemmaForConditionalGeneration, (int)contextSize, configuration.useGPU, null, token, multiModal: true, parallelSlots: requested);
+            // The backend may grant more or fewer slots than were requested. The clamp keeps the
+            // fanout at least 1 and never larger than the number of candidates.
+            var fanout = Math.Clamp(model.ParallelSlots, 1, candidateCount);
+            Log.Information("Logo verifier: {count} candidate frame(s), fanning out {fanout}-wide (backend slots={slots}).",
+                candidateCount, fanout, model.ParallelSlots);
+
+            // Resize every VLM input to a patchSize-aligned dimension pair at the
+            // middle entry of the model's supported image token sizes.
+            var ggmlModel = GgmlModelInfo.GetModel((configuration.summarizationModel ?? LlmModels.vllmClawG4NVFP426B_GemmaForConditionalGeneration).ToString());
+            var vlmPatchSize = ggmlModel.PatchSize;
+            var imageTokenSizes = ggmlModel.SupportedImageTokenSizes;
+            // This picks the middle entry of the supported sizes. With sizes [256, 512, 1024], for
+            // example, Length/2 = 1 selects 512.
+            var vlmTargetTokens = imageTokenSizes[imageTokenSizes.Length / 2];
+            Log.Information("Logo verifier: resizing VLM inputs to a {patch}px-multiple at ~{tokens} tokens (model {model}).",
+                vlmPatchSize, vlmTargetTokens, ggmlModel.Model);
+
+            // Per-candidate results land by index; all candidates run on one shared chat session.
+            var keepFlags = new bool[candidateCount];
+            // Each parallel worker writes only its own slot, so these arrays need no lock and results
+            // keep the candidate order.
+            var frameDebug = new VerifierFrameDebug[candidateCount];
+            TotalCandidates = candidateCount;
+            // The counter is reset before the fan-out starts, so progress polling begins at 0 for this
+            // run.
+            Interlocked.Exchange(ref _verifiedCount, 0);
+            var session = await model.GetChatSession("", token, (int)contextSize);
+            try
+            {
+                await Parallel.ForEachAsync(Enumerable.Range(0, candidateCount),
+                    new ParallelOptions { MaxDegreeOfParallelism = fanout, CancellationToken = token },
+                    async (i, ct) =>
+                    {
+                        var (keep, debug) = await VerifyOneFrameAsync(session, queryImagePath,
+                            similaritySearchResultList[i], tempFrameDirectoryPath, cropScheme, vlmPatchSize, vlmTargetTokens, ct);
+                        keepFlags[i] = keep;
+                        frameDebug[i] = debug;
+                        // The count is incremented only after a frame's results are stored, so
+                        // VerifiedCount never runs ahead of the stored data.
+                        Interlocked.Increment(ref _verifiedCount);
+                    });
+            }
+            finally
+            {
+                // The session is disposed even on cancellation or failure. In that case the exception
+                // propagates after the model and GPU monitor cleanup below.
+                session?.Dispose();
+            }
+
+            // Debug entries are appended in candidate order, one per frame, whether the frame was kept
+            // or dropped.
+            verifierDebug.AddRange(frameDebug);
+
+            // Remove unkept items from the sorted list (descending) so finalResultsList
+            // keeps the retained matches in similarity order.
+            for (var i = candidateCount - 1; i >= 0; i--)
+            {
+                // Removing from the end keeps the indices of the not-yet-visited items aligned with
+                // keepFlags. Note that this mutates the caller's list.
+                if (!keepFlags[i])
+                    similaritySearchResultList.RemoveAt(i);
+            }
+            finalResultsList.AddRange(similaritySearchResultList);
         }
         finally
         {
-            // The session is disposed even on cancellation or failure. In that case the exception
-            // propagates, and the model and GPU monitor cleanup below is skipped.
-            session?.Dispose();
+            model?.Dispose();
+            GpuManager.EndMonitorTask();
         }
-
-        // Debug entries are appended in candidate order, one per frame, whether the frame was kept
-        // or dropped.
-        verifierDebug.AddRange(frameDebug);
-
-        // Remove unkept items from the sorted list (descending) so finalResultsList
-        // keeps the retained matches in similarity order.
-        for (var i = candidateCount - 1; i >= 0; i--)
-        {
-            // Removing from the end keeps the indices of the not-yet-visited items aligned with
-            // keepFlags. Note that this mutates the caller's list.
-            if (!keepFlags[i])
-                similaritySearchResultList.RemoveAt(i);
-        }
-        finalResultsList.AddRange(similaritySearchResultList);
-
-        model.Dispose();
-        GpuManager.EndMonitorTask();
     }
 
     /// <summary>
