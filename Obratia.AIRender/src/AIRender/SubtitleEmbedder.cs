@@ -33,18 +33,6 @@ public static async Task EmbedAndSaveAsync(
 {
 	Log.Information("Embedding {n} subtitle chunks → {path}", chunks.Count, txtBinPath);
 
-	// The file is created, or truncated, and the header is written before embedding starts. A
-	// failure later leaves a file whose count does not match its records.
-	using var writer = new BinaryWriter(File.Open(txtBinPath, FileMode.Create));
-	writer.Write(Version);          // version
-	writer.Write(chunks.Count);
-
-	if (chunks.Count == 0)
-	{
-		Log.Information("Subtitle embedding complete. 0 chunks written to {path}", txtBinPath);
-		return;
-	}
-
 	// Embed in parallel with bounded concurrency
 	var embeddings = new float[chunks.Count][];
 	// At most 32 requests run at once, and fewer when there are fewer chunks.
@@ -72,8 +60,20 @@ public static async Task EmbedAndSaveAsync(
 
 	if (exceptions.Count > 0)
 	{
-		// No chunk records are written when any embedding fails.
+		// The file is left as it was when any embedding fails.
 		throw new AggregateException("One or more subtitle embedding requests failed.", exceptions);
+	}
+
+	// The file is created, or truncated, and the header is written only once every embedding has
+	// succeeded, so a failure or cancellation leaves no file whose count does not match its records.
+	using var writer = new BinaryWriter(File.Open(txtBinPath, FileMode.Create));
+	writer.Write(Version);          // version
+	writer.Write(chunks.Count);
+
+	if (chunks.Count == 0)
+	{
+		Log.Information("Subtitle embedding complete. 0 chunks written to {path}", txtBinPath);
+		return;
 	}
 
 	for (int i = 0; i < chunks.Count; i++)
