@@ -149,6 +149,15 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         var debug = byImage.GetProperty("verifierDebug").EnumerateArray().ToList();
         Assert.Equal(4, debug.Count);
         Assert.All(debug, d => Assert.Equal(d.GetProperty("frameNumber").GetInt32() == 10, d.GetProperty("kept").GetBoolean()));
+        // A verification that fails (the request names a folder without the frames) still stops the verifier's model server.
+        var failed = await server.Http.PostAsJsonAsync("/frame-similarity-search", Query(dir, new { searchImageFilePath = query, topN = 4, verifyResults = true, frameInputPath = ProgramHost.ScratchDir() }));
+        Assert.Equal(HttpStatusCode.BadRequest, (await server.Http.GetAsync($"/frame-similarity-search-results/{await Server.JobId(failed)}")).StatusCode);
+        await Task.Delay(1000);
+        Assert.DoesNotContain(Directory.GetDirectories("/proc"), p =>
+        {
+            try { return File.ReadAllText(Path.Combine(p, "cmdline")).Contains(ProgramHost.OutPath(Path.Combine("models", "ggml-vllmclawg4nvfp426b"))); }
+            catch (IOException) { return false; }
+        });
 
         var byText = await server.SearchAsync(Query(dir, new { queryText = "green checkerboard", topN = 4 }));
         Assert.Equal([10, 15], Frames(byText.GetProperty("results")).Take(2).Order());
@@ -245,7 +254,11 @@ public class AIRenderVideoTests(AIRenderVideoTests.Server server) : IClassFixtur
         Assert.Contains(",0.000,0.400,0.000,00:00:00:00,False,00:00:00:10,", csv);
         Assert.Contains(",0.400,0.800,0.000,00:00:00:10,False,00:00:00:20,", csv);
         Assert.Equal(2, XDocument.Load(Path.Combine(dir, "out.xml")).Descendants("Summary").Count());
-        Assert.Contains("# Short", File.ReadAllText(Path.Combine(dir, "final.txt")));
+        var final = File.ReadAllText(Path.Combine(dir, "final.txt"));
+        Assert.Contains("# Short", final);
+        // The short final summary keeps to its own budget (the stand-in's reply is its prompt cut at max_tokens), so it
+        // is shorter than the long one.
+        Assert.True(final.IndexOf("# Medium") < final.Length - final.IndexOf("# Long"), final);
     }
 
     // A12: the server's reframe to 9:16 follows the face (the generated detector's orange patch, right) in the first
