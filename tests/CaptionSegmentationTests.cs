@@ -30,6 +30,12 @@ public class CaptionSegmentationTests
         var unspaced = "今日はとても良い天気ですね明日も晴れます".Select(c => new Atom(c.ToString()) { Separator = "" }).ToList();
         var block = Assert.Single(DpCaptionSegmenter.For("ja").Segment(unspaced, constraints with { MaxLineLength = 10 }, CostWeights.Default));
         Assert.Equal(new[] { 10, 10 }, block.Lines.Select(l => l.Width));
+
+        // An atom's separator goes after it: an empty one glues the atom to the next word, on an
+        // 11-character line too.
+        var glued = new[] { new Atom("(") { Separator = "" }, new Atom("laughs") { Separator = "" }, new Atom(")"), new Atom("ok") };
+        var gluedBlock = Assert.Single(DpCaptionSegmenter.For("en").Segment(glued, constraints with { MaxLineLength = 11, MaxLineCount = 1 }, CostWeights.Default));
+        Assert.Equal(("(laughs) ok", 11), (gluedBlock.Text, gluedBlock.Lines[0].Width));
     }
 
     // L1: plain text is imported as caption paragraphs, lines separated by "\n", within the limits.

@@ -75,12 +75,12 @@ namespace Obratia.Stanza.CaptionSegmentation
                 return string.Empty;
             }
 
-            // The first atom's separator is never emitted, so the text never starts with a
-            // separator.
+            // Each atom's separator goes after it; the last atom's is never emitted, so the text
+            // never ends with a separator.
             var builder = new System.Text.StringBuilder(atoms[0].Text);
             for (var i = 1; i < atoms.Count; i++)
             {
-                builder.Append(atoms[i].Separator).Append(atoms[i].Text);
+                builder.Append(atoms[i - 1].Separator).Append(atoms[i].Text);
             }
 
             return builder.ToString();
@@ -93,12 +93,12 @@ namespace Obratia.Stanza.CaptionSegmentation
                 return 0;
             }
 
-            // Width counts separators the same way Join does: none before the first atom,
+            // Width counts separators the same way Join does: none after the last atom,
             // WidthWithSeparator for the rest, so Width matches the joined text.
-            var total = atoms[0].Width;
+            var total = atoms[atoms.Count - 1].Width;
             for (var i = 1; i < atoms.Count; i++)
             {
-                total += atoms[i].WidthWithSeparator;
+                total += atoms[i - 1].WidthWithSeparator;
             }
 
             return total;

@@ -293,9 +293,9 @@ namespace Obratia.Stanza.CaptionSegmentation
         int Width(int i, int j)
         {
             if (j <= i) return 0;
-            // The separator of the line's first atom is excluded, since only separators between
-            // atoms count: i = 2, j = 5 adds separators of atoms 3 and 4 only.
-            return _cumWidth[j] - _cumWidth[i] + (_cumSeparator[j] - _cumSeparator[i + 1]);
+            // The separator of the line's last atom is excluded, since only separators between
+            // atoms count: i = 2, j = 5 adds separators of atoms 2 and 3 only.
+            return _cumWidth[j] - _cumWidth[i] + (_cumSeparator[j - 1] - _cumSeparator[i]);
         }
 
         /// <summary>Available characters on line <paramref name="lineIndex"/> for a line starting at local atom <paramref name="lineStart"/>.</summary>
