@@ -219,6 +219,17 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
         paragraphs = await ParagraphsAsync(projectId, programId);
         Assert.Equal(new[] { "First caption", "Second caption here" }, paragraphs.Select(p => p.Text));
         Assert.Equal(("13s", "14s"), (paragraphs[1].Begin, paragraphs[1].End));
+
+        // A caption copied from a program with an SMPTE time base at 1000/1001 and a Bottom region of its own is pasted
+        // here: it takes a region of its own, and the captions already here keep their region and times.
+        var smpte = (await _host.PostJsonAsync($"/api/projects/{projectId}/add-program", new
+        {
+            name = "smpte",
+            ttml = """<tt xmlns="http://www.w3.org/ns/ttml" xmlns:ttp="http://www.w3.org/ns/ttml#parameter" xmlns:tts="http://www.w3.org/ns/ttml#styling" ttp:timeBase="smpte" ttp:frameRate="30" ttp:frameRateMultiplier="1000 1001"><head><layout><region xml:id="Bottom" tts:origin="10% 60%" tts:extent="80% 30%" tts:displayAlign="after"/></layout></head><body><div><p id="lineDA" begin="20s" end="21s" region="Bottom">Copied caption</p></div></body></tt>"""
+        })).GetProperty("entity").GetProperty("id").GetGuid();
+        await Ok(hub.InvokeAsync<JsonElement>("PasteParagraphs", projectId, programId, await hub.InvokeAsync<string>("CopyParagraphs", projectId, smpte, new[] { "lineDA" })));
+        paragraphs = await ParagraphsAsync(projectId, programId);
+        Assert.Equal(("Bottom", "Copied caption", "Bottom_1"), (paragraphs[1].Region, paragraphs[2].Text, paragraphs[2].Region));
     }
 
     [Fact]

@@ -434,8 +434,8 @@ public class TtmlWrapper
 	{
 		var updatedIds = this.AddParagraphRange(ttmlToImport.ParagraphWrappers);
 
-		this.AddOrReplaceRegionsRange(ttmlToImport.Regions, false);
-		this.AddStyleRange(ttmlToImport.Styles);
+		this.AddOrReplaceRegionsRange(ttmlToImport.Regions, false, updatedIds);
+		this.AddStyleRange(ttmlToImport.Styles, updatedIds);
 		this.AddAgentRange(ttmlToImport.Agents, false);
 
 		// Alignment and region deanonymising run over every paragraph after the merge, not only
@@ -1101,13 +1101,13 @@ public class TtmlWrapper
 	/// Clones the incoming styles so the source document is not changed; MergeFeatures may rename
 	/// or drop clones whose ids clash.
 	/// </summary>
-	public void AddStyleRange(IEnumerable<XElement> docStyles)
+	public void AddStyleRange(IEnumerable<XElement> docStyles, IEnumerable<ParagraphId>? importedParagraphIds = null)
 	{
 		IEnumerable<string?> existingIds = this.Styles.Select(p => p.Attribute(TtmlNamespaces.Xml + "id")?.Value);
 		XElement[] clonedStyles = docStyles.Select(p => new XElement(p)).ToArray();
 		// Passed by ref so that MergeFeatures can replace the sequence with a filtered one.
 		IEnumerable<XElement> clonedItems = clonedStyles.ToList();
-		this.MergeFeatures(existingIds, ref clonedItems, "Style");
+		this.MergeFeatures(existingIds, ref clonedItems, "Style", importedParagraphIds);
 
 		this.Styling.Add(clonedItems.Select(p => p));
 
@@ -1254,7 +1254,7 @@ public class TtmlWrapper
 	/// With replace set, the whole layout is swapped for the imported regions; otherwise they are
 	/// merged and clashing ids are renamed or dropped.
 	/// </summary>
-	public void AddOrReplaceRegionsRange(IEnumerable<XElement> docRegions, bool replaceExisting = false)
+	public void AddOrReplaceRegionsRange(IEnumerable<XElement> docRegions, bool replaceExisting = false, IEnumerable<ParagraphId>? importedParagraphIds = null)
 	{
 		IEnumerable<string?> existingIds = this.Regions.Select(p => p.Attribute(TtmlNamespaces.Xml + "id")?.Value);
 		XElement[] clonedRegions = docRegions.Select(p => new XElement(p)).ToArray();
@@ -1266,7 +1266,7 @@ public class TtmlWrapper
 		}
 		else
 		{
-			this.MergeFeatures(existingIds, ref clonedItems, "Region");
+			this.MergeFeatures(existingIds, ref clonedItems, "Region", importedParagraphIds);
 
 			this.Layout.Add(clonedItems.Select(p => p));
 
@@ -1439,7 +1439,8 @@ public class TtmlWrapper
 	/// <param name="defaultIds">Default ids</param>
 	/// <param name="importedFeatures">Imported features</param>
 	/// <param name="property">Property</param>
-	public void MergeFeatures(IEnumerable<string> defaultIds, ref IEnumerable<XElement> importedFeatures, string property)
+	/// <param name="importedParagraphIds">The imported paragraphs, the only ones renamed; null renames all paragraphs</param>
+	public void MergeFeatures(IEnumerable<string> defaultIds, ref IEnumerable<XElement> importedFeatures, string property, IEnumerable<ParagraphId>? importedParagraphIds = null)
 	{
 		var updateWrappers = new List<PElementWrapper>();
 		List<string> removeIds = new List<string>();
@@ -1463,11 +1464,11 @@ public class TtmlWrapper
 					}
 
 					string newId = FindNewId(defaultIds, importedFeatures, defaultId);
-					// Paragraphs that already use defaultId are renamed to newId, so after the
-					// merge the imported feature's references are the ones that keep the original
-					// id.
+					// The imported paragraphs that use defaultId follow the imported feature to
+					// newId, so the document's own paragraphs keep the existing feature.
 					foreach (var paragraphWrapper in this._paragraphWrappers.Where(
-						         p => p.GetType().GetProperty(property)?.GetValue(p) != null &&
+						         p => (importedParagraphIds == null || importedParagraphIds.Contains(p.Id)) &&
+						              p.GetType().GetProperty(property)?.GetValue(p) != null &&
 						              p.GetType().GetProperty(property).GetValue(p).Equals(defaultId)))
 					{
 						paragraphWrapper.GetType().GetProperty(property).SetValue(paragraphWrapper, newId);
@@ -1484,7 +1485,8 @@ public class TtmlWrapper
 						// delete the imported region, and references to the imported region
 						removeIds.Add(importedId);
 						foreach (var paragraphWrapper in this._paragraphWrappers.Where(
-							         p => p.GetType().GetProperty(property)?.GetValue(p) != null &&
+							         p => (importedParagraphIds == null || importedParagraphIds.Contains(p.Id)) &&
+							              p.GetType().GetProperty(property)?.GetValue(p) != null &&
 							              p.GetType().GetProperty(property).GetValue(p).Equals(importedId)))
 						{
 							paragraphWrapper.GetType().GetProperty(property).SetValue(paragraphWrapper, defaultId);
