@@ -230,6 +230,7 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
         await Ok(hub.InvokeAsync<JsonElement>("PasteParagraphs", projectId, programId, await hub.InvokeAsync<string>("CopyParagraphs", projectId, smpte, new[] { "lineDA" })));
         paragraphs = await ParagraphsAsync(projectId, programId);
         Assert.Equal(("Bottom", "Copied caption", "Bottom_1"), (paragraphs[1].Region, paragraphs[2].Text, paragraphs[2].Region));
+        Assert.Equal(("13s", "14s"), (paragraphs[1].Begin, paragraphs[1].End));
     }
 
     [Fact]

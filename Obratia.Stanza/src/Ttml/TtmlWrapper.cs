@@ -442,7 +442,7 @@ public class TtmlWrapper
 		// the imported ones.
 		this.SetupAlign();
 		this.DeanonymizeRegions();
-		this.ConvertTimeBase(ttmlToImport);
+		this.ConvertTimeBase(ttmlToImport, updatedIds);
 
 		return updatedIds;
 	}
@@ -451,7 +451,8 @@ public class TtmlWrapper
 	/// Convert time base determined by timing model to media time base.
 	/// </summary>
 	/// <param name="ttmlToImport">imported TTML element.</param>
-	private void ConvertTimeBase(TtmlWrapper ttmlToImport)
+	/// <param name="importedIds">the imported paragraphs, the only ones converted.</param>
+	private void ConvertTimeBase(TtmlWrapper ttmlToImport, IEnumerable<ParagraphId> importedIds)
 	{
 		const string keyTimeBase = "timeBase";
 		const string keyFrameRate = "frameRate";
@@ -516,7 +517,7 @@ public class TtmlWrapper
 		}
 
 		// Update timing in the TTML.
-		foreach (PElementWrapper paragraphWrapper in this.ParagraphWrappers)
+		foreach (PElementWrapper paragraphWrapper in this.ParagraphWrappers.Where(p => importedIds.Contains(p.Id)))
 		{
 			// Scaling by denominator over numerator, for example "1000 1001", stretches 10.0 to
 			// about 10.01.
