@@ -1312,8 +1312,16 @@ public class TtmlWrapper
 		Dictionary<string, XElement> DefaultRegionElements = new Dictionary<string, XElement>();
 		foreach (var id in ids)
 		{
-			XElement defaultRegionElement = this.Regions.FirstOrDefault(p => p.Attribute(TtmlNamespaces.Xml + "id").Value == id);
-			defaultRegionElement ??= this.CreateDefaultRegion(id);
+			XElement existingRegion = this.Regions.FirstOrDefault(p => p.Attribute(TtmlNamespaces.Xml + "id").Value == id);
+			XElement defaultRegionElement = this.CreateDefaultRegion(id);
+			// A region already using the id keeps it when it equals the default; otherwise it comes
+			// first in the layout and is renamed out of the way below.
+			if (TtmlWrapperHelper.RegionEquals(defaultRegionElement, existingRegion))
+			{
+				defaultRegionElement.Remove();
+				defaultRegionElement = existingRegion;
+			}
+
 			DefaultRegionElements.Add(id, defaultRegionElement);
 		}
 
