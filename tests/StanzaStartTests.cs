@@ -153,6 +153,13 @@ public class StanzaStartTests(StanzaStartTests.Server server) : IClassFixture<St
             u => u.GetProperty("name").GetString() == "dave");
 
         var carolId = (await Host.GetJsonAsync("/api/users")).EnumerateArray().Single(u => u.GetProperty("name").GetString() == "carol").GetProperty("id").GetString();
+        var adminRoleId = (await Host.GetJsonAsync("/api/users/roles")).EnumerateArray()
+            .Single(r => r.GetProperty("name").GetString() == "Administrator").GetProperty("id").GetString();
+        var adminId = (await Host.GetJsonAsync("/api/users")).EnumerateArray().Single(u => u.GetProperty("name").GetString() == StanzaHost.AdminName).GetProperty("id").GetString();
+        Assert.Equal("Success", ResultType(await Host.PostJsonAsync($"/api/users/{carolId}/set-role", new { userName = "carol", userRoleId = adminRoleId })));
+        Assert.Equal("Success", ResultType(await Host.PostJsonAsync($"/api/users/{adminId}/set-role", new { userName = "Root", userRoleId = adminRoleId }, carol)));
+        Assert.Equal("Failure", ResultType(await StanzaHost.ReadJsonAsync(await carol.DeleteAsync($"/api/users/{adminId}"))));
+        Assert.Equal("Success", ResultType(await Host.PostJsonAsync($"/api/users/{adminId}/set-role", new { userName = StanzaHost.AdminName, userRoleId = adminRoleId }, carol)));
         Assert.Equal("Success", ResultType(await StanzaHost.ReadJsonAsync(await Host.Client.DeleteAsync($"/api/users/{carolId}"))));
         Assert.Equal(HttpStatusCode.Unauthorized, (await carol.GetAsync("/api/users")).StatusCode);
     }

@@ -72,9 +72,7 @@ namespace Obratia.Stanza.Authentication
                 return new Failure("No such user");
             }
             
-            // The guard compares the stored name, not AdministratorId, so a user renamed away from
-            // "Administrator" through UpdateUser is no longer protected here.
-            if (userToRemove.Name == "Administrator")
+            if (userToRemove.Id == AdministratorId)
             {
                 return new Failure("Cannot remove Administrator user");
             }
