@@ -160,6 +160,10 @@ public class StanzaStartTests(StanzaStartTests.Server server) : IClassFixture<St
         Assert.Equal("Success", ResultType(await Host.PostJsonAsync($"/api/users/{adminId}/set-role", new { userName = "Root", userRoleId = adminRoleId }, carol)));
         Assert.Equal("Failure", ResultType(await StanzaHost.ReadJsonAsync(await carol.DeleteAsync($"/api/users/{adminId}"))));
         Assert.Equal("Success", ResultType(await Host.PostJsonAsync($"/api/users/{adminId}/set-role", new { userName = StanzaHost.AdminName, userRoleId = adminRoleId }, carol)));
+        var reviewerRoleId = (await Host.GetJsonAsync("/api/users/roles")).EnumerateArray()
+            .Single(r => r.GetProperty("name").GetString() == "Reviewer").GetProperty("id").GetGuid();
+        await using var userHub = await Host.HubAsync("/hubs/users");
+        Assert.Equal("Failure", ResultType(await userHub.InvokeAsync<JsonElement>("ReassignUserRolesAndRemoveRole", reviewerRoleId, Array.Empty<object>())));
         Assert.Equal("Success", ResultType(await StanzaHost.ReadJsonAsync(await Host.Client.DeleteAsync($"/api/users/{carolId}"))));
         Assert.Equal(HttpStatusCode.Unauthorized, (await carol.GetAsync("/api/users")).StatusCode);
     }

@@ -25,8 +25,8 @@ namespace Obratia.Stanza.Authentication
         public const string ReviewerRole = "Reviewer";
         public static readonly Guid ReviewerRoleId = Guid.Parse("3A360C53-3254-4911-B5FA-AB8EAC17537A");
         /// <summary>
-        /// Role ids that RemoveUsersRole always refuses to delete; the check is by id, so renaming
-        /// a built-in role keeps it protected.
+        /// Role ids that RemoveUsersRole and ReassignUserRolesAndRemoveRole always refuse to delete;
+        /// the check is by id, so renaming a built-in role keeps it protected.
         /// </summary>
         public static readonly IEnumerable<Guid> BuiltInRoles = new[] { AdministratorRoleId, CaptionerRoleId, ReviewerRoleId };
 
@@ -302,6 +302,11 @@ namespace Obratia.Stanza.Authentication
         /// </summary>
         public async Task<Result> ReassignUserRolesAndRemoveRole(Guid roleId, UserWithRoleIdDto[] usersWithRoleId)
         {
+            if (BuiltInRoles.Contains(roleId))
+            {
+                return new Failure("Cannot remove built-in user role");
+            }
+
             // Reassigning anyone onto the role being deleted would leave them without a role after
             // removal, so the whole request is refused.
             if (usersWithRoleId.Any(x => x.RoleId == roleId))
