@@ -156,6 +156,7 @@ public class StanzaStartTests(StanzaStartTests.Server server) : IClassFixture<St
         var adminRoleId = (await Host.GetJsonAsync("/api/users/roles")).EnumerateArray()
             .Single(r => r.GetProperty("name").GetString() == "Administrator").GetProperty("id").GetString();
         var adminId = (await Host.GetJsonAsync("/api/users")).EnumerateArray().Single(u => u.GetProperty("name").GetString() == StanzaHost.AdminName).GetProperty("id").GetString();
+        Assert.Equal("Failure", ResultType(await Host.PostJsonAsync($"/api/users/{carolId}/set-role", new { userName = StanzaHost.AdminName, userRoleId = roleId })));
         Assert.Equal("Success", ResultType(await Host.PostJsonAsync($"/api/users/{carolId}/set-role", new { userName = "carol", userRoleId = adminRoleId })));
         Assert.Equal("Success", ResultType(await Host.PostJsonAsync($"/api/users/{adminId}/set-role", new { userName = "Root", userRoleId = adminRoleId }, carol)));
         Assert.Equal("Failure", ResultType(await StanzaHost.ReadJsonAsync(await carol.DeleteAsync($"/api/users/{adminId}"))));

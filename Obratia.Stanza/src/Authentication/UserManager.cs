@@ -84,8 +84,7 @@ namespace Obratia.Stanza.Authentication
         }
 
         /// <summary>
-        /// No duplicate-name check is made here, unlike AddUser, and either id failing to resolve
-        /// gives the same combined failure.
+        /// Either id failing to resolve gives the same combined failure.
         /// </summary>
         public async Task<Result> UpdateUser(Guid userId, string userName, Guid userRoleId)
         {
@@ -94,6 +93,11 @@ namespace Obratia.Stanza.Authentication
             if (userToUpdate == null || userRole == null)
             {
                 return new Failure("No such user or user's role");
+            }
+
+            if (_dbContext.Users.Any(x => x.Name == userName && x.Id != userId))
+            {
+                return new Failure("User with this name already exists");
             }
             
             userToUpdate.UserRole = userRole;
