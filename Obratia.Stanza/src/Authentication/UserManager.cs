@@ -25,8 +25,8 @@ namespace Obratia.Stanza.Authentication
         public const string ReviewerRole = "Reviewer";
         public static readonly Guid ReviewerRoleId = Guid.Parse("3A360C53-3254-4911-B5FA-AB8EAC17537A");
         /// <summary>
-        /// Role ids that RemoveUsersRole always refuses to delete; the check is by id, so renaming
-        /// a built-in role keeps it protected.
+        /// Role ids that RemoveUsersRole and ReassignUserRolesAndRemoveRole always refuse to delete;
+        /// the check is by id, so renaming a built-in role keeps it protected.
         /// </summary>
         public static readonly IEnumerable<Guid> BuiltInRoles = new[] { AdministratorRoleId, CaptionerRoleId, ReviewerRoleId };
 
@@ -72,9 +72,7 @@ namespace Obratia.Stanza.Authentication
                 return new Failure("No such user");
             }
             
-            // The guard compares the stored name, not AdministratorId, so a user renamed away from
-            // "Administrator" through UpdateUser is no longer protected here.
-            if (userToRemove.Name == "Administrator")
+            if (userToRemove.Id == AdministratorId)
             {
                 return new Failure("Cannot remove Administrator user");
             }
@@ -86,8 +84,7 @@ namespace Obratia.Stanza.Authentication
         }
 
         /// <summary>
-        /// No duplicate-name check is made here, unlike AddUser, and either id failing to resolve
-        /// gives the same combined failure.
+        /// Either id failing to resolve gives the same combined failure.
         /// </summary>
         public async Task<Result> UpdateUser(Guid userId, string userName, Guid userRoleId)
         {
@@ -96,6 +93,11 @@ namespace Obratia.Stanza.Authentication
             if (userToUpdate == null || userRole == null)
             {
                 return new Failure("No such user or user's role");
+            }
+
+            if (_dbContext.Users.Any(x => x.Name == userName && x.Id != userId))
+            {
+                return new Failure("User with this name already exists");
             }
             
             userToUpdate.UserRole = userRole;
@@ -304,6 +306,11 @@ namespace Obratia.Stanza.Authentication
         /// </summary>
         public async Task<Result> ReassignUserRolesAndRemoveRole(Guid roleId, UserWithRoleIdDto[] usersWithRoleId)
         {
+            if (BuiltInRoles.Contains(roleId))
+            {
+                return new Failure("Cannot remove built-in user role");
+            }
+
             // Reassigning anyone onto the role being deleted would leave them without a role after
             // removal, so the whole request is refused.
             if (usersWithRoleId.Any(x => x.RoleId == roleId))
