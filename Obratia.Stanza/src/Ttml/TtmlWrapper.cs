@@ -433,16 +433,18 @@ public class TtmlWrapper
 	public IEnumerable<ParagraphId> UpdateElements(TtmlWrapper ttmlToImport)
 	{
 		var updatedIds = this.AddParagraphRange(ttmlToImport.ParagraphWrappers);
+		// Looked up once per paragraph below, so the lazily projected ids are collected once.
+		var importedIds = updatedIds.ToHashSet();
 
-		this.AddOrReplaceRegionsRange(ttmlToImport.Regions, false, updatedIds);
-		this.AddStyleRange(ttmlToImport.Styles, updatedIds);
+		this.AddOrReplaceRegionsRange(ttmlToImport.Regions, false, importedIds);
+		this.AddStyleRange(ttmlToImport.Styles, importedIds);
 		this.AddAgentRange(ttmlToImport.Agents, false);
 
 		// Alignment and region deanonymising run over every paragraph after the merge, not only
 		// the imported ones.
 		this.SetupAlign();
 		this.DeanonymizeRegions();
-		this.ConvertTimeBase(ttmlToImport, updatedIds);
+		this.ConvertTimeBase(ttmlToImport, importedIds);
 
 		return updatedIds;
 	}
