@@ -169,6 +169,12 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
             (await ParagraphsAsync(projectId, programId)).Select(p => (p.Text, p.Begin, p.End)));
         // the styling and layout the import created are stored, in TTML's order
         Assert.Equal(new[] { "styling", "layout" }, ttml.Root!.Element(Tt + "head")!.Elements().Select(e => e.Name.LocalName).Where(n => n != "metadata"));
+
+        // a program added with a TTML that has no body at all takes the import the same way
+        programId = (await _host.PostJsonAsync($"/api/projects/{projectId}/add-program", new { name = "no body", ttml = """<tt xmlns="http://www.w3.org/ns/ttml"/>""" }))
+            .GetProperty("entity").GetProperty("id").GetGuid();
+        await ImportAsync(projectId, programId, "CAPTIONS", "captions.srt", srt, ("options", "{}"), ("language", "en"));
+        Assert.Equal(new[] { ("DEMO Harbour lights", "4s", "6s") }, (await ParagraphsAsync(projectId, programId)).Select(p => (p.Text, p.Begin, p.End)));
     }
 
     private static readonly System.Xml.Linq.XNamespace Tt = "http://www.w3.org/ns/ttml";

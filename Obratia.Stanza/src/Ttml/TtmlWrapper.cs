@@ -133,8 +133,8 @@ public class TtmlWrapper
 		this._styling = this._head?.Element(TtmlNamespaces.Ttml + "styling");
 		this._layout = this._head?.Element(TtmlNamespaces.Ttml + "layout");
 		this._body = this._tt.Element(TtmlNamespaces.Ttml + "body");
-		// A document with no body leaves the div unset, so every paragraph operation relies on a
-		// body being present.
+		// A document with no body is given an empty body and div below, so paragraphs can be read
+		// and added as in any other document.
 		if (this._body != null)
 		{
 			List<XElement> divs = this._body.Elements(TtmlNamespaces.Ttml + "div").ToList();
@@ -174,6 +174,12 @@ public class TtmlWrapper
 				default:
 					throw new Exception("Expected at least one 'div' element in 'body'");
 			}
+		}
+		else
+		{
+			this._div = new XElement(TtmlNamespaces.Ttml + "div");
+			this._body = new XElement(TtmlNamespaces.Ttml + "body", this._div);
+			this._tt.Add(this._body);
 		}
 
 		// Every wrapper gets the frame rate and tick rate of this document so its clock values are
