@@ -237,6 +237,16 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
         paragraphs = await ParagraphsAsync(projectId, programId);
         Assert.Equal(("Bottom", "Copied caption", "Bottom_1"), (paragraphs[1].Region, paragraphs[2].Text, paragraphs[2].Region));
         Assert.Equal(("13s", "14s"), (paragraphs[1].Begin, paragraphs[1].End));
+
+        // One copied from a drop-frame SMPTE program at 30 frames a second keeps its times.
+        var dropFrame = (await _host.PostJsonAsync($"/api/projects/{projectId}/add-program", new
+        {
+            name = "drop frame",
+            ttml = """<tt xmlns="http://www.w3.org/ns/ttml" xmlns:ttp="http://www.w3.org/ns/ttml#parameter" ttp:timeBase="smpte" ttp:frameRate="30" ttp:frameRateMultiplier="1000 1001" ttp:dropMode="dropNTSC"><body><div><p id="lineEA" begin="30s" end="31s">Drop frame caption</p></div></body></tt>"""
+        })).GetProperty("entity").GetProperty("id").GetGuid();
+        await Ok(hub.InvokeAsync<JsonElement>("PasteParagraphs", projectId, programId, await hub.InvokeAsync<string>("CopyParagraphs", projectId, dropFrame, new[] { "lineEA" })));
+        var pasted = (await ParagraphsAsync(projectId, programId)).Single(p => p.Id == "lineEA");
+        Assert.Equal(("30s", "31s"), (pasted.Begin, pasted.End));
     }
 
     [Fact]

@@ -513,10 +513,10 @@ public class TtmlWrapper
 		dropMode = dropModeProperty != null && dropModeProperty.Value == "dropNTSC";
 		if (dropMode)
 		{
-			// These constants are compared with exact float equality, so only a product that
-			// matches exactly skips the conversion.
-			if (frameRatePerSecond == 29.97002997002997 ||
-			    frameRatePerSecond == 59.94005994005994)
+			// The float product is a little off these constants, so it is compared within a
+			// thousandth of a frame a second.
+			if (Math.Abs(frameRatePerSecond - 29.97002997002997) < 0.001 ||
+			    Math.Abs(frameRatePerSecond - 59.94005994005994) < 0.001)
 			{
 				// Skip conversion if drop frame mode on 30FPS and 60FPS.
 				this.UpdateDbTt();
