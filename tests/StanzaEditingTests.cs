@@ -86,6 +86,15 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
             events.EnumerateArray().Select(e => e.GetProperty("type").GetString()).Order().ToArray());
         Assert.Equal(StatusId(2), (await _host.GetJsonAsync($"/api/projects/{projectId}")).GetProperty("statusId").GetGuid());
 
+        // A program's own TTML at 25 frames a second, with no frame rate multiplier, has its frames read at 25.
+        var framed = await _host.PostJsonAsync($"/api/projects/{projectId}/add-program", new
+        {
+            name = "Program D",
+            ttml = """<tt xmlns="http://www.w3.org/ns/ttml" xmlns:ttp="http://www.w3.org/ns/ttml#parameter" ttp:frameRate="25"><body><div><p begin="00:00:01:10" end="00:00:02:00">Framed</p></div></body></tt>"""
+        });
+        var framedP = System.Xml.Linq.XDocument.Parse(framed.GetProperty("entity").GetProperty("ttml").GetString()!).Descendants(Tt + "p").Single();
+        Assert.Equal(("1.4s", "2s"), ((string?)framedP.Attribute("begin"), (string?)framedP.Attribute("end")));
+
         var removed = await _host.Client.DeleteAsync($"/api/projects/{projectId}");
         Assert.Equal(HttpStatusCode.OK, removed.StatusCode);
         Assert.Empty((await _host.GetJsonAsync($"/api/projects/projects-filtered?name={Uri.EscapeDataString(name)}")).EnumerateArray());

@@ -205,7 +205,7 @@ public class TtmlWrapper
 			if (int.TryParse(this.FrameRate, out int frameRate))
 			{
 				string[]? frameRateMultiplierParts = this.FrameRateMultiplier?.Split(' ');
-				if (frameRateMultiplierParts.Length == 2 &&
+				if (frameRateMultiplierParts?.Length == 2 &&
 				    int.TryParse(frameRateMultiplierParts[0], out int numerator) &&
 				    int.TryParse(frameRateMultiplierParts[1], out int denominator))
 				{
