@@ -610,14 +610,16 @@ public class TtmlWrapper
 	}
 
 	/// <summary>
-	/// Replaces each div child with its wrapper's element, in place, by position.
+	/// Gives each wrapper's element the attributes and content of its normalized copy, and replaces
+	/// the div child at the same position with it.
 	/// </summary>
 	public void Normalize()
 	{
 		foreach (var pw in this._paragraphWrappers)
 		{
 			int ix = this._paragraphWrappers.FindIndex(p => p.Id == pw.Id);
-			this.NormalizeParagraph(pw.XElement);
+			XElement normalized = this.NormalizeParagraph(pw.XElement);
+			pw.XElement.ReplaceAll(normalized.Attributes(), normalized.Nodes());
 			XElement p = this._div.Elements(TtmlNamespaces.Ttml + "p").ElementAt(ix);
 			p.ReplaceWith(pw.XElement);
 		}
