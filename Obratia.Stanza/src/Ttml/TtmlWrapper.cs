@@ -2280,7 +2280,7 @@ public class TtmlWrapper
 		// update nextParagraphWrapper
 		var nextParagraphElement =
 			TTMLFormatting.GetSubstring(nextParagraph.XElement, endOfFirstWordIndex + ((lastWord) ? 1 : 0),
-				combinedText.Length - endOfFirstWordIndex - ((!lastWord) ? 1 : 0));
+				combinedText.Length - endOfFirstWordIndex - ((lastWord) ? 1 : 0));
 		nextParagraph.XElement.ReplaceNodes(nextParagraphElement.Nodes());
 		this.UpdateParagraph(nextParagraph.Id, nextParagraph.XElement.ToXString());
 
