@@ -179,11 +179,20 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
         // the styling and layout the import created are stored, in TTML's order
         Assert.Equal(new[] { "styling", "layout" }, ttml.Root!.Element(Tt + "head")!.Elements().Select(e => e.Name.LocalName).Where(n => n != "metadata"));
 
-        // a program added with a TTML that has no body at all takes the import the same way
+        // a program added with a TTML that has no body at all takes the import the same way, and before it a caption
+        // pasted with a position of its own, which gets a region of that position
         programId = (await _host.PostJsonAsync($"/api/projects/{projectId}/add-program", new { name = "no body", ttml = """<tt xmlns="http://www.w3.org/ns/ttml"/>""" }))
             .GetProperty("entity").GetProperty("id").GetGuid();
+        var placed = (await _host.PostJsonAsync($"/api/projects/{projectId}/add-program", new
+        {
+            name = "placed",
+            ttml = """<tt xmlns="http://www.w3.org/ns/ttml" xmlns:tts="http://www.w3.org/ns/ttml#styling"><body><div><p id="lineFA" begin="1s" end="2s" tts:origin="10% 70%" tts:extent="80% 20%">Placed</p></div></body></tt>"""
+        })).GetProperty("entity").GetProperty("id").GetGuid();
+        await using var hub = await _host.HubAsync("/hubs/projects");
+        await Ok(hub.InvokeAsync<JsonElement>("PasteParagraphs", projectId, programId, await hub.InvokeAsync<string>("CopyParagraphs", projectId, placed, new[] { "lineFA" })));
         await ImportAsync(projectId, programId, "CAPTIONS", "captions.srt", srt, ("options", "{}"), ("language", "en"));
-        Assert.Equal(new[] { ("DEMO Harbour lights", "4s", "6s") }, (await ParagraphsAsync(projectId, programId)).Select(p => (p.Text, p.Begin, p.End)));
+        Assert.Equal(new[] { ("Placed", "1s", "2s", "Bottom_10p_70p_80p_20p"), ("DEMO Harbour lights", "4s", "6s", "Bottom") },
+            (await ParagraphsAsync(projectId, programId)).Select(p => (p.Text, p.Begin, p.End, p.Region)));
     }
 
     private static readonly System.Xml.Linq.XNamespace Tt = "http://www.w3.org/ns/ttml";

@@ -555,8 +555,10 @@ public class TtmlWrapper
 				continue;
 			}
 
-			// First throws when the paragraph's region id is not present in the layout.
-			var referenced = this.Regions.First(r => r.Attribute(TtmlNamespaces.Xml + "id")?.Value == paragraphWrapper.Region);
+			// A region id not present in the layout, as in a document with no layout, gives a region
+			// of the paragraph's own position alone.
+			var referenced = this.Regions.FirstOrDefault(r => r.Attribute(TtmlNamespaces.Xml + "id")?.Value == paragraphWrapper.Region)
+			                 ?? new XElement(TtmlNamespaces.Ttml + "region");
 			string newRegionName = paragraphWrapper.Region;
 			if (origin != null)
 			{
