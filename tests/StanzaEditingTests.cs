@@ -86,6 +86,15 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
             events.EnumerateArray().Select(e => e.GetProperty("type").GetString()).Order().ToArray());
         Assert.Equal(StatusId(2), (await _host.GetJsonAsync($"/api/projects/{projectId}")).GetProperty("statusId").GetGuid());
 
+        // A program's own TTML at 25 frames a second, with no frame rate multiplier, has its frames read at 25.
+        var framed = await _host.PostJsonAsync($"/api/projects/{projectId}/add-program", new
+        {
+            name = "Program D",
+            ttml = """<tt xmlns="http://www.w3.org/ns/ttml" xmlns:ttp="http://www.w3.org/ns/ttml#parameter" ttp:frameRate="25"><body><div><p begin="00:00:01:10" end="00:00:02:00">Framed</p></div></body></tt>"""
+        });
+        var framedP = System.Xml.Linq.XDocument.Parse(framed.GetProperty("entity").GetProperty("ttml").GetString()!).Descendants(Tt + "p").Single();
+        Assert.Equal(("1.4s", "2s"), ((string?)framedP.Attribute("begin"), (string?)framedP.Attribute("end")));
+
         var removed = await _host.Client.DeleteAsync($"/api/projects/{projectId}");
         Assert.Equal(HttpStatusCode.OK, removed.StatusCode);
         Assert.Empty((await _host.GetJsonAsync($"/api/projects/projects-filtered?name={Uri.EscapeDataString(name)}")).EnumerateArray());
@@ -169,6 +178,21 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
             (await ParagraphsAsync(projectId, programId)).Select(p => (p.Text, p.Begin, p.End)));
         // the styling and layout the import created are stored, in TTML's order
         Assert.Equal(new[] { "styling", "layout" }, ttml.Root!.Element(Tt + "head")!.Elements().Select(e => e.Name.LocalName).Where(n => n != "metadata"));
+
+        // a program added with a TTML that has no body at all takes the import the same way, and before it a caption
+        // pasted with a position of its own, which gets a region of that position
+        programId = (await _host.PostJsonAsync($"/api/projects/{projectId}/add-program", new { name = "no body", ttml = """<tt xmlns="http://www.w3.org/ns/ttml"/>""" }))
+            .GetProperty("entity").GetProperty("id").GetGuid();
+        var placed = (await _host.PostJsonAsync($"/api/projects/{projectId}/add-program", new
+        {
+            name = "placed",
+            ttml = """<tt xmlns="http://www.w3.org/ns/ttml" xmlns:tts="http://www.w3.org/ns/ttml#styling"><body><div><p id="lineFA" begin="1s" end="2s" tts:origin="10% 70%" tts:extent="80% 20%">Placed</p></div></body></tt>"""
+        })).GetProperty("entity").GetProperty("id").GetGuid();
+        await using var hub = await _host.HubAsync("/hubs/projects");
+        await Ok(hub.InvokeAsync<JsonElement>("PasteParagraphs", projectId, programId, await hub.InvokeAsync<string>("CopyParagraphs", projectId, placed, new[] { "lineFA" })));
+        await ImportAsync(projectId, programId, "CAPTIONS", "captions.srt", srt, ("options", "{}"), ("language", "en"));
+        Assert.Equal(new[] { ("Placed", "1s", "2s", "Bottom_10p_70p_80p_20p"), ("DEMO Harbour lights", "4s", "6s", "Bottom") },
+            (await ParagraphsAsync(projectId, programId)).Select(p => (p.Text, p.Begin, p.End, p.Region)));
     }
 
     private static readonly System.Xml.Linq.XNamespace Tt = "http://www.w3.org/ns/ttml";
@@ -231,6 +255,16 @@ public class StanzaEditingTests : IClassFixture<StanzaEditingTests.Server>
         paragraphs = await ParagraphsAsync(projectId, programId);
         Assert.Equal(("Bottom", "Copied caption", "Bottom_1"), (paragraphs[1].Region, paragraphs[2].Text, paragraphs[2].Region));
         Assert.Equal(("13s", "14s"), (paragraphs[1].Begin, paragraphs[1].End));
+
+        // One copied from a drop-frame SMPTE program at 30 frames a second keeps its times.
+        var dropFrame = (await _host.PostJsonAsync($"/api/projects/{projectId}/add-program", new
+        {
+            name = "drop frame",
+            ttml = """<tt xmlns="http://www.w3.org/ns/ttml" xmlns:ttp="http://www.w3.org/ns/ttml#parameter" ttp:timeBase="smpte" ttp:frameRate="30" ttp:frameRateMultiplier="1000 1001" ttp:dropMode="dropNTSC"><body><div><p id="lineEA" begin="30s" end="31s">Drop frame caption</p></div></body></tt>"""
+        })).GetProperty("entity").GetProperty("id").GetGuid();
+        await Ok(hub.InvokeAsync<JsonElement>("PasteParagraphs", projectId, programId, await hub.InvokeAsync<string>("CopyParagraphs", projectId, dropFrame, new[] { "lineEA" })));
+        var pasted = (await ParagraphsAsync(projectId, programId)).Single(p => p.Id == "lineEA");
+        Assert.Equal(("30s", "31s"), (pasted.Begin, pasted.End));
     }
 
     [Fact]

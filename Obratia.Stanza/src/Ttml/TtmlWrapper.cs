@@ -133,8 +133,8 @@ public class TtmlWrapper
 		this._styling = this._head?.Element(TtmlNamespaces.Ttml + "styling");
 		this._layout = this._head?.Element(TtmlNamespaces.Ttml + "layout");
 		this._body = this._tt.Element(TtmlNamespaces.Ttml + "body");
-		// A document with no body leaves the div unset, so every paragraph operation relies on a
-		// body being present.
+		// A document with no body is given an empty body and div below, so paragraphs can be read
+		// and added as in any other document.
 		if (this._body != null)
 		{
 			List<XElement> divs = this._body.Elements(TtmlNamespaces.Ttml + "div").ToList();
@@ -175,6 +175,12 @@ public class TtmlWrapper
 					throw new Exception("Expected at least one 'div' element in 'body'");
 			}
 		}
+		else
+		{
+			this._div = new XElement(TtmlNamespaces.Ttml + "div");
+			this._body = new XElement(TtmlNamespaces.Ttml + "body", this._div);
+			this._tt.Add(this._body);
+		}
 
 		// Every wrapper gets the frame rate and tick rate of this document so its clock values are
 		// converted with the same timing model.
@@ -199,7 +205,7 @@ public class TtmlWrapper
 			if (int.TryParse(this.FrameRate, out int frameRate))
 			{
 				string[]? frameRateMultiplierParts = this.FrameRateMultiplier?.Split(' ');
-				if (frameRateMultiplierParts.Length == 2 &&
+				if (frameRateMultiplierParts?.Length == 2 &&
 				    int.TryParse(frameRateMultiplierParts[0], out int numerator) &&
 				    int.TryParse(frameRateMultiplierParts[1], out int denominator))
 				{
@@ -507,10 +513,10 @@ public class TtmlWrapper
 		dropMode = dropModeProperty != null && dropModeProperty.Value == "dropNTSC";
 		if (dropMode)
 		{
-			// These constants are compared with exact float equality, so only a product that
-			// matches exactly skips the conversion.
-			if (frameRatePerSecond == 29.97002997002997 ||
-			    frameRatePerSecond == 59.94005994005994)
+			// The float product is a little off these constants, so it is compared within a
+			// thousandth of a frame a second.
+			if (Math.Abs(frameRatePerSecond - 29.97002997002997) < 0.001 ||
+			    Math.Abs(frameRatePerSecond - 59.94005994005994) < 0.001)
 			{
 				// Skip conversion if drop frame mode on 30FPS and 60FPS.
 				this.UpdateDbTt();
@@ -549,8 +555,10 @@ public class TtmlWrapper
 				continue;
 			}
 
-			// First throws when the paragraph's region id is not present in the layout.
-			var referenced = this.Regions.First(r => r.Attribute(TtmlNamespaces.Xml + "id")?.Value == paragraphWrapper.Region);
+			// A region id not present in the layout, as in a document with no layout, gives a region
+			// of the paragraph's own position alone.
+			var referenced = this.Regions.FirstOrDefault(r => r.Attribute(TtmlNamespaces.Xml + "id")?.Value == paragraphWrapper.Region)
+			                 ?? new XElement(TtmlNamespaces.Ttml + "region");
 			string newRegionName = paragraphWrapper.Region;
 			if (origin != null)
 			{
@@ -604,14 +612,16 @@ public class TtmlWrapper
 	}
 
 	/// <summary>
-	/// Replaces each div child with its wrapper's element, in place, by position.
+	/// Gives each wrapper's element the attributes and content of its normalized copy, and replaces
+	/// the div child at the same position with it.
 	/// </summary>
 	public void Normalize()
 	{
 		foreach (var pw in this._paragraphWrappers)
 		{
 			int ix = this._paragraphWrappers.FindIndex(p => p.Id == pw.Id);
-			this.NormalizeParagraph(pw.XElement);
+			XElement normalized = this.NormalizeParagraph(pw.XElement);
+			pw.XElement.ReplaceAll(normalized.Attributes(), normalized.Nodes());
 			XElement p = this._div.Elements(TtmlNamespaces.Ttml + "p").ElementAt(ix);
 			p.ReplaceWith(pw.XElement);
 		}
@@ -2272,7 +2282,7 @@ public class TtmlWrapper
 		// update nextParagraphWrapper
 		var nextParagraphElement =
 			TTMLFormatting.GetSubstring(nextParagraph.XElement, endOfFirstWordIndex + ((lastWord) ? 1 : 0),
-				combinedText.Length - endOfFirstWordIndex - ((!lastWord) ? 1 : 0));
+				combinedText.Length - endOfFirstWordIndex - ((lastWord) ? 1 : 0));
 		nextParagraph.XElement.ReplaceNodes(nextParagraphElement.Nodes());
 		this.UpdateParagraph(nextParagraph.Id, nextParagraph.XElement.ToXString());
 
