@@ -167,10 +167,18 @@ public class SileroVadDetector : IDisposable
 
             if (result.IsSpeech)
             {
-                // Later segments get start padding while the segment before them is handled.
+                // A speech segment after speech gets its start padding while the segment before
+                // it is handled. A silence run next to speech gives it up to a pad and shrinks by
+                // as much: one between speech shorter than two pads shrinks to nothing.
                 if (i == 0)
                 {
                     result.StartOffset = (int)Math.Max(0, result.StartOffset.Value - _speechPadSamples);
+                }
+                else if (!originalResult[i - 1].IsSpeech)
+                {
+                    SileroSpeechSegment previousResult = originalResult[i - 1];
+                    previousResult.EndOffset = result.StartOffset =
+                        (int)Math.Max(previousResult.StartOffset.Value, result.StartOffset.Value - _speechPadSamples);
                 }
 
                 if (i != originalResult.Count - 1)
@@ -178,10 +186,15 @@ public class SileroVadDetector : IDisposable
                     SileroSpeechSegment nextResult = originalResult[i + 1];
                     int silenceDuration = nextResult.StartOffset.Value - result.EndOffset.Value;
 
+                    if (!nextResult.IsSpeech)
+                    {
+                        nextResult.StartOffset = result.EndOffset =
+                            (int)Math.Min(nextResult.EndOffset.Value, result.EndOffset.Value + _speechPadSamples);
+                    }
                     // Gaps under two pads are split evenly so neighbours meet instead of
                     // overlapping. With a 480-sample pad and a 600-sample gap, each side grows by
                     // 300.
-                    if (silenceDuration < 2 * _speechPadSamples)
+                    else if (silenceDuration < 2 * _speechPadSamples)
                     {
                         result.EndOffset = result.EndOffset.Value + silenceDuration / 2;
                         nextResult.StartOffset = Math.Max(0, nextResult.StartOffset.Value - silenceDuration / 2);
