@@ -612,16 +612,15 @@ public class TtmlWrapper
 	}
 
 	/// <summary>
-	/// Gives each wrapper's element the attributes and content of its normalized copy, and replaces
-	/// the div child at the same position with it.
+	/// Normalizes each wrapper's element in place, and replaces the div child at the same position
+	/// with it.
 	/// </summary>
 	public void Normalize()
 	{
 		foreach (var pw in this._paragraphWrappers)
 		{
 			int ix = this._paragraphWrappers.FindIndex(p => p.Id == pw.Id);
-			XElement normalized = this.NormalizeParagraph(pw.XElement);
-			pw.XElement.ReplaceAll(normalized.Attributes(), normalized.Nodes());
+			TTMLFormatting.Normalize(pw.XElement, retainEmptyElements: true);
 			XElement p = this._div.Elements(TtmlNamespaces.Ttml + "p").ElementAt(ix);
 			p.ReplaceWith(pw.XElement);
 		}
